@@ -1,0 +1,9 @@
+using Files;
+
+namespace App.Events.Progress {
+
+	/// <summary>
+	/// Receives progress for one FileSystemEntry.
+	/// </summary>
+	internal delegate void ProgressHandler(FileSystemEntry e);
+}

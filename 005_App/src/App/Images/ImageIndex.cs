@@ -1,0 +1,292 @@
+using System;
+using DevExpress.Utils;
+using du;
+
+namespace App.Images
+{
+    internal static partial class ImageIndex
+    {
+        /// <summary>
+        /// Indexes are positions in the shared image collection; each is one more than the
+        /// previous, so inserting or removing a field shifts every index after it and the matching
+        /// images must move with it.
+        /// </summary>
+        static int sCounter;
+        static readonly ImageCollection sImages;
+
+        /// <summary>
+        /// Image000 is 0, Image001 is 1, and so on; Image212 is 212.
+        /// </summary>
+        public static readonly int Image000 = 0;
+        public static readonly int Image001 = Image000 + 1;
+        public static readonly int Image002 = Image001 + 1;
+        public static readonly int Image003 = Image002 + 1;
+        public static readonly int Image004 = Image003 + 1;
+        public static readonly int Image005 = Image004 + 1;
+        public static readonly int Image006 = Image005 + 1;
+        public static readonly int Image007 = Image006 + 1;
+        public static readonly int Image008 = Image007 + 1;
+        public static readonly int Image009 = Image008 + 1;
+        public static readonly int Image010 = Image009 + 1;
+        public static readonly int Image011 = Image010 + 1;
+        public static readonly int Image012 = Image011 + 1;
+        public static readonly int Image013 = Image012 + 1;
+        public static readonly int Image014 = Image013 + 1;
+        public static readonly int Image015 = Image014 + 1;
+        public static readonly int Image016 = Image015 + 1;
+        public static readonly int Image017 = Image016 + 1;
+        public static readonly int Image018 = Image017 + 1;
+        public static readonly int Image019 = Image018 + 1;
+        public static readonly int Image020 = Image019 + 1;
+        public static readonly int Image021 = Image020 + 1;
+        public static readonly int Image022 = Image021 + 1;
+        public static readonly int Image023 = Image022 + 1;
+        public static readonly int Image024 = Image023 + 1;
+        public static readonly int Image025 = Image024 + 1;
+        public static readonly int Image026 = Image025 + 1;
+        public static readonly int Image027 = Image026 + 1;
+        public static readonly int Image028 = Image027 + 1;
+        public static readonly int Image029 = Image028 + 1;
+        public static readonly int Image030 = Image029 + 1;
+        public static readonly int Image031 = Image030 + 1;
+        public static readonly int Image032 = Image031 + 1;
+        public static readonly int Image033 = Image032 + 1;
+        public static readonly int Image034 = Image033 + 1;
+        public static readonly int Image035 = Image034 + 1;
+        public static readonly int Image036 = Image035 + 1;
+        public static readonly int Image037 = Image036 + 1;
+        public static readonly int Image038 = Image037 + 1;
+        public static readonly int Image039 = Image038 + 1;
+        public static readonly int Image040 = Image039 + 1;
+        public static readonly int Image041 = Image040 + 1;
+        public static readonly int Image042 = Image041 + 1;
+        public static readonly int Image043 = Image042 + 1;
+        public static readonly int Image044 = Image043 + 1;
+        public static readonly int Image045 = Image044 + 1;
+        public static readonly int Image046 = Image045 + 1;
+        public static readonly int Image047 = Image046 + 1;
+        public static readonly int Image048 = Image047 + 1;
+        public static readonly int Image049 = Image048 + 1;
+        public static readonly int Image050 = Image049 + 1;
+        public static readonly int Image051 = Image050 + 1;
+        public static readonly int Image052 = Image051 + 1;
+        public static readonly int Image053 = Image052 + 1;
+        public static readonly int Image054 = Image053 + 1;
+        public static readonly int Image055 = Image054 + 1;
+        public static readonly int Image056 = Image055 + 1;
+        public static readonly int Image057 = Image056 + 1;
+        public static readonly int Image058 = Image057 + 1;
+        public static readonly int Image059 = Image058 + 1;
+        public static readonly int Image060 = Image059 + 1;
+        public static readonly int Image061 = Image060 + 1;
+        public static readonly int Image062 = Image061 + 1;
+        public static readonly int Image063 = Image062 + 1;
+        public static readonly int Image064 = Image063 + 1;
+        public static readonly int Image065 = Image064 + 1;
+        public static readonly int Image066 = Image065 + 1;
+        public static readonly int Image067 = Image066 + 1;
+        public static readonly int Image068 = Image067 + 1;
+        public static readonly int Image069 = Image068 + 1;
+        public static readonly int Image070 = Image069 + 1;
+        public static readonly int Image071 = Image070 + 1;
+        public static readonly int Image072 = Image071 + 1;
+        public static readonly int Image073 = Image072 + 1;
+        public static readonly int Image074 = Image073 + 1;
+        public static readonly int Image075 = Image074 + 1;
+        public static readonly int Image076 = Image075 + 1;
+        public static readonly int Image077 = Image076 + 1;
+        public static readonly int Image078 = Image077 + 1;
+        public static readonly int Image079 = Image078 + 1;
+        public static readonly int Image080 = Image079 + 1;
+        public static readonly int Image081 = Image080 + 1;
+        public static readonly int Image082 = Image081 + 1;
+        public static readonly int Image083 = Image082 + 1;
+        public static readonly int Image084 = Image083 + 1;
+        public static readonly int Image085 = Image084 + 1;
+        public static readonly int Image086 = Image085 + 1;
+        public static readonly int Image087 = Image086 + 1;
+        public static readonly int Image088 = Image087 + 1;
+        public static readonly int Image089 = Image088 + 1;
+        public static readonly int Image090 = Image089 + 1;
+        public static readonly int Image091 = Image090 + 1;
+        public static readonly int Image092 = Image091 + 1;
+        public static readonly int Image093 = Image092 + 1;
+        public static readonly int Image094 = Image093 + 1;
+        public static readonly int Image095 = Image094 + 1;
+        public static readonly int Image096 = Image095 + 1;
+        public static readonly int Image097 = Image096 + 1;
+        public static readonly int Image098 = Image097 + 1;
+        public static readonly int Image099 = Image098 + 1;
+        public static readonly int Image100 = Image099 + 1;
+        public static readonly int Image101 = Image100 + 1;
+        public static readonly int Image102 = Image101 + 1;
+        public static readonly int Image103 = Image102 + 1;
+        public static readonly int Image104 = Image103 + 1;
+        public static readonly int Image105 = Image104 + 1;
+        public static readonly int Image106 = Image105 + 1;
+        public static readonly int Image107 = Image106 + 1;
+        public static readonly int Image108 = Image107 + 1;
+        public static readonly int Image109 = Image108 + 1;
+        public static readonly int Image110 = Image109 + 1;
+        public static readonly int Image111 = Image110 + 1;
+        public static readonly int Image112 = Image111 + 1;
+        public static readonly int Image113 = Image112 + 1;
+        public static readonly int Image114 = Image113 + 1;
+        public static readonly int Image115 = Image114 + 1;
+        public static readonly int Image116 = Image115 + 1;
+        public static readonly int Image117 = Image116 + 1;
+        public static readonly int Image118 = Image117 + 1;
+        public static readonly int Image119 = Image118 + 1;
+        public static readonly int Image120 = Image119 + 1;
+        public static readonly int Image121 = Image120 + 1;
+        public static readonly int Image122 = Image121 + 1;
+        public static readonly int Image123 = Image122 + 1;
+        public static readonly int Image124 = Image123 + 1;
+        public static readonly int Image125 = Image124 + 1;
+        public static readonly int Image126 = Image125 + 1;
+        public static readonly int Image127 = Image126 + 1;
+        public static readonly int Image128 = Image127 + 1;
+        public static readonly int Image129 = Image128 + 1;
+        public static readonly int Image130 = Image129 + 1;
+        public static readonly int Image131 = Image130 + 1;
+        public static readonly int Image132 = Image131 + 1;
+        public static readonly int Image133 = Image132 + 1;
+        public static readonly int Image134 = Image133 + 1;
+        public static readonly int Image135 = Image134 + 1;
+        public static readonly int Image136 = Image135 + 1;
+        public static readonly int Image137 = Image136 + 1;
+        public static readonly int Image138 = Image137 + 1;
+        public static readonly int Image139 = Image138 + 1;
+        public static readonly int Image140 = Image139 + 1;
+        public static readonly int Image141 = Image140 + 1;
+        public static readonly int Image142 = Image141 + 1;
+        public static readonly int Image143 = Image142 + 1;
+        public static readonly int Image144 = Image143 + 1;
+        public static readonly int Image145 = Image144 + 1;
+        public static readonly int Image146 = Image145 + 1;
+        public static readonly int Image147 = Image146 + 1;
+        public static readonly int Image148 = Image147 + 1;
+        public static readonly int Image149 = Image148 + 1;
+        public static readonly int Image150 = Image149 + 1;
+        public static readonly int Image151 = Image150 + 1;
+        public static readonly int Image152 = Image151 + 1;
+        public static readonly int Image153 = Image152 + 1;
+        public static readonly int Image154 = Image153 + 1;
+        public static readonly int Image155 = Image154 + 1;
+        public static readonly int Image156 = Image155 + 1;
+        public static readonly int Image157 = Image156 + 1;
+        public static readonly int Image158 = Image157 + 1;
+        public static readonly int Image159 = Image158 + 1;
+        public static readonly int Image160 = Image159 + 1;
+        public static readonly int Image161 = Image160 + 1;
+        public static readonly int Image162 = Image161 + 1;
+        public static readonly int Image163 = Image162 + 1;
+        public static readonly int Image164 = Image163 + 1;
+        public static readonly int Image165 = Image164 + 1;
+        public static readonly int Image166 = Image165 + 1;
+        public static readonly int Image167 = Image166 + 1;
+        public static readonly int Image168 = Image167 + 1;
+        public static readonly int Image169 = Image168 + 1;
+        public static readonly int Image170 = Image169 + 1;
+        public static readonly int Image171 = Image170 + 1;
+        public static readonly int Image172 = Image171 + 1;
+        public static readonly int Image173 = Image172 + 1;
+        public static readonly int Image174 = Image173 + 1;
+        public static readonly int Image175 = Image174 + 1;
+        public static readonly int Image176 = Image175 + 1;
+        public static readonly int Image177 = Image176 + 1;
+        public static readonly int Image178 = Image177 + 1;
+        public static readonly int Image179 = Image178 + 1;
+        public static readonly int Image180 = Image179 + 1;
+        public static readonly int Image181 = Image180 + 1;
+        public static readonly int Image182 = Image181 + 1;
+        public static readonly int Image183 = Image182 + 1;
+        public static readonly int Image184 = Image183 + 1;
+        public static readonly int Image185 = Image184 + 1;
+        public static readonly int Image186 = Image185 + 1;
+        public static readonly int Image187 = Image186 + 1;
+        public static readonly int Image188 = Image187 + 1;
+        public static readonly int Image189 = Image188 + 1;
+        public static readonly int Image190 = Image189 + 1;
+        public static readonly int Image191 = Image190 + 1;
+        public static readonly int Image192 = Image191 + 1;
+        public static readonly int Image193 = Image192 + 1;
+        public static readonly int Image194 = Image193 + 1;
+        public static readonly int Image195 = Image194 + 1;
+        public static readonly int Image196 = Image195 + 1;
+        public static readonly int Image197 = Image196 + 1;
+        public static readonly int Image198 = Image197 + 1;
+        public static readonly int Image199 = Image198 + 1;
+        public static readonly int Image200 = Image199 + 1;
+        public static readonly int Image201 = Image200 + 1;
+        public static readonly int Image202 = Image201 + 1;
+        public static readonly int Image203 = Image202 + 1;
+        public static readonly int Image204 = Image203 + 1;
+        public static readonly int Image205 = Image204 + 1;
+        public static readonly int Image206 = Image205 + 1;
+        public static readonly int Image207 = Image206 + 1;
+        public static readonly int Image208 = Image207 + 1;
+        public static readonly int Image209 = Image208 + 1;
+        public static readonly int Image210 = Image209 + 1;
+        public static readonly int Image211 = Image210 + 1;
+        public static readonly int Image212 = Image211 + 1;
+        /// <summary>
+        /// Slot 213 is the default image index, which is why no public Image213 exists; Image214
+        /// therefore equals 214.
+        /// </summary>
+        static readonly int sDefaultIndex = Image212 + 1;
+        public static readonly int Image214 = sDefaultIndex + 1;
+        public static readonly int Image215 = Image214 + 1;
+        public static readonly int Image216 = Image215 + 1;
+        public static readonly int Image217 = Image216 + 1;
+        public static readonly int Image218 = Image217 + 1;
+        public static readonly int Image219 = Image218 + 1;
+        public static readonly int Image220 = Image219 + 1;
+        public static readonly int Image221 = Image220 + 1;
+        public static readonly int Image222 = Image221 + 1;
+        public static readonly int Image223 = Image222 + 1;
+        public static readonly int Image224 = Image223 + 1;
+        public static readonly int Image225 = Image224 + 1;
+        public static readonly int Image226 = Image225 + 1;
+        public static readonly int Image227 = Image226 + 1;
+        public static readonly int Image228 = Image227 + 1;
+        public static readonly int Image229 = Image228 + 1;
+        public static readonly int Image230 = Image229 + 1;
+        public static readonly int Image231 = Image230 + 1;
+        public static readonly int Image232 = Image231 + 1;
+        public static readonly int Image233 = Image232 + 1;
+        public static readonly int Image234 = Image233 + 1;
+        public static readonly int Image235 = Image234 + 1;
+        public static readonly int Image236 = Image235 + 1;
+        public static readonly int Image237 = Image236 + 1;
+        public static readonly int Image238 = Image237 + 1;
+        public static readonly int Image239 = Image238 + 1;
+        public static readonly int Image240 = Image239 + 1;
+        public static readonly int Image241 = Image240 + 1;
+        public static readonly int Image242 = Image241 + 1;
+        public static readonly int Image243 = Image242 + 1;
+        public static readonly int Image244 = Image243 + 1;
+        /// <summary>
+        /// Image245 is 245, so the collection needs at least 246 images for every index to be
+        /// valid.
+        /// </summary>
+        public static readonly int Image245 = Image244 + 1;
+
+        /// <summary>
+        /// Static fields above are initialised before this body runs, so sDefaultIndex already
+        /// holds 213 here.
+        /// </summary>
+        static ImageIndex()
+        {
+            sImages = CreateImageCollection();
+            DefaultImageIndex = sDefaultIndex;
+            // Extra images are added and the set refreshed only when the app domain carries the
+            // data under this key; otherwise only the base collection is used.
+            if (AppDomain.CurrentDomain.GetData(StringTable.ImageDomainDataKey()) != null)
+            {
+                AddExtraImages();
+                UpdateImages();
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace App.Tracks.Kinds {
+
+	/// <summary>
+	/// Values run 0 to 7 in declaration order, so reordering the members changes what stored
+	/// numbers mean.
+	/// </summary>
+	internal enum TrackKind
+	{
+
+		Kind0,
+		Kind1,
+		Kind2,
+		Kind3,
+		Kind4,
+		Kind5,
+		Kind6,
+		Kind7
+
+	}
+
+}

@@ -1,0 +1,13 @@
+using App.Chat.Messaging;
+using App.Extension;
+using Brivevia.Plugins;
+
+namespace Brivevia.JobList {
+	public partial class JobListPanel : PluginEntry {
+
+		public JobListPanel() {
+			// OnMessage receives only messages under the job-list message name.
+			ExtensionMain.Messages.Register(new MessageHandler(OnMessage), new string[] { Properties.Resources.JobList_Message });
+		}
+	}
+}

@@ -1,0 +1,154 @@
+namespace Collections
+{
+	using System;
+	using System.Collections;
+	using System.Collections.Generic;
+	using du;
+	using Models;
+
+	internal sealed partial class ClipCollection : IList<Clip>
+	{
+		private readonly List<Clip> items = new List<Clip>();
+		/// <summary>
+		/// Ids of the current items, kept in step with items so duplicate checks are O(1). Every
+		/// change must update both.
+		/// </summary>
+		private readonly HashSet<Guid> ids = new HashSet<Guid>();
+		private bool isModified;
+
+		private ClipCollection() { }
+
+		public int Count
+		{
+			get { return items.Count; }
+		}
+
+		bool ICollection<Clip>.IsReadOnly
+		{
+			get { return false; }
+		}
+
+		public Clip this[int index]
+		{
+			get { return items[index]; }
+			set
+			{
+				if (value == null) {
+					throw new ArgumentNullException(StringTable.param_Value());
+				}
+				// This check runs before the old item is removed. Writing the same clip back into
+				// its own slot therefore throws.
+				if (ids.Contains(value.Id)) {
+					throw new ArgumentException(StringTable.err_DuplicateItem(), StringTable.param_Value());
+				}
+
+				Clip previous = items[index];
+				previous.Changed -= OnItemChanged;
+				ids.Remove(previous.Id);
+
+				items[index] = value;
+				value.Changed += OnItemChanged;
+				ids.Add(value.Id);
+				IsModified = true;
+			}
+		}
+
+		public void Add(Clip item)
+		{
+			if (item == null) {
+				throw new ArgumentNullException(StringTable.param_Item());
+			}
+			if (ids.Contains(item.Id)) {
+				throw new ArgumentException(StringTable.err_DuplicateItem(), StringTable.param_Item());
+			}
+
+			items.Add(item);
+			item.Changed += OnItemChanged;
+			ids.Add(item.Id);
+			IsModified = true;
+		}
+
+		public void Clear()
+		{
+			// Clearing an empty list does not mark the collection modified. Handlers are not
+			// unhooked from the removed clips.
+			if (Count > 0) {
+				ids.Clear();
+				items.Clear();
+				IsModified = true;
+			}
+		}
+
+		public bool Contains(Clip item)
+		{
+			// Looks up by id, not by Equals. A null item throws NullReferenceException.
+			return ids.Contains(item.Id);
+		}
+
+		public void CopyTo(Clip[] array, int arrayIndex)
+		{
+			items.CopyTo(array, arrayIndex);
+		}
+
+		public int IndexOf(Clip item)
+		{
+			// The id check skips the linear search for clips that are not present.
+			if (!ids.Contains(item.Id)) {
+				return -1;
+			}
+
+			// List.IndexOf uses Clip.Equals (name and start), so it may find another clip that
+			// only shares those values.
+			return items.IndexOf(item);
+		}
+
+		public void Insert(int index, Clip item)
+		{
+			if (item == null) {
+				throw new ArgumentNullException(StringTable.param_Item());
+			}
+			if (ids.Contains(item.Id)) {
+				throw new ArgumentException(StringTable.err_DuplicateItem(), StringTable.param_Item());
+			}
+
+			items.Insert(index, item);
+			item.Changed += OnItemChanged;
+			ids.Add(item.Id);
+			IsModified = true;
+		}
+
+		public bool Remove(Clip item)
+		{
+			// List.Remove also matches by Equals. It may remove a different clip than the one
+			// passed in, while the handler and id of the argument are the ones dropped.
+			bool removed = items.Remove(item);
+			// The flag never goes back to false here; a failed remove keeps the earlier state.
+			IsModified = IsModified | removed;
+			if (removed) {
+				item.Changed -= OnItemChanged;
+				ids.Remove(item.Id);
+			}
+
+			return removed;
+		}
+
+		public void RemoveAt(int index)
+		{
+			Clip item = this[index];
+			ids.Remove(item.Id);
+			item.Changed -= OnItemChanged;
+			items.RemoveAt(index);
+			IsModified = true;
+		}
+
+		public IEnumerator<Clip> GetEnumerator()
+		{
+			return items.GetEnumerator();
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return items.GetEnumerator();
+		}
+	}
+}

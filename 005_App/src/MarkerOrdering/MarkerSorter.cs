@@ -1,0 +1,9 @@
+namespace MarkerOrdering
+{
+	/// <summary>
+	/// Holds no members.
+	/// </summary>
+	internal class MarkerSorter
+	{
+	}
+}

@@ -1,0 +1,17 @@
+using du;
+
+namespace Resources
+{
+	internal static class ResourceStrings
+	{
+		private static string resourcePath;
+
+		/// <summary>
+		/// Read once, on first use of the class.
+		/// </summary>
+		static ResourceStrings()
+		{
+			resourcePath = StringTable.ResourcePath();
+		}
+	}
+}

@@ -1,0 +1,17 @@
+namespace zj
+{
+    /// <summary>
+    /// Numeric values 0 to 7 are fixed, so they must not be renumbered.
+    /// </summary>
+    internal enum ProcessingMode : int
+    {
+        Mode0 = 0,
+        Mode1 = 1,
+        Mode2 = 2,
+        Mode3 = 3,
+        Mode4 = 4,
+        Mode5 = 5,
+        Mode6 = 6,
+        Mode7 = 7
+    }
+}
