@@ -143,7 +143,7 @@ public class EntryPoint
                     // Any failure in a command, including a bad enum value from Enum.Parse, is
                     // reported to the user against the main window rather than propagated to the
                     // host.
-                    MessageBus.IssueErrorMessage(
+                    MessageBus.ShowError(
                         vegas.MainWindow,
                         "The error occurred when execute the program " + param +
                         ".",

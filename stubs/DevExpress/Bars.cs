@@ -1,41 +1,225 @@
-// Stand-in for DevExpress WinForms (DevExpress.XtraBars, DevExpress.XtraEditors, DevExpress.Utils):
-// called members only, built on the matching Windows Forms controls.
+// Stand-in for DevExpress WinForms controls (DevExpress.XtraBars): called members only. Bars are
+// tool strips, popup menus are context menu strips, and every place an item shows in gets its own
+// ToolStripMenuItem.
 using System;
-using System.Drawing;
+using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
-
-namespace DevExpress.Utils
-{
-    /// <summary>A list of images shown by index.</summary>
-    public partial class ImageCollection
-    {
-        private readonly ImageList list = new ImageList();
-
-        public ImageCollection() { list.ColorDepth = ColorDepth.Depth32Bit; }
-
-        public Size ImageSize { get { return list.ImageSize; } set { list.ImageSize = value; } }
-        public ImageList.ImageCollection Images { get { return list.Images; } }
-        public ImageList ImageList { get { return list; } }
-    }
-}
-
-namespace DevExpress.XtraEditors
-{
-    public partial class XtraForm : Form { }
-}
+using DevExpress.Utils;
 
 namespace DevExpress.XtraBars
 {
     public class HighlightedLinkChangedEventArgs : EventArgs { }
     public delegate void HighlightedLinkChangedEventHandler(object sender, HighlightedLinkChangedEventArgs e);
 
-    /// <summary>Keeps the bars and popup menus of a form.</summary>
-    public partial class BarManager : System.ComponentModel.Component
+    public class ItemClickEventArgs : EventArgs
     {
+        public ItemClickEventArgs(BarItem item) { Item = item; }
+
+        public BarItem Item { get; private set; }
+    }
+    public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
+
+    public enum AnimationType
+    {
+        Unfold
+    }
+
+    /// <summary>Keeps the bars and popup menus of a form.</summary>
+    public partial class BarManager : Component
+    {
+        private readonly List<ToolStrip> holders = new List<ToolStrip>();
+        private object images;
+
+        public BarManager() { }
+
+        public BarManager(IContainer container) { container.Add(this); }
+
         public bool AllowCustomization { get; set; }
         public bool AllowQuickCustomization { get; set; }
-        public object Images { get; set; }
         public Control Form { get; set; }
         public event HighlightedLinkChangedEventHandler HighlightedLinkChanged;
+
+        /// <summary>An ImageCollection or ImageList; item image indexes point into it.</summary>
+        public object Images
+        {
+            get { return images; }
+            set
+            {
+                images = value;
+                foreach (ToolStrip holder in holders) holder.ImageList = ImageList;
+            }
+        }
+
+        internal ImageList ImageList
+        {
+            get
+            {
+                ImageCollection collection = images as ImageCollection;
+                return collection != null ? collection.ImageList : images as ImageList;
+            }
+        }
+
+        internal void Attach(ToolStrip holder)
+        {
+            holders.Add(holder);
+            holder.ImageList = ImageList;
+        }
+
+        internal void OnHighlightedLinkChanged()
+        {
+            if (HighlightedLinkChanged != null) HighlightedLinkChanged(this, new HighlightedLinkChangedEventArgs());
+        }
+    }
+
+    /// <summary>Holds the links of bar items: a bar or a popup menu of one manager.</summary>
+    internal interface IBarLinksHolder
+    {
+        BarManager Manager { get; }
+    }
+
+    /// <summary>A toolbar (or status bar) of a manager; place it in a BarDockControl.</summary>
+    public partial class Bar : ToolStrip, IBarLinksHolder
+    {
+        private BarManager manager;
+
+        public BarManager Manager { get { return manager; } set { manager = value; manager.Attach(this); } }
+
+        public void AddItem(BarItem item) { Items.Add(item.CreateLink(this)); }
+    }
+
+    /// <summary>The edge of a form or panel where bars sit.</summary>
+    public partial class BarDockControl : ToolStripPanel { }
+
+    public partial class PopupMenu : ContextMenuStrip, IBarLinksHolder
+    {
+        private BarManager manager;
+
+        public PopupMenu() { }
+
+        public PopupMenu(IContainer container) : base(container) { }
+
+        public BarManager Manager { get { return manager; } set { manager = value; manager.Attach(this); } }
+
+        public void AddItem(BarItem item) { Items.Add(item.CreateLink(this)); }
+
+        public void ShowPopup(System.Drawing.Point point) { Show(point); }
+    }
+
+    public partial class LinksInfo { }
+
+    public abstract partial class BarItem : Component
+    {
+        private readonly List<ToolStripMenuItem> links = new List<ToolStripMenuItem>();
+        private string caption;
+        private int imageIndex = -1;
+
+        public event ItemClickEventHandler ItemClick;
+
+        public string Caption
+        {
+            get { return caption; }
+            set
+            {
+                caption = value;
+                foreach (ToolStripMenuItem link in links) link.Text = value;
+            }
+        }
+
+        public int ImageIndex
+        {
+            get { return imageIndex; }
+            set
+            {
+                imageIndex = value;
+                foreach (ToolStripMenuItem link in links) link.ImageIndex = value;
+            }
+        }
+
+        protected IEnumerable<ToolStripMenuItem> Links { get { return links; } }
+
+        /// <summary>Makes the menu item that shows this item in a bar, a popup menu or a sub menu of one of them.</summary>
+        internal virtual ToolStripMenuItem CreateLink(IBarLinksHolder holder)
+        {
+            ToolStripMenuItem link = new ToolStripMenuItem(caption);
+            link.ImageIndex = imageIndex;
+            link.Click += delegate { OnClick(); };
+            link.MouseEnter += delegate { if (holder.Manager != null) holder.Manager.OnHighlightedLinkChanged(); };
+            links.Add(link);
+            return link;
+        }
+
+        internal virtual void OnClick()
+        {
+            if (ItemClick != null) ItemClick(this, new ItemClickEventArgs(this));
+        }
+    }
+
+    public partial class BarButtonItem : BarItem { }
+
+    public partial class BarCheckItem : BarItem
+    {
+        private bool isChecked;
+
+        public bool Checked
+        {
+            get { return isChecked; }
+            set
+            {
+                isChecked = value;
+                foreach (ToolStripMenuItem link in Links) link.Checked = value;
+            }
+        }
+
+        internal override ToolStripMenuItem CreateLink(IBarLinksHolder holder)
+        {
+            ToolStripMenuItem link = base.CreateLink(holder);
+            link.Checked = isChecked;
+            return link;
+        }
+
+        internal override void OnClick()
+        {
+            Checked = !Checked;
+            base.OnClick();
+        }
+    }
+
+    /// <summary>An item that opens a sub menu of other items.</summary>
+    public partial class BarSubItem : BarItem
+    {
+        private readonly List<BarItem> items = new List<BarItem>();
+        private readonly List<KeyValuePair<ToolStripMenuItem, IBarLinksHolder>> subMenus = new List<KeyValuePair<ToolStripMenuItem, IBarLinksHolder>>();
+
+        public void AddItem(BarItem item)
+        {
+            items.Add(item);
+            foreach (KeyValuePair<ToolStripMenuItem, IBarLinksHolder> subMenu in subMenus) subMenu.Key.DropDownItems.Add(item.CreateLink(subMenu.Value));
+        }
+
+        internal override ToolStripMenuItem CreateLink(IBarLinksHolder holder)
+        {
+            ToolStripMenuItem link = base.CreateLink(holder);
+            foreach (BarItem item in items) link.DropDownItems.Add(item.CreateLink(holder));
+            // The sub menu shows the images of the bar or popup menu it opens from.
+            link.DropDownOpening += delegate { link.DropDown.ImageList = link.Owner != null ? link.Owner.ImageList : null; };
+            subMenus.Add(new KeyValuePair<ToolStripMenuItem, IBarLinksHolder>(link, holder));
+            return link;
+        }
+    }
+
+    /// <summary>Settings shared by all bar managers.</summary>
+    public partial class BarAndDockingController
+    {
+        public static readonly BarAndDockingController Default = new BarAndDockingController();
+
+        private readonly BarManagerProperties propertiesBar = new BarManagerProperties();
+
+        public BarManagerProperties PropertiesBar { get { return propertiesBar; } }
+    }
+
+    public partial class BarManagerProperties
+    {
+        public AnimationType MenuAnimationType { get; set; }
     }
 }

@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 using System.Xml.Schema;
 using Core;
 using hk;
-using xc;
+using Tuples;
 using Brivevia.AddIns;
 
 namespace Brivevia

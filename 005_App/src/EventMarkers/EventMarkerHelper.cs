@@ -356,7 +356,7 @@ namespace EventMarkers
         {
             public Dictionary<Media, DateTime> MediaDates;
 
-            public Dictionary<Media, xc.NamedPair<string, int>> MediaLabels;
+            public Dictionary<Media, Tuples.NamedPair<string, int>> MediaLabels;
 
             public MediaEventComparer()
             {
@@ -423,16 +423,16 @@ namespace EventMarkers
                         {
                             return e.ActiveTake.Offset.CompareTo(m.ActiveTake.Offset);
                         }
-                        xc.NamedPair<string, int> firstLabel;
-                        xc.NamedPair<string, int> secondLabel;
+                        Tuples.NamedPair<string, int> firstLabel;
+                        Tuples.NamedPair<string, int> secondLabel;
                         if (this.MediaLabels.TryGetValue(media, out firstLabel) && this.MediaLabels.TryGetValue(media1, out secondLabel))
                         {
                             // Strings are compared only when at least one label passes the qqa
                             // check; equal or skipped strings fall back to the integer part of the
                             // label pair.
-                            if (!ado.StringHelper.qqa(firstLabel.qly) || !ado.StringHelper.qqa(secondLabel.qly))
+                            if (!ado.StringHelper.qqa(firstLabel.First) || !ado.StringHelper.qqa(secondLabel.First))
                             {
-                                int num = string.Compare(firstLabel.qly, secondLabel.qly, StringComparison.CurrentCultureIgnoreCase);
+                                int num = string.Compare(firstLabel.First, secondLabel.First, StringComparison.CurrentCultureIgnoreCase);
                                 if (num != 0)
                                 {
                                     return num;
@@ -440,7 +440,7 @@ namespace EventMarkers
                             }
                             // Two media whose string parts tie, for example "Shot" with 2 and
                             // "Shot" with 5, are ordered by that number, giving 2 before 5.
-                            return firstLabel.qlz.CompareTo(secondLabel.qlz);
+                            return firstLabel.Second.CompareTo(secondLabel.Second);
                         }
                     }
                 }

@@ -299,6 +299,10 @@ namespace Timecodes
         private Timecode AAFStart;
         private Timecode AAFLength;
         private string TimelineCreationDate;
+
+        public Timecode Start { get { return AAFStart; } }
+        public Timecode End { get { return AAFStart + AAFLength; } }
+        public string Label { get { return TimelineCreationDate; } }
     }
 }
 

@@ -13,7 +13,7 @@ namespace SnapshotForms
 		private global::DevExpress.XtraEditors.LabelControl lblGenerate;
 		private global::DevExpress.XtraEditors.CheckEdit checkEdit2;
 		private global::DevExpress.XtraEditors.SpinEdit nudCaptureCount;
-		private global::Editors.TimecodeEditor ruler;
+		private global::TimecodeEditor ruler;
 		private global::DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider _DXErrorProvider;
 		private global::System.ComponentModel.IContainer components;
 		private Brivevia.Controls.WheelTree FolderTree;

@@ -11,8 +11,7 @@ using EventMarkers;
 using TimelineScanning;
 using WindowHooks;
 using Files;
-using Interop;
-using Timing;
+using ay;
 
 namespace SnapshotForms
 {

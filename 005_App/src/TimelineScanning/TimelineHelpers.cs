@@ -25,11 +25,11 @@ namespace TimelineScanning
 
 			private readonly SwitchState switchState;
 
-			private wp.TimecodeList<Timecode> timecodes;
+			private RangeCollections.TimecodeList<Timecode> timecodes;
 
 			private readonly Timecode startTime;
 
-			public TimelineCollector(wp.TimecodeList<Timecode> timecodes, SwitchState switchState, bool includeMarkers, bool includeBusTracks, ICollection<Track> tracks)
+			public TimelineCollector(RangeCollections.TimecodeList<Timecode> timecodes, SwitchState switchState, bool includeMarkers, bool includeBusTracks, ICollection<Track> tracks)
 			{
 				this.timecodes = timecodes;
 

@@ -24,7 +24,7 @@ namespace DnsClient
       /// <summary>
       /// Определяет объект IPEndPoint серверов DNS по умолчанию
       /// </summary>
-      public static readonly IPEndPoint[] DefaultServers = new IPEndPoint[] { new IPEndPoint(IPAddress.Parse(StringTable.DecodeStringAt21602Len28()), 53), new IPEndPoint(IPAddress.Parse(StringTable.DecodeStringAt21370Len28()), 53) };
+      public static readonly IPEndPoint[] DefaultServers = new IPEndPoint[] { new IPEndPoint(IPAddress.Parse((string)StringTable.DecodeStringAt21602Len28()), 53), new IPEndPoint(IPAddress.Parse((string)StringTable.DecodeStringAt21370Len28()), 53) };
       /// <summary>
       /// Seeded from two random bytes in the constructor, so separate resolver instances start from
       /// unrelated IDs.

@@ -20,7 +20,7 @@ namespace OfxLooks
         /// <summary>
         /// The base receives -1 as its index while this instance keeps its own index separately.
         /// </summary>
-        public FolderLooksCollection(int index) : base(-1, StringTable.DecodeStringAt21062Len22(), StringTable.DecodeStringAt6278Len16(), Resources.CustomLook)
+        public FolderLooksCollection(int index) : base(-1, (string)StringTable.DecodeStringAt21062Len22(), (string)StringTable.DecodeStringAt6278Len16(), Resources.CustomLook)
         {
             this.index = index;
             this.loadedCount = 0;
@@ -44,7 +44,7 @@ namespace OfxLooks
         {
             // Resolved once per process from the user's documents folder; the path is fixed after
             // type initialisation.
-            LooksFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), StringTable.DecodeStringAt20336Len56());
+            LooksFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), (string)StringTable.DecodeStringAt20336Len56());
         }
     }
 }

@@ -116,7 +116,7 @@ namespace VegasAPI
             {
                 if (original == null)
                 {
-                    throw new ArgumentNullException(StringTable.DecodeStringAt10034Len12());
+                    throw new ArgumentNullException((string)StringTable.DecodeStringAt10034Len12());
                 }
                 // Only OFX plug-ins expose the parameter tree read below.
                 if (!original.PlugIn.IsOFX)
@@ -125,11 +125,11 @@ namespace VegasAPI
                 }
                 this.ID = original.PlugIn.UniqueID;
                 this.Name = original.PlugIn.Name;
-                ofxPluginErrHeader = string.Format(StringTable.DecodeStringAt19542Len18(), original.PlugIn.Name, ID);
+                ofxPluginErrHeader = string.Format((string)StringTable.DecodeStringAt19542Len18(), original.PlugIn.Name, ID);
                 // Parameter types without a case here are skipped and left out of the saved look.
                 foreach (OFXParameter parameter in original.OFXEffect.Parameters)
                 {
-                    ofxParameterErrHeader = string.Format(StringTable.DecodeStringAt19542Len18(), parameter.Label, parameter.Name);
+                    ofxParameterErrHeader = string.Format((string)StringTable.DecodeStringAt19542Len18(), parameter.Label, parameter.Name);
                     switch (parameter.ParameterType)
                     {
                         case OFXParameterType.Boolean:
@@ -201,7 +201,7 @@ namespace VegasAPI
             {
                 if (addTo == null)
                 {
-                    throw new ArgumentNullException(StringTable.DecodeStringAt10034Len14());
+                    throw new ArgumentNullException((string)StringTable.DecodeStringAt10034Len14());
                 }
                 var plugInNode = EffectFinder.FindPlugInNode(ID);
                 if (plugInNode == null)
@@ -238,7 +238,7 @@ namespace VegasAPI
             {
                 if (addTo == null)
                 {
-                    throw new ArgumentNullException(StringTable.DecodeStringAt10034Len12());
+                    throw new ArgumentNullException((string)StringTable.DecodeStringAt10034Len12());
                 }
                 foreach (OfxGenericParameter param in Parameters)
                 {

@@ -4,18 +4,18 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using App.Extension;
-using CommandOwners;
+using agt;
 using Core;
 using du;
-using FileSystem;
+using hj;
 using Forms;
-using Interop;
-using Logging;
+using ay;
+using hk;
 using ScriptPortal.Vegas;
-using StringUtils;
+using ado;
 using Brivevia.DockHosts;
 using VegasHost;
-using WindowMessages;
+using fi;
 
 namespace Brivevia.Commands
 {

@@ -9,6 +9,7 @@ namespace Brivevia.Controls {
     using System.ComponentModel;
     using CheckTreeNodes;
     using NodeCheckEvents;
+    using aej;
 
     /// <summary>
     /// A tree whose state images act as check boxes; clicks and the space bar toggle nodes.

@@ -5,12 +5,12 @@ using System.Windows.Forms;
 using App.Chat.Messaging;
 using App.Extension;
 using du;
-using Interop;
-using Logging;
+using ay;
+using hk;
 using Metrics;
 using ScriptPortal.MediaSoftware.Skins;
 using ScriptPortal.Vegas;
-using StringUtils;
+using ado;
 using Text;
 using Brivevia.DockableBases;
 using VegasHost;
@@ -58,7 +58,7 @@ namespace Brivevia.DockHosts
             {
                 BackColor = Skins.Colors.ButtonFace;
                 // With a non-default skin, the panel re-colors itself when theme messages arrive.
-                ExtensionMain.Messages.Subscribe(new MessageHandler(SetColorTheme), new string[] { StringHelper.FromBytes(new byte[] { 71, 108, 111, 98, 97, 108 }) });
+                ExtensionMain.Messenger.Subscribe(new MessageHandler(SetColorTheme), new string[] { StringHelper.FromBytes(new byte[] { 71, 108, 111, 98, 97, 108 }) });
             }
         }
 

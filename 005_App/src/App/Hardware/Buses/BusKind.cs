@@ -6,8 +6,8 @@ namespace App.Hardware.Buses {
 	{
 
 		Default = 0,
-		Primary = 1,
-		Secondary = 2
+		Read = 1,
+		Write = 2
 
 	}
 

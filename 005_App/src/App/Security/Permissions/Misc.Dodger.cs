@@ -17,6 +17,8 @@ namespace App.Security.Permissions {
 
 			, Default = Read | Write | Execute
 
+			, Highest = Read | Write | Execute | Delete
+
 	}
 
 }

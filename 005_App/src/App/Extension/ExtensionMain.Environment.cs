@@ -1,0 +1,73 @@
+using System;
+using System.Collections;
+using System.IO;
+using Brivevia.ExtensionInterfaces;
+using Messaging;
+using hk;
+
+namespace App.Extension
+{
+    public partial class ExtensionMain
+    {
+        /// <summary>
+        /// The environment the host loaded the extension with.
+        /// </summary>
+        internal static IExtensionEnvironment Environment;
+
+        internal static readonly Messenger Messenger = new Messenger();
+
+        /// <summary>
+        /// When on, an open dock view can be closed or re-applied from its menu command.
+        /// </summary>
+        internal static bool DebugMode;
+
+        /// <summary>
+        /// Settings, logs and icons live under the user's application data.
+        /// </summary>
+        internal static string DataFolder
+        {
+            get
+            {
+                string folder = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData), "Brivevia");
+                Directory.CreateDirectory(folder);
+                return folder;
+            }
+        }
+
+        internal static string AppDataFolder
+        {
+            get { return DataFolder; }
+        }
+
+        internal static Version HostVersion
+        {
+            get { return sHostVersion; }
+        }
+
+        /// <summary>
+        /// Starts a new log file in the data folder with the given first line.
+        /// </summary>
+        internal static void StartLog(string text)
+        {
+            ErrorLogger.LogFile = Path.Combine(DataFolder, "Brivevia.log");
+            File.Delete(ErrorLogger.LogFile);
+            ErrorLogger.Log(text);
+        }
+
+        internal static void SetEnvironment(IExtensionEnvironment environment)
+        {
+            Environment = environment;
+            sHostVersion = environment.HostVersion;
+            sExtensionVersion = environment.ExtensionVersion;
+        }
+
+        /// <summary>
+        /// The commands and feature modules the extension offers the host.
+        /// </summary>
+        internal static ICollection CreateModules()
+        {
+            ArrayList modules = new ArrayList();
+            return modules;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace abe
+{
+    /// <summary>
+    /// Arguments of the RecordingHandler callbacks; no caller reads a member yet.
+    /// </summary>
+    internal class awj : wy.ArgsBase
+    {
+    }
+}

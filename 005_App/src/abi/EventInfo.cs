@@ -1,0 +1,17 @@
+using ScriptPortal.Vegas;
+
+namespace abi
+{
+    /// <summary>
+    /// One track event offered to a walk callback; setting Cancel stops the walk.
+    /// </summary>
+    internal class EventInfo : wy.ArgsBase
+    {
+        public TrackEvent nmi;
+
+        public EventInfo(TrackEvent trackEvent)
+        {
+            this.nmi = trackEvent;
+        }
+    }
+}

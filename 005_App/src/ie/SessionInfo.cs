@@ -1,0 +1,9 @@
+namespace ie
+{
+    /// <summary>
+    /// The current editing session.
+    /// </summary>
+    internal class SessionInfo
+    {
+    }
+}

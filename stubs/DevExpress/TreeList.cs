@@ -1,0 +1,49 @@
+// Stand-in for DevExpress WinForms controls (DevExpress.XtraTreeList and its Columns and Nodes
+// namespaces): called members only. A tree list is a TreeView whose nodes are TreeListNodes.
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList
+{
+    public partial class TreeList : TreeView
+    {
+        private readonly List<TreeListColumn> columns = new List<TreeListColumn>();
+
+        public List<TreeListColumn> Columns { get { return columns; } }
+
+        public TreeListNode FocusedNode { get { return SelectedNode as TreeListNode; } }
+
+        public void MovePrevVisible()
+        {
+            if (SelectedNode != null && SelectedNode.PrevVisibleNode != null) SelectedNode = SelectedNode.PrevVisibleNode;
+        }
+
+        public void MoveNextVisible()
+        {
+            if (SelectedNode != null && SelectedNode.NextVisibleNode != null) SelectedNode = SelectedNode.NextVisibleNode;
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e) { OnMouseWheelCore(e); }
+
+        protected virtual void OnMouseWheelCore(MouseEventArgs e) { base.OnMouseWheel(e); }
+    }
+}
+
+namespace DevExpress.XtraTreeList.Columns
+{
+    public partial class TreeListColumn { }
+}
+
+namespace DevExpress.XtraTreeList.Nodes
+{
+    public partial class TreeListNode : TreeNode
+    {
+        public bool Expanded
+        {
+            get { return IsExpanded; }
+            set { if (value) Expand(); else Collapse(); }
+        }
+    }
+}

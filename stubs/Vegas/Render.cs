@@ -1,0 +1,53 @@
+// Stand-in for the host API (ScriptPortal.Vegas): renderers, render templates and render status.
+// The stand-in renders nothing itself.
+using System;
+using System.Collections.Generic;
+
+namespace ScriptPortal.Vegas
+{
+    public partial class Renderer
+    {
+        public Renderer(string name) { Name = name; Templates = new List<RenderTemplate>(); }
+        public string Name { get; private set; }
+        public List<RenderTemplate> Templates { get; private set; }
+    }
+
+    public partial class RenderTemplate
+    {
+        public RenderTemplate(Renderer renderer, string name) { Renderer = renderer; Name = name; }
+        public Renderer Renderer { get; private set; }
+        public string Name { get; private set; }
+    }
+
+    public partial class RenderStatusEventArgs : EventArgs
+    {
+        public RenderStatus Status { get; set; }
+        public string ErrorMessage { get; set; }
+    }
+
+    public delegate void RenderStatusEventHandler(object sender, RenderStatusEventArgs args);
+
+    public partial class MissingMediaEventArgs : EventArgs
+    {
+        public bool IgnoreMissingMedia { get; set; }
+    }
+
+    /// <summary>The host's application domains.</summary>
+    public partial class DomainManager { }
+}
+
+namespace ScriptPortal.MediaSoftware.Skins
+{
+    using System.Drawing;
+
+    /// <summary>The host's skin: the colours of its windows.</summary>
+    public static partial class Skins
+    {
+        public static class Colors
+        {
+            public static Color ButtonFace { get { return SystemColors.Control; } }
+            public static Color ButtonText { get { return SystemColors.ControlText; } }
+            public static Color Highlight { get { return SystemColors.Highlight; } }
+        }
+    }
+}
