@@ -6,7 +6,6 @@ using ScriptPortal.Vegas;
 using VegasAPI;
 using Brivevia.Helpers;
 using Brivevia.Utilities;
-using Brivevia.Extensions;
 using VGS = ScriptPortal.Vegas;
 
 namespace AlertPresets

@@ -122,7 +122,7 @@ namespace EventMarkers
                 string str1 = EventMarkerHelper.nph(m);
                 // The name comparison runs only when both names pass the qqb check; otherwise, or
                 // on equal names, same-media events fall back to take offset.
-                if (!ado.StringHelper.qqb(str) && !ado.StringHelper.qqb(str1))
+                if (!ado.StringHelper.IsNullOrWhiteSpace(str) && !ado.StringHelper.IsNullOrWhiteSpace(str1))
                 {
                     int num = string.Compare(str, str1, StringComparison.CurrentCulture);
                     if (num != 0)
@@ -430,7 +430,7 @@ namespace EventMarkers
                             // Strings are compared only when at least one label passes the qqa
                             // check; equal or skipped strings fall back to the integer part of the
                             // label pair.
-                            if (!ado.StringHelper.qqa(firstLabel.First) || !ado.StringHelper.qqa(secondLabel.First))
+                            if (!ado.StringHelper.IsNullOrEmpty(firstLabel.First) || !ado.StringHelper.IsNullOrEmpty(secondLabel.First))
                             {
                                 int num = string.Compare(firstLabel.First, secondLabel.First, StringComparison.CurrentCultureIgnoreCase);
                                 if (num != 0)

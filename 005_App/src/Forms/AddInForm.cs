@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using DevExpress.Skins;
 using DevExpress.Skins.XtraForm;
-using Brivevia.Extensions;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using Brivevia.AddIns;

@@ -4,7 +4,6 @@ using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using ScriptPortal.Vegas;
 using Brivevia;
-using VegasAPI = ScriptPortal.Vegas;
 using App.Images;
 using App.Extension;
 using EventMarkers;
@@ -15,6 +14,8 @@ using ay;
 
 namespace SnapshotForms
 {
+	using VegasAPI = ScriptPortal.Vegas;
+
 	internal partial class SnapshotCaptureForm : Base.DialogBase
 	{
 		/// <summary>
@@ -160,6 +161,8 @@ namespace SnapshotForms
 
 namespace Brivevia.Timeline.Snapshots
 {
+	using VegasAPI = ScriptPortal.Vegas;
+
 	/// <summary>
 	/// Only Interval, Count and Random lack NonSerialized, so those are the only fields saved with
 	/// this XML root.

@@ -12,7 +12,7 @@ namespace du
 
         private static readonly object ycb = ((Encoding) ycc).GetBytes(new string(' ', TableLength / 2));
 
-        private const int TableLength = 1010006;
+        private const int TableLength = 1010022;
     
 
         internal static string BarManagerFormText()
@@ -233,6 +233,12 @@ namespace du
         internal static string aiir()
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1009990, 16);
+        }
+    
+
+        internal static string abnr()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010006, 16);
         }
     }
 }

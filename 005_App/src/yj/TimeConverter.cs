@@ -1,0 +1,42 @@
+using ScriptPortal.Vegas;
+using VegasHost;
+
+namespace yj
+{
+    /// <summary>
+    /// Conversions between numbers and timecodes, and the formats timecodes are shown in.
+    /// </summary>
+    internal static class TimeConverter
+    {
+        /// <summary>
+        /// The format timecode editors start in.
+        /// </summary>
+        public const RulerFormat DefaultFormat = RulerFormat.Time;
+
+        /// <summary>
+        /// A new zero timecode on every read, so no caller can change a shared one.
+        /// </summary>
+        public static Timecode Zero
+        {
+            get { return new Timecode(); }
+        }
+
+        /// <summary>
+        /// The format of the project's ruler.
+        /// </summary>
+        public static RulerFormat RulerFormat
+        {
+            get { return VegasState.Vegas.Project.Ruler.Format; }
+        }
+
+        public static Timecode ToTimecode(double seconds)
+        {
+            return Timecode.FromSeconds(seconds);
+        }
+
+        public static Timecode okg(long nanos)
+        {
+            return Timecode.FromNanos(nanos);
+        }
+    }
+}
