@@ -9,6 +9,7 @@ using App.Chat.Messaging;
 using App.Extension;
 using Text;
 using VegasHost;
+using yj;
 
 #region RulerTimecodeEdit Class
 
@@ -58,7 +59,7 @@ sealed partial class RulerTimecodeEdit : RepositoryItemPopupBase
                 || rulerFormat == (RulerFormat)15;
 
             // Dispose removes this subscription with an equal delegate and the same topic.
-            ExtensionMain.Host.Subscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText081() });
+            ExtensionMain.Messenger.Subscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText081() });
         }
     }
 
@@ -66,7 +67,7 @@ sealed partial class RulerTimecodeEdit : RepositoryItemPopupBase
     {
         if (disposing && !TextHelpers.IsDesignMode(this))
         {
-            ExtensionMain.Host.Unsubscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText081() });
+            ExtensionMain.Messenger.Unsubscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText081() });
         }
 
         base.Dispose(disposing);

@@ -4,6 +4,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Popup;
 using PopupForms;
 using Text;
+using yj;
 
 #region TimecodeEditor Class
 
