@@ -7,6 +7,7 @@ using DevExpress.XtraEditors.Repository;
 using ScriptPortal.Vegas;
 using App.Chat.Messaging;
 using App.Extension;
+using du;
 using Text;
 using VegasHost;
 using yj;
@@ -35,7 +36,7 @@ sealed partial class RulerTimecodeEdit : RepositoryItemPopupBase
     /// </summary>
     static RulerTimecodeEdit()
     {
-        editorTypeName = StringTable.ReadText082();
+        editorTypeName = (string)StringTable.ReadText082();
         Register();
     }
 
@@ -59,7 +60,7 @@ sealed partial class RulerTimecodeEdit : RepositoryItemPopupBase
                 || rulerFormat == (RulerFormat)15;
 
             // Dispose removes this subscription with an equal delegate and the same topic.
-            ExtensionMain.Messenger.Subscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText081() });
+            ExtensionMain.Messenger.Subscribe(new MessageHandler(OnMessageReceived), new string[] { (string)StringTable.ReadText081() });
         }
     }
 
@@ -67,7 +68,7 @@ sealed partial class RulerTimecodeEdit : RepositoryItemPopupBase
     {
         if (disposing && !TextHelpers.IsDesignMode(this))
         {
-            ExtensionMain.Messenger.Unsubscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText081() });
+            ExtensionMain.Messenger.Unsubscribe(new MessageHandler(OnMessageReceived), new string[] { (string)StringTable.ReadText081() });
         }
 
         base.Dispose(disposing);

@@ -68,6 +68,12 @@ namespace DevExpress.XtraTreeList
 
         protected virtual void RaiseGetStateImage(TreeListNode node, ref int nodeImageIndex) { }
 
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            UpdateStateImages(Nodes);
+        }
+
         /// <summary>Each redraw asks RaiseGetStateImage again for the state image of every node.</summary>
         protected override void OnInvalidated(InvalidateEventArgs e)
         {

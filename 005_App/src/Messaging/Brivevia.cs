@@ -350,7 +350,7 @@ namespace Trees
 
 namespace Text
 {
-    static class TextHelpers
+    static partial class TextHelpers
     {
         private static bool Remove_MultiThreaded_Instance;
         private static bool Remove_MultiThreaded_Index;

@@ -45,6 +45,21 @@ namespace Messaging
         }
 
         /// <summary>
+        /// Removes a handler from the channels; an equal delegate (same target and method) counts
+        /// as the one subscribed.
+        /// </summary>
+        public void Unsubscribe(MessageHandler handler, string[] channels)
+        {
+            lock (_handlers)
+                foreach (string channel in channels)
+                {
+                    List<MessageHandler> list;
+                    if (_handlers.TryGetValue(channel, out list))
+                        list.Remove(handler);
+                }
+        }
+
+        /// <summary>
         /// Returns true when a handler took the message.
         /// </summary>
         public bool Publish(string channel, string message, object attachment)

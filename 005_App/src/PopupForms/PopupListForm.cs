@@ -10,6 +10,7 @@ namespace PopupForms {
     using ScriptPortal.Vegas;
     using DevExpress.XtraEditors.Controls;
     using VegasHost;
+    using Tuples;
 
     internal partial class PopupListForm : PopupBaseForm {
         private SimpleButton button2;
@@ -20,11 +21,11 @@ namespace PopupForms {
 
         public PopupListForm(PopupBaseEdit ownerEdit) : base(ownerEdit) {
             this.eji();
-            this.button1.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cmy];
-            this.button2.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cmz];
+            this.button1.Image = App.Images.ImageIndex.Icons.Images[App.Images.ImageIndex.Ok];
+            this.button2.Image = App.Images.ImageIndex.Icons.Images[App.Images.ImageIndex.Cancel];
             // Adds one top-level row per named ruler format, in the order they are listed.
             foreach (NamedPair<string, RulerFormat> pair in VegasState.ote()) {
-                TreeHelper.dfy(this.tree, null, new object[] { pair.qlz });
+                TreeHelper.dfy(this.tree, null, new object[] { pair.Second });
             }
         }
 
@@ -44,11 +45,11 @@ namespace PopupForms {
         public override void ShowPopupForm() {
             // Stores the current value before showing, so the label below uses the value the popup
             // opened with.
-            this.yhd = this.yhe.yil.yih;
+            this.yhd = this.yhe.Properties.Format;
             base.ShowPopupForm();
             // Focus goes to the list so arrow keys work at once.
             base.FocusFormControl(this.tree);
-            this.valueLabel.Text = this.yhe.yim.ToString(this.yhd, this.yhe.yil.yig);
+            this.valueLabel.Text = this.yhe.Value.ToString(this.yhd, this.yhe.Properties.ShowFractions);
         }
     }
 }

@@ -5,7 +5,6 @@ using DevExpress.XtraBars;
 
 using ScriptPortal.Vegas;
 
-using aem;
 using AlertPresets;
 using du;
 using VegasHost;
@@ -65,7 +64,7 @@ namespace Brivevia.Timecodes
       {
         // The editor starts at ten seconds, in the default display format.
         tTimecodeEditor.Value = TimeConverter.ToTimecode(10.0);
-        tTimecodeEditor.Settings.Format = TimeConverter.DefaultFormat;
+        tTimecodeEditor.Properties.Format = TimeConverter.DefaultFormat;
       }
       finally
       {
