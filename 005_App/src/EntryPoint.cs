@@ -19,6 +19,7 @@ using ado;
 using du;
 using hj;
 using hk;
+using DeinterlaceMethod = ScriptPortal.Vegas.DeinterlaceMethod;
 
 public class EntryPoint
 {

@@ -46,12 +46,12 @@ partial class SmartTrimEditor : DialogBase
     {
         InitializeComponent();
 
-        cancelButton.Image = ImageIndex.Icons.Images[ImageIndex.Cancel];
-        okButton.Image = ImageIndex.Icons.Images[ImageIndex.Ok];
-        presetsButton.Image = ImageIndex.Icons.Images[ImageIndex.Presets];
+        cancelButton.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
+        okButton.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+        presetsButton.Image = ImageIndex.Collection.Images[ImageIndex.Presets];
         // The bar manager uses the shared icon list; Dispose detaches it before disposing
         // components.
-        barManager.Images = ImageIndex.Icons;
+        barManager.Images = ImageIndex.Collection;
 
         Options = options;
         // A null CommandLine leaves the memo with its designer text.

@@ -57,15 +57,15 @@ partial class TransitionCurveEditor : DevExpress.XtraEditors.XtraUserControl, IS
             // such an id in ControlID.
             idGuid = Guid.NewGuid();
 
-            presetsButton.Image = ImageIndex.Icons.Images[ImageIndex.Presets];
-            addButton.Image = ImageIndex.Icons.Images[ImageIndex.Add];
-            removeButton.Image = ImageIndex.Icons.Images[ImageIndex.Remove];
-            saveButton.Image = ImageIndex.Icons.Images[ImageIndex.Save];
-            okButton.Image = ImageIndex.Icons.Images[ImageIndex.Ok];
-            cancelButton.Image = ImageIndex.Icons.Images[ImageIndex.Cancel];
-            editButton.Image = ImageIndex.Icons.Images[ImageIndex.Edit];
-            moveUpButton.Image = ImageIndex.Icons.Images[ImageIndex.MoveUp];
-            moveDownButton.Image = ImageIndex.Icons.Images[ImageIndex.MoveDown];
+            presetsButton.Image = ImageIndex.Collection.Images[ImageIndex.Presets];
+            addButton.Image = ImageIndex.Collection.Images[ImageIndex.Add];
+            removeButton.Image = ImageIndex.Collection.Images[ImageIndex.Remove];
+            saveButton.Image = ImageIndex.Collection.Images[ImageIndex.Save];
+            okButton.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+            cancelButton.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
+            editButton.Image = ImageIndex.Collection.Images[ImageIndex.Edit];
+            moveUpButton.Image = ImageIndex.Collection.Images[ImageIndex.MoveUp];
+            moveDownButton.Image = ImageIndex.Collection.Images[ImageIndex.MoveDown];
 
             _PresetManager = ExtensionMain.GetInstance<GlobalPresets>();
 
@@ -74,7 +74,7 @@ partial class TransitionCurveEditor : DevExpress.XtraEditors.XtraUserControl, IS
 
             // Dispose unsubscribes with an equal delegate (same target and method) and the same
             // topic, so the host drops its reference to this control.
-            ExtensionMain.Host.Subscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText070() });
+            ExtensionMain.Messenger.Subscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText070() });
 
             // resize popup to DPI scaling
             System.Drawing.Size tileSize = ((DXR.RepositoryItemPopupBase)popupContainerEdit.Properties).PopupFormMinSize;
@@ -114,7 +114,7 @@ partial class TransitionCurveEditor : DevExpress.XtraEditors.XtraUserControl, IS
         if (dispose)
         {
             // Mirrors the Subscribe in the constructor; in the designer nothing was subscribed.
-            if (!TextHelpers.IsDesignMode(this)) ExtensionMain.Host.Unsubscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText070() });
+            if (!TextHelpers.IsDesignMode(this)) ExtensionMain.Messenger.Unsubscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText070() });
 
             // The popup is closed before its tree nodes and edit value are cleared.
             popupContainerEdit.ClosePopup();

@@ -21,6 +21,7 @@ namespace ScriptPortal.Vegas
         public DockWindow(DockableControl view)
         {
             View = view;
+            view.DockWindow = this;
             Text = view.DisplayName;
             Size size = view.DefaultFloatingSize.IsEmpty ? new Size(640, 480) : view.DefaultFloatingSize;
             ClientSize = size;

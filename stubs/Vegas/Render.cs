@@ -51,3 +51,16 @@ namespace ScriptPortal.MediaSoftware.Skins
         }
     }
 }
+
+namespace ScriptPortal.Vegas
+{
+    using System.Collections.Generic;
+
+    public partial class Vegas
+    {
+        private readonly List<Renderer> renderers = new List<Renderer>();
+
+        /// <summary>The renderers the host offers, each with its templates.</summary>
+        public List<Renderer> Renderers { get { return renderers; } }
+    }
+}

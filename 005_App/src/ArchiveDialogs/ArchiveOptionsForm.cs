@@ -50,11 +50,11 @@ namespace ArchiveDialogs
 			m_ceExcludeUnusedMedia.Checked = m_Opts.ExcludeUnusedMedia;
 
 			SetMainIcon(ImageIndex.ProjectArchivingIcon);
-			m_sbCancel.Image = ImageIndex.IconSet.Images[ImageIndex.GenericCancelIcon];
-			m_sbOK.Image = ImageIndex.IconSet.Images[ImageIndex.GenericOkIcon];
-			m_sbBrowse.Image = ImageIndex.IconSet.Images[ImageIndex.BrowseFolderIcon];
-			m_peSubFoldersHelp.Image = ImageIndex.IconSet.Images[ImageIndex.AddInHelpIcon];
-			m_sbExcludeHelp.Image = ImageIndex.IconSet.Images[ImageIndex.SystemHelpSmallIcon];
+			m_sbCancel.Image = ImageIndex.Collection.Images[ImageIndex.GenericCancelIcon];
+			m_sbOK.Image = ImageIndex.Collection.Images[ImageIndex.GenericOkIcon];
+			m_sbBrowse.Image = ImageIndex.Collection.Images[ImageIndex.BrowseFolderIcon];
+			m_peSubFoldersHelp.Image = ImageIndex.Collection.Images[ImageIndex.AddInHelpIcon];
+			m_sbExcludeHelp.Image = ImageIndex.Collection.Images[ImageIndex.SystemHelpSmallIcon];
 			// Comments are taken from the open project's summary, so a project must be open when
 			// this form is built.
 			m_meComments.Text = VegasState.Vegas.Project.Summary.Comments;

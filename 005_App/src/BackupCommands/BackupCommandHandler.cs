@@ -29,7 +29,7 @@ namespace BackupCommands
             {
                 try
                 {
-                    var backupSettings = ExtensionMain.LoadSettings<BackupOptions>();
+                    var backupSettings = ExtensionMain.GetOptions<BackupOptions>();
 
                     // A null root falls back to the default backup folder. An empty string does
                     // not fall back.

@@ -82,7 +82,7 @@ namespace BackupManagement
             backupSubItem.ImageIndex = ImageIndex.Backup;
             backupNowButton.ImageIndex = ImageIndex.DefaultImageIndex;
 
-            backupOptions = ExtensionMain.LoadSettings<BackupOptions>();
+            backupOptions = ExtensionMain.GetOptions<BackupOptions>();
 
             // A configured root folder gets a trailing separator. Otherwise the backup folder goes
             // under the app data folder.

@@ -72,9 +72,9 @@ namespace BackupSettings
             this.backupCount = backupCount;
 
             // Apply settings to the form's controls
-            btnBrowseBackupFolder.Image = ImageIndex.ImageList.Images[ImageIndex.Folder];
-            btnApply.Image = ImageIndex.ImageList.Images[ImageIndex.Ok];
-            btnBackup.Image = ImageIndex.ImageList.Images[ImageIndex.Backup];
+            btnBrowseBackupFolder.Image = ImageIndex.Collection.Images[ImageIndex.Folder];
+            btnApply.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+            btnBackup.Image = ImageIndex.Collection.Images[ImageIndex.Backup];
             InitializeTitle(ImageIndex.Settings);
             // Bytes are converted to whole MB for the track bar, with the remainder truncated.
             // Example: 150000000 bytes shows as 143.

@@ -56,13 +56,13 @@ namespace BackupTree
             backupFolder = folder;
             backupOptions = options;
 
-            this.barManager.Images = ImageIndex.ImageList;
+            this.barManager.Images = ImageIndex.Collection;
 
             InitializeTitle(ImageIndex.DefaultImageIndex);
 
-            btnSave.Image = ImageIndex.ImageList.Images[ImageIndex.Save];
-            btnRefresh.Image = ImageIndex.ImageList.Images[ImageIndex.Refresh];
-            btnClose.Image = ImageIndex.ImageList.Images[ImageIndex.Ok];
+            btnSave.Image = ImageIndex.Collection.Images[ImageIndex.Save];
+            btnRefresh.Image = ImageIndex.Collection.Images[ImageIndex.Refresh];
+            btnClose.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
 
             // This is a read-only list of path variables, with whatever the hooks add appended to
             // the end.

@@ -23,7 +23,7 @@ namespace Base
         protected override void SetVisibleCore(bool visible)
         {
             // Fading runs only when RefreshWhenShown is on, and never in the designer.
-            bool animate = RefreshWhenShown && !global::Text.TextHelpers.IsInDesignMode(this);
+            bool animate = RefreshWhenShown && !global::Text.TextHelpers.IsDesignMode(this);
             // The fade-out has to run while the form is still visible, so it comes before the base
             // call.
             if (animate && !visible) AnimateHide();

@@ -60,15 +60,15 @@ namespace BatchImport {
 			//
 			InitializeComponent();
 			SetDialogResult_DevComponents(ImageIndex.BatchImportIcon);
-			this.btnClose.Image = ImageIndex.ImageList.Images[ImageIndex.Cancel];
-			this.btnOpen.Image = ImageIndex.ImageList.Images[ImageIndex.FolderOpen];
-			this.btnImport.Image = ImageIndex.ImageList.Images[ImageIndex.Ok];
+			this.btnClose.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
+			this.btnOpen.Image = ImageIndex.Collection.Images[ImageIndex.FolderOpen];
+			this.btnImport.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
 			AlertPresetHelpers.BindImportOptions(this.imgImportOptions);
 
 			// Read once when the dialog opens; later frame-rate changes in the project are not
 			// picked up.
 			FrameRate = VegasState.Vegas.Project.Video.FrameRate;
-			this.opts = ExtensionMain.LoadOptions<BatchImportOptions>();
+			this.opts = ExtensionMain.GetOptions<BatchImportOptions>();
 			this.lblResult.Text = String.Empty;
 			this.tbExcludes.Text = this.opts.ExcludeMasks;
 			this.tbIncludes.Text = this.opts.IncludeMasks;

@@ -30,8 +30,8 @@ namespace BinNameEditing {
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			//
 			InitializeComponent();
-			this.btnSave.Image = ImageIndex.ImageList.Images[ImageIndex.Ok];
-			this.btnClose.Image = ImageIndex.ImageList.Images[ImageIndex.Cancel];
+			this.btnSave.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+			this.btnClose.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
 			// Keeps the options object that was passed in; its current bin names fill the five
 			// text boxes.
 			this.sender = sender;

@@ -39,12 +39,12 @@ namespace BookmarksDialog
 		{
 			hdd();
 			options = p_Options;
-			simpleButton1.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cmy];
-			simpleButton2.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cmz];
+			simpleButton1.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cmy];
+			simpleButton2.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cmz];
 			dyu(App.Images.ImageIndex.ckj);
 			nameTextEdit.Text = options.DefaultName;
 			autoRenameCheckEdit.Checked = options.AutoRename;
-			colorImageComboBox.Properties.SmallImages = App.Images.ImageIndex.ydg;
+			colorImageComboBox.Properties.SmallImages = App.Images.ImageIndex.Collection;
 			// Items must be added before EditValue is set, so the value can match an existing
 			// item.
 			colorImageComboBox.Properties.Items.AddEnum(typeof(BookmarkColor));

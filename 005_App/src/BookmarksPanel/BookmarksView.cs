@@ -69,14 +69,14 @@ namespace BookmarksPanel
 			hbc();
 			// The message name comes from the same string table entry that ProjectBookmarks uses
 			// to derive its storage key.
-			App.Extension.ExtensionMain.ycy.ssj(new MessageHandler(har), new string[] { (string)du.StringTable.aavt() });
+			App.Extension.ExtensionMain.Messenger.Subscribe(new MessageHandler(har), new string[] { (string)du.StringTable.aavt() });
 			hba();
 			// Host events are subscribed last, so no handler can run before listSource and options
 			// are set.
-			VegasHost.VegasState.zdu.RulerFormatChanged += hav;
-			VegasHost.VegasState.zdu.ProjectOpened += hat;
-			VegasHost.VegasState.zdu.ProjectClosed += hau;
-			VegasHost.VegasState.zdu.MarkersChanged += has;
+			VegasHost.VegasState.Vegas.RulerFormatChanged += hav;
+			VegasHost.VegasState.Vegas.ProjectOpened += hat;
+			VegasHost.VegasState.Vegas.ProjectClosed += hau;
+			VegasHost.VegasState.Vegas.MarkersChanged += has;
 		}
 
 		protected override void Dispose(bool disposing)

@@ -51,7 +51,7 @@ namespace Brivevia
 					}
 					catch (Exception ex)
 					{
-						MessageBus.ShowError(VegasState.Host.MainWindow, "Options read failed", ex);
+						MessageBus.ShowError(VegasState.Vegas.MainWindow, "Options read failed", ex);
 					}
 				}
 			}

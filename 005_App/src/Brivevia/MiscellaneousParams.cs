@@ -91,12 +91,12 @@ namespace Brivevia
 			{
 				try
 				{
-					if(returnValue.Item1 == MiscellaneousParamType.Enum)
+					if(returnValue.First == MiscellaneousParamType.Enum)
 					{
 						// Enum entries are parsed into T here because they were stored as strings.
-						return CoreLibrary.ParseEnum<T>((string) returnValue.Item2);
+						return CoreLibrary.ParseEnum<T>((string) returnValue.Second);
 					}
-					return (T)returnValue.Item2;
+					return (T)returnValue.Second;
 				}
 				catch (Exception ex)
 				{
@@ -186,32 +186,32 @@ namespace Brivevia
 			foreach(KeyValuePair<string, NamedPair<MiscellaneousParamType, object>> parameter in _parameters)
 			{
 				writer.WriteStartElement(parameter.Key);
-				writer.WriteAttributeString("ParamType", CoreLibrary.ToInvariantString(parameter.Value.Item1));
-				switch(parameter.Value.Item1)
+				writer.WriteAttributeString("ParamType", CoreLibrary.ToInvariantString(parameter.Value.First));
+				switch(parameter.Value.First)
 				{
 					case MiscellaneousParamType.Boolean:
-						writer.WriteValue((bool) parameter.Value.Item2);
+						writer.WriteValue((bool) parameter.Value.Second);
 						break;
 					case MiscellaneousParamType.String:
 					case MiscellaneousParamType.Enum:
-						writer.WriteValue((string) parameter.Value.Item2);
+						writer.WriteValue((string) parameter.Value.Second);
 						break;
 					case MiscellaneousParamType.Int32:
-						writer.WriteValue((Int32)parameter.Value.Item2);
+						writer.WriteValue((Int32)parameter.Value.Second);
 						break;
 					case MiscellaneousParamType.Int64:
-						writer.WriteValue((Int64)parameter.Value.Item2);
+						writer.WriteValue((Int64)parameter.Value.Second);
 						break;
 					case MiscellaneousParamType.Guid:
-						writer.WriteValue(((Guid) parameter.Value.Item2).ToString());
+						writer.WriteValue(((Guid) parameter.Value.Second).ToString());
 						break;
 					case MiscellaneousParamType.Float:
-						writer.WriteValue((double) parameter.Value.Item2);
+						writer.WriteValue((double) parameter.Value.Second);
 						break;
 					case MiscellaneousParamType.Timecode:
 						// Timecodes are written as nanoseconds, matching Timecode.FromNanos on
 						// read.
-						writer.WriteValue(((Timecode)parameter.Value.Item2).Nanos);
+						writer.WriteValue(((Timecode)parameter.Value.Second).Nanos);
 						break;
 				}
 				writer.WriteEndElement();

@@ -81,7 +81,7 @@ namespace Brivevia
 			}
 			catch(Exception ex)
 			{
-				MessageBus.ShowError(VegasState.Host.MainWindow, "Brivevia", ex);
+				MessageBus.ShowError(VegasState.Vegas.MainWindow, "Brivevia", ex);
 			}
 		}
 

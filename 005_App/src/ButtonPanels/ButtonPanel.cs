@@ -52,11 +52,11 @@ namespace ButtonPanels {
             if (global::Text.TextHelpers.ray(this)) {
                 return;
             }
-            this.button1.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.ckc];
-            this.button4.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cke];
-            this.button2.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cns];
-            this.button5.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.ckd];
-            this.button3.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cmz];
+            this.button1.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.ckc];
+            this.button4.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cke];
+            this.button2.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cns];
+            this.button5.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.ckd];
+            this.button3.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cmz];
             this.treePanel.yhb.FocusedNodeChanged += new FocusedNodeChangedEventHandler(this.ehv);
             this.treePanel.yhb.DoubleClick += new EventHandler(this.ehw);
             this.treePanel.yhb.KeyDown += new KeyEventHandler(this.ehx);

@@ -2,7 +2,7 @@ namespace ComIds {
     using System;
     
     
-    internal static class PluginGuids {
+    internal static partial class PluginGuids {
         
         public static readonly System.Guid Guid01;
         

@@ -46,20 +46,20 @@ namespace Defaults
 			AccessToken = MediaHooks.GetAccessToken(true);
 			
 			// VIDEO TEMPLATE
-			ProjectVideoProperties ev = VegasState.Host.Project.Video;
+			ProjectVideoProperties ev = VegasState.Vegas.Project.Video;
 			PixelFormat = ev.PixelFormat;
 			RenderQuality = ev.RenderQuality;
 			DeinterlaceMethod = ev.DeinterlaceMethod;
 			Template = new VideoTemplate(ev);
 
-			ProjectAudioProperties ea = VegasState.Host.Project.Audio;
+			ProjectAudioProperties ea = VegasState.Vegas.Project.Audio;
 			
 			AudioQuality = ea.ResampleQuality;
 			// The cast reaches the sample rate declared on the AudioProperties base type.
 			SampleRate = ((AudioProperties)ea).SampleRate;
 
 			// PROJECT METADATA
-			SummaryProperties es = VegasState.Host.Project.Summary;
+			SummaryProperties es = VegasState.Vegas.Project.Summary;
 			Title = es.Title;
 			Artist = es.Artist;
 			Copyright = es.Copyright;

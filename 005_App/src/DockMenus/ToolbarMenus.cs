@@ -63,7 +63,7 @@ namespace DockMenus
             /// </summary>
             internal void OpenDockView(object sender, EventArgs e)
             {
-                if (!VegasState.Host.FindDockView(StringTable.DockViewName()))
+                if (!VegasState.Vegas.FindDockView(StringTable.DockViewName()))
                 {
                     this.dockView.Execute();
                     VegasState.RunCommand(Codepage.ViewCommand, false);
@@ -82,7 +82,7 @@ namespace DockMenus
             /// </summary>
             internal void InvokeCommand(object sender, EventArgs e)
             {
-                if (!VegasState.Host.FindDockView(StringTable.CommandViewName()))
+                if (!VegasState.Vegas.FindDockView(StringTable.CommandViewName()))
                 {
                     this.command.InvokeCommand();
                     VegasState.RunCommand(Codepage.ViewCommand, false);
@@ -135,7 +135,7 @@ namespace DockMenus
                 // hand, because a menu that is never shown never raises it.
                 if (popupMenu.ItemLinks.Count == 0)
                 {
-                    DisplayEvents.ShowMessage(VegasState.Host.MainWindow, StringTable.NoDockViewsMessage(), new object[0]);
+                    DisplayEvents.ShowMessage(VegasState.Vegas.MainWindow, StringTable.NoDockViewsMessage(), new object[0]);
                     ToolbarMenus.OnMenuCloseUp(popupMenu, EventArgs.Empty);
                     return;
                 }

@@ -33,7 +33,7 @@ namespace ErrorDialogs {
 
             this.memo.Text = detail;
             this.title = title;
-            this.details = ado.StringHelper.EmptyToNull(issue) ?? detail;
+            this.details = ado.StringHelper.NullIfEmpty(issue) ?? detail;
         }
 
         public ErrorForm(string title, string detail)

@@ -40,7 +40,7 @@ namespace ExternalEditors
 			// The AppInitialized handler is attached only when the stored flag read with key abau
 			// is true, defaulting to false when the key is absent.
 			if (ExtensionMain.ydd.cty<bool>(du.StringTable.abau(), false))
-				VegasState.zdu.AppInitialized += fhu;
+				VegasState.Vegas.AppInitialized += fhu;
 		}
 
 		// ***********************************************************************
@@ -112,7 +112,7 @@ namespace ExternalEditors
 
 							// Ask which one to use
 							using (var frm = new EditorListForm(media.FilePath, matches))
-								if (frm.ShowDialog(VegasState.zdu.MainWindow) == System.Windows.Forms.DialogResult.OK)
+								if (frm.ShowDialog(VegasState.Vegas.MainWindow) == System.Windows.Forms.DialogResult.OK)
 								{
 									// Update the auto-save setting
 									if (frm.yjg)
@@ -139,7 +139,7 @@ namespace ExternalEditors
 
 			// Show the Editors window
 			using (var frm2 = new ExternalEditorsForm(filter.Extension, options, defaults ?? fhw()))
-				frm2.ShowDialog(VegasState.zdu.MainWindow);
+				frm2.ShowDialog(VegasState.Vegas.MainWindow);
 		}
 
 		private sealed class ToggleHandlers
@@ -155,9 +155,9 @@ namespace ExternalEditors
 				// gets the same handle.
 				var enabled = ExtensionMain.ydd.cty<bool>(du.StringTable.abau(), false);
 				if (!enabled)
-					au.IdentityChecker.waa(VegasState.zdu.MainWindow.Handle, out this.owner.windowHook);
+					au.IdentityChecker.waa(VegasState.Vegas.MainWindow.Handle, out this.owner.windowHook);
 				else
-					au.IdentityChecker.wab(VegasState.zdu.MainWindow.Handle, this.owner.windowHook);
+					au.IdentityChecker.wab(VegasState.Vegas.MainWindow.Handle, this.owner.windowHook);
 				// The inverted value is saved only after the hook is installed or removed, so the
 				// stored flag follows the hook state.
 				ExtensionMain.ydd.ctx(du.StringTable.abau(), !enabled);
@@ -275,7 +275,7 @@ namespace ExternalEditors
 							}
 
 							// Show the context menu
-							ay.NativeMethods.vsi(menu, 0, System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y, 0, VegasState.zdu.MainWindow.Handle, IntPtr.Zero);
+							ay.NativeMethods.vsi(menu, 0, System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y, 0, VegasState.Vegas.MainWindow.Handle, IntPtr.Zero);
 						}
 						finally
 						{
@@ -287,14 +287,14 @@ namespace ExternalEditors
 					}
 					catch (Exception ex)
 					{
-						MessageBus.qpl(VegasState.zdu.MainWindow, du.StringTable.abat(), ex);
+						MessageBus.qpl(VegasState.Vegas.MainWindow, du.StringTable.abat(), ex);
 					}
 			}
 
 			// ***********************************************************************
 			public void ShowHelp()
 			{
-				Resources.ResourceStrings.dkr(VegasState.zdu.MainWindow, du.StringTable.abar(), du.StringTable.abas());
+				Resources.ResourceStrings.dkr(VegasState.Vegas.MainWindow, du.StringTable.abar(), du.StringTable.abas());
 			}
 
 			// ***********************************************************************
@@ -304,19 +304,19 @@ namespace ExternalEditors
 				var trackEvent = EventMarkerHelper.nqe();
 				if (trackEvent == null)
 				{
-					DisplayEvents.qvp(VegasState.zdu.MainWindow, du.StringTable.abal());
+					DisplayEvents.qvp(VegasState.Vegas.MainWindow, du.StringTable.abal());
 					return;
 				}
 				if (trackEvent.ActiveTake == null)
 				{
-					DisplayEvents.qvp(VegasState.zdu.MainWindow, du.StringTable.abam());
+					DisplayEvents.qvp(VegasState.Vegas.MainWindow, du.StringTable.abam());
 					return;
 				}
 				var media = EventMarkerHelper.noy(trackEvent, true);
 				// A generated clip has no file on disk to open.
 				if (media.IsGenerated())
 				{
-					DisplayEvents.qvp(VegasState.zdu.MainWindow, du.StringTable.aban());
+					DisplayEvents.qvp(VegasState.Vegas.MainWindow, du.StringTable.aban());
 					return;
 				}
 				// For an image sequence, the file at index 0 from the MediaHelper wrapper stands
@@ -329,7 +329,7 @@ namespace ExternalEditors
 				// name.
 				if (target.FilePath == null || !hj.FileHelper.rjf(target.FilePath))
 				{
-					DisplayEvents.qvp(VegasState.zdu.MainWindow, du.StringTable.abao(), ado.StringHelper.qqa(target.FilePath, du.StringTable.abap()));
+					DisplayEvents.qvp(VegasState.Vegas.MainWindow, du.StringTable.abao(), ado.StringHelper.qqa(target.FilePath, du.StringTable.abap()));
 					return;
 				}
 				var menu = ay.NativeMethods.vsn();
@@ -366,7 +366,7 @@ namespace ExternalEditors
 				}
 				catch (Exception ex)
 				{
-					MessageBus.qpl(VegasState.zdu.MainWindow, du.StringTable.abak(), ex);
+					MessageBus.qpl(VegasState.Vegas.MainWindow, du.StringTable.abak(), ex);
 				}
 			}
 		}

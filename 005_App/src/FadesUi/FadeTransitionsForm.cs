@@ -244,9 +244,9 @@ namespace FadesUi
             barButtonItem3.ImageIndex = ImageIndex.cns;
             barButtonItem2.ImageIndex = ImageIndex.cmy;
 
-            simpleButton1.Image = simpleButton2.Image = ImageIndex.ydg.Images[ImageIndex.cpd];
-            simpleButton3.Image = ImageIndex.ydg.Images[ImageIndex.cnv];
-            simpleButton4.Image = ImageIndex.ydg.Images[ImageIndex.cmz];
+            simpleButton1.Image = simpleButton2.Image = ImageIndex.Collection.Images[ImageIndex.cpd];
+            simpleButton3.Image = ImageIndex.Collection.Images[ImageIndex.cnv];
+            simpleButton4.Image = ImageIndex.Collection.Images[ImageIndex.cmz];
 
             buttonEdit.ToolTip = checkEdit29.ToolTip;
 
@@ -323,7 +323,7 @@ namespace FadesUi
             ndw();
             ndx();
             // The handler stays attached to a host-wide event; Dispose does not detach it.
-            VegasState.zdu.MediaPoolChanged += ndu;
+            VegasState.Vegas.MediaPoolChanged += ndu;
         }
 
         protected override void Dispose(bool disposing)
@@ -468,9 +468,9 @@ namespace MultichannelUi
             {
                 // Only an OK result triggers a save, and never for an untitled project, which
                 // would otherwise prompt for a path.
-                if (VegasState.zdu.Project.ShowMultichannelMappingDialog(VegasState.zdu.MainWindow) == DialogResult.OK)
+                if (VegasState.Vegas.Project.ShowMultichannelMappingDialog(VegasState.Vegas.MainWindow) == DialogResult.OK)
                 {
-                    if (!VegasState.zdu.Project.IsUntitled) VegasState.zdu.SaveProject();
+                    if (!VegasState.Vegas.Project.IsUntitled) VegasState.Vegas.SaveProject();
                 }
             }
         }
@@ -500,7 +500,7 @@ namespace MultichannelUi
                 }
                 else
                 {
-                    DisplayEvents.qvp(VegasState.zdu.MainWindow, (string)du.StringTable.aays(), new object[0]);
+                    DisplayEvents.qvp(VegasState.Vegas.MainWindow, (string)du.StringTable.aays(), new object[0]);
                 }
             }
         }

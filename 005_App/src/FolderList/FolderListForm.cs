@@ -31,10 +31,10 @@ namespace FolderList
             InitializeTitle(ImageIndex.Folders);
 
             // Apply settings to the form's controls
-            btnAdd.Image = ImageIndex.ImageList.Images[ImageIndex.Folder];
-            btnOk.Image = ImageIndex.ImageList.Images[ImageIndex.Ok];
-            btnCancel.Image = ImageIndex.ImageList.Images[ImageIndex.Cancel];
-            btnRemove.Image = ImageIndex.ImageList.Images[ImageIndex.Remove];
+            btnAdd.Image = ImageIndex.Collection.Images[ImageIndex.Folder];
+            btnOk.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+            btnCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
+            btnRemove.Image = ImageIndex.Collection.Images[ImageIndex.Remove];
             // The caller's list is kept by reference, not copied.
             this.createdFolders = createdFolders;
             foreach (string createdFolder in createdFolders)

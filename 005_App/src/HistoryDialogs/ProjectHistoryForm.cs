@@ -33,9 +33,9 @@ namespace HistoryDialogs
 			InitializeComponent();
 
 			m_Opts = opts;
-			m_sbOK.Image = ImageIndex.IconSet.Images[ImageIndex.GenericOkIcon];
-			m_sbHelp.Image = ImageIndex.IconSet.Images[ImageIndex.SystemHelpSmallIcon];
-			m_sbOptions.Image = ImageIndex.IconSet.Images[ImageIndex.ProjectsHistoryOptionsIcon];
+			m_sbOK.Image = ImageIndex.Collection.Images[ImageIndex.GenericOkIcon];
+			m_sbHelp.Image = ImageIndex.Collection.Images[ImageIndex.SystemHelpSmallIcon];
+			m_sbOptions.Image = ImageIndex.Collection.Images[ImageIndex.ProjectsHistoryOptionsIcon];
 
 			SetMainIcon(ImageIndex.ProjectsHistoryIcon);
 

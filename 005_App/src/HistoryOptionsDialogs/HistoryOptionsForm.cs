@@ -24,8 +24,8 @@ namespace HistoryOptionsDialogs
 		{
 			InitializeComponent();
 
-			m_sbCancel.Image = ImageIndex.IconSet.Images[ImageIndex.GenericCancelIcon];
-			m_sbOK.Image = ImageIndex.IconSet.Images[ImageIndex.GenericOkIcon];
+			m_sbCancel.Image = ImageIndex.Collection.Images[ImageIndex.GenericCancelIcon];
+			m_sbOK.Image = ImageIndex.Collection.Images[ImageIndex.GenericOkIcon];
 			SetMainIcon(ImageIndex.ProjectsHistoryOptionsIcon);
 
 			// opts must not be null, since its fields are read right after.

@@ -38,23 +38,23 @@ namespace Layout
 
             // Each button's Tag holds the direction it stands for, so a click handler can read the
             // direction from the button itself.
-            topLeftButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.TopLeftIndex];
+            topLeftButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.TopLeftIndex];
             topLeftButton.Tag = Directions.TopLeft;
-            topCenterButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.TopCenterIndex];
+            topCenterButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.TopCenterIndex];
             topCenterButton.Tag = Directions.TopCenter;
-            topRightButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.TopRightIndex];
+            topRightButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.TopRightIndex];
             topRightButton.Tag = Directions.TopRight;
-            middleLeftButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.MiddleLeftIndex];
+            middleLeftButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.MiddleLeftIndex];
             middleLeftButton.Tag = Directions.MiddleLeft;
-            middleCenterButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.MiddleCenterIndex];
+            middleCenterButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.MiddleCenterIndex];
             middleCenterButton.Tag = Directions.MiddleCenter;
-            middleRightButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.MiddleRightIndex];
+            middleRightButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.MiddleRightIndex];
             middleRightButton.Tag = Directions.MiddleRight;
-            bottomLeftButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.BottomLeftIndex];
+            bottomLeftButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.BottomLeftIndex];
             bottomLeftButton.Tag = Directions.BottomLeft;
-            bottomCenterButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.BottomCenterIndex];
+            bottomCenterButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.BottomCenterIndex];
             bottomCenterButton.Tag = Directions.BottomCenter;
-            bottomRightButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.BottomRightIndex];
+            bottomRightButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.BottomRightIndex];
             bottomRightButton.Tag = Directions.BottomRight;
         }
 

@@ -44,9 +44,9 @@ namespace MailSettings
 			// instance.
 			properties = mail;
 			dyu(global::App.Images.ImageIndex.cps);
-			okButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cmy];
-			cancelButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cmz];
-			testButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cpr];
+			okButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cmy];
+			cancelButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cmz];
+			testButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cpr];
 			
 			hew(mail);
 		}

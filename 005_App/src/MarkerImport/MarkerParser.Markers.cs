@@ -27,6 +27,12 @@ namespace MarkerImport
                 case MarkerKind.CommandMarker:
                     markers = project.CommandMarkers;
                     break;
+                case MarkerKind.CDMarker:
+                    markers = project.CDIndices;
+                    break;
+                case MarkerKind.CDRegion:
+                    markers = project.CDTracks;
+                    break;
                 default:
                     markers = new Marker[0];
                     break;

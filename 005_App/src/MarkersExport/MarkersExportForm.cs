@@ -240,13 +240,13 @@ namespace MarkersExport
 			// options.ExportPatterns.
 			options = App.Extension.ExtensionMain.cjj<MarkersOptions>();
 			patternListEditor.dbz<MarkerExportPattern>(options.ExportPatterns, MarkerExportPattern.CreateComparer(), true);
-			simpleButton1.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.ctj];
+			simpleButton1.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.ctj];
 			xtraTabControl2.ShowTabHeader = xtraTabControl3.ShowTabHeader = DefaultBoolean.False;
 			barButtonItem1.ImageIndex = App.Images.ImageIndex.cmy;
 			barButtonItem41.ImageIndex = App.Images.ImageIndex.coy;
 			barButtonItem42.ImageIndex = App.Images.ImageIndex.cpa;
 			barButtonItem43.ImageIndex = App.Images.ImageIndex.coz;
-			dropDownButton2.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cld];
+			dropDownButton2.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cld];
 			// The next line reads Items[0], so this call must leave at least one item in the list
 			// or the constructor throws ArgumentOutOfRangeException.
 			AlertPresets.AlertPresetHelpers.dhn<RenderRange>(repositoryItemComboBox1.Items);

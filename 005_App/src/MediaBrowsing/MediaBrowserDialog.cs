@@ -29,9 +29,9 @@ namespace MediaBrowsing {
 			GlobalSwitchMode = true;
 			InitializeComponent();
 			SetDialogResult_DevComponents(ImageIndex.MediaIcon);
-			this.btnSave.Image = ImageIndex.ImageList.Images[ImageIndex.MediaIcon];
-			this.btnCancel.Image = ImageIndex.ImageList.Images[ImageIndex.Cancel];
-			this.btnFolderSelect.Image = ImageIndex.ImageList.Images[ImageIndex.FindFiles];
+			this.btnSave.Image = ImageIndex.Collection.Images[ImageIndex.MediaIcon];
+			this.btnCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
+			this.btnFolderSelect.Image = ImageIndex.Collection.Images[ImageIndex.FindFiles];
 
 			this.media = new List<MediaListItem>();
 			// Loads the project media list once, when the dialog opens; media added later do not

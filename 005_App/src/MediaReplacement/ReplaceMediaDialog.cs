@@ -88,18 +88,18 @@ namespace MediaReplacement {
 		public ReplaceMediaDialog(ReplaceMediaOptions opts, bool cloneMode) {
 			InitializeComponent();
 			// A null argument means the saved options are loaded, using the serializer overrides.
-			this.replaceOptions = opts ?? ExtensionMain.LoadOptions<ReplaceMediaOptions>(ReplaceMediaOptions.CreateSerializerOverrides());
+			this.replaceOptions = opts ?? ExtensionMain.GetOptions<ReplaceMediaOptions>(ReplaceMediaOptions.CreateSerializerOverrides());
 
 			this.isCloneMode = cloneMode;
-			this.barManager1.Images = ImageIndex.ImageList;
+			this.barManager1.Images = ImageIndex.Collection;
 			this.SetDialogResult_DevComponents(ImageIndex.MediaIcon);
 
 			this.bbiCheckReplaces.ImageIndex = ImageIndex.Replace;
 			this.bbiAccept.ImageIndex = ImageIndex.SelectAll;
 			this.bbiCancel.ImageIndex = ImageIndex.SelectNone;
 			this.bbiSearchByFolder.ImageIndex = ImageIndex.SearchFolder;
-			this.btnOk.Image = ImageIndex.ImageList.Images[ImageIndex.Ok];
-			this.btnCancel.Image = ImageIndex.ImageList.Images[ImageIndex.Cancel];
+			this.btnOk.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+			this.btnCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
 
 			this.foundFiles = new List<CurvePair<string>>();
 			// Set while the controls are being filled; the finally block clears it on every exit,

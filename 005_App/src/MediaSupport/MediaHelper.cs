@@ -4,7 +4,7 @@ using ScriptPortal.Vegas;
 
 namespace MediaSupport
 {
-	internal static class MediaHelper
+	internal static partial class MediaHelper
 	{
 		private static readonly Guid mediaInterfaceId;
 		private static readonly Type mediaType;

@@ -5,7 +5,7 @@ using System.Text;
 
 namespace Messaging
 {
-    internal static class MessageBus
+    internal static partial class MessageBus
     {
         public static event App.Events.Handlers.ItemEventHandler OnSend;
     }
@@ -178,7 +178,7 @@ namespace Events
 
 namespace Core
 {
-    internal static class CoreLibrary
+    internal static partial class CoreLibrary
     {
         /// <summary>
         /// typeof(string) lives in the core library, so this is the assembly that defines the base
@@ -404,7 +404,7 @@ namespace Xml.Overrides
 
 namespace Xml
 {
-    static class XmlHelper
+    static partial class XmlHelper
     {
         private static Exception _ex;
         /// <summary>
@@ -429,7 +429,7 @@ namespace Reflection
 {
     using System.Xml.Serialization;
 
-    static class TypeCache
+    static partial class TypeCache
     {
         public static bool Verbose;
         public static string Prefix;

@@ -24,8 +24,8 @@ namespace NotesDialogs {
 			// Sets the dialog icon before the option values are loaded.
 			SetDialogResult_DevComponents(ImageIndex.NotesIcon);
 
-			this.btnCancel.Image = ImageIndex.ImageList.Images[ImageIndex.Cancel];
-			this.btnOk.Image = ImageIndex.ImageList.Images[ImageIndex.Ok];
+			this.btnCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
+			this.btnOk.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
 
 			// Both options fall back to off and to an empty string when they have never been
 			// saved.

@@ -83,8 +83,8 @@ namespace Options
             SetFormIcon(App.Images.ImageIndex.OptionsIcon);
 
             loading = true;
-            okButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.OkIndex];
-            cancelButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.CancelIndex];
+            okButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.OkIndex];
+            cancelButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.CancelIndex];
             // The flag setting defaults to true when no value is stored.
             flagCheck.Checked = App.Extension.ExtensionMain.Settings.GetValue(du.StringTable.OptionsFlagKey(), true);
             formBordersCheck.Checked = App.Extension.ExtensionMain.Appearance.UseWindowsFormBorders;

@@ -74,15 +74,15 @@ namespace OptionsDialog
 			mailProperties = new MailProperties();
 			pushProperties = new PushNotificationProperties();
 			
-			barManager.Images = global::App.Images.ImageIndex.ydg;
+			barManager.Images = global::App.Images.ImageIndex.Collection;
 			dyu(global::App.Images.ImageIndex.cos);
-			okButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cmy];
-			cancelButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cmz];
-			simpleButton1.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cko];
-			timeRangeButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.css];
-			dropDownButton1.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cld];
-			mailSettingsButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cps];
-			pushSettingsButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.csb];
+			okButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cmy];
+			cancelButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cmz];
+			simpleButton1.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cko];
+			timeRangeButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.css];
+			dropDownButton1.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cld];
+			mailSettingsButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cps];
+			pushSettingsButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.csb];
 			// The track bar range is 0 to 100, which matches NewAudioVolume's default of 100.
 			volumeTrackBar.Properties.Minimum = 0;
 			volumeTrackBar.Properties.Maximum = 100;

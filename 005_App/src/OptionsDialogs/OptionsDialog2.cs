@@ -39,8 +39,8 @@ namespace OptionsDialogs
 			fjp();
 			fjm();
 			dyu(ImageIndex.cqf);
-			okButton.Image = ImageIndex.ydg.Images[ImageIndex.cmy];
-			cancelButton.Image = ImageIndex.ydg.Images[ImageIndex.cmz];
+			okButton.Image = ImageIndex.Collection.Images[ImageIndex.cmy];
+			cancelButton.Image = ImageIndex.Collection.Images[ImageIndex.cmz];
 		}
 
 		// ***********************************************************************

@@ -60,9 +60,9 @@ namespace Picker
 
             InitializeComponent();
 
-            barManager.Images = App.Images.ImageIndex.Images;
-            okButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.OkIndex];
-            cancelButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.CancelIndex];
+            barManager.Images = App.Images.ImageIndex.Collection;
+            okButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.OkIndex];
+            cancelButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.CancelIndex];
             checkAllItem.ImageIndex = App.Images.ImageIndex.CheckAllIndex;
             uncheckAllItem.ImageIndex = App.Images.ImageIndex.UncheckAllIndex;
 

@@ -21,8 +21,8 @@ namespace PopupForms {
 
         public PopupListForm(PopupBaseEdit ownerEdit) : base(ownerEdit) {
             this.eji();
-            this.button1.Image = App.Images.ImageIndex.Icons.Images[App.Images.ImageIndex.Ok];
-            this.button2.Image = App.Images.ImageIndex.Icons.Images[App.Images.ImageIndex.Cancel];
+            this.button1.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Ok];
+            this.button2.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Cancel];
             // Adds one top-level row per named ruler format, in the order they are listed.
             foreach (NamedPair<string, RulerFormat> pair in VegasState.ote()) {
                 TreeHelper.dfy(this.tree, null, new object[] { pair.Second });

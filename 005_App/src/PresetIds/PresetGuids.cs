@@ -2,7 +2,7 @@ namespace PresetIds {
     using System;
     
     
-    internal static class PresetGuids {
+    internal static partial class PresetGuids {
         
         public static readonly System.Guid Guid09;
         

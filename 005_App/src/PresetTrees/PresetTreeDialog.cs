@@ -47,9 +47,9 @@ namespace PresetTrees
 			// The designer controls must exist before images and nodes are assigned.
 			fkr();
 
-			okButton.Image = ImageIndex.ydg.Images[ImageIndex.cmy];
+			okButton.Image = ImageIndex.Collection.Images[ImageIndex.cmy];
 
-			barManager.Images = ImageIndex.ydg;
+			barManager.Images = ImageIndex.Collection;
 			toolButton1.ImageIndex = ImageIndex.cpv;
 			toolButton2.ImageIndex = ImageIndex.cpw;
 			toolButton3.ImageIndex = ImageIndex.cpt;

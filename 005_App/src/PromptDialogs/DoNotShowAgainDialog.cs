@@ -44,8 +44,8 @@ namespace PromptDialogs
 			base.OnFormClosed(e);
 			if (doNotShowCheck.Checked)
 			{
-				ExtensionMain.Options.SetOption(StringTable.DoNotShowAgainPrefix() + settingKey, doNotShowCheck.Checked);
-				ExtensionMain.Options.SaveToOwner();
+				ExtensionMain.Settings.SetOption(StringTable.DoNotShowAgainPrefix() + settingKey, doNotShowCheck.Checked);
+				ExtensionMain.Settings.SaveToOwner();
 			}
 		}
 

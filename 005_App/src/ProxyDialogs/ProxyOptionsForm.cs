@@ -21,8 +21,8 @@ namespace ProxyDialogs
             InitializeComponent();
             InitializeTitle(ImageIndex.Settings);
 
-            btnBrowse.Image = ImageIndex.ImageList.Images[ImageIndex.Folder];
-            btnOk.Image = ImageIndex.ImageList.Images[ImageIndex.Ok];
+            btnBrowse.Image = ImageIndex.Collection.Images[ImageIndex.Folder];
+            btnOk.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
 
             // The dialog keeps a reference to the caller's options object and does not copy it.
             _proxyBuilderOptions = proxyBuilderOptions;

@@ -80,9 +80,9 @@ namespace ProxyImport
             InitializeTitle(ImageIndex.ProxyBuilder);
 
             // Apply settings to the UI
-            btnCancel.Image = ImageIndex.ImageList.Images[ImageIndex.Discard];
-            btnOk.Image = ImageIndex.ImageList.Images[ImageIndex.Ok];
-            sbSettings.Image = ImageIndex.ImageList.Images[ImageIndex.Settings];
+            btnCancel.Image = ImageIndex.Collection.Images[ImageIndex.Discard];
+            btnOk.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+            sbSettings.Image = ImageIndex.Collection.Images[ImageIndex.Settings];
 
             // The two source modes are mutually exclusive, so exactly one of the two check boxes
             // starts checked.

@@ -32,9 +32,9 @@ namespace PushSettings
 			hfv();
 			properties = push;
 			dyu(global::App.Images.ImageIndex.csb);
-			okButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cmy];
-			cancelButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cmz];
-			testButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.csc];
+			okButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cmy];
+			cancelButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cmz];
+			testButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.csc];
 			
 			hfr(push);
 		}

@@ -58,8 +58,8 @@ namespace QuickRenderUi
         {
             InitializeComponent();
             ResizeThis(ImageIndex.QuickRender);
-            _limit1.Image = ImageIndex.Images.Images[ImageIndex.Ok];
-            _limit2.Image = ImageIndex.Images.Images[ImageIndex.Cancel];
+            _limit1.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+            _limit2.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
             chosenRegions = null;
             options = ExtensionMain.GetOptions<QuickRenderOptions>();
             chk_OpenNested.Checked = options.OpenNestedProjects;

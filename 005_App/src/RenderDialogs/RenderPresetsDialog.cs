@@ -65,9 +65,9 @@ namespace RenderDialogs
 		public RenderPresetsDialog()
 		{
 			foc();
-			browseButton.Image = ImageIndex.ydg.Images[ImageIndex.ckf];
-			clearButton.Image = ImageIndex.ydg.Images[ImageIndex.cmz];
-			optionsPicture.Image = ImageIndex.ydg.Images[ImageIndex.cnc];
+			browseButton.Image = ImageIndex.Collection.Images[ImageIndex.ckf];
+			clearButton.Image = ImageIndex.Collection.Images[ImageIndex.cmz];
+			optionsPicture.Image = ImageIndex.Collection.Images[ImageIndex.cnc];
 			dyu(ImageIndex.clp);
 			AlertPresetHelpers.dhn(overwriteCombo, ExtensionMain.ydd.cty<OverwriteMode>(du.StringTable.ajxl(), OverwriteMode.Rename));
 			nameEdit.Text = ExtensionMain.ydd.cty<string>(du.StringTable.ajxm(), du.StringTable.agts());
@@ -91,7 +91,7 @@ namespace RenderDialogs
 		{
 			try
 			{
-				foreach (Renderer renderer in VegasState.zdu.Renderers)
+				foreach (Renderer renderer in VegasState.Vegas.Renderers)
 				{
 					// Cancellation is checked only between renderers, so a renderer that has
 					// started loading finishes first.

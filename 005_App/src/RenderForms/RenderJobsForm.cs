@@ -60,7 +60,7 @@ namespace RenderForms
 
 			this.dyu(App.Images.ImageIndex.cqn);
 
-			barManager.Images = App.Images.ImageIndex.ydg;
+			barManager.Images = App.Images.ImageIndex.Collection;
 			barButtonItem1.ImageIndex = App.Images.ImageIndex.ckh;
 			barButtonItem2.ImageIndex = App.Images.ImageIndex.cke;
 			barButtonItem3.ImageIndex = App.Images.ImageIndex.cns;

@@ -248,7 +248,7 @@ namespace RenderJobDialogs {
         RenderJobDialog(WheelTree tree, bool wheeltree) {
             IsPreEditOverrideSeparation = true;
             InitializeComponent();
-            mPopUp.Images = ImageIndex.Images;
+            mPopUp.Images = ImageIndex.Collection;
             this.m_Tree = tree;
             this.EditMode = wheeltree;
             // Each FillEnum call fills a combo with an enum and preselects the given member. Those
@@ -258,31 +258,31 @@ namespace RenderJobDialogs {
             AlertPresetHelpers.FillEnum<VideoRenderQuality>(cbxOptionsVideoRenderQuality, VideoRenderQuality.Best);
             AlertPresetHelpers.FillEnum<AudioResampleQuality>(cbxOptionsAudioResampleQuality, AudioResampleQuality.Good);
             AlertPresetHelpers.FillEnum<VegasAPI.PixelFormatKind>(cbxOptionsVideoPixelFormat, VegasAPI.PixelFormatKind.Float32Bit);
-            cbxTrailerMedia.Properties.SmallImages = ImageIndex.Images;
-            cbxLeaderMedia.Properties.SmallImages = ImageIndex.Images;
-            cbxBackgroundMedia.Properties.SmallImages = ImageIndex.Images;
-            cbxOverlayMedia.Properties.SmallImages = ImageIndex.Images;
-            grfilterTreeAudio.SelectImageList = ImageIndex.Images;
-            grfilterTree.SelectImageList = ImageIndex.Images;
-            tbxOutputSelection.SelectImageList = ImageIndex.Images;
-            grfileTree.SelectImageList = ImageIndex.Images;
-            addVideoFxTemplateButton.Image = ImageIndex.Images.Images[ImageIndex.Template];
-            btnBrowseOutFolder.Image = ImageIndex.Images.Images[ImageIndex.Browse];
-            dropDownButton2.Image = ImageIndex.Images.Images[ImageIndex.Add];
-            dropDownButton3.Image = ImageIndex.Images.Images[ImageIndex.Add];
-            btnSourceProperties.Image = ImageIndex.Images.Images[ImageIndex.Properties];
-            simpleButton2.Image = ImageIndex.Images.Images[ImageIndex.Open];
-            simpleButton1.Image = ImageIndex.Images.Images[ImageIndex.Delete];
-            btnOverlayMedia.Image = ImageIndex.Images.Images[ImageIndex.Open];
-            btnOverlayProperties.Image = ImageIndex.Images.Images[ImageIndex.Properties];
-            btnBackgroundMedia.Image = ImageIndex.Images.Images[ImageIndex.Open];
-            btnBackgroundProperties.Image = ImageIndex.Images.Images[ImageIndex.Properties];
-            btnLeaderMedia.Image = ImageIndex.Images.Images[ImageIndex.Open];
-            btnLeaderProperties.Image = ImageIndex.Images.Images[ImageIndex.Properties];
-            btnTrailerMedia.Image = ImageIndex.Images.Images[ImageIndex.Open];
-            btnTrailerProperties.Image = ImageIndex.Images.Images[ImageIndex.Properties];
-            simpleButton3.Image = ImageIndex.Images.Images[ImageIndex.Delete];
-            simpleButton4.Image = ImageIndex.Images.Images[ImageIndex.Info];
+            cbxTrailerMedia.Properties.SmallImages = ImageIndex.Collection;
+            cbxLeaderMedia.Properties.SmallImages = ImageIndex.Collection;
+            cbxBackgroundMedia.Properties.SmallImages = ImageIndex.Collection;
+            cbxOverlayMedia.Properties.SmallImages = ImageIndex.Collection;
+            grfilterTreeAudio.SelectImageList = ImageIndex.Collection;
+            grfilterTree.SelectImageList = ImageIndex.Collection;
+            tbxOutputSelection.SelectImageList = ImageIndex.Collection;
+            grfileTree.SelectImageList = ImageIndex.Collection;
+            addVideoFxTemplateButton.Image = ImageIndex.Collection.Images[ImageIndex.Template];
+            btnBrowseOutFolder.Image = ImageIndex.Collection.Images[ImageIndex.Browse];
+            dropDownButton2.Image = ImageIndex.Collection.Images[ImageIndex.Add];
+            dropDownButton3.Image = ImageIndex.Collection.Images[ImageIndex.Add];
+            btnSourceProperties.Image = ImageIndex.Collection.Images[ImageIndex.Properties];
+            simpleButton2.Image = ImageIndex.Collection.Images[ImageIndex.Open];
+            simpleButton1.Image = ImageIndex.Collection.Images[ImageIndex.Delete];
+            btnOverlayMedia.Image = ImageIndex.Collection.Images[ImageIndex.Open];
+            btnOverlayProperties.Image = ImageIndex.Collection.Images[ImageIndex.Properties];
+            btnBackgroundMedia.Image = ImageIndex.Collection.Images[ImageIndex.Open];
+            btnBackgroundProperties.Image = ImageIndex.Collection.Images[ImageIndex.Properties];
+            btnLeaderMedia.Image = ImageIndex.Collection.Images[ImageIndex.Open];
+            btnLeaderProperties.Image = ImageIndex.Collection.Images[ImageIndex.Properties];
+            btnTrailerMedia.Image = ImageIndex.Collection.Images[ImageIndex.Open];
+            btnTrailerProperties.Image = ImageIndex.Collection.Images[ImageIndex.Properties];
+            simpleButton3.Image = ImageIndex.Collection.Images[ImageIndex.Delete];
+            simpleButton4.Image = ImageIndex.Collection.Images[ImageIndex.Info];
             // Spacing starts at 60 seconds and may not go below 1 ms, so a spaced overlay interval
             // is never zero.
             tmeOverlaySpacing.Time = Timecode.FromSeconds(60);

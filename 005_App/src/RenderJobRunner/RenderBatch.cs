@@ -135,7 +135,7 @@ namespace RenderJobRunner
 			this.progressDialog.Stop += new EventHandler(this.iab);
 			if (this.shutdownMode != ShutdownMode.DoNothing)
 			{
-				this.progressDialog.yma = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cqr]);
+				this.progressDialog.yma = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cqr]);
 			}
 			this.progressDialog.dyr();
 			// Pumps pending messages so the dialog paints before the blocking render work starts.
@@ -180,7 +180,7 @@ namespace RenderJobRunner
 			}
 
 
-			App.Extension.ExtensionMain.ycy.ssj(new App.Chat.Messaging.MessageHandler(this.iae), new string[] { du.StringTable.ahck() });
+			App.Extension.ExtensionMain.Messenger.Subscribe(new App.Chat.Messaging.MessageHandler(this.iae), new string[] { du.StringTable.ahck() });
 
 
 

@@ -97,10 +97,10 @@ namespace RenderProgressWindows
 			ihn();
 
 			this.dyu(counterWidth);
-			skipButton.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.coc];
-			stopButton.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cmz];
-			trayButton.Image = App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cqs];
-			jobsTree.ColumnsImageList = App.Images.ImageIndex.ydg;
+			skipButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.coc];
+			stopButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cmz];
+			trayButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cqs];
+			jobsTree.ColumnsImageList = App.Images.ImageIndex.Collection;
 			treeListColumn1.ImageIndex = App.Images.ImageIndex.ckq;
 			treeListColumn2.ImageIndex = App.Images.ImageIndex.cls;
 			treeListColumn3.ImageIndex = App.Images.ImageIndex.ckk;
@@ -147,8 +147,8 @@ namespace RenderProgressWindows
 				// skipping is allowed.
 				if (count > 1 && showSkipButton)
 				{
-					skipThumbnailButton.Image = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.coc]);
-					stopThumbnailButton.Image = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.ydg.Images[App.Images.ImageIndex.cmz]);
+					skipThumbnailButton.Image = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.coc]);
+					stopThumbnailButton.Image = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cmz]);
 				}
 				else
 				{

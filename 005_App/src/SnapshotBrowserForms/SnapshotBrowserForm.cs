@@ -97,7 +97,7 @@ namespace SnapshotBrowserForms
 			Pen = new Pen( Color.Black, 1F );
 			Pen2 = new Pen( ScriptPortal.MediaSoftware.Skins.Skins.Colors.Highlight, 4F );
 			Brush = new SolidBrush( ScriptPortal.MediaSoftware.Skins.Skins.Colors.ButtonText );
-			_SnapshotsOptions = ExtensionMain.EnsureOptions<SnapshotsOptions>();
+			_SnapshotsOptions = ExtensionMain.GetOptions<SnapshotsOptions>();
 			// Each image slot is taller than the thumbnail to leave room for the caption panel,
 			// less 10 pixels.
 			ImageList imgList = new ImageList { ImageSize = new Size( ThumbnailWidth, ThumbnailHeight + BottomPanel - 10 ) };
@@ -113,7 +113,7 @@ namespace SnapshotBrowserForms
 			VegasState.Vegas.ProjectOpened += new EventHandler( OnProjectOpened );
 			VegasState.Vegas.ProjectSaved += new EventHandler( OnProjectSaved );
 			VegasState.Vegas.RulerFormatChanged += new EventHandler( OnRulerFormatChanged );
-			ExtensionMain.Messages.Subscribe( new MessageHandler( OnMessage ), new string[] { (string)du.StringTable.SnapshotsAddInName() } );
+			ExtensionMain.Messenger.Subscribe( new MessageHandler( OnMessage ), new string[] { (string)du.StringTable.SnapshotsAddInName() } );
 		}
 
 		#endregion Constructors 

@@ -57,8 +57,8 @@ namespace SnapshotExportForms
 
 			_VegasOptions = options;
 
-			cmdOK.Image = ImageIndex.Icons.Images[ImageIndex.Ok];
-			cmdCancel.Image = ImageIndex.Icons.Images[ImageIndex.Cancel];
+			cmdOK.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+			cmdCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
 			SetIcon( ImageIndex.Export );
 			buttonPanel.Version = (String)du.StringTable.SnapshotsAddInName();
 			#region Information about selected items

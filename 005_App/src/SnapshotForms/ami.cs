@@ -11,6 +11,8 @@ using TimelineScanning;
 using WindowHooks;
 using Files;
 using ay;
+using hj;
+using yj;
 
 namespace SnapshotForms
 {
@@ -53,13 +55,13 @@ namespace SnapshotForms
 		public SnapshotCaptureForm( ImageFileFormat captureFormat, VegasAPI.DeinterlaceMethod deinterlaceMethod )
 		{
 			InitializeComponent();
-			cmdOK.Image = ImageIndex.Icons.Images[ImageIndex.Ok];
-			cmdCancel.Image = ImageIndex.Icons.Images[ImageIndex.Cancel];
-			simpleButton1.Image = ImageIndex.Icons.Images[ImageIndex.Previous];
-			simpleButton2.Image = ImageIndex.Icons.Images[ImageIndex.Next];
-			cmdSize1.Image = ImageIndex.Icons.Images[ImageIndex.Size];
+			cmdOK.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+			cmdCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
+			simpleButton1.Image = ImageIndex.Collection.Images[ImageIndex.Previous];
+			simpleButton2.Image = ImageIndex.Collection.Images[ImageIndex.Next];
+			cmdSize1.Image = ImageIndex.Collection.Images[ImageIndex.Size];
 			SetIcon( ImageIndex.Generate );
-			_options = ExtensionMain.EnsureOptions<Brivevia.Timeline.Snapshots.SnapshotsOptions>();
+			_options = ExtensionMain.GetOptions<Brivevia.Timeline.Snapshots.SnapshotsOptions>();
 			_options.CaptureFormat = captureFormat;
 			_options.DeinterlaceMethod = deinterlaceMethod;
 			// The temp folder name ends with the current process id, so two editor instances never
@@ -71,7 +73,7 @@ namespace SnapshotForms
 			// Interval is stored in nanoseconds and turned into a Timecode only for the ruler
 			// editor.
 			ruler.Value = Timecode.FromNanos( _options.Interval );
-			ruler.Options.Format = TimeConverter.RulerFormat;
+			ruler.Properties.Format = TimeConverter.RulerFormat;
 			_selectedEvents = EventMarkerHelper.GetSelectedEvents<VideoEvent>( true );
 			_bookmarks = Brivevia.Timeline.Bookmarks.ProjectBookmarks.Load( true );
 			// Index 3 of cboBookmarks is chosen only when the timeline has a selection, so the

@@ -46,8 +46,8 @@ namespace SnapshotOptionsForms
 
 			_VegasOptions = options;
 
-			cmdOK.Image = ImageIndex.Icons.Images[ImageIndex.Ok];
-			cmdCancel.Image = ImageIndex.Icons.Images[ImageIndex.Cancel];
+			cmdOK.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+			cmdCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
 			SetIcon( ImageIndex.Settings );
 			#region Image Format
 			if ( options.CaptureFormat == ImageFileFormat.JPEG )

@@ -31,7 +31,7 @@ namespace StartupDialogs
 			}
 			// The ruler format is read from extension settings, with the project's current ruler
 			// format passed as the second argument.
-			timecodeEditor1.yil.yih = App.Extension.ExtensionMain.ydd.cty<RulerFormat>((string)du.StringTable.aiic(), VegasHost.VegasState.zdu.Project.Ruler.Format);
+			timecodeEditor1.yil.yih = App.Extension.ExtensionMain.ydd.cty<RulerFormat>((string)du.StringTable.aiic(), VegasHost.VegasState.Vegas.Project.Ruler.Format);
 			timecodeEditor1.yil.yij = Timecode.FromSeconds(60.0);
 			timecodeEditor1.yil.yii = Timecode.FromSeconds(0);
 			// hdk runs only when yda is false.

@@ -53,11 +53,11 @@ namespace TemplateUi
             }
             presets = globalPresets;
             template = videoTemplate;
-            _barManager.Images = ImageIndex.Images;
+            _barManager.Images = ImageIndex.Collection;
             ResizeThis(ImageIndex.VideoTemplate);
-            _limit1.Image = ImageIndex.Images.Images[ImageIndex.Ok];
-            _limit2.Image = ImageIndex.Images.Images[ImageIndex.Cancel];
-            _save.Image = ImageIndex.Images.Images[ImageIndex.Save];
+            _limit1.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+            _limit2.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
+            _save.Image = ImageIndex.Collection.Images[ImageIndex.Save];
             // The list is filled from the shared global presets and sorted by
             // VideoTemplateComparer.
             _templateList.LoadItems<Brivevia.Helpers.VideoTemplate>(presets.VideoTemplates, new VideoTemplateComparer(), true);

@@ -291,7 +291,7 @@ namespace TextGenerators
             this.intervalEditor.Range.Minimum = TimeConverter.MinValue;
             this.exportFileNameEdit.Text = ExtensionMain.Settings.GetValue<string>(StringTable.ExportFileNameKey(), string.Empty);
             // The ruler offset option matters only when the project ruler does not start at zero.
-            this.rulerOffsetCheck.Enabled = VegasState.Host.Project.Ruler.StartTime != TimeConverter.Zero;
+            this.rulerOffsetCheck.Enabled = VegasState.Vegas.Project.Ruler.StartTime != TimeConverter.Zero;
             this.defaultLengthEditor.Range.Minimum = TimeConverter.MinValue;
             this.defaultLengthEditor.Range.Maximum = Timecode.FromSeconds(72000.0);
             this.defaultLengthEditor.Value = Timecode.FromSeconds(5.0);

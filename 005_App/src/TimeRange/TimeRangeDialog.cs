@@ -23,8 +23,8 @@ namespace TimeRange
 		{
 			hmn();
 			dyu(global::App.Images.ImageIndex.css);
-			okButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cmy];
-			cancelButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cmz];
+			okButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cmy];
+			cancelButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cmz];
 			
 			snapshot = context;
 			// Exactly one of the two check boxes is checked, depending on the scheduled flag.

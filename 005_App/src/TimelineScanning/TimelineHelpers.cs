@@ -37,7 +37,7 @@ namespace TimelineScanning
 
 				// The first timecode gives the start time, so the list must hold at least one
 				// entry.
-				startTime = timecodes[0].Time;
+				startTime = timecodes[0].Start;
 
 				trackEvents = new ScanItemList<TrackEvent>();
 

@@ -27,8 +27,8 @@ namespace Timers
         {
             InitializeComponent();
             SetFormIcon(App.Images.ImageIndex.TimerIcon);
-            okButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.OkIndex];
-            cancelButton.Image = App.Images.ImageIndex.Images.Images[App.Images.ImageIndex.CancelIndex];
+            okButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.OkIndex];
+            cancelButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.CancelIndex];
             // The radio group stores decimal edit values, so the mode is converted to match.
             modeGroup.EditValue = Convert.ToDecimal(mode);
             modeGroup.Enabled = canChangeMode;

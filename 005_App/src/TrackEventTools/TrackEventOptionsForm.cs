@@ -41,8 +41,8 @@ namespace TrackEventTools
 
             dyu(ImageIndex.ctj);
 
-            simpleButton.Image = ImageIndex.ydg.Images[ImageIndex.cmy];
-            dialogResultButton.Image = ImageIndex.ydg.Images[ImageIndex.cmz];
+            simpleButton.Image = ImageIndex.Collection.Images[ImageIndex.cmy];
+            dialogResultButton.Image = ImageIndex.Collection.Images[ImageIndex.cmz];
 
             // Each box starts checked only when its current timeline condition holds, not from a
             // stored setting.

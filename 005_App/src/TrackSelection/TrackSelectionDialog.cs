@@ -20,7 +20,7 @@ namespace TrackSelection
 		{
 			hdv();
 			dyu(global::App.Images.ImageIndex.csd);
-			okButton.Image = global::App.Images.ImageIndex.ydg.Images[global::App.Images.ImageIndex.cmy];
+			okButton.Image = global::App.Images.ImageIndex.Collection.Images[global::App.Images.ImageIndex.cmy];
 			
 			int videoCount = 0, audioCount = 0;
 			

@@ -42,8 +42,8 @@ namespace TranscoderUi
             InitializeComponent();
             options = transcoderOptions;
             ResizeThis(ImageIndex.Settings);
-            _limit1.Image = ImageIndex.Images.Images[ImageIndex.Ok];
-            _limit2.Image = ImageIndex.Images.Images[ImageIndex.Cancel];
+            _limit1.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+            _limit2.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
             spin_CounterStart.Value = options.CounterStart;
             spin_CounterStep.Value = options.CounterStep;
             spin_CounterWidth.Value = options.CounterWidth;

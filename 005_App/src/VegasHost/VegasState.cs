@@ -90,14 +90,14 @@ namespace VegasHost {
         /// </summary>
         static VegasState() {
             hk.ErrorLogger.Log(1D, ((string)(du.StringTable.StateLogText())));
-            if (Text.TextHelpers.IsDisabled(null)) {
+            if (Text.TextHelpers.IsDesignMode(null)) {
                 return;
             }
             VegasAssembly = typeof(ScriptPortal.Vegas.Vegas).Assembly;
             VegasAssemblyPath = VegasAssembly.Location;
             HostInfo = FindHostInfo();
             IsHostAvailable = ((object)(HostInfo) != null);
-            VegasApp = ResolveVegasApp();
+            Vegas = ResolveVegasApp();
             CurrentCulture2 = ResolveCulture();
             savedPreviewQuality = ScriptPortal.Vegas.VideoRenderQuality.Best;
             savedPreviewSize = default(ScriptPortal.Vegas.VideoPreviewSize);
@@ -172,7 +172,7 @@ namespace VegasHost {
                 }
                 catch (System.Exception ex) {
                     hk.ErrorLogger.Log(2D, ((string)(du.StringTable.InvokeErrorText())));
-                    Messaging.MessageBus.ShowError(VegasState.VegasApp.MainWindow, this.errorContext, ex);
+                    Messaging.MessageBus.ShowError(VegasState.Vegas.MainWindow, this.errorContext, ex);
                 }
             }
         }
@@ -203,7 +203,7 @@ namespace VegasHost {
                 }
                 catch (System.Exception ex) {
                     hk.ErrorLogger.Log(ex, this.description);
-                    Messaging.MessageBus.ShowError(VegasState.VegasApp.MainWindow, this.description, ex);
+                    Messaging.MessageBus.ShowError(VegasState.Vegas.MainWindow, this.description, ex);
                 }
             }
         }
@@ -259,7 +259,7 @@ namespace VegasHost {
             internal void Execute(object sender, System.EventArgs args) {
                 try {
                     VegasState.openForm = System.Activator.CreateInstance(this.commandType, new object[] {
-                                VegasState.VegasApp,
+                                VegasState.Vegas,
                                 System.Enum.ToObject(this.enumType, 0)});
                     try {
                         Core.CoreLibrary.ShowForm(VegasState.openForm, ((string)(du.StringTable.OptionsFormCaption())));

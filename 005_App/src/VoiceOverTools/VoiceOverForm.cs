@@ -34,8 +34,8 @@ namespace VoiceOverTools
 
             dyu(ImageIndex.css);
 
-            simpleButton.Image = ImageIndex.ydg.Images[ImageIndex.cmy];
-            dialogResultButton.Image = ImageIndex.ydg.Images[ImageIndex.cmz];
+            simpleButton.Image = ImageIndex.Collection.Images[ImageIndex.cmy];
+            dialogResultButton.Image = ImageIndex.Collection.Images[ImageIndex.cmz];
 
             // Stored settings override the defaults: -40 for noise level, 500 ms and 100 ms for
             // the two timecodes, Time ruler format.

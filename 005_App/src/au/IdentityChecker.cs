@@ -9,7 +9,7 @@ namespace au
     /// <summary>
     /// Tells windows apart by title and class, and sets their style and opacity.
     /// </summary>
-    internal static class IdentityChecker
+    internal static partial class IdentityChecker
     {
         private const int GWL_EXSTYLE = -20;
         private const uint LWA_ALPHA = 2;

@@ -9,7 +9,7 @@ namespace ay
     /// <summary>
     /// Calls into the Windows API.
     /// </summary>
-    internal static class NativeMethods
+    internal static partial class NativeMethods
     {
         private const uint GA_ROOT = 2;
 

@@ -12,7 +12,7 @@ namespace du
 
         private static readonly object ycb = ((Encoding) ycc).GetBytes(new string(' ', TableLength / 2));
 
-        private const int TableLength = 1010022;
+        private const int TableLength = 1010790;
     
 
         internal static string BarManagerFormText()
@@ -239,6 +239,249 @@ namespace du
         internal static string abnr()
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1010006, 16);
+        }
+    
+
+        internal static string LowerField()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010022, 16);
+        }
+
+        internal static string Progressive()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010038, 16);
+        }
+
+        internal static string RenderJobFormat()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010054, 16);
+        }
+
+        internal static string TemplateFormatter()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010070, 16);
+        }
+
+        internal static string UpperField()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010086, 16);
+        }
+
+        internal static string Vegas_Effects_Name()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010102, 16);
+        }
+
+        internal static string Vegas_Pro_Name()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010118, 16);
+        }
+
+        internal static string aayc()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010134, 16);
+        }
+
+        internal static string aayd()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010150, 16);
+        }
+
+        internal static string aaye()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010166, 16);
+        }
+
+        internal static string acee()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010182, 16);
+        }
+
+        internal static string dlg_About_Architecture_X64()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010198, 16);
+        }
+
+        internal static string dlg_About_Architecture_X86()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010214, 16);
+        }
+
+        internal static string dlg_About_FullInfo()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010230, 16);
+        }
+
+        internal static string dlg_About_OS_1()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010246, 16);
+        }
+
+        internal static string dlg_About_OS_2()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010262, 16);
+        }
+
+        internal static string dlg_About_OS_3()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010278, 16);
+        }
+
+        internal static string dlg_About_OS_4()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010294, 16);
+        }
+
+        internal static string dlg_About_OS_5()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010310, 16);
+        }
+
+        internal static string plugin_Name()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010326, 16);
+        }
+    
+
+        internal static string OptionsRegistryKey()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010342, 16);
+        }
+    
+
+        internal static string DarkSkin()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010358, 16);
+        }
+
+        internal static string DefaultSkin()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010374, 16);
+        }
+
+        internal static string DockCreatedLogText()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010390, 16);
+        }
+
+        internal static string DockNameText()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010406, 16);
+        }
+
+        internal static string Guid01Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010422, 16);
+        }
+
+        internal static string Guid02Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010438, 16);
+        }
+
+        internal static string Guid03Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010454, 16);
+        }
+
+        internal static string Guid04Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010470, 16);
+        }
+
+        internal static string Guid05Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010486, 16);
+        }
+
+        internal static string Guid06Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010502, 16);
+        }
+
+        internal static string Guid07Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010518, 16);
+        }
+
+        internal static string Guid08Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010534, 16);
+        }
+
+        internal static string Guid09Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010550, 16);
+        }
+
+        internal static string Guid10Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010566, 16);
+        }
+
+        internal static string Guid11Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010582, 16);
+        }
+
+        internal static string Guid12Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010598, 16);
+        }
+
+        internal static string Guid13Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010614, 16);
+        }
+
+        internal static string Guid14Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010630, 16);
+        }
+
+        internal static string Guid15Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010646, 16);
+        }
+
+        internal static string Guid16Text()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010662, 16);
+        }
+
+        internal static string ModerateDarkSkin()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010678, 16);
+        }
+
+        internal static string PresetPrefixText()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010694, 16);
+        }
+
+        internal static string PresetSuffixText()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010710, 16);
+        }
+
+        internal static string RendererLoadErrorText()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010726, 16);
+        }
+
+        internal static string TemplateLoadErrorText()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010742, 16);
+        }
+
+        internal static string ViewModuleName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010758, 16);
+        }
+
+        internal static string ViewModuleTitle()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010774, 16);
         }
     }
 }

@@ -5,8 +5,8 @@ namespace zj
     /// </summary>
     internal enum ProcessingMode : int
     {
-        Mode0 = 0,
-        Mode1 = 1,
+        None = 0,
+        Editors = 1,
         Mode2 = 2,
         Mode3 = 3,
         Mode4 = 4,

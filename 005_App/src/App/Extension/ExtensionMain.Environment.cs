@@ -39,6 +39,14 @@ namespace App.Extension
             get { return DataFolder; }
         }
 
+        /// <summary>
+        /// The help file, beside the extension's assembly.
+        /// </summary>
+        internal static string HelpFile
+        {
+            get { return Path.Combine(hj.FileHelper.WorkingDir, "Brivevia.chm"); }
+        }
+
         internal static Version HostVersion
         {
             get { return sHostVersion; }

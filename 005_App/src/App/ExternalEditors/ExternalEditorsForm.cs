@@ -62,12 +62,12 @@ namespace App.ExternalEditors
 
             SetIcon(ImageIndex.ExternalEditors);
 
-            barManager1.Images = ImageIndex.Icons;
-            cmdOK.Image = ImageIndex.Icons.Images[ImageIndex.Ok];
-            cmdCancel.Image = ImageIndex.Icons.Images[ImageIndex.Cancel];
-            cmdAddMenu.Image = ImageIndex.Icons.Images[ImageIndex.List];
-            cmdAddNew.Image = ImageIndex.Icons.Images[ImageIndex.AddItem];
-            cmdDelete.Image = ImageIndex.Icons.Images[ImageIndex.Remove];
+            barManager1.Images = ImageIndex.Collection;
+            cmdOK.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+            cmdCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
+            cmdAddMenu.Image = ImageIndex.Collection.Images[ImageIndex.List];
+            cmdAddNew.Image = ImageIndex.Collection.Images[ImageIndex.AddItem];
+            cmdDelete.Image = ImageIndex.Collection.Images[ImageIndex.Remove];
 
             // The tree is filled only when there is at least one editor, since
             // ExternalEditorsSpecified is false for a null or empty list.

@@ -42,7 +42,7 @@ namespace App.ExternalEditors2
       nameEdit.Text = System.IO.Path.GetFileNameWithoutExtension(Text);
       extension = System.IO.Path.GetExtension(Text);
       folder = System.IO.Path.GetDirectoryName(path);
-      options = ExtensionMain.LoadOptions<ExternalEditorsOptions>();
+      options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
       // When the event is affected, take actions cannot be offered; a saved take action is
       // switched to NewTrack on the loaded options so that a radio button is still checked.
       if (effectedEvent)

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using adw;
 using AlertPresets;
 using App.Images;
 using DevExpress.XtraBars;
@@ -41,7 +40,7 @@ namespace App.MediaMatching
         {
             InitializeComponent();
             // In the designer the host is absent, so nothing past the generated layout is set up.
-            if (TextHelpers.IsInDesignMode(null))
+            if (TextHelpers.IsDesignMode(null))
                 return;
 
             // Fills the field-order choices with lower field first as the preselected value.
@@ -49,11 +48,11 @@ namespace App.MediaMatching
 
             bbiOk.ImageIndex = ImageIndex.Ok;
             bbiCancel.ImageIndex = ImageIndex.Cancel;
-            btnApply.Image = ImageIndex.Icons.Images[ImageIndex.Apply];
-            btnRefresh.Image = ImageIndex.Icons.Images[ImageIndex.Refresh];
-            btnSelectAll.Image = ImageIndex.Icons.Images[ImageIndex.SelectAll];
-            btnSelectNone.Image = ImageIndex.Icons.Images[ImageIndex.SelectNone];
-            btnRemove.Image = ImageIndex.Icons.Images[ImageIndex.Remove];
+            btnApply.Image = ImageIndex.Collection.Images[ImageIndex.Apply];
+            btnRefresh.Image = ImageIndex.Collection.Images[ImageIndex.Refresh];
+            btnSelectAll.Image = ImageIndex.Collection.Images[ImageIndex.SelectAll];
+            btnSelectNone.Image = ImageIndex.Collection.Images[ImageIndex.SelectNone];
+            btnRemove.Image = ImageIndex.Collection.Images[ImageIndex.Remove];
         }
 
         protected override void Dispose(bool disposing)

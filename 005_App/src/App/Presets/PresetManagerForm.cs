@@ -58,8 +58,8 @@ namespace App.Presets
 
             SetIcon(ImageIndex.Presets);
 
-            cmdOK.Image = ImageIndex.Icons.Images[ImageIndex.Check];
-            cmdCancel.Image = ImageIndex.Icons.Images[ImageIndex.Cancel];
+            cmdOK.Image = ImageIndex.Collection.Images[ImageIndex.Check];
+            cmdCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
 
             // Shared presets are read once here and kept for the form's lifetime.
             _sharedPresets = ExtensionMain.ReadData<GlobalPresets>();

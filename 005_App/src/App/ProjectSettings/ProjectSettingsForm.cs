@@ -71,8 +71,8 @@ namespace App.ProjectSettings
 
             SetIcon(ImageIndex.ProjectSettings);
 
-            btnOk.Image = ImageIndex.Icons.Images[ImageIndex.Ok];
-            btnCancel.Image = ImageIndex.Icons.Images[ImageIndex.Cancel];
+            btnOk.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+            btnCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
 
             _list = new Dictionary<Media, MediaInfoRecord>();
             _keyframe = new TimecodeKeyframe();

@@ -80,7 +80,7 @@ namespace App.SmartTrimDialogs
       SetIcon(ImageIndex.SmartTrim);
       closeButton.Image = ImageIndex.Collection.Images[ImageIndex.Close];
       okButton.Image = ImageIndex.Collection.Images[ImageIndex.Apply];
-      options = ExtensionMain.LoadOptions<SmartTrimOptions>();
+      options = ExtensionMain.GetOptions<SmartTrimOptions>();
       AlertPresetHelpers.FillEnumCombo<TrimOutput>(outputCombo, options.Output);
       TrimOutput output = options.Output;
       // ProjectSubfolder and Folder both map to Folder as the remembered choice, so the two folder

@@ -43,7 +43,7 @@ namespace Brivevia.BarHosts
 
             // The bar items index into the shared 16x16 image collection, so it has to be assigned
             // before any item images are drawn.
-            ribbonManager.Images = ImageIndex.SmallApp16X16;
+            ribbonManager.Images = ImageIndex.Collection;
             // Every bar host forwards link-highlight changes to one shared static handler.
             ribbonManager.HighlightedLinkChanged += new HighlightedLinkChangedEventHandler(AlertPresetHelpers.OnHighlightedLinkChanged);
         }

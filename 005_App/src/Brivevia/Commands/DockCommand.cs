@@ -137,6 +137,8 @@ namespace Brivevia.Commands
 
         protected override void OnInvoked(EventArgs args)
         {
+            if (!Enabled)
+                return;
             // Each execution is logged with the menu text before dispatch.
             ErrorLogger.Log(StringTable.ExecutePrefix() + MenuItemName);
             switch (_dockType)
@@ -291,7 +293,7 @@ namespace Brivevia.Commands
         static DockCommand()
         {
             IconFolder = FileHelper.CombinePath(ExtensionMain.AppDataFolder, StringTable.ScriptsFolderName());
-            SmallAppImages = global::App.Images.ImageIndex.SmallApp16X16;
+            SmallAppImages = global::App.Images.ImageIndex.Collection;
         }
     }
 }

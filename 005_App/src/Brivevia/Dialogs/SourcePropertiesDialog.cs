@@ -190,8 +190,8 @@ namespace Brivevia.Dialogs {
 			tcFadeIn.Settings.Minimum = tcFadeOut.Settings.Minimum = Timecode.FromMilliseconds(1d);
 
 			// Presets and options are loaded again each time the dialog opens.
-			_presets = ExtensionMain.LoadOptions<GlobalPresets>();
-			_options = ExtensionMain.LoadOptions<TranscoderOptions>();
+			_presets = ExtensionMain.GetOptions<GlobalPresets>();
+			_options = ExtensionMain.GetOptions<TranscoderOptions>();
 			PresetComparer comparer = new PresetComparer();
 			listVideoFX.SetList<Preset>(_presets.VideoFX, comparer, false);
 			listAudioFX.SetList<Preset>(_presets.AudioFX, comparer, true);

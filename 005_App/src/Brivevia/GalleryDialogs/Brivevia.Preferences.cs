@@ -30,8 +30,8 @@ namespace Brivevia.GalleryDialogs
 
             SetIcon(ImageIndex.Presets);
 
-            _ok.Image = ImageIndex.SmallApp16X16.Images[ImageIndex.Ok];
-            _cancel.Image = ImageIndex.SmallApp16X16.Images[ImageIndex.Cancel];
+            _ok.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
+            _cancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
 
             // Keyed by tag count so each count creates exactly one group.
             var groups = new Dictionary<int, GalleryItemGroup>();

@@ -1,12 +1,13 @@
 using System;
 using System.Xml.Serialization;
-using VegasAPI = ScriptPortal.Vegas;
 using VegasHost;
 using du;
 using ado;
 
 namespace Brivevia.Helpers
 {
+	using VegasAPI = ScriptPortal.Vegas;
+
 	[Serializable]
 	public class VideoTemplate : SettingsPresetBase
 	{
@@ -47,7 +48,7 @@ namespace Brivevia.Helpers
 		/// Passing false yields a zero-filled template instead of reading the host's project.
 		/// </summary>
 		internal VideoTemplate(bool CurrentProject)
-			: this(CurrentProject ? VegasState.App.Project.Video : null)
+			: this(CurrentProject ? VegasState.Vegas.Project.Video : null)
 		{
 		}
 

@@ -7,7 +7,7 @@ namespace Brivevia.JobList {
 
 		public JobListPanel() {
 			// OnMessage receives only messages under the job-list message name.
-			ExtensionMain.Messages.Register(new MessageHandler(OnMessage), new string[] { Properties.Resources.JobList_Message });
+			ExtensionMain.Messenger.Subscribe(new MessageHandler(OnMessage), new string[] { Properties.Resources.JobList_Message });
 		}
 	}
 }

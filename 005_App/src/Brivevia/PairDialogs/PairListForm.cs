@@ -39,8 +39,8 @@ namespace Brivevia.PairDialogs
             SetIcon(ImageIndex.Ok);
 
             // The _ok button shows the Cancel image.
-            _ok.Image = ImageIndex.SmallApp16X16.Images[ImageIndex.Cancel];
-            _saveAs.Image = ImageIndex.SmallApp16X16.Images[ImageIndex.SaveAs];
+            _ok.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
+            _saveAs.Image = ImageIndex.Collection.Images[ImageIndex.SaveAs];
 
             _logContent = new StringBuilder();
             foreach (CurvePair<string> tuple in tuples)

@@ -19,7 +19,7 @@ namespace Brivevia.ProxyCommands
         public ProxyMediaCommand()
         {
             _options = ExtensionMain.Settings<ProxyBuilderOptions>();
-            ExtensionMain.Messages.Subscribe(new MessageHandler(OnProxyMessage), new string[] { StringTable.Proxy() });
+            ExtensionMain.Messenger.Subscribe(new MessageHandler(OnProxyMessage), new string[] { StringTable.Proxy() });
         }
 
         /// <summary>

@@ -32,12 +32,12 @@ namespace Brivevia.SkinnedPanels
                 // Hosts with a major version of 15 or higher follow the host's color theme. Older
                 // ones always use the dark skin.
                 if (VersionInfo.AssemblyVersion.Major >= 15)
-                    switch (VegasState.GetColorTheme())
+                    switch (VegasState.GetTheme())
                     {
                         case MediaQuality.ModerateDark:
                             ScrollPanel.LookAndFeel.SkinName = StringTable.ModerateDarkSkin();
                             break;
-                        case MediaQuality.ExtremeDark:
+                        case MediaQuality.Dark:
                             ScrollPanel.LookAndFeel.SkinName = StringTable.DarkSkin();
                             break;
                         // Any other theme value, including unknown ones, falls back to the default

@@ -11,7 +11,7 @@ using aer;
 using afb;
 using afc;
 using ado;
-using wn;
+using Constants2;
 using MediaSupport;
 using Versioning;
 using VegasHost;
@@ -345,7 +345,7 @@ namespace Brivevia.Transcoder
 				// without regard to case.
 				if(e.AlphaChannel == VideoAlphaType.Premultiplied || e.AlphaChannel == VideoAlphaType.PremultipliedDirty)
 				{
-					if(!StringHelper.SameText(e.BackgroundColor, m.BackgroundColor))
+					if(!StringHelper.AreEqual(e.BackgroundColor, m.BackgroundColor))
 					{
 						return false;
 					}

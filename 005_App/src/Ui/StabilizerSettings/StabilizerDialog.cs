@@ -165,7 +165,7 @@ namespace Ui.StabilizerSettings
                 plugIns.Add(node);
             }
 
-            options = ExtensionMain.LoadOptions<BatchStabilizationOptions>();
+            options = ExtensionMain.GetOptions<BatchStabilizationOptions>();
             chkApplyAsEventFx.Checked = options.ApplyAsEventFX;
             chkCreateSubclips.Checked = options.CreateSubclips;
             spnSubclipsPercent.Value = options.SubclipsPercent;

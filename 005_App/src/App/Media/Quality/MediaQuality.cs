@@ -8,7 +8,12 @@ namespace App.Media.Quality {
 		Low = 0,
 		Medium = 1,
 		High = 2,
-		Best = 3
+		Best = 3,
+		// The host's color themes.
+		Native = 4,
+		Light = 5,
+		ModerateDark = 6,
+		Dark = 7
 
 	}
 

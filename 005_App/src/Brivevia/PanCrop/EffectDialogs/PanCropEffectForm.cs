@@ -33,8 +33,8 @@ namespace Brivevia.PanCrop.EffectDialogs
         {
             this.InitializeComponent();
             //set images
-            this.buttonRemove.Image = ImageIndex.Icons.Images[ImageIndex.RemoveCross];
-            this.buttonAdd.Image = ImageIndex.Icons.Images[ImageIndex.AddBlue];
+            this.buttonRemove.Image = ImageIndex.Collection.Images[ImageIndex.RemoveCross];
+            this.buttonAdd.Image = ImageIndex.Collection.Images[ImageIndex.AddBlue];
             //set visibility
             this.checkEditReplace.Visible = preset != null;
             // The replace box starts checked only when an existing event is being edited; it is

@@ -172,20 +172,20 @@ namespace Brivevia.PanCrop.OptionsDialogs
             piPEnd = new PiP();
             piPStart = new PiP();
             // Options must be loaded before the list editors below bind to their lists.
-            options = ExtensionMain.LoadOptions<PanCropOptions>();
+            options = ExtensionMain.GetOptions<PanCropOptions>();
 
-            simpleButtonForward.Image = ImageIndex.Icons.Images[ImageIndex.Forward1];
-            simpleButtonBackward.Image = ImageIndex.Icons.Images[ImageIndex.Back1];
-            simpleButtonRemoveEffect.Image = ImageIndex.Icons.Images[ImageIndex.Delete];
-            simpleButtonApply.Image = ImageIndex.Icons.Images[ImageIndex.Apply];
+            simpleButtonForward.Image = ImageIndex.Collection.Images[ImageIndex.Forward1];
+            simpleButtonBackward.Image = ImageIndex.Collection.Images[ImageIndex.Back1];
+            simpleButtonRemoveEffect.Image = ImageIndex.Collection.Images[ImageIndex.Delete];
+            simpleButtonApply.Image = ImageIndex.Collection.Images[ImageIndex.Apply];
 
             barButtonItemReplace.ImageIndex = ImageIndex.Save;
             barButtonItemRemove.ImageIndex = ImageIndex.RemoveCross;
 
-            checkButtonFlipX2.Image = checkButtonFlipX1.Image = ImageIndex.Icons.Images[ImageIndex.FlipHorizontal];
-            checkButtonFlipY2.Image = checkButtonFlipY1.Image = ImageIndex.Icons.Images[ImageIndex.FlipVertical];
-            checkButtonRotateCW.Image = ImageIndex.Icons.Images[ImageIndex.RotateCW];
-            checkButtonRotateCCW.Image = ImageIndex.Icons.Images[ImageIndex.RotateCCW];
+            checkButtonFlipX2.Image = checkButtonFlipX1.Image = ImageIndex.Collection.Images[ImageIndex.FlipHorizontal];
+            checkButtonFlipY2.Image = checkButtonFlipY1.Image = ImageIndex.Collection.Images[ImageIndex.FlipVertical];
+            checkButtonRotateCW.Image = ImageIndex.Collection.Images[ImageIndex.RotateCW];
+            checkButtonRotateCCW.Image = ImageIndex.Collection.Images[ImageIndex.RotateCCW];
 
             AlertPresetHelpers.InitRegular<FlipMode>(comboBoxEditPiPFlip, FlipMode.None);
             AlertPresetHelpers.InitRegular<FlipMode>(comboBoxEditCommonFlip, FlipMode.None);

@@ -103,7 +103,7 @@ namespace Brivevia.Timeline.Bookmarks
 		{
 			Name = name;
 			Color = color;
-			Position = VegasState.zdu.Transport.CursorPosition;
+			Position = VegasState.Vegas.Transport.CursorPosition;
 		}
 
 		public Bookmark(string name, BookmarkColor color, Timecode position)

@@ -41,17 +41,17 @@ namespace Brivevia.Timeline.QuickSelectUI
             // another item type first.
             ToolTipItem tip_highlight_video = (ToolTipItem)((ToolTipTitleItem)this.lblHighlighter_Video.SuperTip.Items[0]);
 
-            tip_highlight_video.Images = ImageIndex.Images16;
+            tip_highlight_video.Images = ImageIndex.Collection;
             tip_highlight_video.ImageIndex = ImageIndex.ColorPicker;
 
             ToolTipItem tip_highlight_audio = (ToolTipItem)((ToolTipTitleItem)this.lblHighlighter_Audio.SuperTip.Items[0]);
 
-            tip_highlight_audio.Images = ImageIndex.Images16;
+            tip_highlight_audio.Images = ImageIndex.Collection;
             tip_highlight_audio.ImageIndex = ImageIndex.ColorPicker;
 
             ToolTipItem tip_highlight_evts = (ToolTipItem)((ToolTipTitleItem)this.lblHighlighter_Event.SuperTip.Items[0]);
 
-            tip_highlight_evts.Images = ImageIndex.Images16;
+            tip_highlight_evts.Images = ImageIndex.Collection;
             tip_highlight_evts.ImageIndex = ImageIndex.ColorPicker;
 
             // Rows and empty space take the host skin's button face colour; grid lines are a
@@ -69,11 +69,11 @@ namespace Brivevia.Timeline.QuickSelectUI
             this.biPresetManager.ImageIndex = ImageIndex.PresetManager;
             this.biSavePreset.ImageIndex = ImageIndex.SavePreset;
 
-            this.btnSelVideo.Image = ImageIndex.Images16.Images[ImageIndex.SelectVideo];
-            this.btnSelOther.Image = ImageIndex.Images16.Images[ImageIndex.SelectOther];
-            this.btnSelGen.Image = ImageIndex.Images16.Images[ImageIndex.SelectGenerated];
-            this.btnSelImages.Image = ImageIndex.Images16.Images[ImageIndex.SelectImages];
-            this.btnLoadPreset.Image = ImageIndex.Images16.Images[ImageIndex.LoadPreset];
+            this.btnSelVideo.Image = ImageIndex.Collection.Images[ImageIndex.SelectVideo];
+            this.btnSelOther.Image = ImageIndex.Collection.Images[ImageIndex.SelectOther];
+            this.btnSelGen.Image = ImageIndex.Collection.Images[ImageIndex.SelectGenerated];
+            this.btnSelImages.Image = ImageIndex.Collection.Images[ImageIndex.SelectImages];
+            this.btnLoadPreset.Image = ImageIndex.Collection.Images[ImageIndex.LoadPreset];
             
             // Fills the take-name compare mode combo with Contains selected first.
             AlertPresetHelpers.FillEnumItems<StringCompareMode>(this.cbTakeNameCompMode, StringCompareMode.Contains);

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using App.Chat.Messaging;
+using App.Extension;
+using Messaging;
+using ScriptPortal.Vegas;
+using VegasHost;
+using Xunit;
+
+/// <summary>
+/// The two starts the host calls: loading the extension's command modules, and the script start.
+/// The extension keeps the host it was first started with for the whole process, so all tests
+/// share one host.
+/// </summary>
+public class StartTests
+{
+    internal static readonly Vegas Host = new Vegas(new Form());
+
+    [Fact]
+    public void ScriptStartRunsAKnownProgramAndIgnoresAnUnknownOne()
+    {
+        List<string> received = new List<string>();
+        ExtensionMain.Messenger.Subscribe(delegate(string channel, string message, object attachment)
+        {
+            received.Add(message);
+            return true;
+        }, new[] { MessagesDomains.D_HELP_HTML });
+
+        ExtensionLoader.RunScript(typeof(ExtensionMain).Assembly, Host, "no-such-program");
+        Assert.Empty(received);
+
+        ExtensionLoader.RunScript(typeof(ExtensionMain).Assembly, Host, "HELP");
+        Assert.Equal(new[] { Messages.FM_SHOW_HELP_BRIVEVIA.ToString() }, received);
+    }
+}
