@@ -17,6 +17,15 @@ public class StartTests
     internal static readonly Vegas Host = new Vegas(new Form());
 
     [Fact]
+    public void HostLoadsTheExtensionsCommands()
+    {
+        List<CustomCommand> commands = ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, Host);
+
+        Assert.NotEmpty(commands);
+        Assert.All(commands, command => Assert.Equal(CommandCategory.View, command.Category));
+    }
+
+    [Fact]
     public void ScriptStartRunsAKnownProgramAndIgnoresAnUnknownOne()
     {
         List<string> received = new List<string>();

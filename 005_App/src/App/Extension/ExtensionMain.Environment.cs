@@ -1,7 +1,12 @@
 using System;
 using System.Collections;
 using System.IO;
+using agt;
+using App.Images;
+using App.ViewModule;
+using Brivevia.Commands;
 using Brivevia.ExtensionInterfaces;
+using du;
 using Messaging;
 using hk;
 
@@ -75,6 +80,11 @@ namespace App.Extension
         internal static ICollection CreateModules()
         {
             ArrayList modules = new ArrayList();
+
+            // The media field-order matcher opens in a dock view.
+            DockCommand matcher = new DockCommand(CommandOwner.Owner0, StringTable.ViewModuleName(), ImageIndex.Properties);
+            matcher.OpenView<ViewModuleEntry>(new object[0]);
+            modules.Add(matcher);
             return modules;
         }
     }

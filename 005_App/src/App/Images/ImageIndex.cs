@@ -48,8 +48,8 @@ namespace App.Images
         public static readonly int Region = Marker + 1;
         public static readonly int TextClip = Region + 1;
         public static readonly int Tracks = TextClip + 1;
-        public static readonly int Image031 = Tracks + 1;
-        public static readonly int Image032 = Image031 + 1;
+        public static readonly int Properties = Tracks + 1;
+        public static readonly int Image032 = Properties + 1;
         public static readonly int Image033 = Image032 + 1;
         public static readonly int Image034 = Image033 + 1;
         public static readonly int Image035 = Image034 + 1;
