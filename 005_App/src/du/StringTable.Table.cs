@@ -10,9 +10,35 @@ namespace du
         /// </summary>
         private static readonly object ycc = Encoding.Unicode;
 
-        private static readonly object ycb = ((Encoding) ycc).GetBytes(new string(' ', TableLength / 2));
+        /// <summary>
+        /// Where the code gives a hidden text a form (a GUID it parses, a name that must differ from
+        /// the others), that slice holds a neutral placeholder made from its own offset, as
+        /// (offset, byte count, form): 'g' a GUID, 'n' a name. Every other text stays blank.
+        /// </summary>
+        private static readonly (int Offset, int Count, char Form)[] Placeholders =
+        {
+        };
 
-        private const int TableLength = 1010790;
+        private static readonly object ycb = BuildTable();
+
+        /// <summary>
+        /// Accessors added after the first commit read slices past its end (1010790), each area
+        /// of the program in its own block of 2048 bytes (see the partial files beside this one).
+        /// </summary>
+        private const int TableLength = 1010790 + 17 * 2048;
+
+        private static byte[] BuildTable()
+        {
+            char[] text = new string(' ', TableLength / 2).ToCharArray();
+            foreach (var placeholder in Placeholders)
+            {
+                string value = placeholder.Form == 'g'
+                    ? "00000000-0000-0000-0000-" + placeholder.Offset.ToString("D12")
+                    : ("t" + placeholder.Offset).PadRight(placeholder.Count / 2, '0').Substring(0, placeholder.Count / 2);
+                value.CopyTo(0, text, placeholder.Offset / 2, value.Length);
+            }
+            return ((Encoding) ycc).GetBytes(text);
+        }
     
 
         internal static string BarManagerFormText()
