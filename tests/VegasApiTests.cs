@@ -2,6 +2,7 @@ using System.IO;
 using System.Xml.Serialization;
 using Brivevia;
 using cp;
+using Projects;
 using ScriptPortal.Vegas;
 using Streams;
 using VegasAPI;
@@ -51,22 +52,21 @@ public class VegasApiTests
         Assert.Equal(0.75, ((OFXRGBAParameter)applied["Tint"]).Value.A);
     }
 
-    // ProjectDescriptor reads the same way, but its type fails to initialize while its GUID texts
-    // read blank (its comment says so), so the project stream stands for it.
     [Fact]
     public void ProjectFileIsReadAndWritten()
     {
         string path = Path.GetTempFileName();
         File.WriteAllText(path, "<Project Name=\"First\"><Media Path=\"a.mp4\"/></Project>");
-        var descriptor = new ProjectStream(path, true);
+        var descriptor = new ProjectDescriptor(path, true);
         File.Delete(path);
         descriptor.Document.DocumentElement.SetAttribute("Name", "Second");
 
         var stream = new MemoryStream();
         descriptor.Save(stream);
         stream.Position = 0;
-        var again = new ProjectStream(stream, false, true);
+        var again = new ProjectDescriptor(stream, false, true);
         Assert.Equal("Second", again.Document.DocumentElement.GetAttribute("Name"));
         Assert.True(stream.CanRead);
+        Assert.NotEqual(ProjectDescriptor.ProjectTypeGuid, ProjectDescriptor.AudioProxyGuid);
     }
 }
