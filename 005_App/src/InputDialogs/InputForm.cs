@@ -44,7 +44,7 @@ namespace InputDialogs {
 
             this.mode = mode;
 
-            if (!ado.StringHelper.IsBlank(checkValue)) {
+            if (!ado.StringHelper.IsNullOrWhiteSpace(checkValue)) {
                 cbCheck.Text = checkValue;
                 cbCheck.Checked = check;
                 cbCheck.Show();
@@ -58,7 +58,7 @@ namespace InputDialogs {
             : this(InputMode.Text, caption, action, checkValue, check) {
 
             valueEdit.Text = value;
-            if (!ado.StringHelper.IsBlank(mask)) {
+            if (!ado.StringHelper.IsNullOrWhiteSpace(mask)) {
                 this.valueEdit.Properties.Mask.MaskType = MaskType.RegEx;
                 this.valueEdit.Properties.Mask.EditMask = mask;
             }
@@ -66,8 +66,8 @@ namespace InputDialogs {
             // A single-line entry cannot be confirmed while empty, but multiline text can be
             // accepted empty.
             if (!multiline) {
-                btOk.Enabled = !ado.StringHelper.IsEmpty(valueEdit.Text);
-                valueEdit.TextChanged += (o, e) => btOk.Enabled = !ado.StringHelper.IsEmpty(valueEdit.Text);
+                btOk.Enabled = !ado.StringHelper.IsNullOrEmpty(valueEdit.Text);
+                valueEdit.TextChanged += (o, e) => btOk.Enabled = !ado.StringHelper.IsNullOrEmpty(valueEdit.Text);
             }
         }
 
@@ -112,7 +112,7 @@ namespace InputDialogs {
 
             // When the checkbox is shown, the form grows by one button height plus 5, and the
             // buttons move to 7 pixels below the checkbox.
-            if (!ado.StringHelper.IsBlank(checkValue)) {
+            if (!ado.StringHelper.IsNullOrWhiteSpace(checkValue)) {
                 this.Height += this.btOk.Height + 5;
                 this.btOk.Top = this.btCancel.Top = this.cbCheck.Bottom + 7;
             }
@@ -128,7 +128,7 @@ namespace InputDialogs {
             this.valueEdit.Hide();
             this.spinEdit.Show();
 
-            if (Math.Abs(min) > wn.NumericLimits.ChainMax || Math.Abs(max) > wn.NumericLimits.ChainMax) {
+            if (Math.Abs(min) > Constants2.NumericLimits.Epsilon || Math.Abs(max) > Constants2.NumericLimits.Epsilon) {
                 this.spinEdit.Properties.MinValue = Convert.ToDecimal(min);
                 this.spinEdit.Properties.MaxValue = Convert.ToDecimal(max);
             }
@@ -142,7 +142,7 @@ namespace InputDialogs {
             this.Width = this.spinEdit.Right + 32;
 
             // The same checkbox layout adjustment as in timecode mode.
-            if (!ado.StringHelper.IsBlank(checkValue)) {
+            if (!ado.StringHelper.IsNullOrWhiteSpace(checkValue)) {
                 this.Height += this.btOk.Height + 5;
                 this.btOk.Top = this.btCancel.Top = this.cbCheck.Bottom + 7;
             }

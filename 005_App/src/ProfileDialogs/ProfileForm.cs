@@ -37,12 +37,12 @@ namespace ProfileDialogs {
             // A saved setting always wins. The licence owner is used only when the setting is
             // empty and the licence is registered.
             userName = App.Extension.ExtensionMain.Settings.GetValue<string>((string)du.StringTable.UserNameSetting(), string.Empty);
-            if (ado.StringHelper.IsEmpty(userName) && aac.LicenseState.IsRegistered)
+            if (ado.StringHelper.IsNullOrEmpty(userName) && aac.LicenseState.IsRegistered)
                 userName = aac.LicenseState.OwnerName;
 
             // Same rule for the email: the saved value first, then the registered owner's email.
             userEmail = App.Extension.ExtensionMain.Settings.GetValue<string>((string)du.StringTable.UserEmailSetting(), string.Empty);
-            if (ado.StringHelper.IsEmpty(userEmail) && aac.LicenseState.IsRegistered)
+            if (ado.StringHelper.IsNullOrEmpty(userEmail) && aac.LicenseState.IsRegistered)
                 userEmail = aac.LicenseState.OwnerEmail;
 
             nameEdit.Text = userName;

@@ -44,7 +44,7 @@ namespace PromptDialogs
 			base.OnFormClosed(e);
 			if (doNotShowCheck.Checked)
 			{
-				ExtensionMain.Settings.SetOption(StringTable.DoNotShowAgainPrefix() + settingKey, doNotShowCheck.Checked);
+				ExtensionMain.Settings.Set(StringTable.DoNotShowAgainPrefix() + settingKey, doNotShowCheck.Checked);
 				ExtensionMain.Settings.SaveToOwner();
 			}
 		}

@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Extension;
+using DevExpress.XtraEditors;
+using ScriptPortal.Vegas;
+using Xunit;
+
+/// <summary>
+/// The general dialogs other areas use: what the input form's OK requires in each mode, and what the
+/// do-not-show-again dialog stores.
+/// </summary>
+public class AppDialogsTests
+{
+    static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    static InputDialogs.InputForm NewInput(params object[] args)
+    {
+        ConstructorInfo constructor = typeof(InputDialogs.InputForm).GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic)
+            .Single(c => c.GetParameters().Select(p => p.ParameterType).SequenceEqual(args.Select(a => a.GetType())));
+        return (InputDialogs.InputForm)constructor.Invoke(args);
+    }
+
+    [Fact]
+    public void InputOkNeedsTextOrAValidPath()
+    {
+        using (var single = NewInput("caption", "action", "", "", false, false, ""))
+        {
+            SimpleButton ok = Field<SimpleButton>(single, "btOk");
+            Assert.False(ok.Enabled);
+            Field<ButtonEdit>(single, "valueEdit").Text = "name";
+            Assert.True(ok.Enabled);
+        }
+        using (var multi = NewInput("caption", "action", "", "", false, true, ""))
+            Assert.True(Field<SimpleButton>(multi, "btOk").Enabled);
+        using (var path = NewInput("caption", "action", "relative", "", false))
+        {
+            SimpleButton ok = Field<SimpleButton>(path, "btOk");
+            Assert.False(ok.Enabled);
+            Field<ButtonEdit>(path, "valueEdit").Text = System.IO.Path.GetTempPath();
+            Assert.True(ok.Enabled);
+        }
+    }
+
+    [Fact]
+    public void InputTimecodeStaysWithinItsLimits()
+    {
+        using (var form = NewInput("caption", "action", Timecode.FromSeconds(90), "", false, true, Timecode.FromSeconds(0), Timecode.FromSeconds(60)))
+            Assert.Equal(Timecode.FromSeconds(60), Field<aem.TimecodeEditor>(form, "timeEvent").Tc);
+    }
+
+    [Fact]
+    public void DoNotShowAgainStoresOnlyAChecked()
+    {
+        string key = "i22-" + Guid.NewGuid().ToString("N");
+        foreach (bool check in new[] { false, true })
+        {
+            using (var dialog = new PromptDialogs.DoNotShowAgainDialog(key))
+            {
+                dialog.Show();
+                Application.DoEvents();
+                Field<CheckEdit>(dialog, "doNotShowCheck").Checked = check;
+                dialog.Close();
+            }
+            Assert.Equal(check, ExtensionMain.Settings.Get(du.StringTable.DoNotShowAgainPrefix() + key, false));
+        }
+    }
+}
