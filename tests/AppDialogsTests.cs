@@ -11,6 +11,7 @@ using Xunit;
 /// The general dialogs other areas use: what the input form's OK requires in each mode, and what the
 /// do-not-show-again dialog stores.
 /// </summary>
+[Collection("Options in the registry")]
 public class AppDialogsTests
 {
     static T Field<T>(object owner, string name)
@@ -67,6 +68,51 @@ public class AppDialogsTests
                 dialog.Close();
             }
             Assert.Equal(check, ExtensionMain.Settings.Get(du.StringTable.DoNotShowAgainPrefix() + key, false));
+        }
+    }
+
+    [Fact]
+    public void AboutShowsAnUnregisteredCopyWhateverTheDaysOfUse()
+    {
+        string firstUse = du.StringTable.FirstUseSetting();
+        long saved = ExtensionMain.Settings.Get<long>(firstUse, 0L);
+        try
+        {
+            ExtensionMain.Settings.Set(firstUse, DateTime.Today.AddDays(-31).Ticks);
+            using (var about = new AboutDialogs.AboutForm())
+            {
+                Assert.False(aac.LicenseState.IsRegistered);
+                Assert.Equal(31, aac.LicenseState.DaysUsed);
+                Assert.False(Field<LabelControl>(about, "lbUpdate").Visible);
+                Assert.Equal(System.Drawing.Color.Tomato, Field<LabelControl>(about, "label11").ForeColor);
+            }
+        }
+        finally
+        {
+            ExtensionMain.Settings.Set(firstUse, saved == 0L ? DateTime.Today.Ticks : saved);
+        }
+    }
+
+    [Fact]
+    public void SupportRequestTakesTheSavedSenderOnly()
+    {
+        string name = "i22 sender " + Guid.NewGuid().ToString("N");
+        ExtensionMain.Settings.Set(du.StringTable.UserNameSetting(), name);
+        using (var support = new ProfileDialogs.ProfileForm())
+        {
+            Assert.Equal(name, Field<TextEdit>(support, "nameEdit").Text);
+            Assert.Equal("", Field<TextEdit>(support, "emailEdit").Text);
+        }
+    }
+
+    [Fact]
+    public void WhatsNewRecordsTheVersionSeen()
+    {
+        Version seen = new Version(9, 1, 3);
+        using (var form = new VersionDialogs.VersionForm(seen, "  notes\r\n"))
+        {
+            Assert.Equal("notes", Field<Ui.Text.ClassNameRichTextBox>(form, "htmlMemo").Text);
+            Assert.Equal(seen.ToString(), js.RegistryHelper.GetValue<string>(du.StringTable.UpdateRegistryKey(), du.StringTable.LastVersionValue(), null));
         }
     }
 }

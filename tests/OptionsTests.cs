@@ -5,6 +5,7 @@ using Microsoft.Win32;
 using Xml;
 using Xunit;
 
+[Collection("Options in the registry")]
 public class OptionsTests
 {
     [Fact]

@@ -36,12 +36,12 @@ namespace ProfileDialogs {
 
             // A saved setting always wins. The licence owner is used only when the setting is
             // empty and the licence is registered.
-            userName = App.Extension.ExtensionMain.Settings.GetValue<string>((string)du.StringTable.UserNameSetting(), string.Empty);
+            userName = App.Extension.ExtensionMain.Settings.Get<string>((string)du.StringTable.UserNameSetting(), string.Empty);
             if (ado.StringHelper.IsNullOrEmpty(userName) && aac.LicenseState.IsRegistered)
                 userName = aac.LicenseState.OwnerName;
 
             // Same rule for the email: the saved value first, then the registered owner's email.
-            userEmail = App.Extension.ExtensionMain.Settings.GetValue<string>((string)du.StringTable.UserEmailSetting(), string.Empty);
+            userEmail = App.Extension.ExtensionMain.Settings.Get<string>((string)du.StringTable.UserEmailSetting(), string.Empty);
             if (ado.StringHelper.IsNullOrEmpty(userEmail) && aac.LicenseState.IsRegistered)
                 userEmail = aac.LicenseState.OwnerEmail;
 

@@ -17,6 +17,7 @@ namespace du
         /// </summary>
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
+            (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // issue 22: setting, registry and value names
         };
 
         private static readonly object ycb = BuildTable();

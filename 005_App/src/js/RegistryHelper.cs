@@ -8,7 +8,7 @@ namespace js
     /// A key of the current user's registry, opened for reading or writing; a key that cannot be
     /// opened is not valid, and reading it gives nothing.
     /// </summary>
-    internal sealed class RegistryHelper : IDisposable
+    internal sealed partial class RegistryHelper : IDisposable
     {
         private RegistryKey _key;
 

@@ -85,6 +85,18 @@ namespace App.Extension
             DockCommand matcher = new DockCommand(CommandOwner.Owner0, StringTable.ViewModuleName(), ImageIndex.Properties);
             matcher.OpenView<ViewModuleEntry>(new object[0]);
             modules.Add(matcher);
+
+            // App dialogs (issue 22): about with the licence state, what's new in this version,
+            // and the support request.
+            DockCommand about = new DockCommand(CommandOwner.Owner0, StringTable.AboutCommandName(), ImageIndex.About);
+            about.OpenDialog<AboutDialogs.AboutForm>(new object[0], null, null);
+            modules.Add(about);
+            DockCommand whatsNew = new DockCommand(CommandOwner.Owner0, StringTable.VersionCommandName(), ImageIndex.WhatsNew);
+            whatsNew.OpenDialog<VersionDialogs.VersionForm>(new object[] { Version, StringTable.WhatsNewText() }, null, null);
+            modules.Add(whatsNew);
+            DockCommand support = new DockCommand(CommandOwner.Owner0, StringTable.SupportCommandName(), ImageIndex.Support);
+            support.OpenDialog<ProfileDialogs.ProfileForm>(new object[0], null, null);
+            modules.Add(support);
             return modules;
         }
     }

@@ -1,0 +1,142 @@
+namespace AboutDialogs {
+    using System.Drawing;
+    using System.Windows.Forms;
+    using DevExpress.XtraEditors;
+    using DevExpress.XtraTab;
+
+    partial class AboutForm {
+        private void InitializeComponent() {
+            this.tabControl1 = new XtraTabControl();
+            this.tabPage1 = new XtraTabPage();
+            this.tabPage2 = new XtraTabPage();
+            this.picture4 = new PictureEdit();
+            this.label1 = new LabelControl();
+            this.lbVer = new LabelControl();
+            this.lbBuild = new LabelControl();
+            this.label2 = new LabelControl();
+            this.label3 = new LabelControl();
+            this.label4 = new LabelControl();
+            this.label5 = new LabelControl();
+            this.label6 = new LabelControl();
+            this.label7 = new LabelControl();
+            this.label10 = new LabelControl();
+            this.label11 = new LabelControl();
+            this.label12 = new LabelControl();
+            this.lbUpdate = new LabelControl();
+            this.webLink = new HyperLinkEdit();
+            this.vendorLink = new HyperLinkEdit();
+            this.scroll = new XtraScrollableControl();
+            this.panel1 = new PanelControl();
+            this.panel2 = new PanelControl();
+            this.panel3 = new PanelControl();
+            this.panel4 = new PanelControl();
+            this.panel5 = new PanelControl();
+            this.panel6 = new PanelControl();
+            this.redHyper = new HyperLinkEdit();
+            this.jtHyperLinkEdit1 = new HyperLinkEdit();
+            this.stjHyper = new HyperLinkEdit();
+            this.gridHyper = new HyperLinkEdit();
+            this.xtraHyper = new HyperLinkEdit();
+            this.osHyper = new HyperLinkEdit();
+            this.glazeHyper = new HyperLinkEdit();
+            this.cyotekHyper = new HyperLinkEdit();
+            this.winHyper = new HyperLinkEdit();
+            this.wpfHyper = new HyperLinkEdit();
+            this.cb3Hyper = new HyperLinkEdit();
+            this.cb2Hyper = new HyperLinkEdit();
+            this.btOk = new SimpleButton();
+            this.SuspendLayout();
+            this.tabControl1.Location = new Point(12, 12);
+            this.tabControl1.Size = new Size(420, 260);
+            this.tabControl1.TabPages.Add(this.tabPage1);
+            this.tabControl1.TabPages.Add(this.tabPage2);
+            this.picture4.Location = new Point(8, 8);
+            this.picture4.Size = new Size(48, 48);
+            this.label1.Location = new Point(64, 8);
+            this.label1.Size = new Size(330, 16);
+            this.lbVer.Location = new Point(64, 28);
+            this.lbVer.Size = new Size(330, 16);
+            this.lbBuild.Location = new Point(64, 48);
+            this.lbBuild.Size = new Size(330, 16);
+            this.label2.Location = new Point(64, 68);
+            this.label2.Size = new Size(330, 16);
+            this.label2.Text = "{0}";
+            this.label6.Location = new Point(8, 96);
+            this.label6.Size = new Size(120, 16);
+            this.label3.Location = new Point(132, 96);
+            this.label3.Size = new Size(262, 16);
+            this.label5.Location = new Point(8, 116);
+            this.label5.Size = new Size(120, 16);
+            this.label10.Location = new Point(132, 116);
+            this.label10.Size = new Size(262, 16);
+            this.lbUpdate.Location = new Point(8, 136);
+            this.lbUpdate.Size = new Size(120, 16);
+            this.lbUpdate.Visible = false;
+            this.vendorLink.Location = new Point(132, 136);
+            this.vendorLink.Size = new Size(262, 16);
+            this.vendorLink.Visible = false;
+            this.label12.Location = new Point(8, 156);
+            this.label12.Size = new Size(386, 16);
+            this.label12.Visible = false;
+            this.label11.Location = new Point(8, 176);
+            this.label11.Size = new Size(386, 16);
+            this.label4.Location = new Point(8, 196);
+            this.label4.Size = new Size(120, 16);
+            this.webLink.Location = new Point(132, 196);
+            this.webLink.Size = new Size(262, 16);
+            this.label7.Location = new Point(8, 8);
+            this.label7.Size = new Size(386, 16);
+            this.tabPage1.Controls.Add(this.picture4);
+            this.tabPage1.Controls.Add(this.label1);
+            this.tabPage1.Controls.Add(this.lbVer);
+            this.tabPage1.Controls.Add(this.lbBuild);
+            this.tabPage1.Controls.Add(this.label2);
+            this.tabPage1.Controls.Add(this.label6);
+            this.tabPage1.Controls.Add(this.label3);
+            this.tabPage1.Controls.Add(this.label5);
+            this.tabPage1.Controls.Add(this.label10);
+            this.tabPage1.Controls.Add(this.lbUpdate);
+            this.tabPage1.Controls.Add(this.vendorLink);
+            this.tabPage1.Controls.Add(this.label12);
+            this.tabPage1.Controls.Add(this.label11);
+            this.tabPage1.Controls.Add(this.label4);
+            this.tabPage1.Controls.Add(this.webLink);
+            this.scroll.Location = new Point(8, 28);
+            this.scroll.Size = new Size(396, 200);
+            AddLinks(this.panel1, 0, this.redHyper, this.jtHyperLinkEdit1);
+            AddLinks(this.panel2, 1, this.stjHyper, this.gridHyper);
+            AddLinks(this.panel3, 2, this.xtraHyper, this.osHyper);
+            AddLinks(this.panel4, 3, this.glazeHyper, this.cyotekHyper);
+            AddLinks(this.panel5, 4, this.winHyper, this.wpfHyper);
+            AddLinks(this.panel6, 5, this.cb3Hyper, this.cb2Hyper);
+            this.tabPage2.Controls.Add(this.label7);
+            this.tabPage2.Controls.Add(this.scroll);
+            this.btOk.DialogResult = DialogResult.OK;
+            this.btOk.Location = new Point(357, 280);
+            this.btOk.Size = new Size(75, 23);
+            this.btOk.Text = "OK";
+            this.AcceptButton = this.btOk;
+            this.CancelButton = this.btOk;
+            this.ClientSize = new Size(444, 315);
+            this.Controls.Add(this.tabControl1);
+            this.Controls.Add(this.btOk);
+            this.Name = "AboutForm";
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// One row of the credits list: a panel holding two links side by side.
+        /// </summary>
+        private void AddLinks(PanelControl panel, int row, HyperLinkEdit left, HyperLinkEdit right) {
+            panel.Location = new Point(0, row * 28);
+            panel.Size = new Size(376, 26);
+            left.Location = new Point(4, 4);
+            left.Size = new Size(180, 16);
+            right.Location = new Point(190, 4);
+            right.Size = new Size(180, 16);
+            panel.Controls.Add(left);
+            panel.Controls.Add(right);
+            this.scroll.Controls.Add(panel);
+        }
+    }
+}
