@@ -115,6 +115,9 @@ namespace DevExpress.XtraEditors.Repository
         internal RepositoryItemCheckEdit(CheckEdit owner) { this.owner = owner; }
 
         public string Caption { get { return owner.Text; } set { owner.Text = value; } }
+
+        /// <summary>The settings of a check cell in a tree list, on an editor of its own.</summary>
+        public RepositoryItemCheckEdit() : this(new CheckEdit()) { }
     }
 
     public partial class RepositoryItemComboBox

@@ -77,6 +77,7 @@ namespace ScriptPortal.Vegas
         /// <summary>Reads the stand-in's own XML project file.</summary>
         public bool OpenProject(string fileName)
         {
+            if (ProjectOpening != null) ProjectOpening(this, new ProjectOpeningEventArgs());
             Project project = Project.Load(fileName);
             if (ProjectClosed != null) ProjectClosed(this, EventArgs.Empty);
             Project = project;
@@ -90,6 +91,7 @@ namespace ScriptPortal.Vegas
 
         public bool SaveProject(string fileName)
         {
+            if (ProjectSaving != null) ProjectSaving(this, EventArgs.Empty);
             Project.Save(fileName);
             if (ProjectSaved != null) ProjectSaved(this, EventArgs.Empty);
             return true;

@@ -10,7 +10,7 @@ using hj;
 using Brivevia.Backups;
 using Brivevia.Commands;
 using Brivevia.Plugins;
-using Brivevia.Resources;
+using Resources;
 using VegasHost;
 
 namespace BackupCommands

@@ -5,7 +5,7 @@ using hj;
 
 namespace BackupFolders
 {
-    internal class BackupFolder
+    internal partial class BackupFolder
     {
         internal static readonly Guid BackupFolderId = new Guid(new byte[] { 161, 205, 179, 130, 213, 99, 68, 69, 134, 249, 35, 215, 84, 139, 26, 173 });
 

@@ -15,7 +15,7 @@ using hj;
 using ScriptPortal.Vegas;
 using Brivevia.Backups;
 using Brivevia.PopupMenus;
-using Brivevia.Resources;
+using Resources;
 using VegasHost;
 
 namespace BackupManagement
@@ -60,6 +60,8 @@ namespace BackupManagement
         {
             if (disposing && components != null)
                 components.Dispose();
+            if (disposing)
+                UnregisterEvents();
 
             base.Dispose(disposing);
         }

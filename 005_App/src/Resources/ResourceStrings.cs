@@ -2,7 +2,7 @@ using du;
 
 namespace Resources
 {
-	internal static class ResourceStrings
+	internal static partial class ResourceStrings
 	{
 		private static string resourcePath;
 

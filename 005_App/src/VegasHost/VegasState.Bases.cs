@@ -14,6 +14,15 @@ namespace VegasHost {
         }
         
         /// <summary>
+        /// Hands the host's project-opened event on to the extension's own.
+        /// </summary>
+        private static void OnHostProjectOpened(object sender, System.EventArgs args) {
+            if ((ProjectOpened != null)) {
+                ProjectOpened();
+            }
+        }
+        
+        /// <summary>
         /// Told by the hidden dock host when it is disposed after the main window closed: the host
         /// exits.
         /// </summary>

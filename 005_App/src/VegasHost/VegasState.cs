@@ -98,6 +98,9 @@ namespace VegasHost {
             HostInfo = FindHostInfo();
             IsHostAvailable = ((object)(HostInfo) != null);
             Vegas = ResolveVegasApp();
+            if ((Vegas != null)) {
+                Vegas.ProjectOpened += new System.EventHandler(OnHostProjectOpened);
+            }
             CurrentCulture2 = ResolveCulture();
             savedPreviewQuality = ScriptPortal.Vegas.VideoRenderQuality.Best;
             savedPreviewSize = default(ScriptPortal.Vegas.VideoPreviewSize);

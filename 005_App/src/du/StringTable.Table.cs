@@ -17,6 +17,10 @@ namespace du
         /// </summary>
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
+            (1010790, 16, 'n'),
+            (1010822, 16, 'n'),
+            (1010870, 16, 'n'),
+            (1010886, 16, 'n'),
         };
 
         private static readonly object ycb = BuildTable();

@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using agt;
 using App.Images;
+using App.HelpModule;
 using App.ViewModule;
 using Brivevia.Commands;
 using Brivevia.ExtensionInterfaces;
@@ -85,6 +86,11 @@ namespace App.Extension
             DockCommand matcher = new DockCommand(CommandOwner.Owner0, StringTable.ViewModuleName(), ImageIndex.Properties);
             matcher.OpenView<ViewModuleEntry>(new object[0]);
             modules.Add(matcher);
+
+            // Project backups (issue 7): the backup manager opens in a dock view.
+            DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);
+            backups.OpenView<HelpModuleEntry>(new object[0]);
+            modules.Add(backups);
             return modules;
         }
     }

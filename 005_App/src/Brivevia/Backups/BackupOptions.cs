@@ -49,7 +49,7 @@ namespace Brivevia.Backups {
 		protected internal override bool HasCustomSettings() {
 			// The literals here must match the constructor and the attributes. A changed default
 			// that is left out here would still count as a custom setting.
-			return !StringHelper.IsBlank(BackupsRootFolder) || BackupFolderMaxSize != 104857600L || CheckMaxCount || MaxCountPerProject != 30 || AutoBackup || AutoBackupPeriod != 10 || AutoBackupOnProjectOpen || AutoDeleteOldBackups || AutoDeletePeriod != 6 || AutoDeletePeriodType != PeriodTypes.Months || DuplicateBackup || DuplicatePlace != global::Helpers.FileSystem.DestinationFolder.SubFolder || !StringHelper.IsBlank(CustomDuplicatePlace) || !ConfirmDelete || AutoDescription != "Auto backup" || DefaultDescription != "Project backup";
+			return !StringHelper.IsNullOrWhiteSpace(BackupsRootFolder) || BackupFolderMaxSize != 104857600L || CheckMaxCount || MaxCountPerProject != 30 || AutoBackup || AutoBackupPeriod != 10 || AutoBackupOnProjectOpen || AutoDeleteOldBackups || AutoDeletePeriod != 6 || AutoDeletePeriodType != PeriodTypes.Months || DuplicateBackup || DuplicatePlace != global::Helpers.FileSystem.DestinationFolder.SubFolder || !StringHelper.IsNullOrWhiteSpace(CustomDuplicatePlace) || !ConfirmDelete || AutoDescription != "Auto backup" || DefaultDescription != "Project backup";
 		}
 		/// <summary>
 		/// The constructor assigns the same values the DefaultValue attributes declare, because the

@@ -8,7 +8,7 @@ namespace App.Storage.Records {
 	internal struct StorageRecord
 	{
 
-		public fa.bnq Kind;
+		public fa.DirectoryInfoFlags Kind;
 		public string Name;
 		public string Path;
 		public UInt32 Size;

@@ -1,0 +1,19 @@
+// Stand-in for the host API (ScriptPortal.Vegas): the application's events around opening and
+// saving projects, rendering, playback and activation. The stand-in raises the project ones; it
+// neither renders nor plays, and its window's activation is not reported.
+using System;
+
+namespace ScriptPortal.Vegas
+{
+    public partial class Vegas
+    {
+        public event ProjectOpeningEventHandler ProjectOpening;
+        public event EventHandler ProjectSaving;
+        public event EventHandler RenderStarted;
+        public event RenderStatusEventHandler RenderFinished;
+        public event EventHandler AppActivated;
+        public event EventHandler AppDeactivate;
+        public event EventHandler PlaybackStarted;
+        public event EventHandler PlaybackStopped;
+    }
+}
