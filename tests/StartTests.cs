@@ -1,7 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using App.Chat.Messaging;
 using App.Extension;
+using Brivevia.Commands;
 using Messaging;
 using ScriptPortal.Vegas;
 using VegasHost;
@@ -15,6 +19,15 @@ using Xunit;
 public class StartTests
 {
     internal static readonly Vegas Host = new Vegas(new Form());
+
+    /// <summary>
+    /// The View command the extension gives the host for the window or dialog of type T.
+    /// </summary>
+    internal static CustomCommand Command<T>()
+    {
+        FieldInfo type = typeof(DockCommand).GetField("_type", BindingFlags.NonPublic | BindingFlags.Instance);
+        return ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, Host).Single(command => command is DockCommand && (Type)type.GetValue(command) == typeof(T));
+    }
 
     [Fact]
     public void HostLoadsTheExtensionsCommands()

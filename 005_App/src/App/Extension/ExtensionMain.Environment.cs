@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using agt;
 using App.Images;
+using App.HelpModule;
 using App.ViewModule;
 using Brivevia.Commands;
 using Brivevia.ExtensionInterfaces;
@@ -97,6 +98,10 @@ namespace App.Extension
             DockCommand support = new DockCommand(CommandOwner.Owner0, StringTable.SupportCommandName(), ImageIndex.Support);
             support.OpenDialog<ProfileDialogs.ProfileForm>(new object[0], null, null);
             modules.Add(support);
+            // Project backups (issue 7): the backup manager opens in a dock view.
+            DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);
+            backups.OpenView<HelpModuleEntry>(new object[0]);
+            modules.Add(backups);
             return modules;
         }
     }
