@@ -51,12 +51,12 @@ partial class TimecodeEditor
     }
 
     /// <summary>
-    /// One unit of the last digit shown, in milliseconds: a frame in frame-based formats,
-    /// otherwise a millisecond.
+    /// One unit of the last digit shown, in milliseconds: a frame in frame-based formats or when
+    /// yig is set, otherwise the step yii (a millisecond when not set).
     /// </summary>
     private double GetSpinStep()
     {
-        return Properties.isFrameBased ? 1000.0 / VegasState.Vegas.Project.Video.FrameRate : 1.0;
+        return Properties.isFrameBased || Properties.yig ? 1000.0 / VegasState.Vegas.Project.Video.FrameRate : Properties.yii != null ? Properties.yii.ToMilliseconds() : 1.0;
     }
 
     private void AddValue(double milliseconds)

@@ -24,6 +24,7 @@ namespace ScriptPortal.Vegas
             Regions = new List<Region>();
             CommandMarkers = new List<CommandMarker>();
             Video = new ProjectVideoProperties();
+            Last = this;
         }
 
         public string FilePath { get; set; }

@@ -190,7 +190,7 @@ namespace MarkerImport
                 {
                     try
                     {
-                        this.DetectedFormat = Core.CoreLibrary.qxn<RulerFormat>(value.Replace(du.StringTable.zxp(), ""));
+                        this.DetectedFormat = Core.CoreLibrary.ParseEnum<RulerFormat>(value.Replace(du.StringTable.zxp(), ""));
                     }
                     catch
                     {

@@ -12,8 +12,6 @@ using VegasAPI;
 using agb;
 using agk;
 using agl;
-using aem;
-using ge;
 using App.Project.Ranges;
 using App.Tracks.Selection;
 
@@ -238,15 +236,15 @@ namespace MarkersExport
 			ShowToolbar = false;
 			// Options must be loaded before the next line, which binds the pattern list editor to
 			// options.ExportPatterns.
-			options = App.Extension.ExtensionMain.cjj<MarkersOptions>();
+			options = App.Extension.ExtensionMain.GetOptions<MarkersOptions>();
 			patternListEditor.dbz<MarkerExportPattern>(options.ExportPatterns, MarkerExportPattern.CreateComparer(), true);
-			simpleButton1.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.ctj];
+			simpleButton1.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Apply];
 			xtraTabControl2.ShowTabHeader = xtraTabControl3.ShowTabHeader = DefaultBoolean.False;
-			barButtonItem1.ImageIndex = App.Images.ImageIndex.cmy;
-			barButtonItem41.ImageIndex = App.Images.ImageIndex.coy;
-			barButtonItem42.ImageIndex = App.Images.ImageIndex.cpa;
-			barButtonItem43.ImageIndex = App.Images.ImageIndex.coz;
-			dropDownButton2.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cld];
+			barButtonItem1.ImageIndex = App.Images.ImageIndex.Save;
+			barButtonItem41.ImageIndex = App.Images.ImageIndex.Marker;
+			barButtonItem42.ImageIndex = App.Images.ImageIndex.Region;
+			barButtonItem43.ImageIndex = App.Images.ImageIndex.CommandMarker;
+			dropDownButton2.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.AudioFile];
 			// The next line reads Items[0], so this call must leave at least one item in the list
 			// or the constructor throws ArgumentOutOfRangeException.
 			AlertPresets.AlertPresetHelpers.dhn<RenderRange>(repositoryItemComboBox1.Items);
@@ -304,9 +302,9 @@ namespace MarkersExport
 			lookUpEdit1.Properties.DataSource = vs;
 			lookUpEdit1.EditValue = SubtitleFormat.Timeline;
 			AlertPresets.AlertPresetHelpers.dhn(comboBoxEdit6, Helpers.EncodingType.Default);
-			AlertPresets.AlertPresetHelpers.dhn(comboBoxEdit7, TimelineMove.Ac3);
-			AlertPresets.AlertPresetHelpers.dhn(comboBoxEdit12, KeepDeleteMode.Delete);
-			AlertPresets.AlertPresetHelpers.dhn(comboBoxEdit13, TrackScope.AllTracks);
+			AlertPresets.AlertPresetHelpers.dhn(comboBoxEdit7, TimelineMove.MoveLeft);
+			AlertPresets.AlertPresetHelpers.dhn(comboBoxEdit12, KeepDeleteMode.DeleteInsideRegions);
+			AlertPresets.AlertPresetHelpers.dhn(comboBoxEdit13, TrackScope.AllTracksMarkersAndRegions);
 			AlertPresets.AlertPresetHelpers.dio(comboBoxEdit8);
 			gxh();
 			isInitializing = false;
@@ -346,7 +344,7 @@ namespace MarkersExport
 			public ExportPatternItem(SubtitleFormat pattern, bool allowMarkers, bool allowRegions)
 			{
 				Pattern = pattern;
-				DisplayName = Core.CoreLibrary.qxo(pattern);
+				DisplayName = Core.CoreLibrary.ToDisplayString(pattern);
 				AllowMarkers = allowMarkers;
 				AllowRegions = allowRegions;
 			}

@@ -101,12 +101,12 @@ namespace VegasAPI
 			get
 			{
 				try { return yj.TimeConverter.okv(ChapterTimeStart.Replace((string)du.StringTable.aada(), System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), ScriptPortal.Vegas.RulerFormat.Time); }
-				catch { return yj.TimeConverter.zdk; }
+				catch { return yj.TimeConverter.Zero; }
 			}
 			set
 			{
 				// A null assignment stores the fallback time, so the start is never written empty.
-				var tc = value ?? yj.TimeConverter.zdk;
+				var tc = value ?? yj.TimeConverter.Zero;
 				ChapterTimeStart = tc.ToString(ScriptPortal.Vegas.RulerFormat.Time).Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, (string)du.StringTable.aada());
 			}
 		}
@@ -116,7 +116,7 @@ namespace VegasAPI
 			{
 				// An absent end time stays null; unlike the start, a bad end value also yields
 				// null.
-				if (ado.StringHelper.qqb(ChapterTimeEnd)) return null;
+				if (ado.StringHelper.IsNullOrEmpty(ChapterTimeEnd)) return null;
 				try { return yj.TimeConverter.okv(ChapterTimeEnd.Replace((string)du.StringTable.aada(), System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), ScriptPortal.Vegas.RulerFormat.Time); }
 				catch { return null; }
 			}

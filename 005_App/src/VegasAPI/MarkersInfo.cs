@@ -211,12 +211,12 @@ namespace VegasAPI
             {
                 var marker1 = this[i - 1];
                 var marker2 = this[i];
-                var i1 = new xa.TimeRange2<Timecode>(marker1.Position, marker1.End);
-                var i2 = new xa.TimeRange2<Timecode>(marker2.Position, marker2.End);
-                var intersection = i1.qkx(i2, false);
-                if (xa.TimeRange2<Timecode>.qlc(intersection, null))
+                var i1 = new Ranges2.TimeRange2<Timecode>(marker1.Position, marker1.End);
+                var i2 = new Ranges2.TimeRange2<Timecode>(marker2.Position, marker2.End);
+                var intersection = i1.Intersect(i2, false);
+                if (intersection != null)
                 {
-                    var overlap = intersection.zkf - intersection.zke;
+                    var overlap = intersection.End - intersection.Start;
                     // The earlier marker is shortened only when the overlap is smaller than both
                     // lengths, so a marker fully covered by its neighbour keeps its full length; a
                     // 3 s region overlapped by 1 s becomes 2 s.
@@ -240,7 +240,7 @@ namespace VegasAPI
         /// Position.
         /// </summary>
         [XmlIgnore]
-        public Timecode Position { get { return yj.TimeConverter.oku(PositionNanos); } set { PositionNanos = value == null ? 0 : value.Nanos; } }
+        public Timecode Position { get { return yj.TimeConverter.okg(PositionNanos); } set { PositionNanos = value == null ? 0 : value.Nanos; } }
 
         [XmlElement("Position"), DefaultValue(0)]
         public long PositionNanos;
@@ -249,7 +249,7 @@ namespace VegasAPI
         /// Durée.
         /// </summary>
         [XmlIgnore]
-        public Timecode Length { get { return yj.TimeConverter.oku(LengthNanos); } set { LengthNanos = value == null ? 0 : value.Nanos; } }
+        public Timecode Length { get { return yj.TimeConverter.okg(LengthNanos); } set { LengthNanos = value == null ? 0 : value.Nanos; } }
 
         [XmlElement("Length"), DefaultValue(0)]
         public long LengthNanos;
@@ -291,7 +291,7 @@ namespace VegasAPI
             Position = marker.Position;
 
             // étiquette
-            if (!ado.StringHelper.qqa(marker.Label))
+            if (!ado.StringHelper.IsNullOrEmpty(marker.Label))
                 Label = marker.Label;
 
             // durée
@@ -304,9 +304,9 @@ namespace VegasAPI
                 // The cast is guarded by the MarkerParser.nuz check on the kind; for command
                 // markers the parameter replaces the label.
                 var command = (CommandMarker)marker;
-                Command = ado.StringHelper.qqg(command.CommandType.ToString());
-                Comment = ado.StringHelper.qqg(command.Comment);
-                Label = ado.StringHelper.qqg(command.CommandParameter);
+                Command = ado.StringHelper.NullIfEmpty(command.CommandType.ToString());
+                Comment = ado.StringHelper.NullIfEmpty(command.Comment);
+                Label = ado.StringHelper.NullIfEmpty(command.CommandParameter);
             }
         }
 

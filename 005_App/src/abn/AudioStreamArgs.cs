@@ -1,9 +1,10 @@
 namespace abn
 {
     /// <summary>
-    /// Arguments of the AudioStreamHandler callbacks; no caller reads a member yet.
+    /// Arguments of the AudioStreamHandler callbacks: the media whose audio is visited.
     /// </summary>
     internal class AudioStreamArgs : wy.ArgsBase
     {
+        internal ScriptPortal.Vegas.Media nmy;
     }
 }

@@ -17,6 +17,8 @@ namespace du
         /// </summary>
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
+            (1016934, 72, 'g'),
+            (1017022, 16, 'n'),
         };
 
         private static readonly object ycb = BuildTable();

@@ -38,5 +38,24 @@ namespace yj
         {
             return Timecode.FromNanos(nanos);
         }
+        /// <summary>
+        /// The timecode the text gives in the format: a frame count in AbsoluteFrames, otherwise
+        /// clock time or seconds. Text that does not read throws a FormatException, or gives null
+        /// when orNull is set.
+        /// </summary>
+        public static Timecode okv(string text, RulerFormat format, bool orNull = false)
+        {
+            try
+            {
+                if (format == RulerFormat.AbsoluteFrames)
+                    return Timecode.FromFrames(long.Parse(text.Trim(), System.Globalization.CultureInfo.CurrentCulture));
+                return Timecode.FromString(text.Trim().Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, "."), format);
+            }
+            catch (System.FormatException)
+            {
+                if (orNull) return null;
+                throw;
+            }
+        }
     }
 }

@@ -85,6 +85,12 @@ namespace App.Extension
             DockCommand matcher = new DockCommand(CommandOwner.Owner0, StringTable.ViewModuleName(), ImageIndex.Properties);
             matcher.OpenView<ViewModuleEntry>(new object[0]);
             modules.Add(matcher);
+
+            // Issue 10: the markers and regions tools (export, import, move, keep/delete, from
+            // events) open in a dock view.
+            DockCommand markers = new DockCommand(CommandOwner.Owner0, StringTable.RenderModuleName(), ImageIndex.Marker);
+            markers.OpenView<App.RenderModule.RenderModuleEntry>(new object[0]);
+            modules.Add(markers);
             return modules;
         }
     }

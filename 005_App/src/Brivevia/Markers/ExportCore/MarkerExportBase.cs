@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using ScriptPortal.Vegas;
 using VegasAPI;
 using qm;
@@ -52,6 +53,35 @@ namespace Brivevia.Markers.ExportCore
             Comment = (_bff ?? string.Empty).Trim();
             Prefix = _bf2;
             TimeFormat = _t;
+        }
+        /// <summary>
+        /// Keeps one record; a record with the time and name of one already kept is dropped while
+        /// SkipDuplicates is on. An empty name or description takes Name or Comment.
+        /// </summary>
+        internal void AddRecord(Timecode time, string name, string description, string category)
+        {
+            List<MarkerRecord> records;
+            if (!out_objs.TryGetValue(time, out records))
+                out_objs.Add(time, records = new List<MarkerRecord>());
+            name = string.IsNullOrEmpty(name) ? Name : name;
+            if (SkipDuplicates && records.Exists(r => r.Name == name))
+                return;
+            records.Add(new MarkerRecord { Time = time, Name = name, Description = string.IsNullOrEmpty(description) ? Comment : description, Category = category });
+        }
+
+        /// <summary>
+        /// Hands the kept records to WriteRecord in time order, at most Limit of them when Limit is
+        /// above zero; each is given the time of the next record as its end. Returns the count
+        /// written.
+        /// </summary>
+        internal int WriteRecords()
+        {
+            List<MarkerRecord> all = out_objs.OrderBy(p => p.Key).SelectMany(p => p.Value).ToList();
+            if (Limit > 0 && all.Count > Limit)
+                all.RemoveRange(Limit, all.Count - Limit);
+            for (int i = 0; i < all.Count; i++)
+                WriteRecord(all[i].Time, Prefix + all[i].Name, i + 1 < all.Count ? all[i + 1].Time : null, all[i].Description, all[i].Category);
+            return all.Count;
         }
     }
 }
