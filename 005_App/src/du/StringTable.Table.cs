@@ -19,6 +19,7 @@ namespace du
         {
             (1016934, 72, 'g'),
             (1017022, 16, 'n'),
+            (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // issue 22: setting, registry and value names
         };
 
         private static readonly object ycb = BuildTable();
