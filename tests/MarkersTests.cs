@@ -19,8 +19,7 @@ public class MarkersTests
 {
     static Control Open(Vegas host)
     {
-        // The markers window is the second command the extension gives the host's View menu.
-        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host)[1].InvokeCommand();
+        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host).Single(c => c.MenuItemName == du.StringTable.RenderModuleName()).InvokeCommand();
         return (RenderModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
     }
 
@@ -62,5 +61,104 @@ public class MarkersTests
         Assert.Equal("1\r\n00:00:01,000 --> 00:00:03,000\r\nFirst\r\n\r\n2\r\n00:00:03,000 --> 00:00:04,000\r\nSecond\r\n\r\n", File.ReadAllText(file).Replace("\r\n", "\n").Replace("\n", "\r\n"));
         Assert.Equal("2 markers exported", Named<LabelControl>(window, "labelControl7").Text);
         File.Delete(file);
+    }
+
+    static string TempFile(string extension)
+    {
+        return Path.Combine(Path.GetTempPath(), "markers-" + System.Guid.NewGuid() + extension);
+    }
+
+    static Track TrackWithEvents(Vegas host, params double[] startAndLength)
+    {
+        VideoTrack track = new VideoTrack(0, "V1");
+        host.Project.Tracks.Add(track);
+        for (int i = 0; i < startAndLength.Length; i += 2)
+            track.Events.Add(new VideoEvent(Timecode.FromSeconds(startAndLength[i]), Timecode.FromSeconds(startAndLength[i + 1]), "e" + i / 2));
+        return track;
+    }
+
+    [Fact]
+    public void CustomPatternReplacesEachFieldAndCsvQuotesCommas()
+    {
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        host.Project.Regions.Add(new Region(Timecode.FromSeconds(2), Timecode.FromSeconds(3), "Intro, part 1"));
+        Control window = Open(host);
+        Named<ComboBoxEdit>(window, "comboBoxEdit1").EditValue = VegasAPI.MarkerKind.Region;
+        string file = TempFile(".txt");
+        Named<ButtonEdit>(window, "buttonEdit1").Text = file;
+
+        Named<ComboBoxEdit>(window, "comboBoxEdit3").EditValue = agk.SubtitleFormat.Custom;
+        Named<MemoEdit>(window, "memoEdit1").Text = "{MarkerNumber}|{ChapterName}|{DvdAtChapters}|{Unknown}";
+        Apply(window, "Export");
+        Assert.Equal("1|Intro, part 1|00:00:05.000|{Unknown}", File.ReadAllText(file).Trim());
+
+        Named<ComboBoxEdit>(window, "comboBoxEdit3").EditValue = agk.SubtitleFormat.Csv;
+        Apply(window, "Export");
+        Assert.Contains("\"Intro, part 1\"", File.ReadAllText(file));
+        File.Delete(file);
+    }
+
+    [Fact]
+    public void ImportAddsNewMarkersUpdatesOnesAtTheSamePositionAndIgnoresUnknownFiles()
+    {
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        host.Project.Markers.Add(new Marker(Timecode.FromSeconds(1), "old"));
+        string file = TempFile(".xml");
+        File.WriteAllText(file, "<Markers><MarkerInfo Type=\"Marker\"><Position>10000000</Position><Label>new</Label></MarkerInfo>"
+            + "<MarkerInfo Type=\"Region\"><Position>20000000</Position><Length>30000000</Length><Label>r</Label></MarkerInfo></Markers>");
+        Control window = Open(host);
+
+        Named<TextEdit>(window, "textEdit1").Text = file;
+        Apply(window, "Import");
+        Assert.Equal(new[] { "new" }, host.Project.Markers.Select(m => m.Label));
+        Assert.Equal(Timecode.FromSeconds(5), host.Project.Regions.Single().End);
+
+        File.WriteAllText(file, "no markers here");
+        Apply(window, "Import");
+        Assert.StartsWith("0 markers imported", Named<LabelControl>(window, "labelControl7").Text);
+        File.Delete(file);
+    }
+
+    [Fact]
+    public void MoveSpacesMarkersAndMovesTheNearestToTheCursor()
+    {
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        foreach (double seconds in new[] { 1.0, 2.0, 4.0 })
+            host.Project.Markers.Add(new Marker(Timecode.FromSeconds(seconds), null));
+        Control window = Open(host);
+        Named<TimecodeEditor>(window, "timecodeEditor1").Value = Timecode.FromSeconds(3);
+
+        Named<ComboBoxEdit>(window, "comboBoxEdit7").EditValue = agl.TimelineMove.SetDistance;
+        Apply(window, "Move");
+        Assert.Equal(new[] { 1.0, 4.0, 7.0 }, host.Project.Markers.Select(m => m.Position.ToMilliseconds() / 1000));
+
+        host.Transport.CursorPosition = Timecode.FromSeconds(5);
+        Named<ComboBoxEdit>(window, "comboBoxEdit7").EditValue = agl.TimelineMove.MovePrevious;
+        Apply(window, "Move");
+        Assert.Equal(new[] { 1.0, 5.0, 7.0 }, host.Project.Markers.Select(m => m.Position.ToMilliseconds() / 1000));
+    }
+
+    [Fact]
+    public void KeepBetweenMarkersDeletesEventsOutsideEachPairAndFromEventsMarksTheirEnds()
+    {
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        host.Project.Markers.Add(new Marker(Timecode.FromSeconds(0), "in"));
+        host.Project.Markers.Add(new Marker(Timecode.FromSeconds(10), "out"));
+        Track track = TrackWithEvents(host, 1, 2, 8, 4, 12, 1);
+        Control window = Open(host);
+
+        Named<ComboBoxEdit>(window, "comboBoxEdit12").EditValue = agb.KeepDeleteMode.KeepBetweenMarkers;
+        Apply(window, "Keep / Delete");
+        Assert.Equal(new[] { "e0", "e1" }, track.Events.Select(e => e.Name));
+
+        Named<ComboBoxEdit>(window, "comboBoxEdit10").Text = "URL";
+        All(window).OfType<ComboBoxEdit>().Single(c => c.Name == "comboBoxEdit14").SelectedIndex = 1;
+        Apply(window, "From Events");
+        Assert.Equal(new[] { 3.0, 12.0 }, host.Project.CommandMarkers.Select(m => m.Position.ToMilliseconds() / 1000));
+        Assert.All(host.Project.CommandMarkers, m => Assert.Equal("URL", m.CommandType));
     }
 }

@@ -74,7 +74,6 @@ namespace MarkersExport
 			xtraTabControl2.SelectedTabPage = Equals(comboBoxEdit3.EditValue, agk.SubtitleFormat.Custom) ? xtraTabPage5 : xtraTabPage7;
 			TimelineMove move = comboBoxEdit7.EditValue is TimelineMove ? (TimelineMove)comboBoxEdit7.EditValue : TimelineMove.MoveLeft;
 			xtraTabControl3.SelectedTabPage = move >= TimelineMove.MoveNearest && move <= TimelineMove.MovePrevious ? xtraTabPage10 : xtraTabPage9;
-			labelControl21.Text = string.IsNullOrEmpty(comboBoxEdit10.Text) ? "Label" : "Parameter";
 		}
 
 		private void gym(object sender, EventArgs e)
@@ -135,16 +134,19 @@ namespace MarkersExport
 		}
 
 		/// <summary>
-		/// Reads a marker file chosen by the user into the project.
+		/// Lets the user choose the marker file to import.
 		/// </summary>
 		private void dropDownButton2_Click(object sender, EventArgs e)
 		{
-			if (openFileDialog1.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
-				return;
-			ImportFile(openFileDialog1.FileName);
+			openFileDialog1.FileName = textEdit1.Text;
+			if (openFileDialog1.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+				textEdit1.Text = openFileDialog1.FileName;
 		}
 
-		internal void ImportFile(string fileName)
+		/// <summary>
+		/// Reads the marker file into the project.
+		/// </summary>
+		private void ImportFile(string fileName)
 		{
 			int count = MarkerImport.MarkerParser.Import(fileName, this, (RulerFormat)comboBoxEdit9.EditValue);
 			labelControl7.Text = count + " markers imported from " + Path.GetFileName(fileName);
@@ -165,7 +167,7 @@ namespace MarkersExport
 				if (xtraTabControl1.SelectedTabPage == xtraTabPage1)
 					labelControl7.Text = Export(buttonEdit1.Text) + " markers exported";
 				else if (xtraTabControl1.SelectedTabPage == xtraTabPage2)
-					dropDownButton2_Click(sender, e);
+					ImportFile(textEdit1.Text);
 				else if (xtraTabControl1.SelectedTabPage == xtraTabPage3)
 					labelControl7.Text = MoveMarkers() + " markers moved";
 				else if (xtraTabControl1.SelectedTabPage == xtraTabPage4)
@@ -242,7 +244,7 @@ namespace MarkersExport
 			switch ((agk.SubtitleFormat)comboBoxEdit3.EditValue)
 			{
 				case agk.SubtitleFormat.BriveviaXml:
-					using (StringWriter writer = new StringWriter(text))
+					using (StringWriter writer = new EncodedWriter(text, encoding))
 						new XmlSerializer(typeof(MarkersInfo)).Serialize(writer, markers);
 					break;
 				case agk.SubtitleFormat.DvdArchitectChapters:
@@ -280,7 +282,7 @@ namespace MarkersExport
 						atom.ChapterDisplays.Add(display);
 						edition.ChapterAtoms.Add(atom);
 					}
-					using (StringWriter writer = new StringWriter(text))
+					using (StringWriter writer = new EncodedWriter(text, encoding))
 						new XmlSerializer(typeof(MatroskaChapters)).Serialize(writer, chapters);
 					break;
 				case agk.SubtitleFormat.Mp4Chapters:
@@ -311,6 +313,24 @@ namespace MarkersExport
 			else
 				File.WriteAllText(fileName, text.ToString(), encoding);
 			return markers.Count;
+		}
+
+		/// <summary>
+		/// Collects text for a file in the given encoding, so XML written to it names that encoding.
+		/// </summary>
+		private sealed class EncodedWriter : StringWriter
+		{
+			private readonly Encoding encoding;
+
+			public EncodedWriter(StringBuilder text, Encoding encoding) : base(text, CultureInfo.InvariantCulture)
+			{
+				this.encoding = encoding;
+			}
+
+			public override Encoding Encoding
+			{
+				get { return encoding; }
+			}
 		}
 
 		/// <summary>
@@ -489,14 +509,14 @@ namespace MarkersExport
 					}
 				}
 			}
-			if (scope != TrackScope.AffectedTracks && !keep && mode == KeepDeleteMode.DeleteBetweenMarkers)
+			if (scope != TrackScope.AffectedTracks && !keep)
 				VegasState.Project.Markers.RemoveAll(m => spans.Exists(s => s.Contains(m.Position, false)));
 			return deleted;
 		}
 
 		/// <summary>
-		/// Adds a marker at the start, the end or both of each (selected) event; with a command
-		/// type, command markers of that type. Returns how many were added.
+		/// Adds a marker named after the event at the start, the end or both of each (selected)
+		/// event; with a command type, command markers of that type. Returns how many were added.
 		/// </summary>
 		internal int MarkersFromEvents()
 		{
@@ -510,7 +530,7 @@ namespace MarkersExport
 				if (span != SpanMode.EventStart) times.Add(trackEvent.End);
 				foreach (Timecode time in times)
 				{
-					MarkerInfo marker = new MarkerInfo { Position = time, Label = string.IsNullOrEmpty(textEdit1.Text) ? trackEvent.Name : textEdit1.Text };
+					MarkerInfo marker = new MarkerInfo { Position = time, Label = trackEvent.Name };
 					marker.MarkerKind = string.IsNullOrEmpty(commandType) ? MarkerKind.Marker : MarkerKind.CommandMarker;
 					marker.Command = string.IsNullOrEmpty(commandType) ? null : commandType;
 					marker.Commit();
