@@ -11,5 +11,19 @@ namespace MediaSupport
 		{
 			return media == null ? null : media.GetAudioStreamByIndex(0);
 		}
+
+		/// <summary>
+		/// Calls back once for each media of the project's media pool with the bin that holds it
+		/// (none for the pool's root); a callback that sets Cancel ends the walk.
+		/// </summary>
+		internal static void EnumerateMediaInBins(sw.SelectionChangedArgs callback)
+		{
+			foreach (Media media in VegasHost.VegasState.Project.MediaPool)
+			{
+				MediaBinAdapters.MediaInBinContext context = new MediaBinAdapters.MediaInBinContext(media, null);
+				callback(context);
+				if (context.Cancel) return;
+			}
+		}
 	}
 }

@@ -122,5 +122,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1017342, 16);
         }
+
+        internal static string PickerCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1017358, 16);
+        }
     }
 }

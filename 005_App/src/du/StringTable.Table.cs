@@ -17,8 +17,9 @@ namespace du
         /// </summary>
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
-            (1016934, 72, 'g'),
+            (1016934, 72, 'g'), // issue 10: MarkersInfo format id, markers window and picker command names
             (1017022, 16, 'n'),
+            (1017358, 16, 'n'),
             (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // issue 22: setting, registry and value names
         };
 

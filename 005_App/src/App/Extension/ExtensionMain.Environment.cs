@@ -91,6 +91,10 @@ namespace App.Extension
             DockCommand markers = new DockCommand(CommandOwner.Owner0, StringTable.RenderModuleName(), ImageIndex.Marker);
             markers.OpenView<App.RenderModule.RenderModuleEntry>(new object[0]);
             modules.Add(markers);
+            // Issue 10: the marker picker, a checked list of the project's markers with filter.
+            DockCommand picker = new DockCommand(CommandOwner.Owner0, StringTable.PickerCommandName(), ImageIndex.Marker);
+            picker.OpenDialog<Picker.MarkerPickerForm>(new object[] { App.Media.Formats.MediaFormat.aMarkers, true, null, null }, null, null);
+            modules.Add(picker);
             // App dialogs (issue 22): about with the licence state, what's new in this version,
             // and the support request.
             DockCommand about = new DockCommand(CommandOwner.Owner0, StringTable.AboutCommandName(), ImageIndex.About);

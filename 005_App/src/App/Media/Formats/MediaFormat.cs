@@ -6,13 +6,13 @@ namespace App.Media.Formats {
 	internal enum MediaFormat
 	{
 
-		Format0,
-		Format1,
-		Format2,
-		Format3,
-		Format4,
-		Format5,
-		Format6
+		aGroups,
+		aMarkers,
+		aRegions,
+		aCommands,
+		aTracks,
+		aTrackAudio,
+		aTrackVideo
 
 	}
 
