@@ -161,4 +161,20 @@ public class MarkersTests
         Assert.Equal(new[] { 3.0, 12.0 }, host.Project.CommandMarkers.Select(m => m.Position.ToMilliseconds() / 1000));
         Assert.All(host.Project.CommandMarkers, m => Assert.Equal("URL", m.CommandType));
     }
+
+    [Fact]
+    public void PresetListAddsAPatternOnceWhateverItsMarkerKind()
+    {
+        List<Brivevia.Timeline.Markers.MarkerExportPattern> patterns = new List<Brivevia.Timeline.Markers.MarkerExportPattern>();
+        Brivevia.Extensions.ListEditorControl editor = new Brivevia.Extensions.ListEditorControl();
+        editor.dbz(patterns, Brivevia.Timeline.Markers.MarkerExportPattern.CreateComparer(), true);
+        int changes = 0;
+        editor.ListChanged += delegate { changes++; };
+
+        Assert.True(editor.AddItem(new Brivevia.Timeline.Markers.MarkerExportPattern { Value = "{Time}" }));
+        Assert.False(editor.AddItem(new Brivevia.Timeline.Markers.MarkerExportPattern { Value = "{Time}", MarkerType = VegasAPI.MarkerKind.Region }));
+        Assert.True(editor.AddItem(new Brivevia.Timeline.Markers.MarkerExportPattern { Value = "{Time}", WriteBOM = false }));
+        Assert.Equal(2, patterns.Count);
+        Assert.Equal(2, changes);
+    }
 }

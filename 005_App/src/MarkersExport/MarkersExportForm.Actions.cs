@@ -130,7 +130,14 @@ namespace MarkersExport
 			pattern.TimeFormat = (RulerFormat)comboBoxEdit5.EditValue;
 			pattern.Extension = textEdit2.Text;
 			patternListEditor.NewItem = pattern;
-			BeginInvoke(new System.Windows.Forms.MethodInvoker(options.SaveToOwner));
+		}
+
+		/// <summary>
+		/// The options keep the presets as the list editor leaves them.
+		/// </summary>
+		private void patternListEditor_ListChanged(object sender, EventArgs e)
+		{
+			options.SaveToOwner();
 		}
 
 		/// <summary>

@@ -787,6 +787,7 @@ namespace MarkersExport
 			this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
 			this.patternListEditor.SelectedIndexChanged += new System.EventHandler(this.patternListEditor_SelectedIndexChanged);
 			this.patternListEditor.ItemRequested += new System.EventHandler(this.patternListEditor_ItemRequested);
+			this.patternListEditor.ListChanged += new System.EventHandler(this.patternListEditor_ListChanged);
 			this.Name = "MarkersExportForm";
 			this.Size = new System.Drawing.Size(464, 400);
 			this.ResumeLayout(false);

@@ -7,7 +7,7 @@ namespace Brivevia.Extensions
     /// <summary>
     /// Edits a list in place: the list's items are shown; Add asks the owner for the item to add
     /// (ItemRequested, which sets NewItem) and puts it in unless an equal one is there, by the
-    /// comparer; Remove takes out the selected one.
+    /// comparer; Remove takes out the selected one. ListChanged follows each change of the list.
     /// </summary>
     internal partial class ListEditorControl : UserControl
     {
@@ -20,6 +20,8 @@ namespace Brivevia.Extensions
         public event EventHandler SelectedIndexChanged;
 
         public event EventHandler ItemRequested;
+
+        public event EventHandler ListChanged;
 
         public ListEditorControl()
         {
@@ -73,6 +75,7 @@ namespace Brivevia.Extensions
             list.Add(item);
             listBox.Items.Add(item);
             listBox.SelectedItem = item;
+            OnListChanged();
             return true;
         }
 
@@ -82,6 +85,12 @@ namespace Brivevia.Extensions
             if (item == null) return;
             list.Remove(item);
             listBox.Items.Remove(item);
+            OnListChanged();
+        }
+
+        private void OnListChanged()
+        {
+            if (ListChanged != null) ListChanged(this, EventArgs.Empty);
         }
     }
 }
