@@ -18,7 +18,7 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public partial class RepositoryItemComboBox : RepositoryItem
+    public partial class RepositoryItemComboBox
     {
         /// <summary>Settings not tied to an editor keep their items in a combo of their own.</summary>
         public RepositoryItemComboBox() : this(new ComboBoxEdit()) { }

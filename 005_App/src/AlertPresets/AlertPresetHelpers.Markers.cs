@@ -20,17 +20,24 @@ namespace AlertPresets
 		}
 
 		/// <summary>
-		/// Fills the combo with every value of the enum and selects the given one.
+		/// Fills the combo with every value of the enum, shown by its Description text, and
+		/// selects the given one.
 		/// </summary>
 		internal static void dhn<T>(ComboBoxEdit comboBox, T selected) where T : struct
 		{
-			dhn<T>(comboBox.Properties.Items);
-			comboBox.EditValue = selected;
+			FillEnumCombo(comboBox, selected);
+		}
+
+		private static void ShowDescriptions(ComboBoxEdit comboBox)
+		{
+			comboBox.FormattingEnabled = true;
+			comboBox.Format += (sender, e) => e.Value = Core.CoreLibrary.ToDisplayString((Enum)e.ListItem);
 		}
 
 		/// <summary>
 		/// Fills the combo with the project's marker kinds (markers, regions, command markers, and
-		/// CD markers and regions when withCD is set), then the extra kinds, and selects one.
+		/// CD markers and regions when withCD is set), then the extra kinds, each shown by its
+		/// Description text, and selects one.
 		/// </summary>
 		internal static void dim(ComboBoxEdit comboBox, MarkerKind selected, bool withCD, params MarkerKind[] extra)
 		{
@@ -45,6 +52,7 @@ namespace AlertPresets
 			}
 			foreach (MarkerKind kind in extra)
 				comboBox.Properties.Items.Add(kind);
+			ShowDescriptions(comboBox);
 			comboBox.EditValue = selected;
 		}
 
@@ -58,6 +66,7 @@ namespace AlertPresets
 			foreach (RulerFormat format in Enum.GetValues(typeof(RulerFormat)))
 				if (all || format <= selected)
 					comboBox.Properties.Items.Add(format);
+			ShowDescriptions(comboBox);
 			comboBox.EditValue = selected;
 		}
 
