@@ -20,7 +20,7 @@ public class MarkersTests
     static Control Open(Vegas host)
     {
         ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host).Single(c => c.MenuItemName == du.StringTable.RenderModuleName()).InvokeCommand();
-        return (RenderModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
+        return Application.OpenForms.OfType<DockWindow>().Select(w => w.View).OfType<RenderModuleEntry>().Last();
     }
 
     static T Named<T>(Control root, string name) where T : Control
