@@ -18,7 +18,17 @@ using Xunit;
 /// </summary>
 public class StartTests
 {
-    internal static readonly Vegas Host = new Vegas(new Form());
+    internal static readonly Vegas Host = Start();
+
+    /// <summary>
+    /// The host starts once and loads the extension, as the real one does before any command runs.
+    /// </summary>
+    static Vegas Start()
+    {
+        Vegas host = new Vegas(new Form());
+        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host);
+        return host;
+    }
 
     /// <summary>
     /// The View command the extension gives the host for the window or dialog of type T.
