@@ -38,5 +38,13 @@ namespace yj
         {
             return Timecode.FromNanos(nanos);
         }
+
+        /// <summary>
+        /// The length of one frame at the project's frame rate.
+        /// </summary>
+        public static Timecode OneFrame
+        {
+            get { return Timecode.FromFrames(1); }
+        }
     }
 }

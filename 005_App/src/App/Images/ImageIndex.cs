@@ -157,9 +157,9 @@ namespace App.Images
         public static readonly int Image137 = Image136 + 1;
         public static readonly int Image138 = Image137 + 1;
         public static readonly int Image139 = Image138 + 1;
-        public static readonly int Image140 = Image139 + 1;
-        public static readonly int Image141 = Image140 + 1;
-        public static readonly int Image142 = Image141 + 1;
+        public static readonly int RemoveCross = Image139 + 1;
+        public static readonly int AddBlue = RemoveCross + 1;
+        public static readonly int Image142 = AddBlue + 1;
         public static readonly int Image143 = Image142 + 1;
         public static readonly int Image144 = Image143 + 1;
         public static readonly int Image145 = Image144 + 1;

@@ -1,6 +1,6 @@
 namespace App.Math.Constants {
 
-	internal static class AngleConstants
+	internal static partial class AngleConstants
 	{
 		/// <summary>
 		/// Multiply degrees by this to get radians. For example, 90 * 0.0174533 is about 1.5708.
