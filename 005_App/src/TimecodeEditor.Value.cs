@@ -24,6 +24,18 @@ partial class TimecodeEditor
         get { return (Timecode)EditValue; }
         set { EditValue = value; }
     }
+
+    /// <summary>
+    /// The least and greatest value the editor takes; either left null sets no limit.
+    /// </summary>
+    [Browsable(false)]
+    [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
+    public TimecodeRange Range
+    {
+        get { return fRange; }
+    }
+
+    private readonly TimecodeRange fRange = new TimecodeRange();
     #endregion
 
     #region Methods
@@ -47,7 +59,12 @@ partial class TimecodeEditor
                 timecode = fEditValue as Timecode;
             }
         }
-        return timecode ?? TimeConverter.Zero;
+        timecode = timecode ?? TimeConverter.Zero;
+        if (fRange.Minimum != null && timecode < fRange.Minimum)
+            timecode = fRange.Minimum;
+        if (fRange.Maximum != null && timecode > fRange.Maximum)
+            timecode = fRange.Maximum;
+        return timecode;
     }
 
     /// <summary>
@@ -64,5 +81,14 @@ partial class TimecodeEditor
         EditValue = Value + Timecode.FromMilliseconds(milliseconds);
     }
     #endregion
+}
+
+/// <summary>
+/// The limits of a timecode editor's value.
+/// </summary>
+internal sealed class TimecodeRange
+{
+    public Timecode Minimum;
+    public Timecode Maximum;
 }
 #endregion

@@ -26,6 +26,6 @@ namespace ScriptPortal.Vegas
     {
         public BaseTrackMotionKeyframe(Timecode position) { Position = position; }
         public Timecode Position { get; set; }
-        public CurveType Type { get; set; }
+        public VideoKeyframeType Type { get; set; }
     }
 }

@@ -3,10 +3,10 @@
 // stand-in's own plain XML project file:
 // <Project><Video Width="" Height="" FrameRate="" FieldOrder=""/>
 //   <Media Path="" FieldOrder=""/>
-//   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name=""/></Track>
+//   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name="" Selected="true|false"/></Track>
 //   <Marker Position="" Label=""/> <Region Position="" Length="" Label=""/>
 //   <CommandMarker Position="" Type="" Parameter=""/></Project>
-// Times are in milliseconds.
+// Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -79,6 +79,7 @@ namespace ScriptPortal.Vegas
                         break;
                     case "Media":
                         project.MediaPool.Add(new Media(e.GetAttribute("Path")) { FieldOrder = Parse(e, "FieldOrder", VideoFieldOrder.ProgressiveScan) });
+                        VideoStream.ReadSize(project.MediaPool[project.MediaPool.Count - 1], e);
                         break;
                     case "Track":
                         Track track = e.GetAttribute("Type") == "Audio" ? (Track)new AudioTrack(project.Tracks.Count, e.GetAttribute("Name")) : new VideoTrack(project.Tracks.Count, e.GetAttribute("Name"));
@@ -89,6 +90,7 @@ namespace ScriptPortal.Vegas
                             if (ee == null || ee.Name != "Event") continue;
                             TrackEvent ev = track.IsVideo() ? (TrackEvent)new VideoEvent(Tc(ee, "Start"), Tc(ee, "Length"), ee.GetAttribute("Name")) : new AudioEvent(Tc(ee, "Start"), Tc(ee, "Length"), ee.GetAttribute("Name"));
                             track.Events.Add(ev);
+                            ev.Selected = ee.GetAttribute("Selected") == "true";
                             string path = ee.GetAttribute("Media");
                             if (path.Length > 0)
                             {
@@ -141,6 +143,7 @@ namespace ScriptPortal.Vegas
                     ee.SetAttribute("Length", Ms(ev.Length));
                     ee.SetAttribute("Name", ev.Name ?? "");
                     if (ev.ActiveTake != null && ev.ActiveTake.Media != null) ee.SetAttribute("Media", ev.ActiveTake.Media.FilePath);
+                    VideoMotion.Write(ev as VideoEvent, ee);
                     e.AppendChild(ee);
                 }
                 root.AppendChild(e);

@@ -3,6 +3,9 @@
 // rotation; a new event starts with one keyframe at 0 showing the whole source frame.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Xml;
 
 namespace ScriptPortal.Vegas
 {
@@ -169,11 +172,27 @@ namespace ScriptPortal.Vegas
 
         public VideoMotionKeyframes Keyframes { get; private set; }
         public bool ScaleToFill { get; set; }
+
+        /// <summary>Writes a video event's pan/crop keyframes into its project file element:
+        /// &lt;Keyframe Position="ms" Type="" Rotation="degrees" Box="x1,y1 x2,y2 x3,y3 x4,y4"/&gt;.</summary>
+        internal static void Write(VideoEvent videoEvent, XmlElement element)
+        {
+            if (videoEvent == null || videoEvent.videoMotion == null) return;
+            foreach (VideoMotionKeyframe k in videoEvent.videoMotion.Keyframes)
+            {
+                XmlElement e = element.OwnerDocument.CreateElement("Keyframe");
+                e.SetAttribute("Position", k.Position.ToMilliseconds().ToString(CultureInfo.InvariantCulture));
+                e.SetAttribute("Type", k.Type.ToString());
+                e.SetAttribute("Rotation", Math.Round(k.Rotation * 180 / Math.PI, 1).ToString(CultureInfo.InvariantCulture));
+                e.SetAttribute("Box", string.Join(" ", new[] { k.TopLeft, k.TopRight, k.BottomRight, k.BottomLeft }.Select(v => Math.Round(v.X, 1).ToString(CultureInfo.InvariantCulture) + "," + Math.Round(v.Y, 1).ToString(CultureInfo.InvariantCulture))));
+                element.AppendChild(e);
+            }
+        }
     }
 
     public partial class VideoEvent
     {
-        private VideoMotion videoMotion;
+        internal VideoMotion videoMotion;
 
         public VideoMotion VideoMotion { get { return videoMotion ?? (videoMotion = new VideoMotion(this)); } }
     }
@@ -182,5 +201,13 @@ namespace ScriptPortal.Vegas
     {
         public int Width { get; set; } = 1920;
         public int Height { get; set; } = 1080;
+
+        /// <summary>Reads Width and Height of a project file's Media element into its video stream.</summary>
+        internal static void ReadSize(Media media, XmlElement element)
+        {
+            VideoStream stream = media.GetVideoStreamByIndex(0);
+            if (element.HasAttribute("Width")) stream.Width = int.Parse(element.GetAttribute("Width"), CultureInfo.InvariantCulture);
+            if (element.HasAttribute("Height")) stream.Height = int.Parse(element.GetAttribute("Height"), CultureInfo.InvariantCulture);
+        }
     }
 }

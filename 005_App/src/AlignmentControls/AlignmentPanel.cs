@@ -8,7 +8,6 @@ namespace AlignmentControls {
     using DevExpress.Utils;
     using DevExpress.Utils.Drawing;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.ViewInfo;
 
     [DefaultEvent("Changed"), DefaultProperty("Position")]
     internal partial class AlignmentPanel : XtraUserControl {

@@ -23,6 +23,14 @@ namespace PlugInNodes
 			return byName ? FindByName(root, text) : root.GetChildByUniqueID(text);
 		}
 
+		/// <summary>
+		/// The plug-in of the kind with the given name, or null.
+		/// </summary>
+		internal static PlugInNode GetPlugIn(string name, PlugInKind kind)
+		{
+			return FindNode(name, true, ref kind);
+		}
+
 		private static PlugInNode FindByName(PlugInNode node, string name)
 		{
 			foreach (PlugInNode child in node)

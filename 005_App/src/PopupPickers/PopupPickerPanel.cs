@@ -1,11 +1,11 @@
 namespace PopupPickers {
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.Collections;
     using AlignmentControls;
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using System.Windows.Forms.Design;
 
     [DefaultProperty("Position"), DefaultEvent("Changed"), Designer(typeof(ControlDesigner))]
     internal partial class PopupPickerPanel : XtraUserControl {

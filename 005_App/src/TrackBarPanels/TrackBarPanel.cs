@@ -2,6 +2,7 @@ namespace TrackBarPanels {
     using DevExpress.XtraEditors;
     using System.ComponentModel;
     using System.Windows.Forms;
+    using System.Windows.Forms.Design;
 
     [DefaultProperty("Value"), DefaultEvent("Changed"), Designer(typeof(ControlDesigner))]
     internal partial class TrackBarPanel : XtraUserControl {

@@ -25,6 +25,7 @@ namespace du
             (1010822, 16, 'n'),
             (1010870, 16, 'n'),
             (1010886, 16, 'n'),
+            (1025126, 16, 'n'), // CoreModuleTitle: the pan/crop dock view's instance name
         };
 
         private static readonly object ycb = BuildTable();

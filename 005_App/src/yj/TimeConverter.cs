@@ -61,6 +61,11 @@ namespace yj
         /// <summary>
         /// The length of one frame at the project's frame rate.
         /// </summary>
+        public static double ToSeconds(Timecode timecode)
+        {
+            return timecode.ToMilliseconds() / 1000d;
+        }
+
         public static Timecode OneFrame
         {
             get { return Timecode.FromFrames(1); }

@@ -111,6 +111,10 @@ namespace App.Extension
             DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);
             backups.OpenView<HelpModuleEntry>(new object[0]);
             modules.Add(backups);
+            // Pan/crop and picture-in-picture tools (issue 14) open in a dock view.
+            DockCommand panCrop = new DockCommand(CommandOwner.Owner0, StringTable.CoreModuleName(), ImageIndex.RotateCW);
+            panCrop.OpenView<App.CoreModule.CoreModuleEntry>(new object[0]);
+            modules.Add(panCrop);
             return modules;
         }
     }

@@ -32,7 +32,7 @@ namespace Keyframes.TrackMotion
         internal PositionKeyframe(TrackMotionKeyframe km, CompositeMode mode)
             : base(0d, 0d, 0d, 0d)
         {
-            Time = Timing.TimeConverter.ToSeconds(km.Position);
+            Time = yj.TimeConverter.ToSeconds(km.Position);
             Smoothness = km.Smoothness;
             Type = km.Type;
             X = km.PositionX;

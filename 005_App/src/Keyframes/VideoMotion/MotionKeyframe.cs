@@ -22,7 +22,7 @@ namespace Keyframes.VideoMotion
         internal MotionKeyframe(Scripts.VideoMotionKeyframe km)
             : base(0d, 0d, 0d, 0d)
         {
-            Time = Timing.TimeConverter.ToSeconds(km.Position);
+            Time = yj.TimeConverter.ToSeconds(km.Position);
             Smoothness = km.Smoothness;
             Type = km.Type;
             CenterX = km.Center.X;

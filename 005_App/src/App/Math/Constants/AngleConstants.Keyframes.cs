@@ -78,6 +78,27 @@ namespace App.Math.Constants
 		}
 
 		/// <summary>
+		/// The top-left corner of the box.
+		/// </summary>
+		public static VideoMotionVertex GetTopLeft(VideoMotionKeyframe keyframe)
+		{
+			return keyframe.TopLeft;
+		}
+
+		/// <summary>
+		/// The width (X) and height (Y) of the box as it stands, unsigned.
+		/// </summary>
+		public static double GetOrientationX(VideoMotionKeyframe keyframe)
+		{
+			return GetWidth(keyframe);
+		}
+
+		public static double GetOrientationY(VideoMotionKeyframe keyframe)
+		{
+			return GetHeight(keyframe);
+		}
+
+		/// <summary>
 		/// Turns the box by the angle in degrees, or (relative off) to that angle.
 		/// </summary>
 		public static void SetRotation(VideoMotionKeyframe keyframe, double degrees, bool relative)

@@ -6,10 +6,10 @@ namespace App.Rendering.Flags {
 	internal enum RenderFlags
 	{
 
-		Minimum = 1,
-		Low = 4,
-		High = 256,
-		Maximum = 1024
+		Position = 1,
+		Scale = 4,
+		Rotation = 256,
+		Flip = 1024
 
 	}
 

@@ -14,6 +14,13 @@ namespace Brivevia.PanCrop.EffectDialogs
             this.buttonRemove = new DevExpress.XtraEditors.SimpleButton();
             this.dxErrorProvider = new DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider(this.components);
             this.SuspendLayout();
+            this.labelControlName.Name = "labelControlName";
+            this.labelControlDescription.Name = "labelControlDescription";
+            this.textEditName.Name = "textEditName";
+            this.memoEditDescription.Name = "memoEditDescription";
+            this.checkEditReplace.Name = "checkEditReplace";
+            this.buttonAdd.Name = "buttonAdd";
+            this.buttonRemove.Name = "buttonRemove";
             this.labelControlName.Location = new System.Drawing.Point(8, 11);
             this.labelControlName.Size = new System.Drawing.Size(80, 16);
             this.labelControlName.Text = "Name";

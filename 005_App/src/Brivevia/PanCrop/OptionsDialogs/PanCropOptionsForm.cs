@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using aem;
 using AlertPresets;
 using App.Extension;
 using App.Images;
@@ -10,8 +9,7 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList.Columns;
 using du;
 using FlipControls;
-using ge;
-using jz;
+using Brivevia.Extensions;
 using Layout;
 using PlugInNodes;
 using PopupPickers;
@@ -54,7 +52,7 @@ namespace Brivevia.PanCrop.OptionsDialogs
         private TrackBarPanel trackBarPanel1;
         private TrackBarPanel trackBarPanel2;
         private XtraTabPage xtraTabPage2;
-        private DirectionPicker directionPicker;
+        private Layout.DirectionPicker directionPicker;
         private LabelControl labelControl5;
         private LabelControl labelControl6;
         private TrackBarPanel trackBarPanel3;
