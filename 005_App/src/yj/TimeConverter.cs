@@ -57,5 +57,18 @@ namespace yj
                 throw;
             }
         }
+
+        /// <summary>
+        /// The length of one frame at the project's frame rate.
+        /// </summary>
+        public static double ToSeconds(Timecode timecode)
+        {
+            return timecode.ToMilliseconds() / 1000d;
+        }
+
+        public static Timecode OneFrame
+        {
+            get { return Timecode.FromFrames(1); }
+        }
     }
 }
