@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using abn;
 using App.Audio.Filters;
 using App.Images;
 using AlertPresets;
 using Base;
+using Brivevia.Controls;
 using MediaSupport;
 
 namespace MediaBrowsing {

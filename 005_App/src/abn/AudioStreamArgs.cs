@@ -6,5 +6,10 @@ namespace abn
     internal class AudioStreamArgs : wy.ArgsBase
     {
         internal ScriptPortal.Vegas.Media nmy;
+
+        internal ScriptPortal.Vegas.Media Media
+        {
+            get { return nmy; }
+        }
     }
 }

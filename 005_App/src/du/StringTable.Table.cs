@@ -26,6 +26,7 @@ namespace du
             (1010870, 16, 'n'),
             (1010886, 16, 'n'),
             (1025126, 16, 'n'), // CoreModuleTitle: the pan/crop dock view's instance name
+            (1037414, 72, 'g'), // issue 20: the media interface id MediaHelper parses
         };
 
         private static readonly object ycb = BuildTable();
@@ -325,11 +326,6 @@ namespace du
         internal static string aaye()
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1010166, 16);
-        }
-
-        internal static string acee()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010182, 16);
         }
 
         internal static string dlg_About_Architecture_X64()

@@ -115,6 +115,10 @@ namespace App.Extension
             DockCommand panCrop = new DockCommand(CommandOwner.Owner0, StringTable.CoreModuleName(), ImageIndex.RotateCW);
             panCrop.OpenView<App.CoreModule.CoreModuleEntry>(new object[0]);
             modules.Add(panCrop);
+            // Media tools (issue 20): the relink browser lists the project's media files.
+            DockCommand relink = new DockCommand(CommandOwner.Owner0, StringTable.MediaBrowserCommandName(), ImageIndex.MediaIcon);
+            relink.OpenDialog<MediaBrowsing.MediaBrowserDialog>(new object[0], null, null);
+            modules.Add(relink);
             return modules;
         }
     }

@@ -8,7 +8,7 @@ namespace App.Audio.Filters {
 		None = 0,
 		Video = 1,
 		Audio = 2,
-		Filter3 = 3,
+		Image = 3,
 		Filter4 = 4,
 		Filter5 = 5,
 		Filter6 = 6,

@@ -1,0 +1,11 @@
+namespace App.Images
+{
+    internal static partial class ImageIndex
+    {
+        /// <summary>
+        /// The images of the media tools (relink browser).
+        /// </summary>
+        public static int MediaIcon { get { return VideoFile; } }
+        public static int FindFiles { get { return Folder; } }
+    }
+}
