@@ -5,7 +5,7 @@
 //   <Media Path="" FieldOrder=""/>
 //   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name="" Selected="true|false"/></Track>
 //   <Marker Position="" Label=""/> <Region Position="" Length="" Label=""/>
-//   <CommandMarker Position="" Type="" Parameter=""/></Project>
+//   <CommandMarker Position="" Type="" Parameter=""/> <Bin Name=""> (see MediaBin.Items.cs)</Project>
 // Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
 using System;
 using System.Collections.Generic;
@@ -108,6 +108,9 @@ namespace ScriptPortal.Vegas
                     case "CommandMarker":
                         project.CommandMarkers.Add(new CommandMarker(Tc(e, "Position"), e.GetAttribute("Type"), e.GetAttribute("Parameter")));
                         break;
+                    case "Bin":
+                        MediaBin.Read(project, project.MediaPool.RootMediaBin, e);
+                        break;
                 }
             }
             return project;
@@ -171,6 +174,7 @@ namespace ScriptPortal.Vegas
                 e.SetAttribute("Parameter", marker.CommandParameter ?? "");
                 root.AppendChild(e);
             }
+            MediaBin.Write(MediaPool.RootMediaBin, root);
             doc.Save(fileName);
             FilePath = fileName;
         }

@@ -16,5 +16,40 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1037486, 16);
         }
+
+        internal static string BinNameVideo()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037502, 16);
+        }
+
+        internal static string BinNameAudio()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037518, 16);
+        }
+
+        internal static string BinNameImages()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037534, 16);
+        }
+
+        internal static string BinNameImageSequences()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037550, 16);
+        }
+
+        internal static string BinNameProjects()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037566, 16);
+        }
+
+        internal static string PresetNameSeparator()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037582, 16);
+        }
+
+        internal static string BatchImportCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037598, 16);
+        }
     }
 }

@@ -27,6 +27,7 @@ namespace du
             (1010886, 16, 'n'),
             (1025126, 16, 'n'), // CoreModuleTitle: the pan/crop dock view's instance name
             (1037414, 72, 'g'), // issue 20: the media interface id MediaHelper parses
+            (1037502, 16, 'n'), (1037518, 16, 'n'), (1037534, 16, 'n'), (1037550, 16, 'n'), (1037566, 16, 'n'), // issue 20: batch import bin names
         };
 
         private static readonly object ycb = BuildTable();

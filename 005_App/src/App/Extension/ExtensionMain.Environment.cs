@@ -119,6 +119,10 @@ namespace App.Extension
             DockCommand relink = new DockCommand(CommandOwner.Owner0, StringTable.MediaBrowserCommandName(), ImageIndex.MediaIcon);
             relink.OpenDialog<MediaBrowsing.MediaBrowserDialog>(new object[0], null, null);
             modules.Add(relink);
+            // Media tools (issue 20): batch import of a folder's media into bins.
+            DockCommand batchImport = new DockCommand(CommandOwner.Owner0, StringTable.BatchImportCommandName(), ImageIndex.BatchImportIcon);
+            batchImport.OpenDialog<BatchImport.BatchImportDialog>(new object[0], null, null);
+            modules.Add(batchImport);
             return modules;
         }
     }

@@ -1,0 +1,76 @@
+namespace BinNameEditing {
+	partial class BinNameDialog {
+		private void InitializeComponent() {
+			this.components = new System.ComponentModel.Container();
+			this.grpBins = new DevExpress.XtraEditors.GroupControl();
+			this.lblVideo = new DevExpress.XtraEditors.LabelControl();
+			this.tbVideo = new DevExpress.XtraEditors.TextEdit();
+			this.lblAudio = new DevExpress.XtraEditors.LabelControl();
+			this.tbAudio = new DevExpress.XtraEditors.TextEdit();
+			this.lblImages = new DevExpress.XtraEditors.LabelControl();
+			this.tbImages = new DevExpress.XtraEditors.TextEdit();
+			this.lblSequences = new DevExpress.XtraEditors.LabelControl();
+			this.tbSequences = new DevExpress.XtraEditors.TextEdit();
+			this.lblProjects = new DevExpress.XtraEditors.LabelControl();
+			this.tbProjects = new DevExpress.XtraEditors.TextEdit();
+			this.btnSave = new DevExpress.XtraEditors.SimpleButton();
+			this.btnClose = new DevExpress.XtraEditors.SimpleButton();
+			this.SuspendLayout();
+			this.grpBins.Location = new System.Drawing.Point(12, 12);
+			this.grpBins.Size = new System.Drawing.Size(300, 160);
+			this.lblVideo.Location = new System.Drawing.Point(10, 27);
+			this.lblVideo.Text = "Video:";
+			this.tbVideo.Location = new System.Drawing.Point(120, 24);
+			this.tbVideo.Size = new System.Drawing.Size(170, 20);
+			this.tbVideo.Name = "tbVideo";
+			this.grpBins.Controls.Add(this.lblVideo);
+			this.grpBins.Controls.Add(this.tbVideo);
+			this.lblAudio.Location = new System.Drawing.Point(10, 53);
+			this.lblAudio.Text = "Audio:";
+			this.tbAudio.Location = new System.Drawing.Point(120, 50);
+			this.tbAudio.Size = new System.Drawing.Size(170, 20);
+			this.tbAudio.Name = "tbAudio";
+			this.grpBins.Controls.Add(this.lblAudio);
+			this.grpBins.Controls.Add(this.tbAudio);
+			this.lblImages.Location = new System.Drawing.Point(10, 79);
+			this.lblImages.Text = "Images:";
+			this.tbImages.Location = new System.Drawing.Point(120, 76);
+			this.tbImages.Size = new System.Drawing.Size(170, 20);
+			this.tbImages.Name = "tbImages";
+			this.grpBins.Controls.Add(this.lblImages);
+			this.grpBins.Controls.Add(this.tbImages);
+			this.lblSequences.Location = new System.Drawing.Point(10, 105);
+			this.lblSequences.Text = "Image sequences:";
+			this.tbSequences.Location = new System.Drawing.Point(120, 102);
+			this.tbSequences.Size = new System.Drawing.Size(170, 20);
+			this.tbSequences.Name = "tbSequences";
+			this.grpBins.Controls.Add(this.lblSequences);
+			this.grpBins.Controls.Add(this.tbSequences);
+			this.lblProjects.Location = new System.Drawing.Point(10, 131);
+			this.lblProjects.Text = "Projects:";
+			this.tbProjects.Location = new System.Drawing.Point(120, 128);
+			this.tbProjects.Size = new System.Drawing.Size(170, 20);
+			this.tbProjects.Name = "tbProjects";
+			this.grpBins.Controls.Add(this.lblProjects);
+			this.grpBins.Controls.Add(this.tbProjects);
+			this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.btnSave.Location = new System.Drawing.Point(156, 180);
+			this.btnSave.Size = new System.Drawing.Size(75, 23);
+			this.btnSave.Text = "Save";
+			this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+			this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnClose.Location = new System.Drawing.Point(237, 180);
+			this.btnClose.Size = new System.Drawing.Size(75, 23);
+			this.btnClose.Text = "Close";
+			this.AcceptButton = this.btnSave;
+			this.CancelButton = this.btnClose;
+			this.ClientSize = new System.Drawing.Size(324, 215);
+			this.Controls.Add(this.grpBins);
+			this.Controls.Add(this.btnSave);
+			this.Controls.Add(this.btnClose);
+			this.Name = "BinNameDialog";
+			this.Text = "Bins";
+			this.ResumeLayout(false);
+		}
+	}
+}
