@@ -22,6 +22,14 @@ namespace MediaSupport
 		}
 
 		/// <summary>
+		/// The project's media of that file, or null when the project has none.
+		/// </summary>
+		internal static Media FindMedia(string filePath)
+		{
+			return VegasState.Vegas.Project.MediaPool.Find(filePath);
+		}
+
+		/// <summary>
 		/// Video when the media has a video stream, audio when it has only audio.
 		/// </summary>
 		internal static AudioFilter GetMediaKind(Media media)

@@ -51,5 +51,15 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1037598, 16);
         }
+
+        internal static string MediaFileExtensions()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037614, 16);
+        }
+
+        internal static string ProcessFilesCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037630, 16);
+        }
     }
 }

@@ -8,5 +8,13 @@ namespace hj
         {
             return !string.IsNullOrEmpty(path) && Directory.Exists(path);
         }
+
+        /// <summary>
+        /// The extension without its leading dot.
+        /// </summary>
+        public static string TrimDot(string extension)
+        {
+            return extension.TrimStart('.');
+        }
     }
 }

@@ -123,6 +123,10 @@ namespace App.Extension
             DockCommand batchImport = new DockCommand(CommandOwner.Owner0, StringTable.BatchImportCommandName(), ImageIndex.BatchImportIcon);
             batchImport.OpenDialog<BatchImport.BatchImportDialog>(new object[0], null, null);
             modules.Add(batchImport);
+            // Media tools (issue 20): media files the host holds open that are not in the project.
+            DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
+            openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
+            modules.Add(openFiles);
             return modules;
         }
     }

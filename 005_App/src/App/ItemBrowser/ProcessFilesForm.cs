@@ -7,10 +7,10 @@ using App.Interop.Packed;
 using Base;
 using DevExpress.XtraTreeList.Columns;
 using du;
-using FileSystem;
+using hj;
 using MediaSupport;
 using ProcessInspection;
-using StringUtilities;
+using ado;
 using Trees;
 using Brivevia.Controls;
 using Path = System.IO.Path;
@@ -63,7 +63,7 @@ namespace App.ItemBrowser
           continue;
         }
         // Each node keeps the handle headers for its file in Tag.
-        TreeHelper.AppendNode(fileTree, null, new object[] { key }).Tag = item.Value;
+        TreeHelper.dfy(fileTree, null, new object[] { key }).Tag = item.Value;
       }
     }
 
