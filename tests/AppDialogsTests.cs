@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using App.Extension;
+using Brivevia.Commands;
+using Microsoft.Win32;
 using DevExpress.XtraEditors;
 using ScriptPortal.Vegas;
 using Xunit;
@@ -69,6 +72,8 @@ public class AppDialogsTests
             }
             Assert.Equal(check, ExtensionMain.Settings.Get(du.StringTable.DoNotShowAgainPrefix() + key, false));
         }
+        ExtensionMain.Settings.Remove(du.StringTable.DoNotShowAgainPrefix() + key);
+        ExtensionMain.Settings.SaveToOwner();
     }
 
     [Fact]
@@ -103,6 +108,8 @@ public class AppDialogsTests
             Assert.Equal(name, Field<TextEdit>(support, "nameEdit").Text);
             Assert.Equal("", Field<TextEdit>(support, "emailEdit").Text);
         }
+        ExtensionMain.Settings.Remove(du.StringTable.UserNameSetting());
+        ExtensionMain.Settings.SaveToOwner();
     }
 
     [Fact]
@@ -114,5 +121,46 @@ public class AppDialogsTests
             Assert.Equal("notes", Field<Ui.Text.ClassNameRichTextBox>(form, "htmlMemo").Text);
             Assert.Equal(seen.ToString(), js.RegistryHelper.GetValue<string>(du.StringTable.UpdateRegistryKey(), du.StringTable.LastVersionValue(), null));
         }
+    }
+
+    [Fact]
+    public void StartupNoticeFollowsItsOptionAndTheHostValue()
+    {
+        List<string> shown = new List<string>();
+        App.Dialogs.Handlers.DialogHandler show = e => { shown.Add(e.Text); return DialogResult.OK; };
+        string keyPath = string.Format(du.StringTable.RegistryKeyFormat(), null, 0);
+        ExtensionMain.SaveOptions = false;
+        Events.DisplayEvents.OnShow += show;
+        try
+        {
+            DockCommand box = (DockCommand)new UpdateCheck.UpdatePrompt().GetItems().Cast<object>().Single();
+            Assert.False(box.Checked);
+            box.InvokeCommand();
+            Assert.True(box.Checked);
+            Assert.Empty(shown);
+
+            new UpdateCheck.UpdatePrompt();
+            Assert.Single(shown);
+            js.RegistryHelper.SetValue(keyPath, du.StringTable.RegistryValueDefault(), 0, RegistryValueKind.DWord);
+            new UpdateCheck.UpdatePrompt();
+            Assert.Single(shown);
+            box.InvokeCommand();
+            Assert.False(box.Checked);
+        }
+        finally
+        {
+            Events.DisplayEvents.OnShow -= show;
+            ExtensionMain.SaveOptions = true;
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(keyPath, true))
+                key?.DeleteValue(du.StringTable.RegistryValueDefault(), false);
+        }
+    }
+
+    [Fact]
+    public void BackgroundServiceLoadsWithTheExtensionAndItsCallFindsNoTarget()
+    {
+        Assert.NotNull(StartTests.Host);
+        Assert.Single(ExtensionMain.CreateModules().OfType<Background.BackgroundService>());
+        Assert.Null(Core.CoreLibrary.Invoke(Brivevia.Plugins.PluginEntry.PluginType, Brivevia.Plugins.PluginEntry.PluginName, new object[] { new System.Threading.WaitCallback(delegate { }) }));
     }
 }

@@ -12,6 +12,7 @@ using Xunit;
 /// The extension keeps the host it was first started with for the whole process, so all tests
 /// share one host.
 /// </summary>
+[Collection("Options in the registry")]
 public class StartTests
 {
     internal static readonly Vegas Host = new Vegas(new Form());

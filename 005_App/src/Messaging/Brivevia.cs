@@ -170,7 +170,7 @@ namespace Dialogs
 
 namespace Events
 {
-    internal static class DisplayEvents
+    internal static partial class DisplayEvents
     {
         public static event App.Dialogs.Handlers.DialogHandler OnShow;
     }

@@ -6,9 +6,11 @@ using Brivevia.Commands;
 using Brivevia.Plugins;
 using VegasHost;
 using Versioning;
+using hk;
+using js;
 
 namespace UpdateCheck {
-	public class UpdatePrompt : PluginEntry {
+	public partial class UpdatePrompt : PluginEntry {
 
 		private sealed class SettingsChangedHandler {
 			public DockCommand checkBox;
@@ -18,7 +20,7 @@ namespace UpdateCheck {
 			/// the stored option decides what is shown.
 			/// </summary>
 			internal void OnCheckedChanged(object sender, EventArgs e) {
-				this.checkBox.Checked = ExtensionMain.Settings.GetPlugInOption<bool>(StringTable.StartupCheckOptionKey(), false);
+				this.checkBox.Checked = ExtensionMain.Settings.Get<bool>(StringTable.StartupCheckOptionKey(), false);
 			}
 		}
 
@@ -29,7 +31,7 @@ namespace UpdateCheck {
 
 			internal void CheckForUpdate() {
 				// Does nothing unless the startup check option is on; the default is off.
-				if (!ExtensionMain.Settings.GetPlugInOption<bool>(StringTable.StartupCheckOptionKey(), false)) {
+				if (!ExtensionMain.Settings.Get<bool>(StringTable.StartupCheckOptionKey(), false)) {
 					return;
 				}
 				try {

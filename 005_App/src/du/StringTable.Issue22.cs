@@ -122,5 +122,70 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1041862, 16);
         }
+
+        internal static string StartupCheckOptionKey()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1041878, 16);
+        }
+
+        internal static string RegistryValueV11()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1041894, 16);
+        }
+
+        internal static string RegistryValueV12()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1041910, 16);
+        }
+
+        internal static string RegistryValueV13()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1041926, 16);
+        }
+
+        internal static string RegistryValueV15()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1041942, 16);
+        }
+
+        internal static string RegistryValueV16()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1041958, 16);
+        }
+
+        internal static string RegistryValueDefault()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1041974, 16);
+        }
+
+        internal static string RegistryKeyFormat()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1041990, 16);
+        }
+
+        internal static string StartupMessage()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042006, 16);
+        }
+
+        internal static string StartupCheckError()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042022, 16);
+        }
+
+        internal static string PluginTypeName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042038, 16);
+        }
+
+        internal static string PluginMenuName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042054, 16);
+        }
+
+        internal static string StartupCheckCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042070, 16);
+        }
     }
 }

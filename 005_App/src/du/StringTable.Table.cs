@@ -18,6 +18,7 @@ namespace du
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
             (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // issue 22: setting, registry and value names
+            (1041878, 16, 'n'), (1041894, 16, 'n'), (1041910, 16, 'n'), (1041926, 16, 'n'), (1041942, 16, 'n'), (1041958, 16, 'n'), (1041974, 16, 'n'), // issue 22: start-up notice option and host value names
         };
 
         private static readonly object ycb = BuildTable();

@@ -97,6 +97,15 @@ namespace App.Extension
             DockCommand support = new DockCommand(CommandOwner.Owner0, StringTable.SupportCommandName(), ImageIndex.Support);
             support.OpenDialog<ProfileDialogs.ProfileForm>(new object[0], null, null);
             modules.Add(support);
+
+            // Start-up notice (issue 22): the module and its checkbox command; the modules marked
+            // to load on their own, such as the background service, are made here too.
+            UpdateCheck.UpdatePrompt prompt = new UpdateCheck.UpdatePrompt();
+            modules.Add(prompt);
+            modules.AddRange(prompt.GetItems());
+            foreach (Type type in typeof(ExtensionMain).Assembly.GetTypes())
+                if (Attribute.IsDefined(type, typeof(xv.AutoLoadAttribute)))
+                    modules.Add(Core.CoreLibrary.CreateInstance(type, new object[0]));
             return modules;
         }
     }
