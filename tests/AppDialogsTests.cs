@@ -163,4 +163,29 @@ public class AppDialogsTests
         Assert.Single(ExtensionMain.CreateModules().OfType<Background.BackgroundService>());
         Assert.Null(Core.CoreLibrary.Invoke(Brivevia.Plugins.PluginEntry.PluginType, Brivevia.Plugins.PluginEntry.PluginName, new object[] { new System.Threading.WaitCallback(delegate { }) }));
     }
+
+    [Fact]
+    public void HelpScriptReachesTheReceiverThatOpensTheHelpFile()
+    {
+        string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "i22-" + Guid.NewGuid().ToString("N"));
+        string viewer = System.IO.Path.Combine(folder, "viewer.sh"), opened = System.IO.Path.Combine(folder, "opened");
+        System.IO.Directory.CreateDirectory(folder);
+        System.IO.File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > " + opened + "\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+        string before = Environment.GetEnvironmentVariable("MONO_HELP_VIEWER");
+        Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+        try
+        {
+            VegasHost.ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, StartTests.Host);
+            VegasHost.ExtensionLoader.RunScript(typeof(ExtensionMain).Assembly, StartTests.Host, "HELP");
+            for (int i = 0; i < 50 && !System.IO.File.Exists(opened); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(ExtensionMain.HelpFile, System.IO.File.ReadAllText(opened).Trim());
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", before);
+            System.IO.Directory.Delete(folder, true);
+        }
+    }
 }

@@ -106,6 +106,10 @@ namespace App.Extension
             foreach (Type type in typeof(ExtensionMain).Assembly.GetTypes())
                 if (Attribute.IsDefined(type, typeof(xv.AutoLoadAttribute)))
                     modules.Add(Core.CoreLibrary.CreateInstance(type, new object[0]));
+
+            // Help (issue 22): the receiver of the help domain opens the help file.
+            Messenger.Unsubscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
+            Messenger.Subscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
             return modules;
         }
     }
