@@ -188,4 +188,14 @@ public class AppDialogsTests
             System.IO.Directory.Delete(folder, true);
         }
     }
+
+    [Fact]
+    public void LicenceScreenNamesTheProductAndLeavesThePageToTheCode()
+    {
+        using (var screen = new ImageTabs.ImageTabsForm())
+        {
+            Assert.Equal(Common.ProductInfo.ProductName, Field<LabelControl>(screen, "lblActivationErrorOperationMessage").Text);
+            Assert.Equal(DevExpress.Utils.DefaultBoolean.False, Field<DevExpress.XtraTab.XtraTabControl>(screen, "tabPages").ShowTabHeader);
+        }
+    }
 }

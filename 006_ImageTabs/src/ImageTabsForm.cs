@@ -5,8 +5,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Helpers;
-using DevExpress.XtraEditors.ViewInfo;
 
 namespace ImageTabs
 {

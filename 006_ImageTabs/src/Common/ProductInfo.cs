@@ -1,0 +1,7 @@
+namespace Common
+{
+	internal static class ProductInfo
+	{
+		public const string ProductName = "Brivevia";
+	}
+}
