@@ -198,4 +198,29 @@ public class AppDialogsTests
             Assert.Equal(DevExpress.Utils.DefaultBoolean.False, Field<DevExpress.XtraTab.XtraTabControl>(screen, "tabPages").ShowTabHeader);
         }
     }
+
+    [Fact]
+    public void PresetManagerListsTheSharedPresetsCheckedWhileVisible()
+    {
+        Brivevia.Helpers.GlobalPresets shared = ExtensionMain.ReadData<Brivevia.Helpers.GlobalPresets>();
+        var shown = new Brivevia.Helpers.Preset { Name = "i22 shown " + Guid.NewGuid().ToString("N") };
+        var hidden = new Brivevia.Helpers.Preset { Name = "i22 hidden " + Guid.NewGuid().ToString("N"), Visible = false };
+        shared.AudioFX.Add(shown);
+        shared.AudioFX.Add(hidden);
+        try
+        {
+            using (var manager = new App.Presets.PresetManagerForm())
+            {
+                var audio = Field<Brivevia.Controls.CheckedTree>(manager, "tlPresets").Nodes.Cast<System.Windows.Forms.TreeNode>().Single(n => n.Text == "AudioFX");
+                var nodes = audio.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().ToDictionary(n => n.Text, n => n.Checked);
+                Assert.True(nodes[shown.Name]);
+                Assert.False(nodes[hidden.Name]);
+            }
+        }
+        finally
+        {
+            shared.AudioFX.Remove(shown);
+            shared.AudioFX.Remove(hidden);
+        }
+    }
 }

@@ -187,5 +187,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1042070, 16);
         }
+
+        internal static string PresetManagerCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042086, 16);
+        }
     }
 }

@@ -121,6 +121,11 @@ namespace App.Extension
                 if (Attribute.IsDefined(type, typeof(xv.AutoLoadAttribute)))
                     modules.Add(Core.CoreLibrary.CreateInstance(type, new object[0]));
 
+            // Presets (issue 22): the manager of the shared presets.
+            DockCommand presets = new DockCommand(CommandOwner.Owner0, StringTable.PresetManagerCommandName(), ImageIndex.Presets);
+            presets.OpenDialog<App.Presets.PresetManagerForm>(new object[0], null, null);
+            modules.Add(presets);
+
             // Help (issue 22): the receiver of the help domain opens the help file.
             Messenger.Unsubscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
             Messenger.Subscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });

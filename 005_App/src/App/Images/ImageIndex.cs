@@ -178,9 +178,9 @@ namespace App.Images
         public static readonly int Email = SystemInfo + 1;
         public static readonly int Support = Email + 1;
         public static readonly int Send = Support + 1;
-        public static readonly int Image161 = Send + 1;
-        public static readonly int Image162 = Image161 + 1;
-        public static readonly int Image163 = Image162 + 1;
+        public static readonly int Presets = Send + 1;
+        public static readonly int Check = Presets + 1;
+        public static readonly int Image163 = Check + 1;
         public static readonly int Image164 = Image163 + 1;
         public static readonly int Image165 = Image164 + 1;
         public static readonly int Image166 = Image165 + 1;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using ScriptPortal.Vegas;
-using VegasAPI = ScriptPortal.Vegas;
 using System.Xml.Serialization;
 using App.Extension;
 using VegasHost;
