@@ -223,4 +223,27 @@ public class AppDialogsTests
             shared.AudioFX.Remove(hidden);
         }
     }
+
+    [Fact]
+    public void AppearanceOptionsShowTheStoredLookAndOfferSkinsOnlyWithTheSkinStyle()
+    {
+        bool windowsTheme = ExtensionMain.Appearance.UseWindowsTheme;
+        try
+        {
+            foreach (bool theme in new[] { true, false })
+            {
+                ExtensionMain.Appearance.UseWindowsTheme = theme;
+                using (var options = new Options.OptionsForm())
+                {
+                    Assert.Equal(theme ? 0 : 1, Field<ComboBoxEdit>(options, "styleCombo").SelectedIndex);
+                    Assert.Equal(!theme, Field<ComboBoxEdit>(options, "skinCombo").Enabled);
+                    Assert.Equal(ExtensionMain.Appearance.SkinName, Field<ComboBoxEdit>(options, "skinCombo").Text);
+                }
+            }
+        }
+        finally
+        {
+            ExtensionMain.Appearance.UseWindowsTheme = windowsTheme;
+        }
+    }
 }

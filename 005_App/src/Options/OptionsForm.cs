@@ -80,13 +80,13 @@ namespace Options
         public OptionsForm()
         {
             InitializeComponent();
-            SetFormIcon(App.Images.ImageIndex.OptionsIcon);
+            SetIcon(App.Images.ImageIndex.OptionsIcon);
 
             loading = true;
             okButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.OkIndex];
             cancelButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.CancelIndex];
             // The flag setting defaults to true when no value is stored.
-            flagCheck.Checked = App.Extension.ExtensionMain.Settings.GetValue(du.StringTable.OptionsFlagKey(), true);
+            flagCheck.Checked = App.Extension.ExtensionMain.Settings.Get(du.StringTable.OptionsFlagKey(), true);
             formBordersCheck.Checked = App.Extension.ExtensionMain.Appearance.UseWindowsFormBorders;
             // Index 0 is the Windows theme entry, placed before the look-and-feel styles; that is
             // why a Windows theme selects index 0.
@@ -125,7 +125,7 @@ namespace Options
             {
                 effectsCheck.Visible = effectsExtraCheck.Visible = true;
                 using (var key = new RegistryHelper(du.StringTable.EffectsRegistryKey(), BusKind.Default))
-                    if (key.IsOpen)
+                    if (key.IsValid)
                     {
                         // A missing value reads as 0, which leaves the box unchecked; only 1
                         // counts as on.

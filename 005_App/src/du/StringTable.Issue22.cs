@@ -192,5 +192,40 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1042086, 16);
         }
+
+        internal static string DefaultBarsStyleItem()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042102, 16);
+        }
+
+        internal static string WindowsThemeItem()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042118, 16);
+        }
+
+        internal static string OptionsFlagKey()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042134, 16);
+        }
+
+        internal static string EffectsRegistryKey()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042150, 16);
+        }
+
+        internal static string EffectsEnabledValue()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042166, 16);
+        }
+
+        internal static string EffectsExtraValue()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042182, 16);
+        }
+
+        internal static string OptionsCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042198, 16);
+        }
     }
 }

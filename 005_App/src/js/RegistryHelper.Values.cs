@@ -33,5 +33,14 @@ namespace js
                     key.WriteValue(name, value, kind);
             }
         }
+
+        /// <summary>
+        /// The value of this key, or the default when it is missing or of another type.
+        /// </summary>
+        public T GetValue<T>(string name, T defaultValue)
+        {
+            object value = ReadValue(name);
+            return value is T ? (T)value : defaultValue;
+        }
     }
 }

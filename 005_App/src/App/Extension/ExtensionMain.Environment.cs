@@ -126,6 +126,11 @@ namespace App.Extension
             presets.OpenDialog<App.Presets.PresetManagerForm>(new object[0], null, null);
             modules.Add(presets);
 
+            // Appearance (issue 22): the options of the look of the extension's windows and bars.
+            DockCommand appearance = new DockCommand(CommandOwner.Owner0, StringTable.OptionsCommandName(), ImageIndex.OptionsIcon);
+            appearance.OpenDialog<Options.OptionsForm>(new object[0], null, null);
+            modules.Add(appearance);
+
             // Help (issue 22): the receiver of the help domain opens the help file.
             Messenger.Unsubscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
             Messenger.Subscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });

@@ -180,8 +180,8 @@ namespace App.Images
         public static readonly int Send = Support + 1;
         public static readonly int Presets = Send + 1;
         public static readonly int Check = Presets + 1;
-        public static readonly int Image163 = Check + 1;
-        public static readonly int Image164 = Image163 + 1;
+        public static readonly int OptionsIcon = Check + 1;
+        public static readonly int Image164 = OptionsIcon + 1;
         public static readonly int Image165 = Image164 + 1;
         public static readonly int Image166 = Image165 + 1;
         public static readonly int Image167 = Image166 + 1;
