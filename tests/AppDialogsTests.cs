@@ -246,4 +246,14 @@ public class AppDialogsTests
             ExtensionMain.Appearance.UseWindowsTheme = windowsTheme;
         }
     }
+
+    [Fact]
+    public void ToolbarCustomisationOffersNoOptionsPageAndNoNewBar()
+    {
+        using (var customisation = new CustomizationDialogs.CustomizationForm2())
+        {
+            Assert.False(customisation.LManager.tpOptions.PageVisible);
+            Assert.False(customisation.LManager.btNewBar.Enabled);
+        }
+    }
 }

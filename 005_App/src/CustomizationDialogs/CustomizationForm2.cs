@@ -21,10 +21,10 @@ namespace CustomizationDialogs {
 
             // Sizes are scaled only when the horizontal scale is above 1. At 1.5, a tab control
             // 400 wide becomes 610, which is 600 plus 10.
-            if (App.Extension.ExtensionMain.DpiScale.Width > 1f) {
-                LManager.tabControl.Width = Convert.ToInt32(LManager.tabControl.Width * App.Extension.ExtensionMain.DpiScale.Width) + 10;
-                LManager.tabControl.Height = Convert.ToInt32(LManager.tabControl.Height * App.Extension.ExtensionMain.DpiScale.Height);
-                LManager.btClose.Location = new Point(Convert.ToInt32(LManager.btClose.Location.X * App.Extension.ExtensionMain.DpiScale.Width), Convert.ToInt32(LManager.btClose.Location.Y * App.Extension.ExtensionMain.DpiScale.Height));
+            if (App.Extension.ExtensionMain.UIScaleFactor.Width > 1f) {
+                LManager.tabControl.Width = Convert.ToInt32(LManager.tabControl.Width * App.Extension.ExtensionMain.UIScaleFactor.Width) + 10;
+                LManager.tabControl.Height = Convert.ToInt32(LManager.tabControl.Height * App.Extension.ExtensionMain.UIScaleFactor.Height);
+                LManager.btClose.Location = new Point(Convert.ToInt32(LManager.btClose.Location.X * App.Extension.ExtensionMain.UIScaleFactor.Width), Convert.ToInt32(LManager.btClose.Location.Y * App.Extension.ExtensionMain.UIScaleFactor.Height));
             }
         }
 
