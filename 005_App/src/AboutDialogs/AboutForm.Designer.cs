@@ -103,12 +103,20 @@ namespace AboutDialogs {
             this.tabPage1.Controls.Add(this.webLink);
             this.scroll.Location = new Point(8, 28);
             this.scroll.Size = new Size(396, 200);
-            AddLinks(this.panel1, 0, this.redHyper, this.jtHyperLinkEdit1);
-            AddLinks(this.panel2, 1, this.stjHyper, this.gridHyper);
-            AddLinks(this.panel3, 2, this.xtraHyper, this.osHyper);
-            AddLinks(this.panel4, 3, this.glazeHyper, this.cyotekHyper);
-            AddLinks(this.panel5, 4, this.winHyper, this.wpfHyper);
-            AddLinks(this.panel6, 5, this.cb3Hyper, this.cb2Hyper);
+            PanelControl[] rows = { this.panel1, this.panel2, this.panel3, this.panel4, this.panel5, this.panel6 };
+            HyperLinkEdit[] links = { this.redHyper, this.jtHyperLinkEdit1, this.stjHyper, this.gridHyper, this.xtraHyper, this.osHyper,
+                this.glazeHyper, this.cyotekHyper, this.winHyper, this.wpfHyper, this.cb3Hyper, this.cb2Hyper };
+            for (int row = 0; row < rows.Length; row++) {
+                rows[row].Location = new Point(0, row * 28);
+                rows[row].Size = new Size(376, 26);
+                links[2 * row].Location = new Point(4, 4);
+                links[2 * row].Size = new Size(180, 16);
+                links[2 * row + 1].Location = new Point(190, 4);
+                links[2 * row + 1].Size = new Size(180, 16);
+                rows[row].Controls.Add(links[2 * row]);
+                rows[row].Controls.Add(links[2 * row + 1]);
+                this.scroll.Controls.Add(rows[row]);
+            }
             this.tabPage2.Controls.Add(this.label7);
             this.tabPage2.Controls.Add(this.scroll);
             this.btOk.DialogResult = DialogResult.OK;
@@ -122,21 +130,6 @@ namespace AboutDialogs {
             this.Controls.Add(this.btOk);
             this.Name = "AboutForm";
             this.ResumeLayout(false);
-        }
-
-        /// <summary>
-        /// One row of the credits list: a panel holding two links side by side.
-        /// </summary>
-        private void AddLinks(PanelControl panel, int row, HyperLinkEdit left, HyperLinkEdit right) {
-            panel.Location = new Point(0, row * 28);
-            panel.Size = new Size(376, 26);
-            left.Location = new Point(4, 4);
-            left.Size = new Size(180, 16);
-            right.Location = new Point(190, 4);
-            right.Size = new Size(180, 16);
-            panel.Controls.Add(left);
-            panel.Controls.Add(right);
-            this.scroll.Controls.Add(panel);
         }
     }
 }
