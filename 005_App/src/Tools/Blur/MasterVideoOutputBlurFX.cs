@@ -64,7 +64,7 @@ namespace Tools.Blur
             var guid = new Guid((string)du.StringTable.aedg());
             // Unregistered copies always use the built-in default preset; only a registered copy
             // reads the saved choice.
-            if (Licensing.LicenseState.IsRegistered)
+            if (aac.LicenseState.IsRegistered)
             {
                 guid = App.Extension.ExtensionMain.Settings.GetValue<Guid>((string)du.StringTable.aewk(), guid);
             }
