@@ -256,4 +256,21 @@ public class AppDialogsTests
             Assert.False(customisation.LManager.btNewBar.Enabled);
         }
     }
+
+    [Fact]
+    public void PreviewPlaysItsRegionOnlyForATemplateWithATaskContext()
+    {
+        int played = 0;
+        er.TaskContext play = e => played++;
+        foreach (bool template in new[] { false, true })
+            using (var preview = new PreviewDialogs.PreviewForm(1, 0, false, template, play, null))
+                Assert.True(Field<SimpleButton>(preview, "btRegion").Enabled);
+        Assert.Equal(1, played);
+        using (var preview = new PreviewDialogs.PreviewForm(2, 0, true, true, null, null))
+        {
+            preview.Show();
+            Assert.False(Field<SimpleButton>(preview, "btRegion").Visible);
+            Assert.True(Field<SimpleButton>(preview, "btOptions").Visible);
+        }
+    }
 }
