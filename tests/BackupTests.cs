@@ -2,9 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using App.Extension;
 using App.HelpModule;
+using Brivevia.Commands;
 using Brivevia.Backups;
 using DevExpress.XtraTreeList;
 using ScriptPortal.Vegas;
@@ -109,11 +111,12 @@ public class BackupTests
     }
 
     /// <summary>
-    /// The backup manager is the second command the extension gives the host's View menu.
+    /// The backup manager is the command of the host's View menu that opens its dock view.
     /// </summary>
     internal static HelpModuleEntry OpenManager()
     {
-        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, StartTests.Host)[1].InvokeCommand();
+        FieldInfo view = typeof(DockCommand).GetField("_type", BindingFlags.Instance | BindingFlags.NonPublic);
+        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, StartTests.Host).OfType<DockCommand>().Single(c => (Type)view.GetValue(c) == typeof(HelpModuleEntry)).InvokeCommand();
         return (HelpModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
     }
 

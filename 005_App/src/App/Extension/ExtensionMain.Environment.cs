@@ -87,6 +87,18 @@ namespace App.Extension
             matcher.OpenView<ViewModuleEntry>(new object[0]);
             modules.Add(matcher);
 
+            // App dialogs (issue 22): about with the licence state, what's new in this version,
+            // and the support request.
+            DockCommand about = new DockCommand(CommandOwner.Owner0, StringTable.AboutCommandName(), ImageIndex.About);
+            about.OpenDialog<AboutDialogs.AboutForm>(new object[0], null, null);
+            modules.Add(about);
+            DockCommand whatsNew = new DockCommand(CommandOwner.Owner0, StringTable.VersionCommandName(), ImageIndex.WhatsNew);
+            whatsNew.OpenDialog<VersionDialogs.VersionForm>(new object[] { Version, StringTable.WhatsNewText() }, null, null);
+            modules.Add(whatsNew);
+            DockCommand support = new DockCommand(CommandOwner.Owner0, StringTable.SupportCommandName(), ImageIndex.Support);
+            support.OpenDialog<ProfileDialogs.ProfileForm>(new object[0], null, null);
+            modules.Add(support);
+
             // Project backups (issue 7): the backup manager opens in a dock view.
             DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);
             backups.OpenView<HelpModuleEntry>(new object[0]);
