@@ -8,6 +8,7 @@ using App.Extension;
 using App.HelpModule;
 using Brivevia.Commands;
 using Brivevia.Backups;
+using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using ScriptPortal.Vegas;
 using VegasHost;
@@ -95,6 +96,59 @@ public class BackupTests
             options.AutoBackupOnProjectOpen = false;
             window.DockWindow.Close();
         }
+    }
+
+    [Fact]
+    public void SettingsFromTheManagerAreSavedAndItsBackupButtonMakesABackup()
+    {
+        SavedProject("four");
+        HelpModuleEntry window = OpenManager();
+        BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        int countBefore = 0, countAfter = 0;
+        ExtensionMain.SaveOptions = false;
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += delegate
+        {
+            timer.Stop();
+            Form form = Application.OpenForms.OfType<BackupSettings.BackupSettingsForm>().Single();
+            All(form).OfType<CheckEdit>().Single(c => c.Text == "Back up periodically").Checked = true;
+            All(form).OfType<SpinEdit>().First(c => c.Enabled && c.Parent.Text == "Automatic backup").Value = 5;
+            All(form).OfType<ComboBoxEdit>().Single(c => c.Items.Contains("Weeks")).SelectedItem = "Weeks";
+            All(form).OfType<ComboBoxEdit>().Single(c => c.Items.Contains("Sub folder")).Text = "/tmp/elsewhere";
+            LabelControl folderSize = All(form).OfType<LabelControl>().Single(l => l.Text.Contains(" backups, "));
+            countBefore = int.Parse(folderSize.Text.Split(' ')[0]);
+            ClickButton(form, "Back up now");
+            countAfter = int.Parse(folderSize.Text.Split(' ')[0]);
+            ClickButton(form, "OK");
+        };
+        try
+        {
+            timer.Start();
+            Click(window, "Properties");
+            Assert.True(options.AutoBackup);
+            Assert.Equal(5, options.AutoBackupPeriod);
+            Assert.Equal(PeriodTypes.Weeks, options.AutoDeletePeriodType);
+            Assert.Equal(Helpers.FileSystem.DestinationFolder.Custom, options.DuplicatePlace);
+            Assert.Equal("/tmp/elsewhere", options.CustomDuplicatePlace);
+            Assert.Single(Tree(window).Nodes);
+            Assert.Equal(countBefore + 1, countAfter);
+        }
+        finally
+        {
+            BackupOptions defaults = new BackupOptions();
+            options.AutoBackup = defaults.AutoBackup;
+            options.AutoBackupPeriod = defaults.AutoBackupPeriod;
+            options.AutoDeletePeriodType = defaults.AutoDeletePeriodType;
+            options.DuplicatePlace = defaults.DuplicatePlace;
+            options.CustomDuplicatePlace = null;
+            ExtensionMain.SaveOptions = true;
+            window.DockWindow.Close();
+        }
+    }
+
+    static void ClickButton(Control form, string text)
+    {
+        All(form).OfType<SimpleButton>().Single(b => b.Text == text).PerformClick();
     }
 
     /// <summary>

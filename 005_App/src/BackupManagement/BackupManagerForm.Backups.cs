@@ -6,9 +6,12 @@ using System.Windows.Forms;
 using App.Chat.Messaging;
 using App.Extension;
 using BackupRecords;
+using BackupSettings;
 using Brivevia.Backups;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
+using du;
+using Helpers.FileSystem;
 using Resources;
 using ScriptPortal.Vegas;
 using VegasHost;
@@ -82,7 +85,41 @@ namespace BackupManagement
             if (worker == null)
                 return;
             worker.RunBackup(null);
+            DuplicateBackup(worker.Record);
             LoadBackupList();
+        }
+
+        /// <summary>
+        /// When set, a copy of the new backup also goes beside the project, in a backups folder
+        /// beside it, or in the custom folder.
+        /// </summary>
+        private void DuplicateBackup(BackupRecord record)
+        {
+            if (!backupOptions.DuplicateBackup || record.BackupPath == null || !File.Exists(record.BackupPath))
+                return;
+            string projectFolder = Path.GetDirectoryName(record.ProjectPath);
+            string folder;
+            switch (backupOptions.DuplicatePlace)
+            {
+                case DestinationFolder.SameFolder:
+                    folder = projectFolder;
+                    break;
+                case DestinationFolder.SubFolder:
+                    folder = Path.Combine(projectFolder, (string)StringTable.BackupsFolder());
+                    break;
+                default:
+                    folder = backupOptions.CustomDuplicatePlace;
+                    break;
+            }
+            // As with the backup itself, a copy that fails is ignored.
+            try
+            {
+                Directory.CreateDirectory(folder);
+                File.Copy(record.BackupPath, Path.Combine(folder, Path.GetFileName(record.BackupPath)), true);
+            }
+            catch
+            {
+            }
         }
 
         /// <summary>
@@ -97,6 +134,7 @@ namespace BackupManagement
             ThreadPool.QueueUserWorkItem(delegate(object state)
             {
                 worker.RunBackup(state);
+                DuplicateBackup(worker.Record);
                 BeginInvoke(new MethodInvoker(delegate
                 {
                     backupRunning = false;
@@ -305,6 +343,21 @@ namespace BackupManagement
 
         private void refreshButton_ItemClick(object sender, ItemClickEventArgs e)
         {
+            LoadBackupList();
+        }
+
+        /// <summary>
+        /// Shows the backup settings; once they are saved, the auto-backup timer follows them.
+        /// </summary>
+        private void propertiesButton_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (BackupSettingsForm form = new BackupSettingsForm(backupOptions, backupProjectFilePath, backupSize, backupCount))
+            {
+                if (form.ShowDialog(this) != DialogResult.OK)
+                    return;
+            }
+            timer.Interval = backupOptions.AutoBackupPeriod*AUTO_BACKUP_INIT_PERIOD;
+            timer.Enabled = backupOptions.AutoBackup;
             LoadBackupList();
         }
         #endregion

@@ -48,6 +48,7 @@ namespace BackupManagement
             this.refreshButton.Caption = "Refresh";
             this.refreshButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.refreshButton_ItemClick);
             this.propertiesButton.Caption = "Properties";
+            this.propertiesButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.propertiesButton_ItemClick);
             this.backupRulesButton.Caption = "Backup rules";
             this.MainBar.AddItem(this.backupSubItem);
             this.MainBar.AddItem(this.restoreToLastButton);

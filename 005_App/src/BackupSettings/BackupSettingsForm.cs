@@ -75,7 +75,7 @@ namespace BackupSettings
             btnBrowseBackupFolder.Image = ImageIndex.Collection.Images[ImageIndex.Folder];
             btnApply.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
             btnBackup.Image = ImageIndex.Collection.Images[ImageIndex.Backup];
-            InitializeTitle(ImageIndex.Settings);
+            SetIcon(ImageIndex.Settings);
             // Bytes are converted to whole MB for the track bar, with the remainder truncated.
             // Example: 150000000 bytes shows as 143.
             barSizeControl.Value = (int)(_backupOptions.BackupFolderMaxSize / (1024 * 1024));

@@ -58,7 +58,7 @@ namespace BackupTree
 
             this.barManager.Images = ImageIndex.Collection;
 
-            InitializeTitle(ImageIndex.DefaultImageIndex);
+            SetIcon(ImageIndex.DefaultImageIndex);
 
             btnSave.Image = ImageIndex.Collection.Images[ImageIndex.Save];
             btnRefresh.Image = ImageIndex.Collection.Images[ImageIndex.Refresh];
