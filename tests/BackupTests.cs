@@ -146,6 +146,51 @@ public class BackupTests
         }
     }
 
+    [Fact]
+    public void RulesTreeListsTheProjectsBackupsByKindAndSavesTheFolderWithItsVariables()
+    {
+        string project = SavedProject("five");
+        HelpModuleEntry window = OpenManager();
+        BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        Click(window, "Back up now");
+        options.AutoBackupOnProjectOpen = true;
+        StartTests.Host.OpenProject(project);
+        options.AutoBackupOnProjectOpen = false;
+        ExtensionMain.SaveOptions = false;
+        string variables = null, savedFolder = null;
+        int both = 0, manualOnly = 0;
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += delegate
+        {
+            timer.Stop();
+            Form form = Application.OpenForms.OfType<BackupTree.BackupTreeForm>().Single();
+            variables = All(form).OfType<TextEdit>().Single(t => t.ReadOnly).Text;
+            TreeList tree = Tree(form);
+            both = tree.Nodes.Cast<TreeNode>().Single().Nodes.Count;
+            All(form).OfType<CheckEdit>().Single(c => c.Text == "Automatic").Checked = false;
+            manualOnly = tree.Nodes.Cast<TreeNode>().Single().Nodes.Count;
+            All(form).OfType<ButtonEdit>().Last().Text = "$(ProjectDir)/$(ProjectName)-backups";
+            ClickButton(form, "Save");
+            savedFolder = options.BackupsRootFolder;
+            ClickButton(form, "Close");
+        };
+        try
+        {
+            timer.Start();
+            Click(window, "Backup rules");
+            Assert.EndsWith("$(PluginCommonDir) | $(ProjectDir) | $(ProjectName)", variables);
+            Assert.Equal(2, both);
+            Assert.Equal(1, manualOnly);
+            Assert.Equal(Path.ChangeExtension(project, null) + "-backups", savedFolder);
+        }
+        finally
+        {
+            options.BackupsRootFolder = null;
+            ExtensionMain.SaveOptions = true;
+            window.DockWindow.Close();
+        }
+    }
+
     static void ClickButton(Control form, string text)
     {
         All(form).OfType<SimpleButton>().Single(b => b.Text == text).PerformClick();

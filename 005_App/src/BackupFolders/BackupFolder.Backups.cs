@@ -61,8 +61,24 @@ namespace BackupFolders
         /// </summary>
         internal List<BackupRecord> GetBackups(string projectPath)
         {
+            return GetBackupsIn(GetProjectFolder(projectPath), projectPath);
+        }
+
+        /// <summary>
+        /// The folders of the projects that have backups here.
+        /// </summary>
+        internal string[] GetProjectFolders()
+        {
+            return Directory.Exists(FolderPath) ? Directory.GetDirectories(FolderPath) : new string[0];
+        }
+
+        /// <summary>
+        /// The backups in one project's folder, newest first; a null project path keeps the one
+        /// each record names.
+        /// </summary>
+        internal List<BackupRecord> GetBackupsIn(string folder, string projectPath)
+        {
             List<BackupRecord> records = new List<BackupRecord>();
-            string folder = GetProjectFolder(projectPath);
             if (!Directory.Exists(folder))
                 return records;
             foreach (string recordFile in Directory.GetFiles(folder, "*" + RecordExtension))
@@ -71,7 +87,7 @@ namespace BackupFolders
                 if (!File.Exists(backupPath))
                     continue;
                 BackupRecord record = ReadRecord(recordFile);
-                record.ProjectPath = projectPath;
+                record.ProjectPath = projectPath ?? record.ProjectPath;
                 record.BackupPath = backupPath;
                 record.SizeBytes = new FileInfo(backupPath).Length;
                 records.Add(record);

@@ -7,6 +7,7 @@ using App.Chat.Messaging;
 using App.Extension;
 using BackupRecords;
 using BackupSettings;
+using BackupTree;
 using Brivevia.Backups;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Nodes;
@@ -343,6 +344,16 @@ namespace BackupManagement
 
         private void refreshButton_ItemClick(object sender, ItemClickEventArgs e)
         {
+            LoadBackupList();
+        }
+
+        /// <summary>
+        /// Shows the backup rules: the backups of every project and the folder they go to.
+        /// </summary>
+        private void backupRulesButton_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            using (BackupTreeForm form = new BackupTreeForm(backupOptions, backupFolder))
+                form.ShowDialog(this);
             LoadBackupList();
         }
 

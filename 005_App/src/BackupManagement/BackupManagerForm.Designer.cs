@@ -50,6 +50,7 @@ namespace BackupManagement
             this.propertiesButton.Caption = "Properties";
             this.propertiesButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.propertiesButton_ItemClick);
             this.backupRulesButton.Caption = "Backup rules";
+            this.backupRulesButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.backupRulesButton_ItemClick);
             this.MainBar.AddItem(this.backupSubItem);
             this.MainBar.AddItem(this.restoreToLastButton);
             this.MainBar.AddItem(this.restoreButton);
