@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App.Extension;
 using App.HelpModule;
-using Brivevia.Commands;
 using Brivevia.Backups;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
@@ -210,12 +208,11 @@ public class BackupTests
     }
 
     /// <summary>
-    /// The backup manager is the command of the host's View menu that opens its dock view.
+    /// The backup manager opens from its command in the host's View menu.
     /// </summary>
     internal static HelpModuleEntry OpenManager()
     {
-        FieldInfo view = typeof(DockCommand).GetField("_type", BindingFlags.Instance | BindingFlags.NonPublic);
-        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, StartTests.Host).OfType<DockCommand>().Single(c => (Type)view.GetValue(c) == typeof(HelpModuleEntry)).InvokeCommand();
+        StartTests.Command<HelpModuleEntry>().InvokeCommand();
         return (HelpModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
     }
 

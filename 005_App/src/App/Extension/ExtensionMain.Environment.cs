@@ -87,6 +87,15 @@ namespace App.Extension
             matcher.OpenView<ViewModuleEntry>(new object[0]);
             modules.Add(matcher);
 
+            // Issue 10: the markers and regions tools (export, import, move, keep/delete, from
+            // events) open in a dock view.
+            DockCommand markers = new DockCommand(CommandOwner.Owner0, StringTable.RenderModuleName(), ImageIndex.Marker);
+            markers.OpenView<App.RenderModule.RenderModuleEntry>(new object[0]);
+            modules.Add(markers);
+            // Issue 10: the marker picker, a checked list of the project's markers with filter.
+            DockCommand picker = new DockCommand(CommandOwner.Owner0, StringTable.PickerCommandName(), ImageIndex.Marker);
+            picker.OpenDialog<Picker.MarkerPickerForm>(new object[] { App.Media.Formats.MediaFormat.aMarkers, true, null, null }, null, null);
+            modules.Add(picker);
             // App dialogs (issue 22): about with the licence state, what's new in this version,
             // and the support request.
             DockCommand about = new DockCommand(CommandOwner.Owner0, StringTable.AboutCommandName(), ImageIndex.About);
@@ -98,7 +107,6 @@ namespace App.Extension
             DockCommand support = new DockCommand(CommandOwner.Owner0, StringTable.SupportCommandName(), ImageIndex.Support);
             support.OpenDialog<ProfileDialogs.ProfileForm>(new object[0], null, null);
             modules.Add(support);
-
             // Project backups (issue 7): the backup manager opens in a dock view.
             DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);
             backups.OpenView<HelpModuleEntry>(new object[0]);
