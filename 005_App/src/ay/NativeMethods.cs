@@ -22,8 +22,10 @@ namespace ay
         [DllImport("user32.dll")]
         public static extern int GetSystemMetrics(SystemMetric index);
 
-        [DllImport("kernel32.dll")]
-        public static extern int GetCurrentProcessId();
+        public static int GetCurrentProcessId()
+        {
+            return System.Diagnostics.Process.GetCurrentProcess().Id;
+        }
 
         [DllImport("user32.dll", EntryPoint = "GetAncestor")]
         private static extern IntPtr GetAncestor(IntPtr hWnd, uint flags);

@@ -17,6 +17,10 @@ namespace du
         /// </summary>
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
+            (1012838, 72, 'g'), // ProjectBookmarks storage key (issue 8)
+            (1014886, 72, 'g'), // MediaHelper interface id (issue 9)
+            (1009494, 16, 'n'), // time_snapshots image format argument (issue 9)
+            (1009334, 16, 'n'), // time_snapshots deinterlace argument (issue 9)
         };
 
         private static readonly object ycb = BuildTable();
@@ -253,7 +257,7 @@ namespace du
 
         internal static string aavt()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1009974, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1012838, 72);
         }
 
         internal static string aiir()
@@ -320,7 +324,7 @@ namespace du
 
         internal static string acee()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010182, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1014886, 72);
         }
 
         internal static string dlg_About_Architecture_X64()
