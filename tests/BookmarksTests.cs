@@ -1,5 +1,9 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
 using App.Extension;
+using BookmarksDialog;
+using DevExpress.XtraEditors;
 using Brivevia.Timeline.Bookmarks;
 using Messaging;
 using ScriptPortal.Vegas;
@@ -36,5 +40,63 @@ public class BookmarksTests
         ExtensionLoader.RunScript(typeof(ExtensionMain).Assembly, host, "DIALOG", "format=Good");
         Assert.Equal(new object[] { Timecode.FromSeconds(2).Nanos }, queued);
         Assert.Equal(before, host.SnapshotPreviewQuality);
+    }
+
+    [Fact]
+    public void PanelAddsABookmarkAtTheCursorSavesItWithTheProjectAndGoesToIt()
+    {
+        Vegas host = StartTests.Host;
+        List<CustomCommand> commands = ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host);
+        ProjectBookmarks.Load(true).Save();
+        commands.Single(command => command.MenuItemName == du.StringTable.MediaModuleName()).InvokeCommand();
+        Control window = Application.OpenForms.OfType<DockWindow>().Last().View;
+        host.Transport.CursorPosition = Timecode.FromSeconds(3);
+
+        Click(window, "Add");
+        Click(window, "Save");
+        host.Transport.CursorPosition = new Timecode();
+        Click(window, "Go to");
+
+        Bookmark saved = ProjectBookmarks.Load(false).Single(bookmark => bookmark.Position == Timecode.FromSeconds(3));
+        Assert.Equal(ExtensionMain.GetOptions<BookmarksOptions>().DefaultColor, saved.Color);
+        Assert.Equal(Timecode.FromSeconds(3), host.Transport.CursorPosition);
+        window.FindForm().Close();
+    }
+
+    [Fact]
+    public void OptionsOkWritesTheOptionsButNotWithABlankName()
+    {
+        BookmarksOptions options = new BookmarksOptions();
+        using (BookmarkOptionsDialog dialog = new BookmarkOptionsDialog(options))
+        {
+            dialog.Show();
+            TextEdit name = dialog.Controls.OfType<TextEdit>().Single();
+            dialog.Controls.OfType<ImageComboBoxEdit>().Single().EditValue = BookmarkColor.Blue;
+            name.Text = " ";
+            dialog.DialogResult = DialogResult.OK;
+            dialog.Close();
+            Assert.True(dialog.Visible);
+            Assert.Equal(BookmarkColor.Red, options.DefaultColor);
+
+            name.Text = "Scene";
+            dialog.DialogResult = DialogResult.OK;
+            dialog.Close();
+            Assert.Equal("Scene", options.DefaultName);
+            Assert.Equal(BookmarkColor.Blue, options.DefaultColor);
+        }
+    }
+
+    static void Click(Control root, string text)
+    {
+        root.Controls.OfType<Control>().SelectMany(Bars).SelectMany(bar => bar.Items.OfType<ToolStripItem>()).First(item => item.Text == text).PerformClick();
+    }
+
+    static IEnumerable<ToolStrip> Bars(Control control)
+    {
+        if (control is ToolStrip)
+            yield return (ToolStrip)control;
+        foreach (Control child in control.Controls)
+            foreach (ToolStrip bar in Bars(child))
+                yield return bar;
     }
 }

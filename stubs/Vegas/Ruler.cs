@@ -12,7 +12,20 @@ namespace ScriptPortal.Vegas
     /// <summary>The timeline ruler: the format positions are shown in.</summary>
     public partial class Ruler
     {
-        public RulerFormat Format { get; set; }
+        private RulerFormat format;
+
+        /// <summary>Raised when any project's ruler changes its format.</summary>
+        internal static event EventHandler FormatChanged;
+
+        public RulerFormat Format
+        {
+            get { return format; }
+            set
+            {
+                format = value;
+                if (FormatChanged != null) FormatChanged(this, EventArgs.Empty);
+            }
+        }
     }
 
     public partial class Vegas

@@ -41,7 +41,7 @@ namespace BookmarksDialog
 			options = p_Options;
 			simpleButton1.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cmy];
 			simpleButton2.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cmz];
-			dyu(App.Images.ImageIndex.ckj);
+			SetIcon(App.Images.ImageIndex.ckj);
 			nameTextEdit.Text = options.DefaultName;
 			autoRenameCheckEdit.Checked = options.AutoRename;
 			colorImageComboBox.Properties.SmallImages = App.Images.ImageIndex.Collection;
@@ -55,8 +55,8 @@ namespace BookmarksDialog
 			{
 				l_ImageComboBoxItem.ImageIndex = BookmarksPanel.BookmarksView.hax((BookmarkColor)l_ImageComboBoxItem.Value);
 			}
-			AlertPresets.AlertPresetHelpers.dhn(thumbnailSizeComboBox, options.ThumbnailSize);
-			AlertPresets.AlertPresetHelpers.dhn(thumbnailQualityComboBox, options.ThumbnailQuality);
+			AlertPresets.AlertPresetHelpers.FillEnumCombo(thumbnailSizeComboBox, options.ThumbnailSize);
+			AlertPresets.AlertPresetHelpers.FillEnumCombo(thumbnailQualityComboBox, options.ThumbnailQuality);
 			confirmDeleteCheckEdit.Checked = options.ConfirmDelete;
 			autoSaveCheckEdit.Checked = options.AutoSave;
 		}

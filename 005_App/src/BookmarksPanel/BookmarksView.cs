@@ -2,11 +2,10 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
-using Brivevia.Extensions;
 using Brivevia.PopupMenus;
 using VegasAPI;
 using App.Chat.Messaging;
-using ww;
+using Comparers;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace BookmarksPanel
@@ -64,7 +63,7 @@ namespace BookmarksPanel
 			listSource = new BookmarkListSource();
 			// Options must be loaded before the next line reads DefaultColor for the toolbar
 			// image.
-			options = App.Extension.ExtensionMain.cjj<BookmarksOptions>();
+			options = App.Extension.ExtensionMain.GetOptions<BookmarksOptions>();
 			barButtonItem1.ImageIndex = hax(options.DefaultColor);
 			hbc();
 			// The message name comes from the same string table entry that ProjectBookmarks uses
@@ -90,6 +89,10 @@ namespace BookmarksPanel
 
 		private class BookmarkListSource : RowSource<Bookmark>
 		{
+			protected override System.IComparable ToComparable(Bookmark value)
+			{
+				return value.Nanos;
+			}
 		}
 	}
 }

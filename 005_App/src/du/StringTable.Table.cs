@@ -21,6 +21,7 @@ namespace du
             (1014886, 72, 'g'), // MediaHelper interface id (issue 9)
             (1009494, 16, 'n'), // time_snapshots image format argument (issue 9)
             (1009334, 16, 'n'), // time_snapshots deinterlace argument (issue 9)
+            (1012926, 16, 'n'), // bookmarks dock view instance name (issue 8)
             (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // issue 22: setting, registry and value names
         };
 

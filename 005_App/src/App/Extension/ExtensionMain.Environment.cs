@@ -97,6 +97,11 @@ namespace App.Extension
             DockCommand support = new DockCommand(CommandOwner.Owner0, StringTable.SupportCommandName(), ImageIndex.Support);
             support.OpenDialog<ProfileDialogs.ProfileForm>(new object[0], null, null);
             modules.Add(support);
+
+            // Bookmarks panel (issue 8): coloured bookmarks kept with the project.
+            DockCommand bookmarksPanel = new DockCommand(CommandOwner.Owner0, StringTable.MediaModuleName(), ImageIndex.BookmarkRed);
+            bookmarksPanel.OpenView<App.MediaModule.MediaModuleEntry>(new object[0]);
+            modules.Add(bookmarksPanel);
             return modules;
         }
     }

@@ -1,0 +1,35 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using Brivevia.Timeline.Bookmarks;
+using ScriptPortal.Vegas;
+
+namespace BookmarksDialog
+{
+	internal partial class BookmarkOptionsDialog
+	{
+		/// <summary>
+		/// OK writes the controls back into the caller's options; a blank default name keeps the
+		/// dialog open and marks the name box.
+		/// </summary>
+		protected override void OnClosing(CancelEventArgs e)
+		{
+			if (DialogResult == DialogResult.OK)
+			{
+				if (string.IsNullOrEmpty(nameTextEdit.Text.Trim()))
+				{
+					dxErrorProvider1.SetError(nameTextEdit, labelControl1.Text);
+					e.Cancel = true;
+					return;
+				}
+				options.DefaultName = nameTextEdit.Text;
+				options.AutoRename = autoRenameCheckEdit.Checked;
+				options.DefaultColor = (BookmarkColor)colorImageComboBox.EditValue;
+				options.ThumbnailSize = (ThumbnailSize)thumbnailSizeComboBox.EditValue;
+				options.ThumbnailQuality = (VideoRenderQuality)thumbnailQualityComboBox.EditValue;
+				options.ConfirmDelete = confirmDeleteCheckEdit.Checked;
+				options.AutoSave = autoSaveCheckEdit.Checked;
+			}
+			base.OnClosing(e);
+		}
+	}
+}
