@@ -138,6 +138,11 @@ namespace App.Extension
             // Help (issue 22): the receiver of the help domain opens the help file.
             Messenger.Unsubscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
             Messenger.Subscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
+
+            // Bookmarks panel (issue 8): coloured bookmarks kept with the project.
+            DockCommand bookmarksPanel = new DockCommand(CommandOwner.Owner0, StringTable.MediaModuleName(), ImageIndex.BookmarkRed);
+            bookmarksPanel.OpenView<App.MediaModule.MediaModuleEntry>(new object[0]);
+            modules.Add(bookmarksPanel);
             return modules;
         }
     }
