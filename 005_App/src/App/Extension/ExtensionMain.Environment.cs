@@ -5,6 +5,8 @@ using agt;
 using App.Images;
 using App.ViewModule;
 using Brivevia.Commands;
+using Brivevia.Edit;
+using Brivevia.PasteAttributes;
 using Brivevia.ExtensionInterfaces;
 using du;
 using Messaging;
@@ -97,6 +99,12 @@ namespace App.Extension
             DockCommand support = new DockCommand(CommandOwner.Owner0, StringTable.SupportCommandName(), ImageIndex.Support);
             support.OpenDialog<ProfileDialogs.ProfileForm>(new object[0], null, null);
             modules.Add(support);
+
+            // Paste event attributes: the dialog chooses the attributes to paste; OK saves them.
+            PasteEventAttributesOptions pasteOptions = GetOptions<PasteEventAttributesOptions>();
+            DockCommand pasteAttributes = new DockCommand(CommandOwner.Owner0, StringTable.PasteAttributesCommandName(), ImageIndex.PasteAttributes);
+            pasteAttributes.OpenDialog<PasteEventAttributesForm>(new object[] { pasteOptions, 13 <= HostVersion.Major }, pasteOptions.SaveToOwner, null);
+            modules.Add(pasteAttributes);
             return modules;
         }
     }

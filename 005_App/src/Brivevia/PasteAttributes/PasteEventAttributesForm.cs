@@ -31,7 +31,7 @@ namespace Brivevia.PasteAttributes
     public PasteEventAttributesForm(PasteEventAttributesOptions options, bool pVegas13)
     {
       InitializeComponent();
-      SetDialogIcon(ImageIndex.PasteAttributes);
+      SetIcon(ImageIndex.PasteAttributes);
       mOK.Image     = ImageIndex.Collection.Images[ImageIndex.Ok];
       mCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
       
@@ -47,6 +47,19 @@ namespace Brivevia.PasteAttributes
       // its designer state.
       if (pVegas13) mValue.Checked = options.FadeInOut;
       else mValue.Enabled = false;
+    }
+
+    /// <summary>OK writes the checked attributes back to the options.</summary>
+    private void mOK_Click(object sender, System.EventArgs e)
+    {
+      mOptions.Effects         = mEffects.Checked;
+      mOptions.Switches        = mSwitches.Checked;
+      mOptions.PlaybackRate    = mPlaybackRate.Checked;
+      mOptions.UndersampleRate = mUndersampleRate.Checked;
+      mOptions.PanCrop         = mPanCrop.Checked;
+      mOptions.Velocity        = mVelocity.Checked;
+      if (mValue.Enabled) mOptions.FadeInOut = mValue.Checked;
+      DialogResult = System.Windows.Forms.DialogResult.OK;
     }
 
     protected override void Dispose(bool disposing)

@@ -1,0 +1,22 @@
+namespace App.Images
+{
+    /// <summary>
+    /// Names the event tools window, curve editors and paste attributes dialog use for slots of
+    /// the shared image collection (read through properties, so the order in which the partial
+    /// files initialise does not matter).
+    /// </summary>
+    internal static partial class ImageIndex
+    {
+        public static int PasteAttributes { get { return Image200; } }
+        public static int ckh { get { return Image201; } }
+        public static int cns { get { return Image202; } }
+        public static int cmy { get { return Image203; } }
+        public static int cpd { get { return Image204; } }
+        public static int cnv { get { return Image205; } }
+        public static int cmz { get { return Image206; } }
+        public static int Presets { get { return Image207; } }
+        public static int Edit { get { return Image208; } }
+        public static int MoveUp { get { return Image209; } }
+        public static int MoveDown { get { return Image210; } }
+    }
+}
