@@ -1,17 +1,23 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using AlertPresets;
 using App.Extension;
 using App.Images;
 using Brivevia.Commands;
 using Brivevia.Edit;
 using Brivevia.PasteAttributes;
+using CurveDialogs;
+using CurveSelectorDialogs;
 using DevExpress.XtraEditors;
 using ScriptPortal.Vegas;
+using SymmetricTuples;
 using VegasHost;
 using Xunit;
 
 /// <summary>
-/// The event tools of the View menu: the paste attributes dialog.
+/// The event tools of the View menu: the paste attributes dialog; the curve and fade-pair pickers.
 /// </summary>
 public class EventToolsTests
 {
@@ -60,6 +66,50 @@ public class EventToolsTests
             Button(form, "OK").PerformClick();
             Assert.False(options.FadeInOut);
         }
+    }
+
+    [Fact]
+    public void FadePairPickerPicksThePairDoubleClicked()
+    {
+        using (CurveSelectorForm form = new CurveSelectorForm(CurveType.Fast, CurveType.Slow))
+        {
+            form.Show();
+            Assert.Equal(CurveType.Fast, form.FadeInType);
+            PictureEdit picture = form.Controls.OfType<PictureEdit>().Single(p => ((CurvePair<CurveType>)p.Properties.Tag).First == CurveType.Smooth && ((CurvePair<CurveType>)p.Properties.Tag).Second == CurveType.Sharp);
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picture, new object[] { EventArgs.Empty });
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Assert.Equal(CurveType.Smooth, form.FadeInType);
+            Assert.Equal(CurveType.Sharp, form.FadeOutType);
+        }
+    }
+
+    [Fact]
+    public void CurvePickerHidesTheNoCurveOptionUnlessAskedFor()
+    {
+        using (CurveForm with = new CurveForm(CurveType.Slow, false, true))
+        using (CurveForm without = new CurveForm(CurveType.Slow, true, false))
+        {
+            with.Show();
+            without.Show();
+            Assert.Equal(CurveType.Slow, without.CurveType);
+            Assert.Equal(6, with.Controls.OfType<PictureEdit>().Count(p => p.Visible));
+            Assert.Equal(5, without.Controls.OfType<PictureEdit>().Count(p => p.Visible));
+            Assert.Equal(with.Width - 36, without.Width);
+        }
+    }
+
+    // Fast rises early, Slow late, Smooth and Sharp meet Linear half way; all run from 0 to 1.
+    [Theory]
+    [InlineData(CurveType.Fast, 0.75)]
+    [InlineData(CurveType.Slow, 0.25)]
+    [InlineData(CurveType.Linear, 0.5)]
+    [InlineData(CurveType.Smooth, 0.5)]
+    [InlineData(CurveType.Sharp, 0.5)]
+    public void CurveLevelsRunFromSilenceToFullLevel(CurveType type, double half)
+    {
+        Assert.Equal(0, AlertPresetHelpers.CurveLevel(type, 0), 6);
+        Assert.Equal(half, AlertPresetHelpers.CurveLevel(type, 0.5), 6);
+        Assert.Equal(1, AlertPresetHelpers.CurveLevel(type, 1), 6);
     }
 
     static CustomCommand PasteCommand()

@@ -69,6 +69,23 @@ namespace CurveDialogs {
             }
         }
 
+        /// <summary>
+        /// The curve of the picture clicked last, or the one the form opened with.
+        /// </summary>
+        public ScriptPortal.Vegas.CurveType CurveType {
+            get { return this.curveType; }
+        }
+
+        private void picture_Click(object sender, System.EventArgs e) {
+            this.curveType = (ScriptPortal.Vegas.CurveType)((PictureEdit)sender).Properties.Tag;
+        }
+
+        // A double-click picks the curve and closes the form as OK does.
+        private void picture_DoubleClick(object sender, System.EventArgs e) {
+            this.picture_Click(sender, e);
+            this.DialogResult = DialogResult.OK;
+        }
+
         protected override void Dispose(bool disposing) {
             if (disposing && components != null)
                 components.Dispose();

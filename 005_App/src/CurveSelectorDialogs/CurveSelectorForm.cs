@@ -4,7 +4,7 @@ using ScriptPortal.Vegas;
 using App.Images;
 using AlertPresets;
 using Base;
-using ws;
+using SymmetricTuples;
 
 namespace CurveSelectorDialogs
 {
@@ -115,6 +115,33 @@ namespace CurveSelectorDialogs
 					return;
 				}
 			}
+		}
+
+		/// <summary>
+		/// The pair of the picture clicked last, or the one the form opened with.
+		/// </summary>
+		public CurveType FadeInType
+		{
+			get { return fadeInType; }
+		}
+
+		public CurveType FadeOutType
+		{
+			get { return fadeOutType; }
+		}
+
+		private void picture_Click(object sender, System.EventArgs e)
+		{
+			CurvePair<CurveType> pair = (CurvePair<CurveType>)((PictureEdit)sender).Properties.Tag;
+			fadeInType = pair.First;
+			fadeOutType = pair.Second;
+		}
+
+		// A double-click picks the pair and closes the form as OK does.
+		private void picture_DoubleClick(object sender, System.EventArgs e)
+		{
+			picture_Click(sender, e);
+			DialogResult = DialogResult.OK;
 		}
 
 		/// <summary>

@@ -15,7 +15,6 @@ namespace App.Images
         public static int cnv { get { return Image205; } }
         public static int cmz { get { return Image206; } }
         public static int Presets { get { return Image207; } }
-        public static int Edit { get { return Image208; } }
         public static int MoveUp { get { return Image209; } }
         public static int MoveDown { get { return Image210; } }
     }
