@@ -6,6 +6,8 @@ using App.Images;
 using App.HelpModule;
 using App.ViewModule;
 using Brivevia.Commands;
+using Brivevia.Edit;
+using Brivevia.PasteAttributes;
 using Brivevia.ExtensionInterfaces;
 using du;
 using Messaging;
@@ -107,6 +109,13 @@ namespace App.Extension
             DockCommand support = new DockCommand(CommandOwner.Owner0, StringTable.SupportCommandName(), ImageIndex.Support);
             support.OpenDialog<ProfileDialogs.ProfileForm>(new object[0], null, null);
             modules.Add(support);
+
+            // Paste event attributes: the dialog chooses the attributes to paste; OK saves them.
+            PasteEventAttributesOptions pasteOptions = GetOptions<PasteEventAttributesOptions>();
+            DockCommand pasteAttributes = new DockCommand(CommandOwner.Owner0, StringTable.PasteAttributesCommandName(), ImageIndex.PasteAttributes);
+            pasteAttributes.OpenDialog<PasteEventAttributesForm>(new object[] { pasteOptions, 13 <= HostVersion.Major }, pasteOptions.SaveToOwner, null);
+            modules.Add(pasteAttributes);
+
             // Project backups (issue 7): the backup manager opens in a dock view.
             DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);
             backups.OpenView<HelpModuleEntry>(new object[0]);
