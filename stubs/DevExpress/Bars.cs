@@ -113,8 +113,19 @@ namespace DevExpress.XtraBars
         private readonly List<ToolStripMenuItem> links = new List<ToolStripMenuItem>();
         private string caption;
         private int imageIndex = -1;
+        private bool enabled = true;
 
         public event ItemClickEventHandler ItemClick;
+
+        public bool Enabled
+        {
+            get { return enabled; }
+            set
+            {
+                enabled = value;
+                foreach (ToolStripMenuItem link in links) link.Enabled = value;
+            }
+        }
 
         public string Caption
         {
@@ -143,6 +154,7 @@ namespace DevExpress.XtraBars
         {
             ToolStripMenuItem link = new ToolStripMenuItem(caption);
             link.ImageIndex = imageIndex;
+            link.Enabled = enabled;
             link.Click += delegate { OnClick(); };
             link.MouseEnter += delegate { if (holder.Manager != null) holder.Manager.OnHighlightedLinkChanged(); };
             links.Add(link);

@@ -114,6 +114,9 @@ namespace DevExpress.XtraEditors.Repository
 
         internal RepositoryItemCheckEdit(CheckEdit owner) { this.owner = owner; }
 
+        /// <summary>The settings of check boxes a list shows in its cells.</summary>
+        public RepositoryItemCheckEdit() : this(new CheckEdit()) { }
+
         public string Caption { get { return owner.Text; } set { owner.Text = value; } }
     }
 

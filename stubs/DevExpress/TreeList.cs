@@ -13,7 +13,11 @@ namespace DevExpress.XtraTreeList
 
         public List<TreeListColumn> Columns { get { return columns; } }
 
-        public TreeListNode FocusedNode { get { return SelectedNode as TreeListNode; } }
+        public TreeListNode FocusedNode { get { return SelectedNode as TreeListNode; } set { SelectedNode = value; } }
+
+        public void MakeNodeVisible(TreeListNode node) { if (node != null) node.EnsureVisible(); }
+
+        public void ClearNodes() { Nodes.Clear(); }
 
         public void MovePrevVisible()
         {

@@ -141,7 +141,7 @@ namespace RenderJobsUi
             setupList();
             prepareQueue();
             // Job updates arrive on a named channel and are handled by onMessage.
-            ExtensionMain.Messenger.Subscribe(new MessageHandler(onMessage), new string[] { (string)du.StringTable.JobUpdateChannel() });
+            ExtensionMain.Messenger.Subscribe(new MessageHandler(onMessage), new string[] { (string)du.StringTable.JobUpdateChannel(), Messaging.MessagesDomains.D_RENDER_QUEUE });
         
             // Detects a running renderer through a named mutex whose name carries the host's major
             // version, so renderers for different host versions are kept apart.
@@ -172,7 +172,7 @@ namespace RenderJobsUi
         /// </summary>
         private void saveQueue(RenderJob job)
         {
-            Xml.XmlHelper.Serialize(queue, jobsFilePath);
+            Xml.XmlHelper.WriteToXmlFile(queue, jobsFilePath);
         }
 
         /// <summary>

@@ -18,6 +18,7 @@ namespace du
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
             (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // issue 22: setting, registry and value names
+            (1021030, 16, 'n'), (1021062, 16, 'n'), (1021078, 16, 'n'), (1021094, 16, 'n'), (1021110, 16, 'n'), // issue 12: dock instance, file, channel and mutex names
         };
 
         private static readonly object ycb = BuildTable();

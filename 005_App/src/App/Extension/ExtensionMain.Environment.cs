@@ -97,6 +97,11 @@ namespace App.Extension
             DockCommand support = new DockCommand(CommandOwner.Owner0, StringTable.SupportCommandName(), ImageIndex.Support);
             support.OpenDialog<ProfileDialogs.ProfileForm>(new object[0], null, null);
             modules.Add(support);
+
+            // Render queue (issue 12): the render jobs window opens in a dock view.
+            DockCommand renderQueue = new DockCommand(CommandOwner.Owner0, StringTable.SettingsModuleName(), ImageIndex.RenderQueue);
+            renderQueue.OpenView<App.SettingsModule.SettingsModuleEntry>(new object[0]);
+            modules.Add(renderQueue);
             return modules;
         }
     }

@@ -6,7 +6,6 @@ using ScriptPortal.Vegas;
 using Brivevia.Controls;
 using Core;
 using Markers;
-using jz;
 
 namespace Brivevia.Transcoder {
 	/// <summary>
@@ -62,7 +61,7 @@ namespace Brivevia.Transcoder {
 			return null;
 		}
 		[Marker]
-		private void OnLoaded() {
+		internal void OnLoaded() {
 			foreach(RenderJob job in this) {
 				if(job.Status == RenderStatus.Rendering)
 					job.Status = RenderStatus.Failed;

@@ -69,8 +69,8 @@ namespace Brivevia.Transcoder
         protected internal override bool HasCustomSettings()
         {
             if (OutputFolderType != DestinationFolder.SameFolder) return true;
-            if (!ado.StringHelper.Emp(OutputFolderName)) return true;
-            if (!ado.StringHelper.Emp(SubFolderName)) return true;
+            if (!ado.StringHelper.IsNullOrEmpty(OutputFolderName)) return true;
+            if (!ado.StringHelper.IsNullOrEmpty(SubFolderName)) return true;
             if (CounterStart != 1) return true;
             if (CounterStep != 1) return true;
             if (CounterWidth != 1) return true;
@@ -83,7 +83,7 @@ namespace Brivevia.Transcoder
             if (FolderPatternsSpecified) return true;
             if (NamePatternsSpecified) return true;
             if (SourcePropertiesPresetsSpecified) return true;
-            if (!ado.StringHelper.Emp(RenderAssistantPresetName)) return true;
+            if (!ado.StringHelper.IsNullOrEmpty(RenderAssistantPresetName)) return true;
             if (KeepOriginalAttributes) return true;
             return false;
         }

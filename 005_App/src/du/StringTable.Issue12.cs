@@ -1,0 +1,41 @@
+namespace du
+{
+    using System.Text;
+
+    /// <summary>
+    /// Texts of the render queue (issue 12), read from its own block of the table (1021030 to
+    /// 1023078).
+    /// </summary>
+    internal sealed partial class StringTable
+    {
+        internal static string SettingsModuleTitle()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021030, 16);
+        }
+
+        internal static string SettingsModuleName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021046, 16);
+        }
+
+        internal static string ConfigFileName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021062, 16);
+        }
+
+        internal static string JobsFileName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021078, 16);
+        }
+
+        internal static string JobUpdateChannel()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021094, 16);
+        }
+
+        internal static string RendererMutexName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021110, 16);
+        }
+    }
+}

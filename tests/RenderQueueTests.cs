@@ -1,0 +1,65 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using App.Extension;
+using App.Images;
+using Brivevia.Commands;
+using Brivevia.Transcoder;
+using Helpers.Windows;
+using Messaging;
+using RenderJobsUi;
+using ScriptPortal.Vegas;
+using VegasHost;
+using Xunit;
+
+/// <summary>
+/// The render queue window of the View menu: jobs it is given are saved to its files in the data
+/// folder, job updates change them, retried jobs wait again.
+/// </summary>
+public class RenderQueueTests
+{
+    [Fact]
+    public void QueueTakesABookmarkFrameFollowsItsUpdatesAndRetriesIt()
+    {
+        Vegas host = StartTests.Host;
+        File.Delete(RenderJobsForm.jobsFilePath);
+        File.Delete(RenderJobsForm.configFilePath);
+
+        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host).OfType<DockCommand>().Single(c => c.ImageIndex == ImageIndex.RenderQueue).InvokeCommand();
+        DockWindow window = Application.OpenForms.OfType<DockWindow>().Last();
+        Assert.True(ExtensionMain.Messenger.IssueWindowMessageToOtherDomains(Messages.FM_ADD_RENDER_ITEM.ToString(), MessagesDomains.D_RENDER_QUEUE, Timecode.FromSeconds(2).Nanos, MessageDestinations.OtherDomains));
+
+        RenderJob job = Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath).Single();
+        Assert.Equal(SourceType.Range, job.FirstSource.Type);
+        Assert.Equal(Timecode.FromSeconds(2), job.FirstSource.RenderStart);
+
+        // A failed update is saved with its error; Retry puts the job back in the queue, waiting.
+        job.Status = RenderStatus.Failed;
+        job.ErrorMsg = "disk full";
+        Assert.True(ExtensionMain.Messenger.Publish((string)du.StringTable.JobUpdateChannel(), null, new JobUpdateMessage(job)));
+        Assert.Equal("disk full", Saved().ErrorMsg);
+        TreeView list = window.View.Controls.OfType<RenderJobsForm>().Single().Controls.OfType<TreeView>().Single();
+        list.SelectedNode = list.Nodes[0];
+        Item(window, "Retry").PerformClick();
+        Assert.Equal(RenderStatus.Waiting, Saved().Status);
+        Assert.Null(Saved().ErrorMsg);
+        window.Close();
+    }
+
+    static RenderJob Saved()
+    {
+        return Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath).Single();
+    }
+
+    static ToolStripItem Item(Control root, string text)
+    {
+        foreach (Control child in root.Controls)
+        {
+            ToolStrip bar = child as ToolStrip;
+            ToolStripItem item = bar != null ? bar.Items.OfType<ToolStripItem>().FirstOrDefault(i => i.Text == text) : Item(child, text);
+            if (item != null)
+                return item;
+        }
+        return null;
+    }
+}
