@@ -16,6 +16,7 @@ using Xunit;
 /// The render queue window of the View menu: jobs it is given are saved to its files in the data
 /// folder, job updates change them, retried jobs wait again.
 /// </summary>
+[Collection("Render queue files")]
 public class RenderQueueTests
 {
     [Fact]
@@ -51,7 +52,7 @@ public class RenderQueueTests
         return Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath).Single();
     }
 
-    static ToolStripItem Item(Control root, string text)
+    internal static ToolStripItem Item(Control root, string text)
     {
         foreach (Control child in root.Controls)
         {

@@ -1,21 +1,11 @@
-// Stand-in for DevExpress WinForms controls (DevExpress.XtraBars.BarEditItem): called members
-// only. A bar item that holds an editor's value; its caption shows the value.
+// Stand-in for DevExpress WinForms (DevExpress.XtraBars.BarEditItem): a bar item holding an editor's
+// settings and a value.
 namespace DevExpress.XtraBars
 {
     public partial class BarEditItem : BarItem
     {
-        private object editValue;
+        public DevExpress.XtraEditors.Repository.RepositoryItem Edit { get; set; }
 
-        public object Edit { get; set; }
-
-        public object EditValue
-        {
-            get { return editValue; }
-            set
-            {
-                editValue = value;
-                Caption = System.Convert.ToString(value);
-            }
-        }
+        public object EditValue { get; set; }
     }
 }

@@ -20,6 +20,12 @@ namespace DevExpress.XtraBars
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
+    public enum BarItemVisibility
+    {
+        Always,
+        Never
+    }
+
     public enum AnimationType
     {
         Unfold
@@ -59,6 +65,9 @@ namespace DevExpress.XtraBars
                 return collection != null ? collection.ImageList : images as ImageList;
             }
         }
+
+        /// <summary>Shows the popup menu when the control is right-clicked.</summary>
+        public void SetPopupContextMenu(Control control, PopupMenu menu) { control.ContextMenuStrip = menu; }
 
         internal void Attach(ToolStrip holder)
         {
@@ -114,6 +123,7 @@ namespace DevExpress.XtraBars
         private string caption;
         private int imageIndex = -1;
         private bool enabled = true;
+        private BarItemVisibility visibility;
 
         public event ItemClickEventHandler ItemClick;
 
@@ -124,6 +134,16 @@ namespace DevExpress.XtraBars
             {
                 enabled = value;
                 foreach (ToolStripMenuItem link in links) link.Enabled = value;
+            }
+        }
+
+        public BarItemVisibility Visibility
+        {
+            get { return visibility; }
+            set
+            {
+                visibility = value;
+                foreach (ToolStripMenuItem link in links) link.Visible = value != BarItemVisibility.Never;
             }
         }
 
@@ -155,6 +175,7 @@ namespace DevExpress.XtraBars
             ToolStripMenuItem link = new ToolStripMenuItem(caption);
             link.ImageIndex = imageIndex;
             link.Enabled = enabled;
+            link.Visible = visibility != BarItemVisibility.Never;
             link.Click += delegate { OnClick(); };
             link.MouseEnter += delegate { if (holder.Manager != null) holder.Manager.OnHighlightedLinkChanged(); };
             links.Add(link);

@@ -2,7 +2,7 @@
 // only. The settings of a progress bar editor.
 namespace DevExpress.XtraEditors.Repository
 {
-    public partial class RepositoryItemProgressBar
+    public partial class RepositoryItemProgressBar : RepositoryItem
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; }

@@ -19,6 +19,13 @@ namespace DevExpress.XtraTreeList
 
         public void ClearNodes() { Nodes.Clear(); }
 
+        /// <summary>An ImageCollection or ImageList holding the images of the nodes.</summary>
+        public object SelectImageList
+        {
+            get { return ImageList; }
+            set { DevExpress.Utils.ImageCollection collection = value as DevExpress.Utils.ImageCollection; ImageList = collection != null ? collection.ImageList : value as ImageList; }
+        }
+
         public void MovePrevVisible()
         {
             if (SelectedNode != null && SelectedNode.PrevVisibleNode != null) SelectedNode = SelectedNode.PrevVisibleNode;
@@ -44,6 +51,15 @@ namespace DevExpress.XtraTreeList.Nodes
 {
     public partial class TreeListNode : TreeNode
     {
+        private readonly System.Collections.Generic.Dictionary<TreeListColumn, object> cells = new System.Collections.Generic.Dictionary<TreeListColumn, object>();
+
+        /// <summary>The value the node shows in a column.</summary>
+        public object this[TreeListColumn column]
+        {
+            get { object value; return cells.TryGetValue(column, out value) ? value : null; }
+            set { cells[column] = value; }
+        }
+
         public bool Expanded
         {
             get { return IsExpanded; }

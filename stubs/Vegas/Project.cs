@@ -5,7 +5,8 @@
 //   <Media Path="" FieldOrder=""/>
 //   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name=""/></Track>
 //   <Marker Position="" Label=""/> <Region Position="" Length="" Label=""/>
-//   <CommandMarker Position="" Type="" Parameter=""/></Project>
+//   <CommandMarker Position="" Type="" Parameter=""/>
+//   <Renderer Name="" Extension=""><Template Name=""/></Renderer> (the host's renderers)</Project>
 // Times are in milliseconds.
 using System;
 using System.Collections.Generic;

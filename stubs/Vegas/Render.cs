@@ -9,6 +9,8 @@ namespace ScriptPortal.Vegas
     {
         public Renderer(string name) { Name = name; Templates = new List<RenderTemplate>(); }
         public string Name { get; private set; }
+        /// <summary>The extension of the files it writes, such as ".mp4".</summary>
+        public string FileExtension { get; set; }
         public List<RenderTemplate> Templates { get; private set; }
     }
 
@@ -62,5 +64,24 @@ namespace ScriptPortal.Vegas
 
         /// <summary>The renderers the host offers, each with its templates.</summary>
         public List<Renderer> Renderers { get { return renderers; } }
+
+        /// <summary>
+        /// The host's renderers as a project file names them:
+        /// &lt;Renderer Name="" Extension=""&gt;&lt;Template Name=""/&gt;&lt;/Renderer&gt;.
+        /// </summary>
+        internal void LoadRenderers(string fileName)
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.Load(fileName);
+            foreach (System.Xml.XmlElement e in doc.DocumentElement.SelectNodes("Renderer"))
+            {
+                Renderer renderer = new Renderer(e.GetAttribute("Name"));
+                renderer.FileExtension = e.GetAttribute("Extension");
+                foreach (System.Xml.XmlElement t in e.SelectNodes("Template"))
+                    renderer.Templates.Add(new RenderTemplate(renderer, t.GetAttribute("Name")));
+                renderers.RemoveAll(delegate(Renderer r) { return r.Name == renderer.Name; });
+                renderers.Add(renderer);
+            }
+        }
     }
 }

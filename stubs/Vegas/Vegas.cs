@@ -78,6 +78,7 @@ namespace ScriptPortal.Vegas
         public bool OpenProject(string fileName)
         {
             Project project = Project.Load(fileName);
+            LoadRenderers(fileName);
             if (ProjectClosed != null) ProjectClosed(this, EventArgs.Empty);
             Project = project;
             if (ProjectOpened != null) ProjectOpened(this, EventArgs.Empty);

@@ -14,7 +14,6 @@ using Brivevia.Transcoder;
 using ado;
 using aem;
 using ge;
-using jz;
 using AlertPresets;
 using App.Extension;
 using App.Images;
@@ -145,11 +144,11 @@ namespace RenderJobDialogs {
         DropDownButton btnOverlayMedia;
         CheckEdit grChkOvSpaced;
         CheckEdit checkEdit1;
-        TimecodeEditor tmeOverlaySpacing;
+        aem.TimecodeEditor tmeOverlaySpacing;
         LabelControl labelControl7;
         SimpleButton btnOverlayProperties;
         LabelControl labelControl8;
-        TimecodeEditor tmeOverlayDuration;
+        aem.TimecodeEditor tmeOverlayDuration;
         PanelControl panelControl1;
         CheckEdit grChkOvNumTimes;
         SpinEdit spinOverlaysNumberOfTimes;
@@ -253,11 +252,11 @@ namespace RenderJobDialogs {
             this.EditMode = wheeltree;
             // Each FillEnum call fills a combo with an enum and preselects the given member. Those
             // members stay as the values whenever a job does not override them.
-            AlertPresetHelpers.FillEnum<Helpers.OverwriteMode>(cbxOverwriteMode, Helpers.OverwriteMode.Rename);
-            AlertPresetHelpers.FillEnum<VegasAPI.DeinterlaceMethod>(cbxOptionsVideoDeinterlace, VegasAPI.DeinterlaceMethod.SmartAdaptive);
-            AlertPresetHelpers.FillEnum<VideoRenderQuality>(cbxOptionsVideoRenderQuality, VideoRenderQuality.Best);
-            AlertPresetHelpers.FillEnum<AudioResampleQuality>(cbxOptionsAudioResampleQuality, AudioResampleQuality.Good);
-            AlertPresetHelpers.FillEnum<VegasAPI.PixelFormatKind>(cbxOptionsVideoPixelFormat, VegasAPI.PixelFormatKind.Float32Bit);
+            AlertPresetHelpers.FillEnumCombo<Helpers.OverwriteMode>(cbxOverwriteMode, Helpers.OverwriteMode.Rename);
+            AlertPresetHelpers.FillEnumCombo<VegasAPI.DeinterlaceMethod>(cbxOptionsVideoDeinterlace, VegasAPI.DeinterlaceMethod.SmartAdaptive);
+            AlertPresetHelpers.FillEnumCombo<VideoRenderQuality>(cbxOptionsVideoRenderQuality, VideoRenderQuality.Best);
+            AlertPresetHelpers.FillEnumCombo<AudioResampleQuality>(cbxOptionsAudioResampleQuality, AudioResampleQuality.Good);
+            AlertPresetHelpers.FillEnumCombo<VegasAPI.PixelFormatKind>(cbxOptionsVideoPixelFormat, VegasAPI.PixelFormatKind.Float32Bit);
             cbxTrailerMedia.Properties.SmallImages = ImageIndex.Collection;
             cbxLeaderMedia.Properties.SmallImages = ImageIndex.Collection;
             cbxBackgroundMedia.Properties.SmallImages = ImageIndex.Collection;
@@ -285,8 +284,8 @@ namespace RenderJobDialogs {
             simpleButton4.Image = ImageIndex.Collection.Images[ImageIndex.Info];
             // Spacing starts at 60 seconds and may not go below 1 ms, so a spaced overlay interval
             // is never zero.
-            tmeOverlaySpacing.Time = Timecode.FromSeconds(60);
-            tmeOverlaySpacing.Settings.MinValue = Timecode.FromMilliseconds(1);
+            tmeOverlaySpacing.Tc = Timecode.FromSeconds(60);
+            tmeOverlaySpacing.Edit.Minimum = Timecode.FromMilliseconds(1);
             bbiAddFiles.ImageIndex = ImageIndex.AddFiles;
             bbiAddFolder.ImageIndex = ImageIndex.AddFolder;
             bbiProperties.ImageIndex = ImageIndex.Properties;
@@ -309,8 +308,8 @@ namespace RenderJobDialogs {
             grItemDragOptionsDetailFixFcp.ImageIndex = ImageIndex.FixLayout;
             // Settings and presets are fetched here, before the Bind calls below that read their
             // lists.
-            m_Options = ExtensionMain.GetSettings<TranscoderOptions>();
-            m_RendererPresets = ExtensionMain.GetSettings<GlobalPresets>();
+            m_Options = ExtensionMain.GetOptions<TranscoderOptions>();
+            m_RendererPresets = ExtensionMain.GetOptions<GlobalPresets>();
             PresetComparer comparer = new PresetComparer();
             // The video and audio effect lists pass false as the last argument, while the renderer
             // and pattern lists pass true.
@@ -333,8 +332,8 @@ namespace RenderJobDialogs {
             btnBackgroundMedia.Tag = DestinationMode.Project;
             btnLeaderMedia.Tag = DestinationMode.Preset;
             btnTrailerMedia.Tag = DestinationMode.Custom;
-            tmeOverlaySpacing.Settings.MinValue = Timecode.FromMilliseconds(1);
-            tmeOverlayDuration.Settings.IsDuration = true;
+            tmeOverlaySpacing.Edit.Minimum = Timecode.FromMilliseconds(1);
+            tmeOverlayDuration.Edit.TcEditMode = false;
             // These layout items are hidden when the host assembly is older than the version named
             // in the comparison.
             if (VersionInfo.AssemblyVersion < VersionInfo.Version110Update371)
@@ -419,7 +418,7 @@ namespace RenderJobDialogs {
             grSearchItemInsertOvOverlay.Checked = (m_CurrentJob.Overlay != null) ? true : false;
             if (m_CurrentJob.Overlay != null) {
                 m_OverlaysVideo = m_CurrentJob.Overlay;
-                tmeOverlayDuration.Time = m_CurrentJob.Overlay.DurationOverall;
+                tmeOverlayDuration.Tc = m_CurrentJob.Overlay.RenderLength;
                 grBOvPKeepEnds.Checked = m_CurrentJob.Overlay.IncludingLeaderTrailer;
                 // Spaced restores only the interval. NumberOfTimes restores the interval and the
                 // count. EvenlyDistributed restores only the count, so spacing keeps its 60 second
@@ -427,11 +426,11 @@ namespace RenderJobDialogs {
                 switch (m_CurrentJob.Overlay.DurationType) {
                     case OverlayDurationType.Spaced:
                         grChkOvSpaced.Checked = true;
-                        tmeOverlaySpacing.Time = m_CurrentJob.Overlay.Interval;
+                        tmeOverlaySpacing.Tc = m_CurrentJob.Overlay.Distance;
                         break;
                     case OverlayDurationType.NumberOfTimes:
                         grChkOvNumTimes.Checked = true;
-                        tmeOverlaySpacing.Time = m_CurrentJob.Overlay.Interval;
+                        tmeOverlaySpacing.Tc = m_CurrentJob.Overlay.Distance;
                         spinOverlaysNumberOfTimes.Value = m_CurrentJob.Overlay.NumberOfTimes;
                         break;
                     case OverlayDurationType.EvenlyDistributed:

@@ -66,6 +66,7 @@ namespace RenderJobsUi
             this._column16 = new DevExpress.XtraTreeList.Columns.TreeListColumn();            this._checkEdit = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.SuspendLayout();
             // Toolbar: the views, the queue's commands and the sorting.
+            this.MainBar.AddItem(this._barButton1);
             this.MainBar.AddItem(this._renderQueue);
             this.MainBar.AddItem(this._historyList);
             this.MainBar.AddItem(this._projectPanel);
@@ -105,6 +106,7 @@ namespace RenderJobsUi
             this._progress.Edit = this._progressBar;
             this._progressBar.Maximum = 100;
             this.DockBottom.Join(this._statusBar);
+            this._barButton1.Caption = "Add";
             this._renderQueue.Caption = "Queue";
             this._historyList.Caption = "History";
             this._projectPanel.Caption = "Clear";
@@ -124,6 +126,8 @@ namespace RenderJobsUi
             this._setDestinationFolder.Caption = "Destination folder";
             this._jobNotes.Caption = "Notes";
             this._errorLog.Caption = "Error log";
+            this._barButton1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onAdd);
+            this._properties.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onProperties);
             this._renderQueue.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onShowQueue);
             this._historyList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onShowHistory);
             this._refresh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onRefresh);

@@ -8,6 +8,7 @@ using Brivevia.Controls;
 using Brivevia.Transcoder;
 using App.Extension;
 using Messaging;
+using RenderJobDialogs;
 using VegasHost;
 
 namespace RenderJobsUi
@@ -33,6 +34,10 @@ namespace RenderJobsUi
             TreeView.Columns.AddRange(new[] { _column1, _column2, _column3, _status, _column4, _column5, _column6, _column7, _column8, _column9, _column10, _column11, _column12, _column13, _column14, _column15, _column16 });
             TreeView.HideSelection = false;
             TreeView.AfterSelect += delegate { updateCommands(); };
+            TreeView.DoubleClick += delegate { onProperties(this, null); };
+            TreeView.AllowDrop = true;
+            TreeView.DragEnter += delegate(object sender, DragEventArgs e) { e.Effect = e.Data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.Copy : DragDropEffects.None; };
+            TreeView.DragDrop += delegate(object sender, DragEventArgs e) { addJobs(e.Data); };
         }
 
         /// <summary>
@@ -280,6 +285,39 @@ namespace RenderJobsUi
             }
             job.OutputFolderType = Helpers.FileSystem.DestinationFolder.Custom;
             job.CustomOutputFolder = lastPath;
+            saveShown(job);
+            fillList();
+        }
+
+        private void onAdd(object sender, ItemClickEventArgs e)
+        {
+            addJobs(null);
+        }
+
+        /// <summary>
+        /// The job dialog adds its jobs to the queue; dropped files start it with their sources.
+        /// </summary>
+        private void addJobs(IDataObject data)
+        {
+            showingHistory = false;
+            using (RenderJobDialog dialog = new RenderJobDialog(TreeView, queue, data))
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+            saveQueue(null);
+            fillList();
+        }
+
+        /// <summary>
+        /// Edits the selected job in the job dialog.
+        /// </summary>
+        private void onProperties(object sender, ItemClickEventArgs e)
+        {
+            RenderJob job = TreeHelper.GetTag<RenderJob>(TreeView);
+            if (job == null || job.Status == RenderStatus.Rendering)
+                return;
+            using (RenderJobDialog dialog = new RenderJobDialog(TreeView))
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
             saveShown(job);
             fillList();
         }

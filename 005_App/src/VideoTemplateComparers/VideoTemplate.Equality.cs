@@ -1,5 +1,5 @@
 using afc;
-using wn;
+using Constants2;
 using System;
 using Brivevia.Helpers;
 

@@ -37,5 +37,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1021110, 16);
         }
+
+        internal static string NoneItem()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021126, 16);
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace App.Images
         static readonly ImageCollection sImages;
 
         /// <summary>
-        /// Cancel is 0, Generate is 1, and so on; Image212 is 212.
+        /// Cancel is 0, Generate is 1, and so on; RenderTemplates is 212.
         /// </summary>
         public static readonly int Cancel = 0;
         public static readonly int Generate = Cancel + 1;
@@ -156,18 +156,18 @@ namespace App.Images
         public static readonly int Job = Queue + 1;
         public static readonly int Advanced = Job + 1;
         public static readonly int ErrorLog = Advanced + 1;
-        public static readonly int Image139 = ErrorLog + 1;
-        public static readonly int Image140 = Image139 + 1;
-        public static readonly int Image141 = Image140 + 1;
-        public static readonly int Image142 = Image141 + 1;
-        public static readonly int Image143 = Image142 + 1;
-        public static readonly int Image144 = Image143 + 1;
-        public static readonly int Image145 = Image144 + 1;
-        public static readonly int Image146 = Image145 + 1;
-        public static readonly int Image147 = Image146 + 1;
-        public static readonly int Image148 = Image147 + 1;
-        public static readonly int Image149 = Image148 + 1;
-        public static readonly int Memo = Image149 + 1;
+        public static readonly int Template = ErrorLog + 1;
+        public static readonly int Browse = Template + 1;
+        public static readonly int Add = Browse + 1;
+        public static readonly int Open = Add + 1;
+        public static readonly int Info = Open + 1;
+        public static readonly int AddFiles = Info + 1;
+        public static readonly int AddFolder = AddFiles + 1;
+        public static readonly int MoveUp = AddFolder + 1;
+        public static readonly int MoveDown = MoveUp + 1;
+        public static readonly int AddMedia = MoveDown + 1;
+        public static readonly int Events = AddMedia + 1;
+        public static readonly int Memo = Events + 1;
         public static readonly int Copy = Memo + 1;
         public static readonly int Preview = Copy + 1;
         public static readonly int Back = Preview + 1;
@@ -217,31 +217,31 @@ namespace App.Images
         public static readonly int Image197 = Image196 + 1;
         public static readonly int Image198 = Image197 + 1;
         public static readonly int Image199 = Image198 + 1;
-        public static readonly int Image200 = Image199 + 1;
-        public static readonly int Image201 = Image200 + 1;
-        public static readonly int Image202 = Image201 + 1;
-        public static readonly int Image203 = Image202 + 1;
-        public static readonly int Image204 = Image203 + 1;
-        public static readonly int Image205 = Image204 + 1;
-        public static readonly int Image206 = Image205 + 1;
-        public static readonly int Image207 = Image206 + 1;
-        public static readonly int Image208 = Image207 + 1;
-        public static readonly int Image209 = Image208 + 1;
-        public static readonly int Image210 = Image209 + 1;
-        public static readonly int Image211 = Image210 + 1;
-        public static readonly int Image212 = Image211 + 1;
+        public static readonly int Regions = Image199 + 1;
+        public static readonly int Markers = Regions + 1;
+        public static readonly int Clear = Markers + 1;
+        public static readonly int Paste = Clear + 1;
+        public static readonly int Layout = Paste + 1;
+        public static readonly int FixLayout = Layout + 1;
+        public static readonly int AddJob = FixLayout + 1;
+        public static readonly int EditJob = AddJob + 1;
+        public static readonly int DialogSourceProperties = EditJob + 1;
+        public static readonly int DialogTextGenerator = DialogSourceProperties + 1;
+        public static readonly int VideoTemplate = DialogTextGenerator + 1;
+        public static readonly int Presets = VideoTemplate + 1;
+        public static readonly int RenderTemplates = Presets + 1;
         /// <summary>
-        /// Slot 213 is the default image index, which is why no public Image213 exists; Image214
+        /// Slot 213 is the default image index, which is why no public Image213 exists; Reset
         /// therefore equals 214.
         /// </summary>
-        static readonly int sDefaultIndex = Image212 + 1;
-        public static readonly int Image214 = sDefaultIndex + 1;
-        public static readonly int Image215 = Image214 + 1;
-        public static readonly int Image216 = Image215 + 1;
-        public static readonly int Image217 = Image216 + 1;
-        public static readonly int Image218 = Image217 + 1;
-        public static readonly int Image219 = Image218 + 1;
-        public static readonly int Image220 = Image219 + 1;
+        static readonly int sDefaultIndex = RenderTemplates + 1;
+        public static readonly int Reset = sDefaultIndex + 1;
+        public static readonly int Load = Reset + 1;
+        public static readonly int ArrowUp = Load + 1;
+        public static readonly int ArrowDown = ArrowUp + 1;
+        public static readonly int ToggleOn = ArrowDown + 1;
+        public static readonly int ToggleOff = ToggleOn + 1;
+        public static readonly int Image220 = ToggleOff + 1;
         public static readonly int Image221 = Image220 + 1;
         public static readonly int Image222 = Image221 + 1;
         public static readonly int Image223 = Image222 + 1;

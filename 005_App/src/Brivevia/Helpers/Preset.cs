@@ -2,15 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
-using VegasAPI = ScriptPortal.Vegas;
 
 namespace Brivevia.Helpers
 {
-	public interface IPreset
-	{
-		List<VegasAPI.PlugInPreset> PlugIns { get; set; }
-	}
-
+	// IPreset is declared once, in IPreset.cs.
 	[Serializable]
 	public class Preset: SettingsPresetBase, IPreset
 	{

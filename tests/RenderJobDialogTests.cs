@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Extension;
+using App.Images;
+using Brivevia.Commands;
+using Brivevia.Transcoder;
+using RenderJobDialogs;
+using RenderJobsUi;
+using ScriptPortal.Vegas;
+using VegasHost;
+using Xunit;
+
+/// <summary>
+/// The job dialog as the render queue opens it: files dropped on the queue become one job per
+/// source and picked render template, and editing a job writes the dialog's values back.
+/// </summary>
+[Collection("Render queue files")]
+public class RenderJobDialogTests
+{
+    [Fact]
+    public void DroppedFilesBecomeOneJobPerSourceAndAnEditIsSaved()
+    {
+        Vegas host = StartTests.Host;
+        Renderer mp4 = new Renderer("MP4 " + Guid.NewGuid());
+        mp4.Templates.Add(new RenderTemplate(mp4, "HD"));
+        host.Renderers.Add(mp4);
+        string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+        Directory.CreateDirectory(folder);
+        string[] files = { Path.Combine(folder, "a.avi"), Path.Combine(folder, "b.avi") };
+        foreach (string file in files) File.WriteAllText(file, string.Empty);
+        File.Delete(RenderJobsForm.jobsFilePath);
+        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host).OfType<DockCommand>().Single(c => c.ImageIndex == ImageIndex.RenderQueue).InvokeCommand();
+        DockWindow window = Application.OpenForms.OfType<DockWindow>().Last();
+        TreeView list = window.View.Controls.OfType<RenderJobsForm>().Single().Controls.OfType<TreeView>().Single();
+
+        InDialog(delegate(RenderJobDialog dialog)
+        {
+            ContextMenuStrip outputs = Named(dialog, "tbxOutputSelection").ContextMenuStrip;
+            outputs.Show();
+            outputs.Items.OfType<ToolStripItem>().Single(i => i.Text == mp4.Name + " - HD").PerformClick();
+            RenderQueueTests.Item(dialog, "OK").PerformClick();
+        });
+        DataObject drop = new DataObject(DataFormats.FileDrop, files);
+        typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+
+        List<RenderJob> jobs = Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath);
+        Assert.Equal(files, jobs.Select(j => j.FirstSource.FilePath));
+        Assert.All(jobs, j => Assert.Equal(mp4.Name + "/HD", j.Renderer + "/" + j.Template));
+
+        list.SelectedNode = list.Nodes[1];
+        InDialog(delegate(RenderJobDialog dialog)
+        {
+            Named(dialog, "sTxtDescriptionOut").Text = "second";
+            RenderQueueTests.Item(dialog, "OK").PerformClick();
+        });
+        RenderQueueTests.Item(window, "Properties").PerformClick();
+        Assert.Equal("second", Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath)[1].Description);
+        window.Close();
+    }
+
+    /// <summary>
+    /// Runs the steps in the job dialog once it is open.
+    /// </summary>
+    static void InDialog(Action<RenderJobDialog> steps)
+    {
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            RenderJobDialog dialog = Application.OpenForms.OfType<RenderJobDialog>().SingleOrDefault();
+            if (dialog == null)
+                return;
+            timer.Stop();
+            steps(dialog);
+        };
+        timer.Start();
+    }
+
+    static Control Named(Control root, string name)
+    {
+        return root.Controls.Find(name, true).Single();
+    }
+}
