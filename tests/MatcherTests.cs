@@ -13,6 +13,7 @@ using Xunit;
 /// several media: Apply writes the chosen field order to the checked media only; Cancel writes
 /// nothing and closes the window.
 /// </summary>
+[Collection("Host project")]
 public class MatcherTests
 {
     [Fact]
@@ -22,8 +23,7 @@ public class MatcherTests
         host.NewProject();
         Media[] media = { host.Project.MediaPool.Add(new Media("a.avi")), host.Project.MediaPool.Add(new Media("b.avi")), host.Project.MediaPool.Add(new Media("c.avi")) };
 
-        // The matcher is the first command the extension gives the host's View menu.
-        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host)[0].InvokeCommand();
+        StartTests.Command<ViewModuleEntry>().InvokeCommand();
         ViewModuleEntry window = (ViewModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
         LookUpEdit list = All(window).OfType<LookUpEdit>().Single();
         ComboBoxEdit fieldOrder = All(window).OfType<ComboBoxEdit>().Single();

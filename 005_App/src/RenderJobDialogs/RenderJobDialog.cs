@@ -355,7 +355,7 @@ namespace RenderJobDialogs {
         /// </summary>
         public RenderJobDialog(WheelTree tree)
             : this(tree, true) {
-            Text = Resources.CreateEditJobsForm_EditJob;
+            Text = Brivevia.Properties.Resources.CreateEditJobsForm_EditJob;
             SetIcon(ImageIndex.EditJob);
             m_CurrentJob = TreeHelper.GetFirstSelected<RenderJob>(tree);
             TreeHelper.InsertChildNodesWithTag(grfileTree, null, m_CurrentJob.Sources);
@@ -474,7 +474,7 @@ namespace RenderJobDialogs {
         /// job-specific values, and output settings come from the global options.
         /// </summary>
         public RenderJobDialog(WheelTree tree, RenderJobs jobs, IDataObject data) : this(tree, false) {
-            Text = Resources.CreateEditJobsForm_AddJobs;
+            Text = Brivevia.Properties.Resources.CreateEditJobsForm_AddJobs;
             SetIcon(ImageIndex.AddJob);
             m_Jobs = jobs;
             m_Properties = new SourceProperties();

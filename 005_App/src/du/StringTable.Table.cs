@@ -17,8 +17,15 @@ namespace du
         /// </summary>
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
+            (1016934, 72, 'g'), // issue 10: MarkersInfo format id, markers window and picker command names
+            (1017022, 16, 'n'),
+            (1017358, 16, 'n'),
             (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // issue 22: setting, registry and value names
             (1021030, 16, 'n'), (1021062, 16, 'n'), (1021078, 16, 'n'), (1021094, 16, 'n'), (1021110, 16, 'n'), // issue 12: dock instance, file, channel and mutex names
+            (1010790, 16, 'n'),
+            (1010822, 16, 'n'),
+            (1010870, 16, 'n'),
+            (1010886, 16, 'n'),
         };
 
         private static readonly object ycb = BuildTable();
