@@ -37,7 +37,7 @@ public class RenderJobDialogTests
         DockWindow window = Application.OpenForms.OfType<DockWindow>().Last();
         TreeView list = window.View.Controls.OfType<RenderJobsForm>().Single().Controls.OfType<TreeView>().Single();
 
-        InDialog(delegate(RenderJobDialog dialog)
+        RenderQueueTests.InDialog(delegate(RenderJobDialog dialog)
         {
             ContextMenuStrip outputs = Named(dialog, "tbxOutputSelection").ContextMenuStrip;
             outputs.Show();
@@ -52,7 +52,7 @@ public class RenderJobDialogTests
         Assert.All(jobs, j => Assert.Equal(mp4.Name + "/HD", j.Renderer + "/" + j.Template));
 
         list.SelectedNode = list.Nodes[1];
-        InDialog(delegate(RenderJobDialog dialog)
+        RenderQueueTests.InDialog(delegate(RenderJobDialog dialog)
         {
             Named(dialog, "sTxtDescriptionOut").Text = "second";
             RenderQueueTests.Item(dialog, "OK").PerformClick();
@@ -62,24 +62,7 @@ public class RenderJobDialogTests
         window.Close();
     }
 
-    /// <summary>
-    /// Runs the steps in the job dialog once it is open.
-    /// </summary>
-    static void InDialog(Action<RenderJobDialog> steps)
-    {
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += delegate
-        {
-            RenderJobDialog dialog = Application.OpenForms.OfType<RenderJobDialog>().SingleOrDefault();
-            if (dialog == null)
-                return;
-            timer.Stop();
-            steps(dialog);
-        };
-        timer.Start();
-    }
-
-    static Control Named(Control root, string name)
+    internal static Control Named(Control root, string name)
     {
         return root.Controls.Find(name, true).Single();
     }

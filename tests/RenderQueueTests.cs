@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,6 +9,7 @@ using Brivevia.Transcoder;
 using Helpers.Windows;
 using Messaging;
 using RenderJobsUi;
+using TranscoderUi;
 using ScriptPortal.Vegas;
 using VegasHost;
 using Xunit;
@@ -44,7 +46,37 @@ public class RenderQueueTests
         Item(window, "Retry").PerformClick();
         Assert.Equal(RenderStatus.Waiting, Saved().Status);
         Assert.Null(Saved().ErrorMsg);
+
+        // With "move to history" chosen in the options, a completed job leaves the queue for the
+        // history.
+        InDialog(delegate(TranscoderOptionsForm form)
+        {
+            ((ComboBox)RenderJobDialogTests.Named(form, "combo_Completed")).SelectedItem = CompletedJobsAction.MoveToHistory;
+            form.AcceptButton.PerformClick();
+        });
+        Item(window, "Options").PerformClick();
+        job.Status = RenderStatus.Completed;
+        ExtensionMain.Messenger.Publish((string)du.StringTable.JobUpdateChannel(), null, new JobUpdateMessage(job));
+        Assert.Empty(Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath));
+        Assert.Equal(job.ID, Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.configFilePath).Single().ID);
         window.Close();
+    }
+
+    /// <summary>
+    /// Runs the steps in the dialog of type T once it is open.
+    /// </summary>
+    internal static void InDialog<T>(Action<T> steps) where T : Form
+    {
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            T dialog = Application.OpenForms.OfType<T>().SingleOrDefault();
+            if (dialog == null)
+                return;
+            timer.Stop();
+            steps(dialog);
+        };
+        timer.Start();
     }
 
     static RenderJob Saved()

@@ -173,6 +173,18 @@ namespace Events
     internal static class DisplayEvents
     {
         public static event App.Dialogs.Handlers.DialogHandler OnShow;
+
+        /// <summary>
+        /// Shows the error to the user: through the OnShow handler when one is set, else in a
+        /// message box.
+        /// </summary>
+        internal static System.Windows.Forms.DialogResult qvn(System.Windows.Forms.IWin32Window parent, System.Exception ex)
+        {
+            global::Dialogs.MessageBoxArgs args = new global::Dialogs.MessageBoxArgs(parent, ex.Message, null, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+            if (OnShow != null)
+                return OnShow(args);
+            return System.Windows.Forms.MessageBox.Show(parent, args.Text, args.Caption, args.Buttons, args.Icon);
+        }
     }
 }
 

@@ -128,6 +128,7 @@ namespace RenderJobsUi
             this._errorLog.Caption = "Error log";
             this._barButton1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onAdd);
             this._properties.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onProperties);
+            this._config.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onConfig);
             this._renderQueue.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onShowQueue);
             this._historyList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onShowHistory);
             this._refresh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onRefresh);

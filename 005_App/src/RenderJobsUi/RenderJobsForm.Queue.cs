@@ -9,6 +9,7 @@ using Brivevia.Transcoder;
 using App.Extension;
 using Messaging;
 using RenderJobDialogs;
+using TranscoderUi;
 using VegasHost;
 
 namespace RenderJobsUi
@@ -320,6 +321,13 @@ namespace RenderJobsUi
                     return;
             saveShown(job);
             fillList();
+        }
+
+        private void onConfig(object sender, ItemClickEventArgs e)
+        {
+            using (TranscoderOptionsForm form = new TranscoderOptionsForm(options))
+                if (form.ShowDialog(this) == DialogResult.OK)
+                    options.SaveToOwner();
         }
     }
 }

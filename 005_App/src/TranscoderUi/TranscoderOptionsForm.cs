@@ -41,14 +41,14 @@ namespace TranscoderUi
         {
             InitializeComponent();
             options = transcoderOptions;
-            ResizeThis(ImageIndex.Settings);
+            SetIcon(ImageIndex.Settings);
             _limit1.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
             _limit2.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
             spin_CounterStart.Value = options.CounterStart;
             spin_CounterStep.Value = options.CounterStep;
             spin_CounterWidth.Value = options.CounterWidth;
             // Selects the current completed-jobs action in the combo's enum items.
-            AlertPresetHelpers.BindEnum(combo_Completed, options.CompletedJobsAction);
+            AlertPresetHelpers.FillEnumCombo(combo_Completed, options.CompletedJobsAction);
             spin_HistorySize.Value = options.HistoryCapacity;
             chk_ConfirmDelete.Checked = options.ConfirmDelete;
             // Index 0 is always the "none" entry, ahead of the sorted render assistant preset

@@ -26,6 +26,7 @@ namespace du
             (1010822, 16, 'n'),
             (1010870, 16, 'n'),
             (1010886, 16, 'n'),
+            (1023110, 16, 'n'), (1023126, 16, 'n'), (1023142, 16, 'n'), (1023222, 16, 'n'), (1023254, 16, 'n'), (1023270, 16, 'n'), (1023286, 16, 'n'), // issue 13: message tokens, header and parameter names
         };
 
         private static readonly object ycb = BuildTable();

@@ -92,7 +92,7 @@ namespace Brivevia.Transcoder
 			{
 				// Replaces every match of the status token in Body. A null Body makes
 				// Regex.Replace throw, and the catch below turns that into a false return.
-				string body = Find((string)du.StringTable.afkh()).Replace(Body, global::Core.CoreLibrary.qxo(renderStatus));
+				string body = Find((string)du.StringTable.afkh()).Replace(Body, global::Core.CoreLibrary.ToDisplayString(renderStatus));
 				// A null description is replaced with an empty string, so the token is removed
 				// instead of throwing.
 				body = Find((string)du.StringTable.aids()).Replace(body, resultDescription ?? string.Empty);
@@ -122,7 +122,7 @@ namespace Brivevia.Transcoder
 					{
 						// Credentials are set only when a login is present. Otherwise the client
 						// sends without credentials, because default credentials are turned off.
-						if (!ado.StringHelper.qqb(Login))
+						if (!ado.StringHelper.IsNullOrWhiteSpace(Login))
 						{
 							// The stored Password is passed through sni before it is used.
 							client.Credentials = new NetworkCredential(Login, it.GuidConverter.sni(Password));
@@ -159,7 +159,7 @@ namespace Brivevia.Transcoder
 				// True as soon as any field differs from the constructor defaults.
 				// RenderAssistantPreset uses this to decide whether to serialize the object at
 				// all.
-				return Host != null || Port != 25 || UseSSL || Login != null || Password != null || From != null || To != null || !ado.StringHelper.qqe(Subject, (string)du.StringTable.aidx()) || !ado.StringHelper.qqe(Body, (string)du.StringTable.aidr());
+				return Host != null || Port != 25 || UseSSL || Login != null || Password != null || From != null || To != null || !ado.StringHelper.AreEqual(Subject, (string)du.StringTable.aidx()) || !ado.StringHelper.AreEqual(Body, (string)du.StringTable.aidr());
 			}
 		}
 		

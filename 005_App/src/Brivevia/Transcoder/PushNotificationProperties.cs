@@ -52,7 +52,7 @@ namespace Brivevia.Transcoder
 			{
 				// Fills in the status token. A null Message throws, and the catch below turns that
 				// into false.
-				string message = Find((string)du.StringTable.afkh()).Replace(Message, global::Core.CoreLibrary.qxo(renderStatus));
+				string message = Find((string)du.StringTable.afkh()).Replace(Message, global::Core.CoreLibrary.ToDisplayString(renderStatus));
 				message = Find((string)du.StringTable.aids()).Replace(message, resultDescription ?? string.Empty);
 				
 				var push = new global::Web.HttpRequest((string)du.StringTable.aidt())
@@ -65,7 +65,7 @@ namespace Brivevia.Transcoder
 				push.Params.Add((string)du.StringTable.aafz(), message);
 				
 				// The device parameter is added only when a device name is set.
-				if (!ado.StringHelper.qqb(PushoverDeviceName))
+				if (!ado.StringHelper.IsNullOrWhiteSpace(PushoverDeviceName))
 				{
 					push.Params.Add((string)du.StringTable.aidw(), PushoverDeviceName);
 				}
@@ -88,7 +88,7 @@ namespace Brivevia.Transcoder
 		{
 			// True when any field differs from the constructor defaults. This controls whether the
 			// object is serialized.
-			get { return PushoverUserKey != null || PushoverDeviceName != null || !ado.StringHelper.qqe(Message, (string)du.StringTable.aidr()); }
+			get { return PushoverUserKey != null || PushoverDeviceName != null || !ado.StringHelper.AreEqual(Message, (string)du.StringTable.aidr()); }
 		}
 		
 		/// <summary>

@@ -94,7 +94,7 @@ namespace Brivevia.Transcoder
 		{
 			RenderAssistantPreset preset = null;
 			// A name rejected by qqa skips the lookup and goes straight to the default.
-			if (!ado.StringHelper.qqa(name))
+			if (!ado.StringHelper.IsNullOrWhiteSpace(name))
 			{
 				preset = global::SettingsPresets.PresetComparers2.dkb<RenderAssistantPreset>(Presets, name, true);
 			}

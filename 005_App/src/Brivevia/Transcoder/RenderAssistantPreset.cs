@@ -251,7 +251,7 @@ namespace Brivevia.Transcoder
 				// Colors only matter when the percent is drawn.
 				if (x.ShowPercent)
 				{
-					if (!ado.StringHelper.qqe(x.BackColor, y.BackColor) || !ado.StringHelper.qqe(x.ForeColor, y.ForeColor))
+					if (!ado.StringHelper.AreEqual(x.BackColor, y.BackColor) || !ado.StringHelper.AreEqual(x.ForeColor, y.ForeColor))
 					{
 						return false;
 					}
@@ -266,7 +266,7 @@ namespace Brivevia.Transcoder
 				    || x.SilencePeriodEnabled != y.SilencePeriodEnabled
 				    || x.SilenceStart != y.SilenceStart
 				    || x.SilenceEnd != y.SilenceEnd
-				    || !ado.StringHelper.qqe(x.SoundFile, y.SoundFile))
+				    || !ado.StringHelper.AreEqual(x.SoundFile, y.SoundFile))
 				{
 					return false;
 				}
@@ -276,7 +276,7 @@ namespace Brivevia.Transcoder
 			{
 				if (x.WaitForExit != y.WaitForExit
 				    || x.PassFileAsArgument != y.PassFileAsArgument
-				    || !ado.StringHelper.qqe(x.Program, y.Program))
+				    || !ado.StringHelper.AreEqual(x.Program, y.Program))
 				{
 					return false;
 				}
@@ -300,13 +300,13 @@ namespace Brivevia.Transcoder
 					
 					if (!(xmail.UseSSL == ymail.UseSSL
 						&& xmail.Port == ymail.Port
-						&& ado.StringHelper.qqe(xmail.Body, ymail.Body)
-						&& ado.StringHelper.qqe(xmail.From, ymail.From)
-						&& ado.StringHelper.qqe(xmail.Host, ymail.Host)
-						&& ado.StringHelper.qqe(xmail.Login, ymail.Login)
-						&& ado.StringHelper.qqe(xmail.Password, ymail.Password)
-						&& ado.StringHelper.qqe(xmail.Subject, ymail.Subject)
-						&& ado.StringHelper.qqe(xmail.To, ymail.To)))
+						&& ado.StringHelper.AreEqual(xmail.Body, ymail.Body)
+						&& ado.StringHelper.AreEqual(xmail.From, ymail.From)
+						&& ado.StringHelper.AreEqual(xmail.Host, ymail.Host)
+						&& ado.StringHelper.AreEqual(xmail.Login, ymail.Login)
+						&& ado.StringHelper.AreEqual(xmail.Password, ymail.Password)
+						&& ado.StringHelper.AreEqual(xmail.Subject, ymail.Subject)
+						&& ado.StringHelper.AreEqual(xmail.To, ymail.To)))
 					{
 						return false;
 					}
@@ -324,9 +324,9 @@ namespace Brivevia.Transcoder
 					if (xpush == null) return false;
 					if (ypush == null) return false;
 					
-					if (!(ado.StringHelper.qqe(xpush.Message, ypush.Message)
-						&& ado.StringHelper.qqe(xpush.PushoverDeviceName, ypush.PushoverDeviceName)
-						&& ado.StringHelper.qqe(xpush.PushoverUserKey, ypush.PushoverUserKey)))
+					if (!(ado.StringHelper.AreEqual(xpush.Message, ypush.Message)
+						&& ado.StringHelper.AreEqual(xpush.PushoverDeviceName, ypush.PushoverDeviceName)
+						&& ado.StringHelper.AreEqual(xpush.PushoverUserKey, ypush.PushoverUserKey)))
 					{
 						return false;
 					}
