@@ -79,6 +79,10 @@ namespace DevExpress.XtraEditors.Controls
                 owner.Items.Add(new ImageComboBoxItem(value.ToString(), value, -1));
         }
 
+        public void Add(ImageComboBoxItem item) { owner.Items.Add(item); }
+
+        public void Clear() { owner.Items.Clear(); }
+
         public IEnumerator<ImageComboBoxItem> GetEnumerator()
         {
             foreach (ImageComboBoxItem item in owner.Items) yield return item;

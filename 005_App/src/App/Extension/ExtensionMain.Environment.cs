@@ -115,6 +115,10 @@ namespace App.Extension
             DockCommand pasteAttributes = new DockCommand(CommandOwner.Owner0, StringTable.PasteAttributesCommandName(), ImageIndex.PasteAttributes);
             pasteAttributes.OpenDialog<PasteEventAttributesForm>(new object[] { pasteOptions, 13 <= HostVersion.Major }, pasteOptions.SaveToOwner, null);
             modules.Add(pasteAttributes);
+            // Render queue (issue 12): the render jobs window opens in a dock view.
+            DockCommand renderQueue = new DockCommand(CommandOwner.Owner0, StringTable.SettingsModuleName(), ImageIndex.RenderQueue);
+            renderQueue.OpenView<App.SettingsModule.SettingsModuleEntry>(new object[0]);
+            modules.Add(renderQueue);
 
             // Project backups (issue 7): the backup manager opens in a dock view.
             DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);

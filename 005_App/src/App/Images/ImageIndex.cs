@@ -15,7 +15,7 @@ namespace App.Images
         static readonly ImageCollection sImages;
 
         /// <summary>
-        /// Cancel is 0, Generate is 1, and so on; Image212 is 212.
+        /// Cancel is 0, Generate is 1, and so on; RenderTemplates is 212.
         /// </summary>
         public static readonly int Cancel = 0;
         public static readonly int Generate = Cancel + 1;
@@ -137,18 +137,18 @@ namespace App.Images
         public static readonly int Image117 = Image116 + 1;
         public static readonly int Image118 = Image117 + 1;
         public static readonly int Image119 = Image118 + 1;
-        public static readonly int Image120 = Image119 + 1;
-        public static readonly int Image121 = Image120 + 1;
-        public static readonly int Image122 = Image121 + 1;
-        public static readonly int Image123 = Image122 + 1;
-        public static readonly int Image124 = Image123 + 1;
-        public static readonly int Image125 = Image124 + 1;
-        public static readonly int Image126 = Image125 + 1;
-        public static readonly int Image127 = Image126 + 1;
-        public static readonly int Image128 = Image127 + 1;
-        public static readonly int Image129 = Image128 + 1;
-        public static readonly int Image130 = Image129 + 1;
-        public static readonly int Image131 = Image130 + 1;
+        public static readonly int RenderQueue = Image119 + 1;
+        public static readonly int History = RenderQueue + 1;
+        public static readonly int ClearHistory = History + 1;
+        public static readonly int ClearQueue = ClearHistory + 1;
+        public static readonly int SortAscending = ClearQueue + 1;
+        public static readonly int SortDescending = SortAscending + 1;
+        public static readonly int Project = SortDescending + 1;
+        public static readonly int Notes = Project + 1;
+        public static readonly int Start = Notes + 1;
+        public static readonly int Pause = Start + 1;
+        public static readonly int Stop = Pause + 1;
+        public static readonly int Image131 = Stop + 1;
         public static readonly int Image132 = Image131 + 1;
         public static readonly int Image133 = Image132 + 1;
         public static readonly int Image134 = Image133 + 1;
@@ -168,6 +168,22 @@ namespace App.Images
         public static readonly int RotateCCW = RotateCW + 1;
         public static readonly int TopLeftIndex = RotateCCW + 1;
         public static readonly int Memo = TopLeftIndex + 1;
+        public static readonly int Retry = Image134;
+        public static readonly int Queue = Image135;
+        public static readonly int Job = Image136;
+        public static readonly int Advanced = Image137;
+        public static readonly int ErrorLog = Image138;
+        public static readonly int Template = Image139;
+        public static readonly int Browse = RemoveCross;
+        public static readonly int Add = AddBlue;
+        public static readonly int Open = Forward1;
+        public static readonly int Info = Back1;
+        public static readonly int AddFiles = Delete;
+        public static readonly int AddFolder = FlipHorizontal;
+        public static readonly int MoveUp = FlipVertical;
+        public static readonly int MoveDown = RotateCW;
+        public static readonly int AddMedia = RotateCCW;
+        public static readonly int Events = TopLeftIndex;
         public static readonly int Copy = Memo + 1;
         public static readonly int Preview = Copy + 1;
         public static readonly int Back = Preview + 1;
@@ -217,31 +233,31 @@ namespace App.Images
         public static readonly int Image197 = Image196 + 1;
         public static readonly int Image198 = Image197 + 1;
         public static readonly int Image199 = Image198 + 1;
-        public static readonly int Image200 = Image199 + 1;
-        public static readonly int Image201 = Image200 + 1;
-        public static readonly int Image202 = Image201 + 1;
-        public static readonly int Image203 = Image202 + 1;
-        public static readonly int Image204 = Image203 + 1;
-        public static readonly int Image205 = Image204 + 1;
-        public static readonly int Image206 = Image205 + 1;
-        public static readonly int Image207 = Image206 + 1;
-        public static readonly int Image208 = Image207 + 1;
-        public static readonly int Image209 = Image208 + 1;
-        public static readonly int Image210 = Image209 + 1;
-        public static readonly int Image211 = Image210 + 1;
-        public static readonly int Image212 = Image211 + 1;
+        public static readonly int Regions = Image199 + 1;
+        public static readonly int Markers = Regions + 1;
+        public static readonly int Clear = Markers + 1;
+        public static readonly int Paste = Clear + 1;
+        public static readonly int Layout = Paste + 1;
+        public static readonly int FixLayout = Layout + 1;
+        public static readonly int AddJob = FixLayout + 1;
+        public static readonly int EditJob = AddJob + 1;
+        public static readonly int DialogSourceProperties = EditJob + 1;
+        public static readonly int DialogTextGenerator = DialogSourceProperties + 1;
+        public static readonly int VideoTemplate = DialogTextGenerator + 1;
+        public static readonly int Image211 = VideoTemplate + 1;
+        public static readonly int RenderTemplates = Image211 + 1;
         /// <summary>
-        /// Slot 213 is the default image index, which is why no public Image213 exists; Image214
+        /// Slot 213 is the default image index, which is why no public Image213 exists; Reset
         /// therefore equals 214.
         /// </summary>
-        static readonly int sDefaultIndex = Image212 + 1;
-        public static readonly int Image214 = sDefaultIndex + 1;
-        public static readonly int Image215 = Image214 + 1;
-        public static readonly int Image216 = Image215 + 1;
-        public static readonly int Image217 = Image216 + 1;
-        public static readonly int Image218 = Image217 + 1;
-        public static readonly int Image219 = Image218 + 1;
-        public static readonly int Image220 = Image219 + 1;
+        static readonly int sDefaultIndex = RenderTemplates + 1;
+        public static readonly int Reset = sDefaultIndex + 1;
+        public static readonly int Load = Reset + 1;
+        public static readonly int ArrowUp = Load + 1;
+        public static readonly int ArrowDown = ArrowUp + 1;
+        public static readonly int ToggleOn = ArrowDown + 1;
+        public static readonly int ToggleOff = ToggleOn + 1;
+        public static readonly int Image220 = ToggleOff + 1;
         public static readonly int Image221 = Image220 + 1;
         public static readonly int Export = Image221 + 1;
         public static readonly int Close = Export + 1;
