@@ -48,7 +48,9 @@ namespace BackupManagement
             this.refreshButton.Caption = "Refresh";
             this.refreshButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.refreshButton_ItemClick);
             this.propertiesButton.Caption = "Properties";
+            this.propertiesButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.propertiesButton_ItemClick);
             this.backupRulesButton.Caption = "Backup rules";
+            this.backupRulesButton.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.backupRulesButton_ItemClick);
             this.MainBar.AddItem(this.backupSubItem);
             this.MainBar.AddItem(this.restoreToLastButton);
             this.MainBar.AddItem(this.restoreButton);

@@ -7,11 +7,6 @@ namespace du
     /// </summary>
     internal sealed partial class StringTable
     {
-        internal static string acee()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1037414, 72);
-        }
-
         internal static string MediaBrowserCommandName()
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1037486, 16);
