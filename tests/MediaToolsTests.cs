@@ -3,13 +3,15 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using App.MediaBinViews;
 using BatchImport;
 using MediaBrowsing;
 using ScriptPortal.Vegas;
 using Xunit;
 
 /// <summary>
-/// The media tools of the View menu: the relink browser lists the project's media files; batch
+/// The media tools of the View menu: the relink browser lists the project's media files, the bin
+/// picker its bins as they nest; batch
 /// import brings a folder's files that match the include masks and no exclude mask into bins by
 /// kind, and takes away the bins it made and left empty.
 /// </summary>
@@ -39,6 +41,33 @@ public class MediaToolsTests
         StartTests.Command<MediaBrowserDialog>().InvokeCommand();
 
         Assert.Equal(new[] { "clip one.mp4", "voice.wav" }, rows);
+    }
+
+    [Fact]
+    public void BinPickerShowsTheProjectsBinsAsTheyNest()
+    {
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        MediaBin clips = new MediaBin(host.Project, "Clips");
+        clips.Add(new MediaBin(host.Project, "Day 1"));
+        host.Project.MediaPool.RootMediaBin.Add(clips);
+        host.Project.MediaPool.RootMediaBin.Add(new MediaBin(host.Project, "Music"));
+        List<string> rows = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            MediaBinForm form = Application.OpenForms.OfType<MediaBinForm>().FirstOrDefault();
+            if (form == null) return;
+            timer.Stop();
+            TreeView tree = form.Controls.OfType<TreeListPanels.TreeListPanel>().Single().yhb;
+            rows = tree.Nodes.Cast<TreeNode>().Select(node => node.Text + "/" + string.Join(",", node.Nodes.Cast<TreeNode>().Select(child => child.Text))).ToList();
+            form.Close();
+        };
+        timer.Start();
+
+        StartTests.Command<MediaBinForm>().InvokeCommand();
+
+        Assert.Equal(new[] { "Clips/Day 1", "Music/" }, rows);
     }
 
     [Fact]

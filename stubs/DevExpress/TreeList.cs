@@ -9,9 +9,9 @@ namespace DevExpress.XtraTreeList
 {
     public partial class TreeList : TreeView
     {
-        private readonly List<TreeListColumn> columns = new List<TreeListColumn>();
+        private readonly TreeListColumnCollection columns = new TreeListColumnCollection();
 
-        public List<TreeListColumn> Columns { get { return columns; } }
+        public TreeListColumnCollection Columns { get { return columns; } }
 
         public TreeListNode FocusedNode { get { return SelectedNode as TreeListNode; } set { SelectedNode = value; } }
 

@@ -22,6 +22,21 @@ namespace MediaSupport
 		}
 
 		/// <summary>
+		/// The media the bin holds (not those of the bins inside it).
+		/// </summary>
+		internal static List<Media> GetMedia(MediaBin bin)
+		{
+			List<Media> list = new List<Media>();
+			foreach (IMediaBinNode node in bin)
+			{
+				Media media = node as Media;
+				if (media != null)
+					list.Add(media);
+			}
+			return list;
+		}
+
+		/// <summary>
 		/// The project's media of that file, or null when the project has none.
 		/// </summary>
 		internal static Media FindMedia(string filePath)

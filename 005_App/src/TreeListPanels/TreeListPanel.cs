@@ -21,7 +21,7 @@ namespace TreeListPanels {
         public TreeListPanel() {
             eis();
             // Loading is skipped when the helper check is true.
-            if (!global::Text.TextHelpers.ray(this)) {
+            if (!global::Text.TextHelpers.IsDesignMode(this)) {
                 eiy();
             }
             changing = false;

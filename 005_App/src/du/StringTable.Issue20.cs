@@ -56,5 +56,15 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1037630, 16);
         }
+
+        internal static string TagFieldName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037646, 16);
+        }
+
+        internal static string MediaBinCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037662, 16);
+        }
     }
 }

@@ -168,6 +168,10 @@ namespace App.Extension
             DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
             openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
             modules.Add(openFiles);
+            // Media tools (issue 20): the bin picker shows the project's media bins.
+            DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
+            mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);
+            modules.Add(mediaBins);
             return modules;
         }
     }

@@ -3,7 +3,7 @@ namespace App.Images
     internal static partial class ImageIndex
     {
         /// <summary>
-        /// The images of the media tools (relink browser, batch import, open files).
+        /// The images of the media tools (relink browser, batch import, open files, bin picker).
         /// </summary>
         public static int MediaIcon { get { return VideoFile; } }
         public static int FindFiles { get { return Folder; } }
@@ -11,5 +11,8 @@ namespace App.Images
         public static int FolderOpen { get { return Folder; } }
         public static int OpenedFiles { get { return VideoFile; } }
         public static int OpenFile { get { return Folder; } }
+        public static int ProjectMedia { get { return VideoFile; } }
+        public static int Rebuild { get { return Refresh; } }
+        public static int Locate { get { return Folder; } }
     }
 }

@@ -51,7 +51,7 @@ namespace App.MediaBinViews
     private class MediaBinItem
     {
       public readonly string name;
-      public readonly List<Media> medias;
+      public readonly List<ScriptPortal.Vegas.Media> medias;
       public MediaBinItem(MediaBin e)
       {
         name = e.Name;
