@@ -4,8 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using App.MediaBinViews;
+using DevExpress.XtraEditors;
 using BatchImport;
+using Brivevia.PairDialogs;
 using MediaBrowsing;
+using MediaReplacement;
 using ScriptPortal.Vegas;
 using Xunit;
 
@@ -13,7 +16,8 @@ using Xunit;
 /// The media tools of the View menu: the relink browser lists the project's media files, the bin
 /// picker its bins as they nest; batch
 /// import brings a folder's files that match the include masks and no exclude mask into bins by
-/// kind, and takes away the bins it made and left empty.
+/// kind, and takes away the bins it made and left empty; replace media swaps a media for the
+/// file of its name found by the searches that are on and logs the pair.
 /// </summary>
 [Collection("Host project")]
 public class MediaToolsTests
@@ -90,6 +94,56 @@ public class MediaToolsTests
 
         Assert.Equal("0", result);
         Assert.Empty(bins);
+    }
+
+    [Fact]
+    public void ReplaceMediaSwapsAMediaForTheFileOfItsNameInItsFolder()
+    {
+        string folder = NewFolder("clip.mp4", "clip.mov", "other.mov");
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        VideoTrack track = new VideoTrack(0, "V1");
+        host.Project.Tracks.Add(track);
+        VideoEvent ev = new VideoEvent(Timecode.FromSeconds(0), Timecode.FromSeconds(2), "e");
+        track.Events.Add(ev);
+        ev.AddTake(host.Project.MediaPool.Add(new Media(Path.Combine(folder, "clip.mp4"))).GetStream(MediaType.Video));
+        List<string> logged = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            PairListForm log = Application.OpenForms.OfType<PairListForm>().FirstOrDefault();
+            if (log != null)
+            {
+                timer.Stop();
+                logged = log.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Select(node => Path.GetFileName(node.Text)).ToList();
+                log.Close();
+                return;
+            }
+            ReplaceMediaDialog dialog = Application.OpenForms.OfType<ReplaceMediaDialog>().FirstOrDefault();
+            if (dialog == null || !dialog.Visible || dialog.Tag != null) return;
+            dialog.Tag = "filled";
+            List<CheckEdit> boxes = All(dialog).OfType<CheckEdit>().ToList();
+            foreach (CheckEdit box in boxes)
+                box.Checked = box.Name == "simpleButton3" || box.Name == "ckcFolder";
+            // Clicked after this tick, so the log it opens does not hold the timer up.
+            dialog.BeginInvoke((MethodInvoker)delegate { dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick(); });
+        };
+        timer.Start();
+
+        StartTests.Command<ReplaceMediaDialog>().InvokeCommand();
+
+        Assert.Equal(new[] { "clip.mp4" }, logged);
+        Assert.Equal(Path.Combine(folder, "clip.mov"), ev.ActiveTake.Media.FilePath);
+    }
+
+    static IEnumerable<Control> All(Control root)
+    {
+        foreach (Control child in root.Controls)
+        {
+            yield return child;
+            foreach (Control grandChild in All(child))
+                yield return grandChild;
+        }
     }
 
     static string NewFolder(params string[] files)

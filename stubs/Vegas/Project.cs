@@ -278,7 +278,7 @@ namespace ScriptPortal.Vegas
             Offset = new Timecode();
         }
 
-        public MediaStream MediaStream { get; private set; }
+        public MediaStream MediaStream { get; internal set; }
         public Media Media { get { return MediaStream.Parent; } }
         public Timecode Offset { get; set; }
         public string Name { get { return System.IO.Path.GetFileName(Media.FilePath); } }

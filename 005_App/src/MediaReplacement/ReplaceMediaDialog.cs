@@ -1,11 +1,16 @@
 using System;
 using System.Collections.Generic;
 using App.Extension;
+using abh;
+using ado;
 using App.Images;
 using Base;
 using Buttons;
 using du;
+using ge;
+using it;
 using PresetComparers;
+using SymmetricTuples;
 using Brivevia.ProjectMedia;
 
 namespace MediaReplacement {
@@ -18,9 +23,9 @@ namespace MediaReplacement {
 		/// Both GUIDs are parsed once per process from string-table text; a parse failure would
 		/// surface as a type initialization error.
 		/// </summary>
-		internal static readonly System.Guid PrimaryGuid = GuidConverter.FromString(StringTable.PrimaryGuidText());
-		private static readonly System.Guid secondaryGuid = GuidConverter.FromString(StringTable.SecondaryGuidText());
-		private static readonly System.Guid foundMediaComment = new System.Guid(0x19B1DB9BU, 0xD95A, 0x4DE7, new byte[] { 0x94, 0xAD, 0xC6, 0xD4, 0xF7, 0x6F, 0x40, 0x39 });
+		internal static readonly System.Guid PrimaryGuid = GuidConverter.snl(StringTable.PrimaryGuidText());
+		private static readonly System.Guid secondaryGuid = GuidConverter.snl(StringTable.SecondaryGuidText());
+		private static readonly System.Guid foundMediaComment = new System.Guid(0x19B1DB9BU, 0xD95A, 0x4DE7, 0x94, 0xAD, 0xC6, 0xD4, 0xF7, 0x6F, 0x40, 0x39);
 
 		private ReplaceMediaOptions replaceOptions;
 
@@ -118,7 +123,7 @@ namespace MediaReplacement {
 						this.simpleButton4.Checked = true;
 						break;
 				}
-				cmbReplaces.DataBindList<ExtensionsPreset>(replaceOptions.ReplacePresets, new PresetComparer(), true);
+				cmbReplaces.DataSource<ExtensionsPreset>(replaceOptions.ReplacePresets, new PresetComparer(), true);
 				// Selects the preset stored under the last-used name once the list has been bound.
 				cmbReplaces.ApplyPresetToUI(StringTable.LastPresetName(), false);
 

@@ -66,5 +66,75 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1037662, 16);
         }
+
+        internal static string PresetElementName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037678, 16);
+        }
+
+        internal static string PresetMemberName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037694, 16);
+        }
+
+        internal static string PlugInAttributeName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037710, 16);
+        }
+
+        internal static string PlugInMemberName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037726, 16);
+        }
+
+        internal static string PlugInAltAttributeName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037742, 16);
+        }
+
+        internal static string PlugInAltMemberName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037758, 16);
+        }
+
+        internal static string DefaultAutoExtensions()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037774, 16);
+        }
+
+        internal static string Proxy()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037790, 16);
+        }
+
+        internal static string DefaultFilenameTag()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037806, 16);
+        }
+
+        internal static string LastPresetName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037822, 16);
+        }
+
+        internal static string HistoryTemplate()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037838, 16);
+        }
+
+        internal static string ReplaceMediaCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037854, 16);
+        }
+
+        internal static string PrimaryGuidText()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037870, 72);
+        }
+
+        internal static string SecondaryGuidText()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1037942, 72);
+        }
     }
 }

@@ -37,6 +37,8 @@ namespace du
             (1023110, 16, 'n'), (1023126, 16, 'n'), (1023142, 16, 'n'), (1023222, 16, 'n'), (1023254, 16, 'n'), (1023270, 16, 'n'), (1023286, 16, 'n'), // issue 13: message tokens, header and parameter names
             (1037502, 16, 'n'), (1037518, 16, 'n'), (1037534, 16, 'n'), (1037550, 16, 'n'), (1037566, 16, 'n'), // issue 20: batch import bin names
             (1037646, 16, 'n'), // issue 20: the bin picker's tag column field name
+            (1037678, 16, 'n'), (1037710, 16, 'n'), (1037726, 16, 'n'), (1037742, 16, 'n'), (1037758, 16, 'n'), (1037790, 16, 'n'), (1037806, 16, 'n'), // issue 20: replace-media XML names and override keys, proxy folder and channel, file name tag
+            (1037870, 72, 'g'), (1037942, 72, 'g'), // issue 20: replace-media project store keys
         };
 
         private static readonly object ycb = BuildTable();

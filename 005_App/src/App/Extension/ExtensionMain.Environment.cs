@@ -172,6 +172,10 @@ namespace App.Extension
             DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
             mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);
             modules.Add(mediaBins);
+            // Media tools (issue 20): replace project media with alternates found in folders.
+            DockCommand replaceMedia = new DockCommand(CommandOwner.Owner0, StringTable.ReplaceMediaCommandName(), ImageIndex.Replace);
+            replaceMedia.OpenDialog<MediaReplacement.ReplaceMediaDialog>(new object[] { null, false }, null, null);
+            modules.Add(replaceMedia);
             return modules;
         }
     }

@@ -3,7 +3,8 @@ namespace App.Images
     internal static partial class ImageIndex
     {
         /// <summary>
-        /// The images of the media tools (relink browser, batch import, open files, bin picker).
+        /// The images of the media tools (relink browser, batch import, open files, bin picker,
+        /// replace media and its log).
         /// </summary>
         public static int MediaIcon { get { return VideoFile; } }
         public static int FindFiles { get { return Folder; } }
@@ -14,5 +15,8 @@ namespace App.Images
         public static int ProjectMedia { get { return VideoFile; } }
         public static int Rebuild { get { return Refresh; } }
         public static int Locate { get { return Folder; } }
+        public static int SearchFolder { get { return Folder; } }
+        public static int Replace { get { return Refresh; } }
+        public static int SaveAs { get { return Save; } }
     }
 }

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
 using du;
 using Pairs;
-using TreeLists;
+using SymmetricTuples;
 using Brivevia.Controls;
 
 namespace Brivevia.PairDialogs
@@ -47,10 +47,10 @@ namespace Brivevia.PairDialogs
             {
                 // Both sides go through OnLog first, so the log text and the tree row show the
                 // same converted strings.
-                string @from = OnLog(tuple.Item1);
-                string to = OnLog(tuple.Item2);
+                string @from = OnLog(tuple.First);
+                string to = OnLog(tuple.Second);
                 _logContent.AppendFormat(StringTable.HistoryTemplate(), @from, to);
-                TreeHelper.AppendNode(_logControl, null, new object[] { @from, to });
+                TreeHelper.dfy(_logControl, null, new object[] { @from, to });
             }
         }
 

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using du;
 using MediaReplacement;
-using StringUtils;
+using ado;
 using Brivevia.AddIns;
 using VegasAPI;
 using Xml.Overrides;
