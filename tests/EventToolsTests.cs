@@ -43,6 +43,8 @@ public class EventToolsTests
         }
         finally
         {
+            // The options are shared by the whole process: leave them as found.
+            options.Effects = options.Velocity = true;
             ExtensionMain.SaveOptions = saving;
         }
     }
