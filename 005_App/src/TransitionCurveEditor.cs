@@ -8,7 +8,9 @@ using App.Extension;
 using App.Images;
 using PresetComparers;
 using Text;
+using Brivevia.Extensions;
 using Brivevia.Helpers;
+using du;
 using DXR = DevExpress.XtraEditors.Repository;
 
 [Designer(typeof(ControlDesigner))]
@@ -70,7 +72,7 @@ partial class TransitionCurveEditor : DevExpress.XtraEditors.XtraUserControl, IS
             _PresetManager = ExtensionMain.GetInstance<GlobalPresets>();
 
             // Fills the list from the shared transition presets, compared with PresetComparer.
-            listBoxControl.ImportItems<Preset>(_PresetManager.Transitions, new PresetComparer(), true);
+            listBoxControl.dbz<Preset>(_PresetManager.Transitions, new PresetComparer(), true);
 
             // Dispose unsubscribes with an equal delegate (same target and method) and the same
             // topic, so the host drops its reference to this control.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
-using VegasAPI = ScriptPortal.Vegas;
 
 namespace Brivevia.Helpers
 {
