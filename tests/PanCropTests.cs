@@ -39,6 +39,14 @@ public class PanCropTests
         VideoMotionKeyframe keyframe = events[0].VideoMotion.Keyframes.Single();
         Assert.Equal(new[] { 1280f, 0f, -1280f, 1440f }, new[] { keyframe.TopLeft.X, keyframe.TopLeft.Y, keyframe.TopRight.X, keyframe.BottomRight.Y });
         Assert.Equal(1920, AngleConstants.GetWidth(events[1].VideoMotion.Keyframes.Single()), 1);
+
+        // Pan and zoom: from the whole frame to 10% closer in the top-left corner at the end.
+        Find<Layout.DirectionPicker>(form, "directionPicker").Direction = Brivevia.Controls.Directions.TopLeft;
+        Find<XtraTabControl>(form, "xtraTabControl").SelectedIndex = 1;
+        Find<SimpleButton>(form, "simpleButtonApply").PerformClick();
+        VideoMotionKeyframe end = events[0].VideoMotion.Keyframes.Last();
+        Assert.Equal(new[] { 0d, 2000d }, events[0].VideoMotion.Keyframes.Select(k => k.Position.ToMilliseconds()).ToArray());
+        Assert.Equal(new[] { 0f, 0f, 1163.6f, 654.5f }, new[] { end.TopLeft.X, end.TopLeft.Y, (float)Math.Round(end.BottomRight.X, 1), (float)Math.Round(end.BottomRight.Y, 1) });
     }
 
     [Fact]

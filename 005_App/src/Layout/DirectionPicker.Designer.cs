@@ -32,8 +32,12 @@ namespace Layout
             this.layoutPanel.Controls.Add(this.bottomLeftButton, 0, 2);
             this.layoutPanel.Controls.Add(this.bottomCenterButton, 1, 2);
             this.layoutPanel.Controls.Add(this.bottomRightButton, 2, 2);
+            this.middleCenterButton.Checked = true;
             foreach (System.Windows.Forms.Control button in this.layoutPanel.Controls)
+            {
                 button.Dock = System.Windows.Forms.DockStyle.Fill;
+                ((DevExpress.XtraEditors.CheckButton)button).CheckedChanged += new System.EventHandler(this.directionButton_CheckedChanged);
+            }
             this.layoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.layoutPanel);
             this.Size = new System.Drawing.Size(96, 96);

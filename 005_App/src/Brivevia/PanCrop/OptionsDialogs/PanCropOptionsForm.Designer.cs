@@ -576,6 +576,10 @@ namespace Brivevia.PanCrop.OptionsDialogs
             this.trackBarPanel1.Value = 50;
             this.trackBarPanel2.Minimum = -180;
             this.trackBarPanel2.Maximum = 180;
+            this.trackBarPanel3.Maximum = 100;
+            this.trackBarPanel3.Value = 10;
+            this.trackBarPanel4.Minimum = -180;
+            this.trackBarPanel4.Maximum = 180;
             this.comboBoxEditPlugIn.Location = new System.Drawing.Point(8, 8);
             this.comboBoxEditPlugIn.Size = new System.Drawing.Size(140, 23);
             this.panelControl1.Controls.Add(this.comboBoxEditPlugIn);

@@ -89,6 +89,33 @@ namespace Brivevia.PanCrop.OptionsDialogs
             }
         }
 
+        /// <summary>
+        /// The pan and zoom page: the event starts on the whole frame and ends zoomed in by the
+        /// zoom percent towards one of the chosen directions (picked at random when several are),
+        /// turned by the rotation.
+        /// </summary>
+        private void ApplyPanZoom(List<VideoEvent> affectedEvents)
+        {
+            List<Directions> chosen = new List<Directions>();
+            foreach (Directions direction in Enum.GetValues(typeof(Directions)))
+                if (direction != Directions.None && direction != Directions.All && (directionPicker.Direction & direction) != 0)
+                    chosen.Add(direction);
+            if (chosen.Count == 0)
+                return;
+            Random random = new Random();
+            foreach (VideoEvent videoEvent in affectedEvents)
+            {
+                AngleConstants.ClearKeyframes(videoEvent);
+                VideoMotionKeyframe end = new VideoMotionKeyframe(videoEvent.Length);
+                videoEvent.VideoMotion.Keyframes.Add(end);
+                PiP target = new PiP();
+                target.Scale = 100 + trackBarPanel3.Value;
+                target.Rotation = trackBarPanel4.Value;
+                target.Position = (ContentAlignment)chosen[random.Next(chosen.Count)];
+                SetPiP(end, target, GetSourceSize(videoEvent));
+            }
+        }
+
         private void ApplyCustomEffect(List<VideoEvent> affectedEvents)
         {
             PanCropCustomEffect effect = SelectedEffect;
@@ -146,6 +173,8 @@ namespace Brivevia.PanCrop.OptionsDialogs
             AffectedEventsHandler handler;
             if (xtraTabControl.SelectedTab == xtraTabPage1)
                 handler = ApplyPiP;
+            else if (xtraTabControl.SelectedTab == xtraTabPage2)
+                handler = ApplyPanZoom;
             else if (xtraTabControl.SelectedTab == xtraTabPage3)
                 handler = ApplyCustomEffect;
             else if (xtraTabControl.SelectedTab == xtraTabPage4)
