@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using App.Extension;
+using Brivevia.Commands;
+using Microsoft.Win32;
 using DevExpress.XtraEditors;
 using ScriptPortal.Vegas;
 using Xunit;
@@ -69,6 +72,8 @@ public class AppDialogsTests
             }
             Assert.Equal(check, ExtensionMain.Settings.Get(du.StringTable.DoNotShowAgainPrefix() + key, false));
         }
+        ExtensionMain.Settings.Remove(du.StringTable.DoNotShowAgainPrefix() + key);
+        ExtensionMain.Settings.SaveToOwner();
     }
 
     [Fact]
@@ -103,6 +108,8 @@ public class AppDialogsTests
             Assert.Equal(name, Field<TextEdit>(support, "nameEdit").Text);
             Assert.Equal("", Field<TextEdit>(support, "emailEdit").Text);
         }
+        ExtensionMain.Settings.Remove(du.StringTable.UserNameSetting());
+        ExtensionMain.Settings.SaveToOwner();
     }
 
     [Fact]
@@ -113,6 +120,157 @@ public class AppDialogsTests
         {
             Assert.Equal("notes", Field<Ui.Text.ClassNameRichTextBox>(form, "htmlMemo").Text);
             Assert.Equal(seen.ToString(), js.RegistryHelper.GetValue<string>(du.StringTable.UpdateRegistryKey(), du.StringTable.LastVersionValue(), null));
+        }
+    }
+
+    [Fact]
+    public void StartupNoticeFollowsItsOptionAndTheHostValue()
+    {
+        List<string> shown = new List<string>();
+        App.Dialogs.Handlers.DialogHandler show = e => { shown.Add(e.Text); return DialogResult.OK; };
+        string keyPath = string.Format(du.StringTable.RegistryKeyFormat(), null, 0);
+        ExtensionMain.SaveOptions = false;
+        Events.DisplayEvents.OnShow += show;
+        try
+        {
+            DockCommand box = (DockCommand)new UpdateCheck.UpdatePrompt().GetItems().Cast<object>().Single();
+            Assert.False(box.Checked);
+            box.InvokeCommand();
+            Assert.True(box.Checked);
+            Assert.Empty(shown);
+
+            new UpdateCheck.UpdatePrompt();
+            Assert.Single(shown);
+            js.RegistryHelper.SetValue(keyPath, du.StringTable.RegistryValueDefault(), 0, RegistryValueKind.DWord);
+            new UpdateCheck.UpdatePrompt();
+            Assert.Single(shown);
+            box.InvokeCommand();
+            Assert.False(box.Checked);
+        }
+        finally
+        {
+            Events.DisplayEvents.OnShow -= show;
+            ExtensionMain.SaveOptions = true;
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(keyPath, true))
+                key?.DeleteValue(du.StringTable.RegistryValueDefault(), false);
+        }
+    }
+
+    [Fact]
+    public void BackgroundServiceLoadsWithTheExtensionAndItsCallFindsNoTarget()
+    {
+        Assert.NotNull(StartTests.Host);
+        Assert.Single(ExtensionMain.CreateModules().OfType<Background.BackgroundService>());
+        Assert.Null(Core.CoreLibrary.Invoke(Brivevia.Plugins.PluginEntry.PluginType, Brivevia.Plugins.PluginEntry.PluginName, new object[] { new System.Threading.WaitCallback(delegate { }) }));
+    }
+
+    [Fact]
+    public void HelpScriptReachesTheReceiverThatOpensTheHelpFile()
+    {
+        string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "i22-" + Guid.NewGuid().ToString("N"));
+        string viewer = System.IO.Path.Combine(folder, "viewer.sh"), opened = System.IO.Path.Combine(folder, "opened");
+        System.IO.Directory.CreateDirectory(folder);
+        System.IO.File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > " + opened + "\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+        string before = Environment.GetEnvironmentVariable("MONO_HELP_VIEWER");
+        Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+        try
+        {
+            VegasHost.ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, StartTests.Host);
+            VegasHost.ExtensionLoader.RunScript(typeof(ExtensionMain).Assembly, StartTests.Host, "HELP");
+            for (int i = 0; i < 50 && !System.IO.File.Exists(opened); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(ExtensionMain.HelpFile, System.IO.File.ReadAllText(opened).Trim());
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", before);
+            System.IO.Directory.Delete(folder, true);
+        }
+    }
+
+    [Fact]
+    public void LicenceScreenNamesTheProductAndLeavesThePageToTheCode()
+    {
+        using (var screen = new ImageTabs.ImageTabsForm())
+        {
+            Assert.Equal(Common.ProductInfo.ProductName, Field<LabelControl>(screen, "lblActivationErrorOperationMessage").Text);
+            Assert.Equal(DevExpress.Utils.DefaultBoolean.False, Field<DevExpress.XtraTab.XtraTabControl>(screen, "tabPages").ShowTabHeader);
+        }
+    }
+
+    [Fact]
+    public void PresetManagerListsTheSharedPresetsCheckedWhileVisible()
+    {
+        Brivevia.Helpers.GlobalPresets shared = ExtensionMain.ReadData<Brivevia.Helpers.GlobalPresets>();
+        var shown = new Brivevia.Helpers.Preset { Name = "i22 shown " + Guid.NewGuid().ToString("N") };
+        var hidden = new Brivevia.Helpers.Preset { Name = "i22 hidden " + Guid.NewGuid().ToString("N"), Visible = false };
+        shared.AudioFX.Add(shown);
+        shared.AudioFX.Add(hidden);
+        try
+        {
+            using (var manager = new App.Presets.PresetManagerForm())
+            {
+                var audio = Field<Brivevia.Controls.CheckedTree>(manager, "tlPresets").Nodes.Cast<System.Windows.Forms.TreeNode>().Single(n => n.Text == "AudioFX");
+                var nodes = audio.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().ToDictionary(n => n.Text, n => n.Checked);
+                Assert.True(nodes[shown.Name]);
+                Assert.False(nodes[hidden.Name]);
+            }
+        }
+        finally
+        {
+            shared.AudioFX.Remove(shown);
+            shared.AudioFX.Remove(hidden);
+        }
+    }
+
+    [Fact]
+    public void AppearanceOptionsShowTheStoredLookAndOfferSkinsOnlyWithTheSkinStyle()
+    {
+        bool windowsTheme = ExtensionMain.Appearance.UseWindowsTheme;
+        try
+        {
+            foreach (bool theme in new[] { true, false })
+            {
+                ExtensionMain.Appearance.UseWindowsTheme = theme;
+                using (var options = new Options.OptionsForm())
+                {
+                    Assert.Equal(theme ? 0 : 1, Field<ComboBoxEdit>(options, "styleCombo").SelectedIndex);
+                    Assert.Equal(!theme, Field<ComboBoxEdit>(options, "skinCombo").Enabled);
+                    Assert.Equal(ExtensionMain.Appearance.SkinName, Field<ComboBoxEdit>(options, "skinCombo").Text);
+                }
+            }
+        }
+        finally
+        {
+            ExtensionMain.Appearance.UseWindowsTheme = windowsTheme;
+        }
+    }
+
+    [Fact]
+    public void ToolbarCustomisationOffersNoOptionsPageAndNoNewBar()
+    {
+        using (var customisation = new CustomizationDialogs.CustomizationForm2())
+        {
+            Assert.False(customisation.LManager.tpOptions.PageVisible);
+            Assert.False(customisation.LManager.btNewBar.Enabled);
+        }
+    }
+
+    [Fact]
+    public void PreviewPlaysItsRegionOnlyForATemplateWithATaskContext()
+    {
+        int played = 0;
+        er.TaskContext play = e => played++;
+        foreach (bool template in new[] { false, true })
+            using (var preview = new PreviewDialogs.PreviewForm(1, 0, false, template, play, null))
+                Assert.True(Field<SimpleButton>(preview, "btRegion").Enabled);
+        Assert.Equal(1, played);
+        using (var preview = new PreviewDialogs.PreviewForm(2, 0, true, true, null, null))
+        {
+            preview.Show();
+            Assert.False(Field<SimpleButton>(preview, "btRegion").Visible);
+            Assert.True(Field<SimpleButton>(preview, "btOptions").Visible);
         }
     }
 }
