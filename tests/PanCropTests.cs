@@ -14,7 +14,6 @@ using DevExpress.XtraTab;
 using PopupPickers;
 using ScriptPortal.Vegas;
 using VegasAPI;
-using VegasHost;
 using Xunit;
 
 /// <summary>

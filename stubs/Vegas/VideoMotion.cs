@@ -1,6 +1,7 @@
 // Stand-in for the host API (ScriptPortal.Vegas): an event's pan/crop (video motion) keyframes and
 // the frame size of a video stream. A keyframe is a box of four vertices with a centre and a
-// rotation; a new event starts with one keyframe at 0 showing the whole source frame.
+// rotation; a new event starts with one keyframe at 0 showing the whole source frame. The project
+// file gives a media's frame size and holds each event's keyframes (ReadSize, Write).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
