@@ -24,7 +24,7 @@ public class MatcherTests
 
         // The matcher is the first command the extension gives the host's View menu.
         ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host)[0].InvokeCommand();
-        ViewModuleEntry window = (ViewModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
+        ViewModuleEntry window = Application.OpenForms.OfType<DockWindow>().Select(dock => dock.View).OfType<ViewModuleEntry>().Last();
         LookUpEdit list = All(window).OfType<LookUpEdit>().Single();
         ComboBoxEdit fieldOrder = All(window).OfType<ComboBoxEdit>().Single();
         Assert.Equal(3, list.Items.Count);

@@ -5,6 +5,7 @@ using Microsoft.Win32;
 using Xml;
 using Xunit;
 
+[Collection("Options")]
 public class OptionsTests
 {
     [Fact]

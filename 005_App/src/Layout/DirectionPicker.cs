@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ScriptPortal.Vegas;
 using Brivevia.Controls;
-using Brivevia.Extensions;
 
 // ReSharper disable CheckNamespace
 // ReSharper disable EventNeverSubscribedTo.Local

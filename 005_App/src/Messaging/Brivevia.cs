@@ -16,6 +16,14 @@ namespace Drawing
     internal class ColorNameCache
     {
         private static Dictionary<int, System.Drawing.KnownColor> KnownColors;
+
+        /// <summary>
+        /// The colour a stored name or #RRGGBB text stands for; a blank text is no colour.
+        /// </summary>
+        internal static System.Drawing.Color FromString(string name)
+        {
+            return System.Drawing.ColorTranslator.FromHtml(name.Trim());
+        }
     }
 }
 

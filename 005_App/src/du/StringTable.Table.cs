@@ -17,6 +17,7 @@ namespace du
         /// </summary>
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
+            (1029222, 16, 'n'), // TransitionModuleTitle: the quick-select dock view's instance name
         };
 
         private static readonly object ycb = BuildTable();

@@ -85,6 +85,11 @@ namespace App.Extension
             DockCommand matcher = new DockCommand(CommandOwner.Owner0, StringTable.ViewModuleName(), ImageIndex.Properties);
             matcher.OpenView<ViewModuleEntry>(new object[0]);
             modules.Add(matcher);
+
+            // Quick select (issue 16): the quick-select window opens in a dock view.
+            DockCommand quickSelect = new DockCommand(CommandOwner.Owner0, StringTable.TransitionModuleName(), ImageIndex.Tracks);
+            quickSelect.OpenView<App.TransitionModule.TransitionModuleEntry>(new object[0]);
+            modules.Add(quickSelect);
             return modules;
         }
     }

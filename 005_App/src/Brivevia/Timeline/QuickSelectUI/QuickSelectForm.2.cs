@@ -37,7 +37,7 @@ namespace Brivevia.Timeline.QuickSelectUI
         private DevExpress.XtraEditors.CheckEdit chkRestartOn500;
         private DevExpress.XtraEditors.CheckEdit chkWent;
         private DevExpress.XtraEditors.CheckEdit chkFinish;
-        private adw.DirectionPicker directionSelectionBox1;
+        private Layout.DirectionPicker directionSelectionBox1;
         private DevExpress.XtraEditors.SpinEdit spnSelEvery;
         private DevExpress.XtraEditors.LabelControl lbl500;
         private DevExpress.XtraEditors.CheckEdit chkRepeatSel;

@@ -28,7 +28,7 @@ namespace Brivevia.Timeline.QuickSelectUI
         {
             InitializeComponent();
 
-            this.Settings = ExtensionMain.GetInstalledOptions<QSelectOptions>();
+            this.Settings = ExtensionMain.GetOptions<QSelectOptions>();
 
             // The comparer decides when two presets count as duplicates.
             this.bindCtrlr.Bind<QSelectPreset>(this.Settings.Presets, QSelectPreset.CreateComparer(), true);
