@@ -5,7 +5,7 @@ using Microsoft.Win32;
 using Xml;
 using Xunit;
 
-[Collection("Options")]
+[Collection("Options in the registry")]
 public class OptionsTests
 {
     [Fact]

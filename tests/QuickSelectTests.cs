@@ -1,18 +1,15 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using App.Extension;
 using App.TransitionModule;
-using Brivevia.Commands;
 using Brivevia.Timeline.Events;
 using Brivevia.Timeline.QuickSelectUI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using Helpers;
 using ScriptPortal.Vegas;
-using VegasHost;
 using Xunit;
 
 /// <summary>
@@ -20,7 +17,7 @@ using Xunit;
 /// presets and highlight colours. Presets count as duplicates by the settings in use. Opening the
 /// window loads the stored options, so it shares a collection with the options tests.
 /// </summary>
-[Collection("Options")]
+[Collection("Options in the registry")]
 public class QuickSelectTests
 {
     [Fact]
@@ -31,7 +28,7 @@ public class QuickSelectTests
         options.Presets.Clear();
         options.Presets.Add(new QSelectPreset { Name = "Audio only", Video = false });
 
-        OpenCommand<TransitionModuleEntry>(StartTests.Host).InvokeCommand();
+        StartTests.Command<TransitionModuleEntry>().InvokeCommand();
         QuickSelectForm form = (QuickSelectForm)Application.OpenForms.OfType<DockWindow>().Select(window => window.View).OfType<TransitionModuleEntry>().Last().HostedControl;
         Assert.Equal(new[] { "Audio only" }, All(form).OfType<TreeList>().Single().Nodes.Cast<TreeNode>().Select(node => node.Text));
         Assert.Contains(All(form).OfType<LabelControl>(), label => label.BackColor.ToArgb() == Color.Thistle.ToArgb());
@@ -64,13 +61,6 @@ public class QuickSelectTests
         options.Presets.Clear();
         options.VideoTrackColor = "Red";
         Assert.True(options.HasCustomSettings());
-    }
-
-    /// <summary>The View menu command that opens a dock view of type T.</summary>
-    internal static CustomCommand OpenCommand<T>(Vegas host)
-    {
-        FieldInfo type = typeof(DockCommand).GetField("_type", BindingFlags.Instance | BindingFlags.NonPublic);
-        return ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host).Single(command => type.GetValue(command) as System.Type == typeof(T));
     }
 
     static IEnumerable<Control> All(Control root)

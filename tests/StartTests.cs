@@ -1,7 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using App.Chat.Messaging;
 using App.Extension;
+using Brivevia.Commands;
 using Messaging;
 using ScriptPortal.Vegas;
 using VegasHost;
@@ -14,7 +18,27 @@ using Xunit;
 /// </summary>
 public class StartTests
 {
-    internal static readonly Vegas Host = new Vegas(new Form());
+    internal static readonly Vegas Host = Start();
+
+    /// <summary>
+    /// The host loads the extension as it starts, before any test touches the host state, which
+    /// takes the host the extension was loaded with once and for all.
+    /// </summary>
+    static Vegas Start()
+    {
+        Vegas host = new Vegas(new Form());
+        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host);
+        return host;
+    }
+
+    /// <summary>
+    /// The View command the extension gives the host for the window or dialog of type T.
+    /// </summary>
+    internal static CustomCommand Command<T>()
+    {
+        FieldInfo type = typeof(DockCommand).GetField("_type", BindingFlags.NonPublic | BindingFlags.Instance);
+        return ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, Host).Single(command => command is DockCommand && (Type)type.GetValue(command) == typeof(T));
+    }
 
     [Fact]
     public void HostLoadsTheExtensionsCommands()

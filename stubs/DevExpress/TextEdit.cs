@@ -1,8 +1,9 @@
-// Stand-in for DevExpress WinForms (DevExpress.XtraEditors.TextEdit): a one-line text editor built
-// on a text box.
+// Stand-in for DevExpress WinForms (DevExpress.XtraEditors.TextEdit): a single-line text box.
 using System.Windows.Forms;
 
 namespace DevExpress.XtraEditors
 {
-    public partial class TextEdit : TextBox { }
+    public partial class TextEdit : TextBox
+    {
+    }
 }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using agt;
 using App.Images;
+using App.HelpModule;
 using App.ViewModule;
 using Brivevia.Commands;
 using Brivevia.ExtensionInterfaces;
@@ -86,6 +87,30 @@ namespace App.Extension
             matcher.OpenView<ViewModuleEntry>(new object[0]);
             modules.Add(matcher);
 
+            // Issue 10: the markers and regions tools (export, import, move, keep/delete, from
+            // events) open in a dock view.
+            DockCommand markers = new DockCommand(CommandOwner.Owner0, StringTable.RenderModuleName(), ImageIndex.Marker);
+            markers.OpenView<App.RenderModule.RenderModuleEntry>(new object[0]);
+            modules.Add(markers);
+            // Issue 10: the marker picker, a checked list of the project's markers with filter.
+            DockCommand picker = new DockCommand(CommandOwner.Owner0, StringTable.PickerCommandName(), ImageIndex.Marker);
+            picker.OpenDialog<Picker.MarkerPickerForm>(new object[] { App.Media.Formats.MediaFormat.aMarkers, true, null, null }, null, null);
+            modules.Add(picker);
+            // App dialogs (issue 22): about with the licence state, what's new in this version,
+            // and the support request.
+            DockCommand about = new DockCommand(CommandOwner.Owner0, StringTable.AboutCommandName(), ImageIndex.About);
+            about.OpenDialog<AboutDialogs.AboutForm>(new object[0], null, null);
+            modules.Add(about);
+            DockCommand whatsNew = new DockCommand(CommandOwner.Owner0, StringTable.VersionCommandName(), ImageIndex.WhatsNew);
+            whatsNew.OpenDialog<VersionDialogs.VersionForm>(new object[] { Version, StringTable.WhatsNewText() }, null, null);
+            modules.Add(whatsNew);
+            DockCommand support = new DockCommand(CommandOwner.Owner0, StringTable.SupportCommandName(), ImageIndex.Support);
+            support.OpenDialog<ProfileDialogs.ProfileForm>(new object[0], null, null);
+            modules.Add(support);
+            // Project backups (issue 7): the backup manager opens in a dock view.
+            DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);
+            backups.OpenView<HelpModuleEntry>(new object[0]);
+            modules.Add(backups);
             // Quick select (issue 16): the quick-select window opens in a dock view.
             DockCommand quickSelect = new DockCommand(CommandOwner.Owner0, StringTable.TransitionModuleName(), ImageIndex.Tracks);
             quickSelect.OpenView<App.TransitionModule.TransitionModuleEntry>(new object[0]);
