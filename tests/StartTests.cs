@@ -21,8 +21,7 @@ public class StartTests
     internal static readonly Vegas Host = Start();
 
     /// <summary>
-    /// The host loads the extension as it starts, before any test touches the host state, which
-    /// takes the host the extension was loaded with once and for all.
+    /// The host starts once and loads the extension, as the real one does before any command runs.
     /// </summary>
     static Vegas Start()
     {

@@ -36,8 +36,7 @@ namespace Layout
                 button.Dock = System.Windows.Forms.DockStyle.Fill;
             this.layoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.layoutPanel);
-            this.Name = "DirectionPicker";
-            this.Size = new System.Drawing.Size(72, 72);
+            this.Size = new System.Drawing.Size(96, 96);
             this.layoutPanel.ResumeLayout(false);
             this.ResumeLayout(false);
         }

@@ -1,12 +1,9 @@
-using DevExpress.XtraEditors;
-
 namespace bl
 {
     /// <summary>
-    /// The base of the program's own small controls (pickers, colour labels): a skinned user
-    /// control.
+    /// The base of the extension's own user controls.
     /// </summary>
-    internal class BaseUserControl : XtraUserControl
+    internal class BaseUserControl : DevExpress.XtraEditors.XtraUserControl
     {
     }
 }
