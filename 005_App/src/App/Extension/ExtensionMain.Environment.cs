@@ -156,6 +156,10 @@ namespace App.Extension
             DockCommand bookmarksPanel = new DockCommand(CommandOwner.Owner0, StringTable.MediaModuleName(), ImageIndex.BookmarkRed);
             bookmarksPanel.OpenView<App.MediaModule.MediaModuleEntry>(new object[0]);
             modules.Add(bookmarksPanel);
+            // Quick select (issue 16): the quick-select window opens in a dock view.
+            DockCommand quickSelect = new DockCommand(CommandOwner.Owner0, StringTable.TransitionModuleName(), ImageIndex.Tracks);
+            quickSelect.OpenView<App.TransitionModule.TransitionModuleEntry>(new object[0]);
+            modules.Add(quickSelect);
             return modules;
         }
     }
