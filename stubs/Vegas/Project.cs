@@ -5,7 +5,7 @@
 //   <Media Path="" FieldOrder=""/>
 //   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name="" Selected="true|false"/></Track>
 //   <Marker Position="" Label=""/> <Region Position="" Length="" Label=""/>
-//   <CommandMarker Position="" Type="" Parameter=""/></Project>
+//   <CommandMarker Position="" Type="" Parameter=""/> <Bin Name=""> (see MediaBin.Items.cs)</Project>
 // Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
 //   <CommandMarker Position="" Type="" Parameter=""/>
 //   <Renderer Name="" Extension=""><Template Name=""/></Renderer> (the host's renderers)</Project>
@@ -111,6 +111,9 @@ namespace ScriptPortal.Vegas
                     case "CommandMarker":
                         project.CommandMarkers.Add(new CommandMarker(Tc(e, "Position"), e.GetAttribute("Type"), e.GetAttribute("Parameter")));
                         break;
+                    case "Bin":
+                        MediaBin.Read(project, project.MediaPool.RootMediaBin, e);
+                        break;
                 }
             }
             return project;
@@ -174,6 +177,7 @@ namespace ScriptPortal.Vegas
                 e.SetAttribute("Parameter", marker.CommandParameter ?? "");
                 root.AppendChild(e);
             }
+            MediaBin.Write(MediaPool.RootMediaBin, root);
             doc.Save(fileName);
             FilePath = fileName;
         }

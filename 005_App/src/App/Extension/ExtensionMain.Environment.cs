@@ -160,6 +160,18 @@ namespace App.Extension
             DockCommand quickSelect = new DockCommand(CommandOwner.Owner0, StringTable.TransitionModuleName(), ImageIndex.Tracks);
             quickSelect.OpenView<App.TransitionModule.TransitionModuleEntry>(new object[0]);
             modules.Add(quickSelect);
+            // Media tools (issue 20): the relink browser lists the project's media files.
+            DockCommand relink = new DockCommand(CommandOwner.Owner0, StringTable.MediaBrowserCommandName(), ImageIndex.MediaIcon);
+            relink.OpenDialog<MediaBrowsing.MediaBrowserDialog>(new object[0], null, null);
+            modules.Add(relink);
+            // Media tools (issue 20): batch import of a folder's media into bins.
+            DockCommand batchImport = new DockCommand(CommandOwner.Owner0, StringTable.BatchImportCommandName(), ImageIndex.BatchImportIcon);
+            batchImport.OpenDialog<BatchImport.BatchImportDialog>(new object[0], null, null);
+            modules.Add(batchImport);
+            // Media tools (issue 20): media files the host holds open that are not in the project.
+            DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
+            openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
+            modules.Add(openFiles);
             return modules;
         }
     }
