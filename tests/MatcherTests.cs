@@ -24,7 +24,7 @@ public class MatcherTests
         Media[] media = { host.Project.MediaPool.Add(new Media("a.avi")), host.Project.MediaPool.Add(new Media("b.avi")), host.Project.MediaPool.Add(new Media("c.avi")) };
 
         StartTests.Command<ViewModuleEntry>().InvokeCommand();
-        ViewModuleEntry window = (ViewModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
+        ViewModuleEntry window = Application.OpenForms.OfType<DockWindow>().Select(dock => dock.View).OfType<ViewModuleEntry>().Last();
         LookUpEdit list = All(window).OfType<LookUpEdit>().Single();
         ComboBoxEdit fieldOrder = All(window).OfType<ComboBoxEdit>().Single();
         Assert.Equal(3, list.Items.Count);
