@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using App.Extension;
 using App.HelpModule;
 using Brivevia.Backups;
+using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using ScriptPortal.Vegas;
 using VegasHost;
@@ -93,6 +94,104 @@ public class BackupTests
             options.AutoBackupOnProjectOpen = false;
             window.DockWindow.Close();
         }
+    }
+
+    [Fact]
+    public void SettingsFromTheManagerAreSavedAndItsBackupButtonMakesABackup()
+    {
+        SavedProject("four");
+        HelpModuleEntry window = OpenManager();
+        BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        int countBefore = 0, countAfter = 0;
+        ExtensionMain.SaveOptions = false;
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += delegate
+        {
+            timer.Stop();
+            Form form = Application.OpenForms.OfType<BackupSettings.BackupSettingsForm>().Single();
+            All(form).OfType<CheckEdit>().Single(c => c.Text == "Back up periodically").Checked = true;
+            All(form).OfType<SpinEdit>().First(c => c.Enabled && c.Parent.Text == "Automatic backup").Value = 5;
+            All(form).OfType<ComboBoxEdit>().Single(c => c.Items.Contains("Weeks")).SelectedItem = "Weeks";
+            All(form).OfType<ComboBoxEdit>().Single(c => c.Items.Contains("Sub folder")).Text = "/tmp/elsewhere";
+            LabelControl folderSize = All(form).OfType<LabelControl>().Single(l => l.Text.Contains(" backups, "));
+            countBefore = int.Parse(folderSize.Text.Split(' ')[0]);
+            ClickButton(form, "Back up now");
+            countAfter = int.Parse(folderSize.Text.Split(' ')[0]);
+            ClickButton(form, "OK");
+        };
+        try
+        {
+            timer.Start();
+            Click(window, "Properties");
+            Assert.True(options.AutoBackup);
+            Assert.Equal(5, options.AutoBackupPeriod);
+            Assert.Equal(PeriodTypes.Weeks, options.AutoDeletePeriodType);
+            Assert.Equal(Helpers.FileSystem.DestinationFolder.Custom, options.DuplicatePlace);
+            Assert.Equal("/tmp/elsewhere", options.CustomDuplicatePlace);
+            Assert.Single(Tree(window).Nodes);
+            Assert.Equal(countBefore + 1, countAfter);
+        }
+        finally
+        {
+            BackupOptions defaults = new BackupOptions();
+            options.AutoBackup = defaults.AutoBackup;
+            options.AutoBackupPeriod = defaults.AutoBackupPeriod;
+            options.AutoDeletePeriodType = defaults.AutoDeletePeriodType;
+            options.DuplicatePlace = defaults.DuplicatePlace;
+            options.CustomDuplicatePlace = null;
+            ExtensionMain.SaveOptions = true;
+            window.DockWindow.Close();
+        }
+    }
+
+    [Fact]
+    public void RulesTreeListsTheProjectsBackupsByKindAndSavesTheFolderWithItsVariables()
+    {
+        string project = SavedProject("five");
+        HelpModuleEntry window = OpenManager();
+        BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        Click(window, "Back up now");
+        options.AutoBackupOnProjectOpen = true;
+        StartTests.Host.OpenProject(project);
+        options.AutoBackupOnProjectOpen = false;
+        ExtensionMain.SaveOptions = false;
+        string variables = null, savedFolder = null;
+        int both = 0, manualOnly = 0;
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += delegate
+        {
+            timer.Stop();
+            Form form = Application.OpenForms.OfType<BackupTree.BackupTreeForm>().Single();
+            variables = All(form).OfType<TextEdit>().Single(t => t.ReadOnly).Text;
+            TreeList tree = Tree(form);
+            both = tree.Nodes.Cast<TreeNode>().Single().Nodes.Count;
+            All(form).OfType<CheckEdit>().Single(c => c.Text == "Automatic").Checked = false;
+            manualOnly = tree.Nodes.Cast<TreeNode>().Single().Nodes.Count;
+            All(form).OfType<ButtonEdit>().Last().Text = "$(ProjectDir)/$(ProjectName)-backups";
+            ClickButton(form, "Save");
+            savedFolder = options.BackupsRootFolder;
+            ClickButton(form, "Close");
+        };
+        try
+        {
+            timer.Start();
+            Click(window, "Backup rules");
+            Assert.EndsWith("$(PluginCommonDir) | $(ProjectDir) | $(ProjectName)", variables);
+            Assert.Equal(2, both);
+            Assert.Equal(1, manualOnly);
+            Assert.Equal(Path.ChangeExtension(project, null) + "-backups", savedFolder);
+        }
+        finally
+        {
+            options.BackupsRootFolder = null;
+            ExtensionMain.SaveOptions = true;
+            window.DockWindow.Close();
+        }
+    }
+
+    static void ClickButton(Control form, string text)
+    {
+        All(form).OfType<SimpleButton>().Single(b => b.Text == text).PerformClick();
     }
 
     /// <summary>
