@@ -9,6 +9,7 @@ using BatchImport;
 using Brivevia.PairDialogs;
 using MediaBrowsing;
 using MediaReplacement;
+using ProxyImport;
 using ScriptPortal.Vegas;
 using Xunit;
 
@@ -17,7 +18,9 @@ using Xunit;
 /// picker its bins as they nest; batch
 /// import brings a folder's files that match the include masks and no exclude mask into bins by
 /// kind, and takes away the bins it made and left empty; replace media swaps a media for the
-/// file of its name found by the searches that are on and logs the pair.
+/// file of its name found by the searches that are on and logs the pair; the proxy builder opens
+/// with its options, and a finished proxy render handed over on the Proxy channel gets the proxy
+/// extension.
 /// </summary>
 [Collection("Host project")]
 public class MediaToolsTests
@@ -134,6 +137,46 @@ public class MediaToolsTests
 
         Assert.Equal(new[] { "clip.mp4" }, logged);
         Assert.Equal(Path.Combine(folder, "clip.mov"), ev.ActiveTake.Media.FilePath);
+    }
+
+    [Fact]
+    public void ProxyBuilderOpensWithItsOptions()
+    {
+        Assert.NotNull(StartTests.Host);
+        // A saved template: without one the dialog presets the host's first renderer, whose GUID
+        // text is issue 21's.
+        Brivevia.ProxyMedia.ProxyBuilderOptions options = App.Extension.ExtensionMain.GetOptions<Brivevia.ProxyMedia.ProxyBuilderOptions>();
+        options.RenderTemplate = new VegasAPI.PlugInPreset(Guid.Empty.ToString(), "Renderer", "Template");
+        List<string> shown = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            ProxyImportForm form = Application.OpenForms.OfType<ProxyImportForm>().FirstOrDefault();
+            if (form == null) return;
+            timer.Stop();
+            shown = All(form).OfType<CheckEdit>().Where(c => c.Checked).Select(c => c.Name).ToList();
+            form.Close();
+        };
+        timer.Start();
+
+        StartTests.Command<ProxyImportForm>().InvokeCommand();
+        options.RenderTemplate = null;
+
+        Assert.Contains("cbUseProxies", shown);
+        Assert.DoesNotContain("cbRenderFiles", shown);
+    }
+
+    [Fact]
+    public void FinishedProxyRenderGetsTheProxyExtension()
+    {
+        Assert.NotNull(StartTests.Host);
+        string folder = NewFolder("clip.mp4");
+        string output = Path.Combine(folder, "clip.mp4");
+
+        App.Extension.ExtensionMain.Messenger.Publish(du.StringTable.Proxy(), "", new Brivevia.Transcoder.RenderJob { OutputFile = output });
+
+        Assert.False(File.Exists(output));
+        Assert.True(File.Exists(Path.ChangeExtension(output, du.StringTable.ProxyFileExtension())));
     }
 
     static IEnumerable<Control> All(Control root)

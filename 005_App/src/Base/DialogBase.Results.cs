@@ -14,6 +14,14 @@ namespace Base
             SetDialogButtons(Controls);
         }
 
+        /// <summary>
+        /// Shows the image as the dialog's icon.
+        /// </summary>
+        protected void InitializeTitle(int imageIndex)
+        {
+            SetIcon(imageIndex);
+        }
+
         private void SetDialogButtons(Control.ControlCollection controls)
         {
             foreach (Control control in controls)

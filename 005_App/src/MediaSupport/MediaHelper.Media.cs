@@ -45,6 +45,14 @@ namespace MediaSupport
 		}
 
 		/// <summary>
+		/// Whether the media is the host's generated timecode media (it has no file).
+		/// </summary>
+		internal static bool IsTimecode(Media media)
+		{
+			return media.IsGenerated() && media.FilePath == null;
+		}
+
+		/// <summary>
 		/// Video when the media has a video stream, audio when it has only audio.
 		/// </summary>
 		internal static AudioFilter GetMediaKind(Media media)

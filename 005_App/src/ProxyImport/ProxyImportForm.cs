@@ -11,7 +11,6 @@ using Base;
 using Buttons;
 using ComIds;
 using DevExpress.XtraEditors;
-using ew;
 using hj;
 using li;
 using MediaSupport;
@@ -19,12 +18,12 @@ using PickerModels;
 using PresetIds;
 using ProxyDialogs;
 using ScriptPortal.Vegas;
+using SymmetricTuples;
 using VegasAPI;
 using Brivevia.AddIns;
 using Brivevia.ProjectMedia;
 using Brivevia.ProxyMedia;
 using Brivevia.Transcoder;
-using ws;
 using Path = System.IO.Path;
 
 namespace ProxyImport
@@ -103,7 +102,7 @@ namespace ProxyImport
             {
                 // With no saved template, the editor is preset from a fixed renderer and template.
                 // If either lookup returns null, the editor is left empty.
-                var firstRenderer = PluginGuids.FindRenderer(PluginGuids.Guid01);
+                var firstRenderer = PluginGuids.LoadRenderer(PluginGuids.Guid01);
 
                 if (firstRenderer != null)
                 {
@@ -148,7 +147,7 @@ namespace ProxyImport
             cbAddOverlay.Checked = _proxyBuilderOptions.AddOverlay;
             cbAddTimecode.Checked = _proxyBuilderOptions.AddTimecode;
             cbBestQuality.Checked = _proxyBuilderOptions.BestQuality;
-            AlertPresetHelpers.SetEnum(cbxProxyType, _proxyBuilderOptions.ProxySource);
+            AlertPresetHelpers.FillEnumCombo(cbxProxyType, _proxyBuilderOptions.ProxySource);
         }
 
         #endregion
@@ -235,7 +234,7 @@ namespace ProxyImport
                     {
                         if (renameOutput)
                         {
-                            var newName = Path.ChangeExtension(job.OutputFile, AddInSettings.ProxyMediaFileExtension);
+                            var newName = Path.ChangeExtension(job.OutputFile, du.StringTable.ProxyFileExtension());
 
                             if (newName != null)
                             {

@@ -136,5 +136,20 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1037942, 72);
         }
+
+        internal static string ProxyFileExtension()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1038014, 16);
+        }
+
+        internal static string ProxyBuilderCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1038030, 16);
+        }
+
+        internal static string ProxyTag()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1038046, 16);
+        }
     }
 }

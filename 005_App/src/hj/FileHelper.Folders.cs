@@ -16,5 +16,13 @@ namespace hj
         {
             return extension.TrimStart('.');
         }
+
+        /// <summary>
+        /// The extension without its dot, in lower case.
+        /// </summary>
+        public static string NormalizeExtension(string extension)
+        {
+            return TrimDot(extension ?? string.Empty).ToLowerInvariant();
+        }
     }
 }

@@ -180,6 +180,12 @@ namespace App.Extension
             DockCommand replaceMedia = new DockCommand(CommandOwner.Owner0, StringTable.ReplaceMediaCommandName(), ImageIndex.Replace);
             replaceMedia.OpenDialog<MediaReplacement.ReplaceMediaDialog>(new object[] { null, false }, null, null);
             modules.Add(replaceMedia);
+            // Media tools (issue 20): the proxy builder, and the module that gives finished proxy
+            // renders the proxy extension.
+            DockCommand proxyBuilder = new DockCommand(CommandOwner.Owner0, StringTable.ProxyBuilderCommandName(), ImageIndex.ProxyBuilder);
+            proxyBuilder.OpenDialog<ProxyImport.ProxyImportForm>(new object[] { GetOptions<Brivevia.ProxyMedia.ProxyBuilderOptions>(), GetOptions<Brivevia.ProjectMedia.ReplaceMediaOptions>(Brivevia.ProjectMedia.ReplaceMediaOptions.CreateSerializerOverrides()) }, null, null);
+            modules.Add(proxyBuilder);
+            modules.Add(new Brivevia.ProxyCommands.ProxyMediaCommand());
             return modules;
         }
     }

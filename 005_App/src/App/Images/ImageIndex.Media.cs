@@ -4,7 +4,7 @@ namespace App.Images
     {
         /// <summary>
         /// The images of the media tools (relink browser, batch import, open files, bin picker,
-        /// replace media and its log).
+        /// replace media and its log, proxy builder).
         /// </summary>
         public static int MediaIcon { get { return VideoFile; } }
         public static int FindFiles { get { return Folder; } }
@@ -18,5 +18,7 @@ namespace App.Images
         public static int SearchFolder { get { return Folder; } }
         public static int Replace { get { return Refresh; } }
         public static int SaveAs { get { return Save; } }
+        public static int ProxyBuilder { get { return Renderer; } }
+        public static int Discard { get { return Cancel; } }
     }
 }

@@ -18,7 +18,7 @@ namespace Brivevia.ProxyCommands
         /// </summary>
         public ProxyMediaCommand()
         {
-            _options = ExtensionMain.Settings<ProxyBuilderOptions>();
+            _options = ExtensionMain.GetOptions<ProxyBuilderOptions>();
             ExtensionMain.Messenger.Subscribe(new MessageHandler(OnProxyMessage), new string[] { StringTable.Proxy() });
         }
 
