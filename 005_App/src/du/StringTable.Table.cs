@@ -20,7 +20,14 @@ namespace du
             (1016934, 72, 'g'), // issue 10: MarkersInfo format id, markers window and picker command names
             (1017022, 16, 'n'),
             (1017358, 16, 'n'),
+            (1012838, 72, 'g'), // ProjectBookmarks storage key (issue 8)
+            (1014886, 72, 'g'), // MediaHelper interface id (issue 9)
+            (1009494, 16, 'n'), // time_snapshots image format argument (issue 9)
+            (1009334, 16, 'n'), // time_snapshots deinterlace argument (issue 9)
+            (1012926, 16, 'n'), // bookmarks dock view instance name (issue 8)
             (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // issue 22: setting, registry and value names
+            (1041878, 16, 'n'), (1041894, 16, 'n'), (1041910, 16, 'n'), (1041926, 16, 'n'), (1041942, 16, 'n'), (1041958, 16, 'n'), (1041974, 16, 'n'), // issue 22: start-up notice option and host value names
+            (1042134, 16, 'n'), (1042150, 16, 'n'), (1042166, 16, 'n'), (1042182, 16, 'n'), // issue 22: appearance option, effects key and value names
             (1010790, 16, 'n'),
             (1010822, 16, 'n'),
             (1010870, 16, 'n'),
@@ -263,7 +270,7 @@ namespace du
 
         internal static string aavt()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1009974, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1012838, 72);
         }
 
         internal static string aiir()
@@ -330,7 +337,7 @@ namespace du
 
         internal static string acee()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010182, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1014886, 72);
         }
 
         internal static string dlg_About_Architecture_X64()
