@@ -7,6 +7,9 @@
 //   <Marker Position="" Label=""/> <Region Position="" Length="" Label=""/>
 //   <CommandMarker Position="" Type="" Parameter=""/></Project>
 // Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
+//   <CommandMarker Position="" Type="" Parameter=""/>
+//   <Renderer Name="" Extension=""><Template Name=""/></Renderer> (the host's renderers)</Project>
+// Times are in milliseconds.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

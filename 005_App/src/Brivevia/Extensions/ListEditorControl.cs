@@ -92,5 +92,13 @@ namespace Brivevia.Extensions
         {
             if (ListChanged != null) ListChanged(this, EventArgs.Empty);
         }
+
+        /// <summary>
+        /// The same binding under the name other callers use.
+        /// </summary>
+        internal void Bind<T>(System.Collections.Generic.IList<T> items, aeq.ComparerBase itemComparer, bool allowEdit)
+        {
+            dbz(items, itemComparer, allowEdit);
+        }
     }
 }

@@ -5,11 +5,7 @@ using System.Xml.Serialization;
 
 namespace Brivevia.Helpers
 {
-	public interface IPreset
-	{
-		List<VegasAPI.PlugInPreset> PlugIns { get; set; }
-	}
-
+	// IPreset is declared once, in IPreset.cs.
 	[Serializable]
 	public class Preset: SettingsPresetBase, IPreset
 	{

@@ -28,7 +28,7 @@ namespace Brivevia.Timeline.QuickSelectUI
             this.miChangeClr = new DevExpress.XtraBars.BarButtonItem();
             this.biPresetManager = new DevExpress.XtraBars.BarButtonItem();
             this.biSavePreset = new DevExpress.XtraBars.BarButtonItem();
-            this.bindCtrlr = new ge.ListEditorControl(this.components);
+            this.bindCtrlr = new ge.ListEditorControl();
             this.chkSelTracks = new DevExpress.XtraEditors.CheckEdit();
             this.chkSelREv = new DevExpress.XtraEditors.CheckEdit();
             this.chkSelWholeREvent = new DevExpress.XtraEditors.CheckEdit();
@@ -222,8 +222,11 @@ namespace Brivevia.Timeline.QuickSelectUI
             this.tlPresets.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { this.colPresetName, this.colPresetFilter, this.colPresetClr, this.colPresetEvery, this.colPresetTakeName, this.colPresetTakeIndex, this.colPresetDesc });
             this.tlPresets.Location = new System.Drawing.Point(8, 22);
             this.tlPresets.Size = new System.Drawing.Size(224, 148);
+            this.tlPresets.Visible = false;
             this.groupControl3.Controls.Add(this.tlPresets);
-            this.bindCtrlr.TreeList = this.tlPresets;
+            this.bindCtrlr.Location = new System.Drawing.Point(8, 22);
+            this.bindCtrlr.Size = new System.Drawing.Size(224, 148);
+            this.groupControl3.Controls.Add(this.bindCtrlr);
             this.btnLoadPreset.Location = new System.Drawing.Point(8, 176);
             this.btnLoadPreset.Size = new System.Drawing.Size(100, 24);
             this.btnLoadPreset.Text = "Load preset";
