@@ -12,6 +12,7 @@ namespace ScriptPortal.Vegas
     public interface IDockView
     {
         string InstanceName { get; }
+        string DisplayName { get; }
         DockWindow DockWindow { get; }
     }
 

@@ -26,6 +26,7 @@ namespace DockMenus
 
         public ToolbarMenus()
         {
+            CreateItems();
         }
 
         private class ImageEntry

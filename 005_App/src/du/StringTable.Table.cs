@@ -35,7 +35,7 @@ namespace du
             (1010886, 16, 'n'),
             (1025126, 16, 'n'), // CoreModuleTitle: the pan/crop dock view's instance name
             (1023110, 16, 'n'), (1023126, 16, 'n'), (1023142, 16, 'n'), (1023222, 16, 'n'), (1023254, 16, 'n'), (1023270, 16, 'n'), (1023286, 16, 'n'), // issue 13: message tokens, header and parameter names
-            (1029222, 16, 'n'), // TransitionModuleTitle: the quick-select dock view's instance name
+            (1029222, 16, 'n'), (1029302, 16, 'n'), // issue 16: quick-select dock view's instance name, the dock view name the toolbar looks for
         };
 
         private static readonly object ycb = BuildTable();

@@ -160,6 +160,10 @@ namespace App.Extension
             DockCommand quickSelect = new DockCommand(CommandOwner.Owner0, StringTable.TransitionModuleName(), ImageIndex.Tracks);
             quickSelect.OpenView<App.TransitionModule.TransitionModuleEntry>(new object[0]);
             modules.Add(quickSelect);
+            // Toolbar menus (issue 16): the quick-select, Windows, help and timeline commands.
+            DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
+            modules.Add(toolbarMenus);
+            modules.AddRange(toolbarMenus.GetItems());
             return modules;
         }
     }

@@ -11,7 +11,7 @@ namespace App.Encoding.Codepages {
 		Page32187 = 32187,
 		Page33056 = 33056,
 		Page32159 = 32159,
-		Page33121 = 33121,    
+		ViewCommand = 33121,    
 		Page32218 = 32218,           
 		Page32297 = 32297,           
 		Page32217 = 32217,           
