@@ -7,6 +7,7 @@ using App.TransitionModule;
 using Brivevia.Timeline.Events;
 using Brivevia.Timeline.QuickSelectUI;
 using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
 using Helpers;
 using ScriptPortal.Vegas;
 using Xunit;
@@ -29,7 +30,7 @@ public class QuickSelectTests
 
         StartTests.Command<TransitionModuleEntry>().InvokeCommand();
         QuickSelectForm form = (QuickSelectForm)Application.OpenForms.OfType<DockWindow>().Select(window => window.View).OfType<TransitionModuleEntry>().Last().HostedControl;
-        Assert.Equal(new[] { "Audio only" }, All(form).OfType<ListBox>().Single().Items.Cast<object>().Select(item => item.ToString()));
+        Assert.Equal(new[] { "Audio only" }, All(form).OfType<TreeList>().Single().Nodes.Cast<TreeNode>().Select(node => node.Text));
         Assert.Contains(All(form).OfType<LabelControl>(), label => label.BackColor.ToArgb() == Color.Thistle.ToArgb());
         Assert.Equal(StringCompareMode.Contains, All(form).OfType<ComboBoxEdit>().Single().EditValue);
         form.ParentForm.Close();
