@@ -17,6 +17,7 @@ namespace du
         /// </summary>
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
+            (1010342, 16, 'n'), // the options' registry key
             (1016934, 72, 'g'), // issue 10: MarkersInfo format id, markers window and picker command names
             (1017022, 16, 'n'),
             (1017358, 16, 'n'),
