@@ -16,7 +16,7 @@ using Xunit;
 
 /// <summary>
 /// The job dialog as the render queue opens it: files dropped on the queue become one job per
-/// source and picked render template, and editing a job writes the dialog's values back.
+/// source and picked render template with the video template edited for it, and editing a job writes the dialog's values back.
 /// </summary>
 [Collection("Render queue files")]
 public class RenderJobDialogTests
@@ -42,6 +42,17 @@ public class RenderJobDialogTests
             ContextMenuStrip outputs = Named(dialog, "tbxOutputSelection").ContextMenuStrip;
             outputs.Show();
             outputs.Items.OfType<ToolStripItem>().Single(i => i.Text == mp4.Name + " - HD").PerformClick();
+            // The video template editor makes the job's template.
+            RenderQueueTests.InDialog(delegate(TemplateUi.VideoTemplateForm form)
+            {
+                ((NumericUpDown)Named(form, "spin_Width")).Value = 1280;
+                Named(form, "combo_Framing").Text = "25";
+                Named(form, "combo_AudioOutput").Text = "1";
+                form.AcceptButton.PerformClick();
+            });
+            Button template = (Button)Named(dialog, "addVideoFxTemplateButton");
+            ((TabControl)template.Parent.Parent).SelectedTab = (TabPage)template.Parent;
+            template.PerformClick();
             RenderQueueTests.Item(dialog, "OK").PerformClick();
         });
         DataObject drop = new DataObject(DataFormats.FileDrop, files);
@@ -50,6 +61,7 @@ public class RenderJobDialogTests
         List<RenderJob> jobs = Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath);
         Assert.Equal(files, jobs.Select(j => j.FirstSource.FilePath));
         Assert.All(jobs, j => Assert.Equal(mp4.Name + "/HD", j.Renderer + "/" + j.Template));
+        Assert.All(jobs, j => Assert.Equal(1280, j.VideoTemplate.Width));
 
         list.SelectedNode = list.Nodes[1];
         RenderQueueTests.InDialog(delegate(RenderJobDialog dialog)

@@ -524,6 +524,8 @@ namespace RenderJobDialogs {
             this.labelControl4.Text = "Description";
             this.btnBrowseOutFolder.Text = "...";
             this.btnSourceProperties.Text = "Source properties";
+            this.addVideoFxTemplateButton.Text = "Template";
+            this.labelControl5.Text = "Video template";
             this.bbiAddFiles.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddFiles);
             this.bbiAddFolder.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddFolder);
             this.bbiAddMedia.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddProject);
@@ -541,6 +543,7 @@ namespace RenderJobDialogs {
             this.dropDownButton1.DropDownControl = this.popupRenderer;
             this.popupRenderer.Opening += new System.ComponentModel.CancelEventHandler(this.OnRendererMenuOpening);
             this.btnBrowseOutFolder.Click += new System.EventHandler(this.OnBrowseOutFolder);
+            this.addVideoFxTemplateButton.Click += new System.EventHandler(this.OnEditVideoTemplate);
             this.btnOverlayMedia.Click += new System.EventHandler(this.OnPickMedia);
             this.btnBackgroundMedia.Click += new System.EventHandler(this.OnPickMedia);
             this.btnLeaderMedia.Click += new System.EventHandler(this.OnPickMedia);

@@ -368,6 +368,22 @@ namespace RenderJobDialogs {
         }
 
         /// <summary>
+        /// Edits the chosen video template, or a new one made from the open project; the edited
+        /// template joins the saved templates and is chosen for the job.
+        /// </summary>
+        void OnEditVideoTemplate(object sender, EventArgs e) {
+            Brivevia.Helpers.VideoTemplate template = comboBoxEdit1.SelectedItem as Brivevia.Helpers.VideoTemplate ?? new Brivevia.Helpers.VideoTemplate(true);
+            using (TemplateUi.VideoTemplateForm form = new TemplateUi.VideoTemplateForm(m_RendererPresets, template))
+                if (form.ShowDialog(this) != DialogResult.OK)
+                    return;
+            if (!m_RendererPresets.VideoTemplates.Contains(template)) {
+                m_RendererPresets.VideoTemplates.Add(template);
+                m_RendererPresets.SaveToOwner();
+            }
+            LoadVideoOverrides(template);
+        }
+
+        /// <summary>
         /// The four media buttons share this handler and are told apart by their tag: the picked
         /// file becomes the overlay, background, leader or trailer.
         /// </summary>

@@ -54,16 +54,16 @@ namespace TemplateUi
             presets = globalPresets;
             template = videoTemplate;
             _barManager.Images = ImageIndex.Collection;
-            ResizeThis(ImageIndex.VideoTemplate);
+            SetIcon(ImageIndex.VideoTemplate);
             _limit1.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
             _limit2.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
             _save.Image = ImageIndex.Collection.Images[ImageIndex.Save];
             // The list is filled from the shared global presets and sorted by
             // VideoTemplateComparer.
-            _templateList.LoadItems<Brivevia.Helpers.VideoTemplate>(presets.VideoTemplates, new VideoTemplateComparer(), true);
+            _templateList.Bind<Brivevia.Helpers.VideoTemplate>(presets.VideoTemplates, new VideoTemplateComparer(), true);
             // Progressive scan and no rotation are the initial selections until loadTemplate
             // applies the template's own values.
-            AlertPresetHelpers.BindFieldOrder(combo_FieldOrder, VideoFieldOrder.ProgressiveScan);
+            AlertPresetHelpers.FillFieldOrders(combo_FieldOrder, VideoFieldOrder.ProgressiveScan);
             AlertPresetHelpers.BindFraming(combo_Framing);
             AlertPresetHelpers.BindAudioOutput(combo_AudioOutput);
             AlertPresetHelpers.BindRotation(combo_Rotation, VideoOutputRotation.None);
