@@ -1,6 +1,10 @@
-// Stand-in for DevExpress WinForms controls (DevExpress.XtraEditors.ImageComboBoxEdit): called
-// members only. A drop-down list of items, each with a value and an image index.
+// Stand-in for DevExpress WinForms controls (DevExpress.XtraEditors.ImageComboBoxEdit and its
+// repository item and item class): called members only. A drop-down list whose items carry a value
+// and an image index; EditValue is the value of the selected item.
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
@@ -17,17 +21,30 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemImageComboBox Properties { get { return properties; } }
 
-        /// <summary>The value of the selected item, or null.</summary>
         public object EditValue
         {
-            get { Controls.ImageComboBoxItem item = SelectedItem as Controls.ImageComboBoxItem; return item != null ? item.Value : null; }
+            get { return SelectedItem == null ? null : ((ImageComboBoxItem)SelectedItem).Value; }
             set
             {
                 SelectedIndex = -1;
-                foreach (Controls.ImageComboBoxItem item in Items)
+                foreach (ImageComboBoxItem item in Items)
                     if (Equals(item.Value, value)) SelectedItem = item;
             }
         }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public partial class RepositoryItemImageComboBox
+    {
+        private readonly ImageComboBoxItemCollection items;
+
+        public RepositoryItemImageComboBox(ImageComboBoxEdit owner) { items = new ImageComboBoxItemCollection(owner); }
+
+        public object SmallImages { get; set; }
+
+        public ImageComboBoxItemCollection Items { get { return items; } }
     }
 }
 
@@ -48,18 +65,25 @@ namespace DevExpress.XtraEditors.Controls
 
         public override string ToString() { return Description; }
     }
-}
 
-namespace DevExpress.XtraEditors.Repository
-{
-    public partial class RepositoryItemImageComboBox
+    public partial class ImageComboBoxItemCollection : IEnumerable<ImageComboBoxItem>
     {
         private readonly ImageComboBoxEdit owner;
 
-        internal RepositoryItemImageComboBox(ImageComboBoxEdit owner) { this.owner = owner; }
+        public ImageComboBoxItemCollection(ImageComboBoxEdit owner) { this.owner = owner; }
 
-        public ComboBox.ObjectCollection Items { get { return owner.Items; } }
+        /// <summary>One item for each value of the enumeration, described by its name.</summary>
+        public void AddEnum(Type enumType)
+        {
+            foreach (object value in Enum.GetValues(enumType))
+                owner.Items.Add(new ImageComboBoxItem(value.ToString(), value, -1));
+        }
 
-        public object SmallImages { get; set; }
+        public IEnumerator<ImageComboBoxItem> GetEnumerator()
+        {
+            foreach (ImageComboBoxItem item in owner.Items) yield return item;
+        }
+
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 }

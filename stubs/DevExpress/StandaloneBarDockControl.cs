@@ -1,6 +1,8 @@
-// Stand-in for DevExpress WinForms controls (DevExpress.XtraBars.StandaloneBarDockControl):
-// called members only. A place for bars anywhere on a form.
+// Stand-in for DevExpress WinForms (DevExpress.XtraBars.StandaloneBarDockControl): a panel that
+// holds bars anywhere on a form.
+using System.Windows.Forms;
+
 namespace DevExpress.XtraBars
 {
-    public partial class StandaloneBarDockControl : BarDockControl { }
+    public partial class StandaloneBarDockControl : ToolStripPanel { }
 }

@@ -418,8 +418,8 @@ namespace RenderJobDialogs {
                     combo = cbxTrailerMedia;
                     break;
             }
-            combo.Properties.Items.Clear();
-            combo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(source.DisplayName, source, source.ImageIndex));
+            combo.Items.Clear();
+            combo.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(source.DisplayName, source, source.ImageIndex));
             combo.SelectedIndex = 0;
         }
 

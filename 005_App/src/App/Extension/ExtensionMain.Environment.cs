@@ -6,6 +6,8 @@ using App.Images;
 using App.HelpModule;
 using App.ViewModule;
 using Brivevia.Commands;
+using Brivevia.Edit;
+using Brivevia.PasteAttributes;
 using Brivevia.ExtensionInterfaces;
 using du;
 using Messaging;
@@ -112,11 +114,48 @@ namespace App.Extension
             DockCommand renderQueue = new DockCommand(CommandOwner.Owner0, StringTable.SettingsModuleName(), ImageIndex.RenderQueue);
             renderQueue.OpenView<App.SettingsModule.SettingsModuleEntry>(new object[0]);
             modules.Add(renderQueue);
+            // Paste event attributes: the dialog chooses the attributes to paste; OK saves them.
+            PasteEventAttributesOptions pasteOptions = GetOptions<PasteEventAttributesOptions>();
+            DockCommand pasteAttributes = new DockCommand(CommandOwner.Owner0, StringTable.PasteAttributesCommandName(), ImageIndex.PasteAttributes);
+            pasteAttributes.OpenDialog<PasteEventAttributesForm>(new object[] { pasteOptions, 13 <= HostVersion.Major }, pasteOptions.SaveToOwner, null);
+            modules.Add(pasteAttributes);
 
             // Project backups (issue 7): the backup manager opens in a dock view.
             DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);
             backups.OpenView<HelpModuleEntry>(new object[0]);
             modules.Add(backups);
+            // Pan/crop and picture-in-picture tools (issue 14) open in a dock view.
+            DockCommand panCrop = new DockCommand(CommandOwner.Owner0, StringTable.CoreModuleName(), ImageIndex.RotateCW);
+            panCrop.OpenView<App.CoreModule.CoreModuleEntry>(new object[0]);
+            modules.Add(panCrop);
+
+            // Start-up notice (issue 22): the module and its checkbox command; the modules marked
+            // to load on their own, such as the background service, are made here too.
+            UpdateCheck.UpdatePrompt prompt = new UpdateCheck.UpdatePrompt();
+            modules.Add(prompt);
+            modules.AddRange(prompt.GetItems());
+            foreach (Type type in typeof(ExtensionMain).Assembly.GetTypes())
+                if (Attribute.IsDefined(type, typeof(xv.AutoLoadAttribute)))
+                    modules.Add(Core.CoreLibrary.CreateInstance(type, new object[0]));
+
+            // Presets (issue 22): the manager of the shared presets.
+            DockCommand presets = new DockCommand(CommandOwner.Owner0, StringTable.PresetManagerCommandName(), ImageIndex.Presets);
+            presets.OpenDialog<App.Presets.PresetManagerForm>(new object[0], null, null);
+            modules.Add(presets);
+
+            // Appearance (issue 22): the options of the look of the extension's windows and bars.
+            DockCommand appearance = new DockCommand(CommandOwner.Owner0, StringTable.OptionsCommandName(), ImageIndex.OptionsIcon);
+            appearance.OpenDialog<Options.OptionsForm>(new object[0], null, null);
+            modules.Add(appearance);
+
+            // Help (issue 22): the receiver of the help domain opens the help file.
+            Messenger.Unsubscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
+            Messenger.Subscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
+
+            // Bookmarks panel (issue 8): coloured bookmarks kept with the project.
+            DockCommand bookmarksPanel = new DockCommand(CommandOwner.Owner0, StringTable.MediaModuleName(), ImageIndex.BookmarkRed);
+            bookmarksPanel.OpenView<App.MediaModule.MediaModuleEntry>(new object[0]);
+            modules.Add(bookmarksPanel);
             return modules;
         }
     }

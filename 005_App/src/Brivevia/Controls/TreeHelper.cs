@@ -53,5 +53,18 @@ namespace Brivevia.Controls {
         internal static T GetFirstSelected<T>(TreeList tree) where T : class {
             return GetTag<T>(tree);
         }
+
+        /// <summary>
+        /// Fills the tree (or parent's children) with one node per item, showing the item's name;
+        /// each node's Tag is its item.
+        /// </summary>
+        internal static void DataSource(TreeList tree, TreeListNode parent, System.Collections.IList items) {
+            if (parent != null) parent.Nodes.Clear(); else tree.Nodes.Clear();
+            foreach (object item in items) {
+                Brivevia.Helpers.SettingsPresetBase preset = item as Brivevia.Helpers.SettingsPresetBase;
+                TreeListNode node = dfy(tree, parent, new object[] { preset != null ? preset.Name : item });
+                node.Tag = item;
+            }
+        }
     }
 }
