@@ -36,12 +36,21 @@ public class RenderQueueTests
         Assert.Equal(SourceType.Range, job.FirstSource.Type);
         Assert.Equal(Timecode.FromSeconds(2), job.FirstSource.RenderStart);
 
-        // A failed update is saved with its error; Retry puts the job back in the queue, waiting.
+        // A failed update is saved with its error; the failed jobs list and Retry put the job back
+        // in the queue, waiting.
         job.Status = RenderStatus.Failed;
         job.ErrorMsg = "disk full";
         Assert.True(ExtensionMain.Messenger.Publish((string)du.StringTable.JobUpdateChannel(), null, new JobUpdateMessage(job)));
         Assert.Equal("disk full", Saved().ErrorMsg);
         TreeView list = window.View.Controls.OfType<RenderJobsForm>().Single().Controls.OfType<TreeView>().Single();
+        InDialog(delegate(RenderForms.RenderJobsForm failed)
+        {
+            Item(failed, "Queue").PerformClick();
+            Item(failed, "Close").PerformClick();
+        });
+        Item(window, "Failed jobs").PerformClick();
+        Assert.Equal(RenderStatus.Waiting, Saved().Status);
+        ExtensionMain.Messenger.Publish((string)du.StringTable.JobUpdateChannel(), null, new JobUpdateMessage(job));
         list.SelectedNode = list.Nodes[0];
         Item(window, "Retry").PerformClick();
         Assert.Equal(RenderStatus.Waiting, Saved().Status);
@@ -89,9 +98,24 @@ public class RenderQueueTests
         foreach (Control child in root.Controls)
         {
             ToolStrip bar = child as ToolStrip;
-            ToolStripItem item = bar != null ? bar.Items.OfType<ToolStripItem>().FirstOrDefault(i => i.Text == text) : Item(child, text);
+            ToolStripItem item = bar != null ? Item(bar.Items, text) : Item(child, text);
             if (item != null)
                 return item;
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// The item showing the text among the items and their sub menus.
+    /// </summary>
+    static ToolStripItem Item(ToolStripItemCollection items, string text)
+    {
+        foreach (ToolStripItem item in items)
+        {
+            ToolStripMenuItem menu = item as ToolStripMenuItem;
+            ToolStripItem found = item.Text == text ? item : menu != null ? Item(menu.DropDownItems, text) : null;
+            if (found != null)
+                return found;
         }
         return null;
     }

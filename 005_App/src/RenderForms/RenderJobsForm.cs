@@ -68,7 +68,7 @@ namespace RenderForms
 			closeButtonItem.ItemShortcut = new BarShortcut(Keys.Escape);
 
 
-			jz.TreeHelper.dfz(jobsTree, null, failed);
+			TreeHelper.InsertChildNodesWithTag(jobsTree, null, failed);
 
 			this.hyp();
 		}

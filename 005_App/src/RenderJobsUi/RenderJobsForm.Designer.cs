@@ -86,6 +86,7 @@ namespace RenderJobsUi
             this._advancedRendering.AddItem(this._setDestinationFolder);
             this._advancedRendering.AddItem(this._jobNotes);
             this._advancedRendering.AddItem(this._errorLog);
+            this._advancedRendering.AddItem(this._barButton2);
             // Popup menu of the list.
             this._popupMenu.Manager = this.ribbonManager;
             this._popupMenu.AddItem(this._properties);
@@ -126,9 +127,12 @@ namespace RenderJobsUi
             this._setDestinationFolder.Caption = "Destination folder";
             this._jobNotes.Caption = "Notes";
             this._errorLog.Caption = "Error log";
+            this._barButton2.Caption = "Failed jobs";
             this._barButton1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onAdd);
             this._properties.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onProperties);
             this._config.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onConfig);
+            this._barButton2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onFailedJobs);
+            this._errorLog.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onErrorLog);
             this._renderQueue.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onShowQueue);
             this._historyList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onShowHistory);
             this._refresh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onRefresh);

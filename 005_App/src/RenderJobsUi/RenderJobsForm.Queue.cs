@@ -329,5 +329,33 @@ namespace RenderJobsUi
                 if (form.ShowDialog(this) == DialogResult.OK)
                     options.SaveToOwner();
         }
+
+        /// <summary>
+        /// Lists the failed and canceled jobs of the queue and the history; those put back from
+        /// the list wait in the queue again.
+        /// </summary>
+        private void onFailedJobs(object sender, ItemClickEventArgs e)
+        {
+            RenderJobs failed = new RenderJobs();
+            foreach (RenderJobs jobs in new[] { queue, history })
+                failed.AddRange(jobs.FindAll(delegate(RenderJob job) { return job.Status == RenderStatus.Failed || job.Status == RenderStatus.Canceled; }));
+            using (RenderForms.RenderJobsForm form = new RenderForms.RenderJobsForm(TreeView, queue, failed))
+                if (form.ShowDialog(this) != DialogResult.OK)
+                    return;
+            saveQueue(null);
+            fillList();
+        }
+
+        /// <summary>
+        /// Shows the selected job's error text.
+        /// </summary>
+        private void onErrorLog(object sender, ItemClickEventArgs e)
+        {
+            RenderJob job = TreeHelper.GetTag<RenderJob>(TreeView);
+            if (job == null || string.IsNullOrEmpty(job.ErrorMsg))
+                return;
+            using (MemoDialogs.MemoForm form = new MemoDialogs.MemoForm(job.Name, job.ErrorMsg))
+                form.ShowDialog(this);
+        }
     }
 }

@@ -214,8 +214,8 @@ namespace App.Images
         public static readonly int ToggleOn = ArrowDown + 1;
         public static readonly int ToggleOff = ToggleOn + 1;
         public static readonly int Image196 = ToggleOff + 1;
-        public static readonly int Image197 = Image196 + 1;
-        public static readonly int Image198 = Image197 + 1;
+        public static readonly int cqn = Image196 + 1;
+        public static readonly int Image198 = cqn + 1;
         public static readonly int Image199 = Image198 + 1;
         public static readonly int Image200 = Image199 + 1;
         public static readonly int Image201 = Image200 + 1;
