@@ -39,9 +39,14 @@ public class RenderJobDialogTests
 
         RenderQueueTests.InDialog(delegate(RenderJobDialog dialog)
         {
-            ContextMenuStrip outputs = Named(dialog, "tbxOutputSelection").ContextMenuStrip;
-            outputs.Show();
-            outputs.Items.OfType<ToolStripItem>().Single(i => i.Text == mp4.Name + " - HD").PerformClick();
+            // The render template browser gives the outputs.
+            RenderQueueTests.InDialog(delegate(PresetDialogs.PresetBrowserForm browser)
+            {
+                TreeView templates = (TreeView)Named(browser, "treeList");
+                templates.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => n.Text == mp4.Name + " - HD").Checked = true;
+                browser.AcceptButton.PerformClick();
+            });
+            Click(Named(dialog, "dropDownButton1"));
             // The video template editor makes the job's template.
             RenderQueueTests.InDialog(delegate(TemplateUi.VideoTemplateForm form)
             {
@@ -50,9 +55,7 @@ public class RenderJobDialogTests
                 Named(form, "combo_AudioOutput").Text = "1";
                 form.AcceptButton.PerformClick();
             });
-            Button template = (Button)Named(dialog, "addVideoFxTemplateButton");
-            ((TabControl)template.Parent.Parent).SelectedTab = (TabPage)template.Parent;
-            template.PerformClick();
+            Click(Named(dialog, "addVideoFxTemplateButton"));
             RenderQueueTests.Item(dialog, "OK").PerformClick();
         });
         DataObject drop = new DataObject(DataFormats.FileDrop, files);
@@ -72,6 +75,15 @@ public class RenderJobDialogTests
         RenderQueueTests.Item(window, "Properties").PerformClick();
         Assert.Equal("second", Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath)[1].Description);
         window.Close();
+    }
+
+    /// <summary>
+    /// Clicks a button of a tab page, with its page shown.
+    /// </summary>
+    static void Click(Control button)
+    {
+        ((TabControl)button.Parent.Parent).SelectedTab = (TabPage)button.Parent;
+        ((Button)button).PerformClick();
     }
 
     internal static Control Named(Control root, string name)

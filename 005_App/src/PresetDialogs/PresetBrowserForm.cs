@@ -15,7 +15,6 @@ namespace PresetDialogs {
     using DevExpress.XtraTreeList.Nodes;
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList;
-    using DevExpress.XtraTreeList.Nodes.Operations;
     using DevExpress.XtraTab;
 
     [Guid("EB04B45A-0230-4e4f-8FB7-1DB5167D6209")]
@@ -53,8 +52,8 @@ namespace PresetDialogs {
         readonly bool multi;
         readonly int fxtype;
         readonly App.Audio.Channels.ChannelLayout vinfo;
-        List<xc.NamedPair<ScriptPortal.Vegas.Renderer, ScriptPortal.Vegas.RenderTemplate>> vtemplates;
-        List<xc.NamedPair<ScriptPortal.Vegas.PlugInNode, ScriptPortal.Vegas.EffectPreset>> nodes;
+        List<Tuples.NamedPair<ScriptPortal.Vegas.Renderer, ScriptPortal.Vegas.RenderTemplate>> vtemplates;
+        List<Tuples.NamedPair<ScriptPortal.Vegas.PlugInNode, ScriptPortal.Vegas.EffectPreset>> nodes;
 
         /// <summary>
         /// The tree nodes are cleared before the lists are released, so no node still refers to
@@ -86,7 +85,7 @@ namespace PresetDialogs {
         /// Render-template mode. vmode is true here, and the tree is built from the given
         /// templates.
         /// </summary>
-        public PresetBrowserForm(App.Audio.Channels.ChannelLayout info, bool multi, List<xc.NamedPair<ScriptPortal.Vegas.Renderer, ScriptPortal.Vegas.RenderTemplate>> templates) : this(multi) {
+        public PresetBrowserForm(App.Audio.Channels.ChannelLayout info, bool multi, List<Tuples.NamedPair<ScriptPortal.Vegas.Renderer, ScriptPortal.Vegas.RenderTemplate>> templates) : this(multi) {
             this.Text = (string)du.StringTable.RenderTemplatesTitle();
             SetIcon(App.Images.ImageIndex.RenderTemplates);
             vmode = true;
@@ -99,7 +98,7 @@ namespace PresetDialogs {
         /// Effect-preset mode. The same plug-in icon index is used for the window icon and is kept
         /// in fxtype.
         /// </summary>
-        public PresetBrowserForm(VegasAPI.PlugInKind kind, bool multi, List<xc.NamedPair<ScriptPortal.Vegas.PlugInNode, ScriptPortal.Vegas.EffectPreset>> nodes) : this(multi) {
+        public PresetBrowserForm(VegasAPI.PlugInKind kind, bool multi, List<Tuples.NamedPair<ScriptPortal.Vegas.PlugInNode, ScriptPortal.Vegas.EffectPreset>> nodes) : this(multi) {
             vmode = false;
             this.nodes = nodes;
             fxtype = AlertPresets.AlertPresetHelpers.GetPlugInIconIndex(kind);

@@ -540,7 +540,7 @@ namespace RenderJobDialogs {
             this.bbiMoveDown.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMoveDown);
             this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOk);
             this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCancel);
-            this.dropDownButton1.DropDownControl = this.popupRenderer;
+            this.dropDownButton1.Click += new System.EventHandler(this.OnBrowseRenderers);
             this.popupRenderer.Opening += new System.ComponentModel.CancelEventHandler(this.OnRendererMenuOpening);
             this.btnBrowseOutFolder.Click += new System.EventHandler(this.OnBrowseOutFolder);
             this.addVideoFxTemplateButton.Click += new System.EventHandler(this.OnEditVideoTemplate);

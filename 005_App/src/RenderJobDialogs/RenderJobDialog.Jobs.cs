@@ -251,6 +251,23 @@ namespace RenderJobDialogs {
                 }
         }
 
+        /// <summary>
+        /// The render template browser lists the host's templates; each one checked becomes an
+        /// output of the job.
+        /// </summary>
+        void OnBrowseRenderers(object sender, EventArgs e) {
+            List<Tuples.NamedPair<Renderer, RenderTemplate>> templates = new List<Tuples.NamedPair<Renderer, RenderTemplate>>();
+            foreach (Renderer renderer in VegasState.Vegas.Renderers)
+                foreach (RenderTemplate template in renderer.Templates)
+                    templates.Add(new Tuples.NamedPair<Renderer, RenderTemplate>(renderer, template));
+            using (PresetDialogs.PresetBrowserForm browser = new PresetDialogs.PresetBrowserForm(App.Audio.Channels.ChannelLayout.Stereo, true, templates)) {
+                if (browser.ShowDialog(this) != DialogResult.OK)
+                    return;
+                foreach (Tuples.NamedPair<Renderer, RenderTemplate> picked in browser.Selected)
+                    AddRenderer(new VegasAPI.PlugInPreset(null, picked.First.Name, picked.Second.Name));
+            }
+        }
+
         void AddRenderer(VegasAPI.PlugInPreset preset) {
             TreeListNode node = TreeHelper.AddNode(tbxOutputSelection, null, preset);
             node[columnPreset] = GetPresetToString(preset);

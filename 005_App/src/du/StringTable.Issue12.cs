@@ -42,5 +42,35 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1021126, 16);
         }
+
+        internal static string RenderTemplatesTitle()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021142, 16);
+        }
+
+        internal static string AudioEffectsTitle()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021158, 16);
+        }
+
+        internal static string VideoEffectsTitle()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021174, 16);
+        }
+
+        internal static string GeneratorsTitle()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021190, 16);
+        }
+
+        internal static string TransitionsTitle()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021206, 16);
+        }
+
+        internal static string CompositorsTitle()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1021222, 16);
+        }
     }
 }

@@ -198,7 +198,7 @@ namespace Brivevia.PanCrop.OptionsDialogs
             this.SetupVideoFilters();
 
             //Setup plugin options
-            var plugIn = PlugInNodeHelpers.GetPlugIn(ResourceStrings.Text01, PlugInKind.Video);
+            var plugIn = PlugInNodeHelpers.GetPlugIn(ResourceStrings.Text01, ScriptPortal.Vegas.PlugInKind.Video);
             if (plugIn != null)
             {
                 AlertPresetHelpers.InitValues(comboBoxEditPlugIn, plugIn, (string)StringTable.GetDefault());
