@@ -1,8 +1,6 @@
-// Stand-in for DevExpress WinForms (DevExpress.XtraBars.StandaloneBarDockControl): a panel that
-// holds bars anywhere on a form.
-using System.Windows.Forms;
-
+// Stand-in for DevExpress WinForms controls (DevExpress.XtraBars.StandaloneBarDockControl):
+// called members only. A place for bars anywhere on a form.
 namespace DevExpress.XtraBars
 {
-    public partial class StandaloneBarDockControl : ToolStripPanel { }
+    public partial class StandaloneBarDockControl : BarDockControl { }
 }

@@ -17,6 +17,8 @@ namespace DevExpress.XtraTreeList
 
         public void MakeNodeVisible(TreeListNode node) { if (node != null) node.EnsureVisible(); }
 
+        public void ClearNodes() { Nodes.Clear(); }
+
         /// <summary>An ImageCollection or ImageList holding the images of the nodes.</summary>
         public object SelectImageList
         {

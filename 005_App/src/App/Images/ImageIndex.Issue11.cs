@@ -7,10 +7,8 @@ namespace App.Images
     /// </summary>
     internal static partial class ImageIndex
     {
-        public static int PasteAttributes { get { return Image200; } }
-        public static int cpd { get { return Image204; } }
-        public static int cnv { get { return Image205; } }
-        public static int MoveUp { get { return Image209; } }
-        public static int MoveDown { get { return Image210; } }
+        public static int PasteAttributes { get { return Regions; } }
+        public static int cpd { get { return Layout; } }
+        public static int cnv { get { return FixLayout; } }
     }
 }

@@ -15,7 +15,7 @@ namespace App.Images
         static readonly ImageCollection sImages;
 
         /// <summary>
-        /// Cancel is 0, Generate is 1, and so on; Image212 is 212.
+        /// Cancel is 0, Generate is 1, and so on; RenderTemplates is 212.
         /// </summary>
         public static readonly int Cancel = 0;
         public static readonly int Generate = Cancel + 1;
@@ -148,16 +148,16 @@ namespace App.Images
         public static readonly int Start = Notes + 1;
         public static readonly int Pause = Start + 1;
         public static readonly int Stop = Pause + 1;
-        public static readonly int Retry = Stop + 1;
-        public static readonly int Queue = Retry + 1;
-        public static readonly int Job = Queue + 1;
-        public static readonly int Advanced = Job + 1;
-        public static readonly int ErrorLog = Advanced + 1;
-        public static readonly int Template = ErrorLog + 1;
-        public static readonly int Browse = Template + 1;
-        public static readonly int Add = Browse + 1;
-        public static readonly int Open = Add + 1;
-        public static readonly int RemoveCross = Open + 1;
+        public static readonly int Image131 = Stop + 1;
+        public static readonly int Image132 = Image131 + 1;
+        public static readonly int Image133 = Image132 + 1;
+        public static readonly int Image134 = Image133 + 1;
+        public static readonly int Image135 = Image134 + 1;
+        public static readonly int Image136 = Image135 + 1;
+        public static readonly int Image137 = Image136 + 1;
+        public static readonly int Image138 = Image137 + 1;
+        public static readonly int Image139 = Image138 + 1;
+        public static readonly int RemoveCross = Image139 + 1;
         public static readonly int AddBlue = RemoveCross + 1;
         public static readonly int Forward1 = AddBlue + 1;
         public static readonly int Back1 = Forward1 + 1;
@@ -168,6 +168,22 @@ namespace App.Images
         public static readonly int RotateCCW = RotateCW + 1;
         public static readonly int TopLeftIndex = RotateCCW + 1;
         public static readonly int Memo = TopLeftIndex + 1;
+        public static readonly int Retry = Image134;
+        public static readonly int Queue = Image135;
+        public static readonly int Job = Image136;
+        public static readonly int Advanced = Image137;
+        public static readonly int ErrorLog = Image138;
+        public static readonly int Template = Image139;
+        public static readonly int Browse = RemoveCross;
+        public static readonly int Add = AddBlue;
+        public static readonly int Open = Forward1;
+        public static readonly int Info = Back1;
+        public static readonly int AddFiles = Delete;
+        public static readonly int AddFolder = FlipHorizontal;
+        public static readonly int MoveUp = FlipVertical;
+        public static readonly int MoveDown = RotateCW;
+        public static readonly int AddMedia = RotateCCW;
+        public static readonly int Events = TopLeftIndex;
         public static readonly int Copy = Memo + 1;
         public static readonly int Preview = Copy + 1;
         public static readonly int Back = Preview + 1;
@@ -190,12 +206,34 @@ namespace App.Images
         public static readonly int Presets = Image169 + 1;
         public static readonly int Check = Presets + 1;
         public static readonly int OptionsIcon = Check + 1;
-        public static readonly int Info = OptionsIcon + 1;
-        public static readonly int AddFiles = Info + 1;
-        public static readonly int AddFolder = AddFiles + 1;
-        public static readonly int AddMedia = AddFolder + 1;
-        public static readonly int Events = AddMedia + 1;
-        public static readonly int Regions = Events + 1;
+        public static readonly int Image173 = OptionsIcon + 1;
+        public static readonly int Image174 = Image173 + 1;
+        public static readonly int Image175 = Image174 + 1;
+        public static readonly int Image176 = Image175 + 1;
+        public static readonly int Image177 = Image176 + 1;
+        public static readonly int Image178 = Image177 + 1;
+        public static readonly int Image179 = Image178 + 1;
+        public static readonly int Image180 = Image179 + 1;
+        public static readonly int Image181 = Image180 + 1;
+        public static readonly int Image182 = Image181 + 1;
+        public static readonly int Image183 = Image182 + 1;
+        public static readonly int Image184 = Image183 + 1;
+        public static readonly int Image185 = Image184 + 1;
+        public static readonly int Image186 = Image185 + 1;
+        public static readonly int Image187 = Image186 + 1;
+        public static readonly int Image188 = Image187 + 1;
+        public static readonly int Image189 = Image188 + 1;
+        public static readonly int Image190 = Image189 + 1;
+        public static readonly int Image191 = Image190 + 1;
+        public static readonly int Image192 = Image191 + 1;
+        public static readonly int Image193 = Image192 + 1;
+        public static readonly int Image194 = Image193 + 1;
+        public static readonly int Image195 = Image194 + 1;
+        public static readonly int Image196 = Image195 + 1;
+        public static readonly int Image197 = Image196 + 1;
+        public static readonly int Image198 = Image197 + 1;
+        public static readonly int cqn = Image198 + 1;
+        public static readonly int Regions = cqn + 1;
         public static readonly int Markers = Regions + 1;
         public static readonly int Clear = Markers + 1;
         public static readonly int Paste = Clear + 1;
@@ -206,42 +244,20 @@ namespace App.Images
         public static readonly int DialogSourceProperties = EditJob + 1;
         public static readonly int DialogTextGenerator = DialogSourceProperties + 1;
         public static readonly int VideoTemplate = DialogTextGenerator + 1;
-        public static readonly int RenderTemplates = VideoTemplate + 1;
-        public static readonly int Reset = RenderTemplates + 1;
+        public static readonly int Image211 = VideoTemplate + 1;
+        public static readonly int RenderTemplates = Image211 + 1;
+        /// <summary>
+        /// Slot 213 is the default image index, which is why no public Image213 exists; Reset
+        /// therefore equals 214.
+        /// </summary>
+        static readonly int sDefaultIndex = RenderTemplates + 1;
+        public static readonly int Reset = sDefaultIndex + 1;
         public static readonly int Load = Reset + 1;
         public static readonly int ArrowUp = Load + 1;
         public static readonly int ArrowDown = ArrowUp + 1;
         public static readonly int ToggleOn = ArrowDown + 1;
         public static readonly int ToggleOff = ToggleOn + 1;
-        public static readonly int Image196 = ToggleOff + 1;
-        public static readonly int cqn = Image196 + 1;
-        public static readonly int Image198 = cqn + 1;
-        public static readonly int Image199 = Image198 + 1;
-        public static readonly int Image200 = Image199 + 1;
-        public static readonly int Image201 = Image200 + 1;
-        public static readonly int Image202 = Image201 + 1;
-        public static readonly int Image203 = Image202 + 1;
-        public static readonly int Image204 = Image203 + 1;
-        public static readonly int Image205 = Image204 + 1;
-        public static readonly int Image206 = Image205 + 1;
-        public static readonly int Image207 = Image206 + 1;
-        public static readonly int Image208 = Image207 + 1;
-        public static readonly int Image209 = Image208 + 1;
-        public static readonly int Image210 = Image209 + 1;
-        public static readonly int Image211 = Image210 + 1;
-        public static readonly int Image212 = Image211 + 1;
-        /// <summary>
-        /// Slot 213 is the default image index, which is why no public Image213 exists; Image214
-        /// therefore equals 214.
-        /// </summary>
-        static readonly int sDefaultIndex = Image212 + 1;
-        public static readonly int Image214 = sDefaultIndex + 1;
-        public static readonly int Image215 = Image214 + 1;
-        public static readonly int Image216 = Image215 + 1;
-        public static readonly int Image217 = Image216 + 1;
-        public static readonly int Image218 = Image217 + 1;
-        public static readonly int Image219 = Image218 + 1;
-        public static readonly int Image220 = Image219 + 1;
+        public static readonly int Image220 = ToggleOff + 1;
         public static readonly int Image221 = Image220 + 1;
         public static readonly int Export = Image221 + 1;
         public static readonly int Close = Export + 1;
