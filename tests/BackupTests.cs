@@ -212,7 +212,11 @@ public class BackupTests
     /// </summary>
     internal static HelpModuleEntry OpenManager()
     {
+        // Each window keeps its backups in a folder of its own, so earlier runs' backups don't count.
+        BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        options.BackupsRootFolder = Path.Combine(Path.GetTempPath(), "backups-" + Guid.NewGuid().ToString("N"));
         StartTests.Command<HelpModuleEntry>().InvokeCommand();
+        options.BackupsRootFolder = null;
         return (HelpModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
     }
 
