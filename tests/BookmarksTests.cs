@@ -13,6 +13,7 @@ using Xunit;
 /// <summary>
 /// Bookmarks kept in the project, and the DIALOG script start that snapshots them.
 /// </summary>
+[Collection("Host project")]
 public class BookmarksTests
 {
     [Fact]

@@ -13,6 +13,7 @@ using Xunit;
 /// several media: Apply writes the chosen field order to the checked media only; Cancel writes
 /// nothing and closes the window.
 /// </summary>
+[Collection("Host project")]
 public class MatcherTests
 {
     [Fact]

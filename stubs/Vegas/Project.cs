@@ -193,6 +193,7 @@ namespace ScriptPortal.Vegas
             Index = index;
             Name = name;
             Events = new List<TrackEvent>();
+            AllTracks.Add(new WeakReference(this));
         }
 
         public int Index { get; set; }

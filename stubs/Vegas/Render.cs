@@ -48,6 +48,7 @@ namespace ScriptPortal.MediaSoftware.Skins
             public static Color ButtonFace { get { return SystemColors.Control; } }
             public static Color ButtonText { get { return SystemColors.ControlText; } }
             public static Color Highlight { get { return SystemColors.Highlight; } }
+            public static Color WindowBackground { get { return SystemColors.Window; } }
         }
     }
 }

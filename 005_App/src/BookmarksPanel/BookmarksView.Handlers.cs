@@ -76,6 +76,9 @@ namespace BookmarksPanel
 		/// </summary>
 		private void hbb()
 		{
+			// The host keeps the handlers of a closed panel; it lists nothing any more.
+			if (IsDisposed)
+				return;
 			Bookmark focused = FocusedBookmark;
 			bookmarks.Sort(listSource);
 			TreeView.BeginUpdate();
@@ -144,7 +147,7 @@ namespace BookmarksPanel
 		/// </summary>
 		private bool har(string channelName, string message, object attachment)
 		{
-			if (attachment != this && !IsDisposed)
+			if (attachment != this)
 				hba();
 			return true;
 		}

@@ -13,7 +13,7 @@ namespace Messaging
 
 namespace Drawing
 {
-    internal class ColorNameCache
+    internal partial class ColorNameCache
     {
         private static Dictionary<int, System.Drawing.KnownColor> KnownColors;
     }

@@ -13,12 +13,13 @@ using App.Chat.Messaging;
 using Core;
 using Drawing;
 using Files;
-using Interop;
-using Previews;
-using Security;
 using VegasHost;
 using WindowHooks;
 using Brivevia.Matching;
+using ks;
+using hj;
+using ay;
+using au;
 using Button = DevExpress.XtraBars.BarButtonItem;
 using Thread = System.Threading.Thread;
 
@@ -67,7 +68,7 @@ namespace SnapshotBrowserForms
 			// plus the process id.
 			SnapshotFolder = FileHelper.GetTempPath( String.Concat( (string)du.StringTable.SnapshotsFolderName(), NativeMethods.GetCurrentProcessId().ToString() ) );
 			VegasState.CreateFolder( SnapshotFolder );
-			SizeF dpi = ExtensionMain.Dpi;
+			SizeF dpi = ExtensionMain.UIScaleFactor;
 			// Base thumbnail size is 128x96 at 100% scaling. At 150% scaling it becomes 192x144,
 			// with a 45-pixel bottom panel.
 			ThumbnailWidth = Convert.ToInt32( 128F * dpi.Width );
@@ -193,7 +194,7 @@ namespace SnapshotBrowserForms
 
 			internal void ShowSaveError()
 			{
-				Messaging.MessageBus.ShowException( VegasState.Vegas.MainWindow, (string)du.StringTable.CopyItem(), Error );
+				Messaging.MessageBus.ShowError( VegasState.Vegas.MainWindow, (string)du.StringTable.CopyItem(), Error );
 			}
 		}
 
@@ -218,7 +219,7 @@ namespace SnapshotBrowserForms
 					e.Image = ColorNameCache.GetImage( snapshot.SnapshotFile );
 					// The caption shows the display name, format description, time, and the pixel
 					// size of the loaded image.
-					e.Text = String.Format( (string)du.StringTable.ThumbnailInfoFormat(), Matcher.GetDisplayName( snapshot ), CoreLibrary.GetDescription( snapshot.SnapshotFormat ), snapshot.Time, e.Image.Width, e.Image.Height );
+					e.Text = String.Format( (string)du.StringTable.ThumbnailInfoFormat(), Matcher.GetDisplayName( snapshot ), CoreLibrary.ToDisplayString( snapshot.SnapshotFormat ), snapshot.Time, e.Image.Width, e.Image.Height );
 				}
 			}
 		}

@@ -3,13 +3,14 @@ using System.Windows.Forms;
 using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using ScriptPortal.Vegas;
-using VegasAPI = ScriptPortal.Vegas;
 using App.Images;
 using AlertPresets;
 using Brivevia.Timeline.Snapshots;
 
 namespace SnapshotOptionsForms
 {
+    using VegasAPI = ScriptPortal.Vegas;
+
     internal partial class SnapshotOptionsForm : Base.DialogBase
 	{
 		#region Fields (17)

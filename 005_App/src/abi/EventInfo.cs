@@ -9,6 +9,11 @@ namespace abi
     {
         public TrackEvent nmi;
 
+        public TrackEvent Event
+        {
+            get { return nmi; }
+        }
+
         public EventInfo(TrackEvent trackEvent)
         {
             this.nmi = trackEvent;

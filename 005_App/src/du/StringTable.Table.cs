@@ -22,6 +22,7 @@ namespace du
             (1009494, 16, 'n'), // time_snapshots image format argument (issue 9)
             (1009334, 16, 'n'), // time_snapshots deinterlace argument (issue 9)
             (1012926, 16, 'n'), // bookmarks dock view instance name (issue 8)
+            (1014974, 16, 'n'), (1014990, 16, 'n'), (1015134, 16, 'n'), (1009766, 16, 'n'), // issue 9: snapshot browser view, message channel, index file and folder names
             (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // issue 22: setting, registry and value names
         };
 

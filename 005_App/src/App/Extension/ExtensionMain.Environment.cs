@@ -102,6 +102,11 @@ namespace App.Extension
             DockCommand bookmarksPanel = new DockCommand(CommandOwner.Owner0, StringTable.MediaModuleName(), ImageIndex.BookmarkRed);
             bookmarksPanel.OpenView<App.MediaModule.MediaModuleEntry>(new object[0]);
             modules.Add(bookmarksPanel);
+
+            // Snapshot browser (issue 9): the frame snapshots taken in this process.
+            DockCommand snapshotBrowser = new DockCommand(CommandOwner.Owner0, StringTable.PluginModuleName(), ImageIndex.Generate);
+            snapshotBrowser.OpenView<App.PluginModule.PluginModuleEntry>(new object[0]);
+            modules.Add(snapshotBrowser);
             return modules;
         }
     }

@@ -6,14 +6,14 @@ namespace App.Audio.Filters {
 	{
 
 		None = 0,
-		Filter1 = 1,
-		Filter2 = 2,
+		Video = 1,
+		Audio = 2,
 		Filter3 = 3,
 		Filter4 = 4,
 		Filter5 = 5,
 		Filter6 = 6,
 		Filter7 = 7,
-		Filter8 = 8
+		All = 8
 
 	}
 

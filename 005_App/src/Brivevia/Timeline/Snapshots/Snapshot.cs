@@ -148,7 +148,7 @@ namespace Brivevia.Timeline.Snapshots
 
             // Collects video events whose span holds the cursor; the end is exclusive, so an event
             // ending exactly at the cursor is left out.
-            TrackFilters.ForEachTrack(AudioFilter.Video, false, (t) => EventMarkerHelper.ForEachEvent(t.Track, false, (e) => { if (this.Time >= e.Event.Start && this.Time < e.Event.End) vevents.Add((VideoEvent)e.Event); }));
+            TrackFilters.ForEachTrack(AudioFilter.Video, false, (t) => EventMarkerHelper.nox(t.Track, false, (e) => { if (this.Time >= e.Event.Start && this.Time < e.Event.End) vevents.Add((VideoEvent)e.Event); }));
 
             if (vevents.Count == 0) return;
 
@@ -192,7 +192,7 @@ namespace Brivevia.Timeline.Snapshots
                 if (e.Mute || e.Track.Mute) continue;
                 if (tg != null && tg.Mute)  continue;
 
-                ScriptPortal.Vegas.Media v = EventMarkerHelper.GetMedia(e);
+                ScriptPortal.Vegas.Media v = EventMarkerHelper.noy(e);
                 
                 if (v == null) continue;
 

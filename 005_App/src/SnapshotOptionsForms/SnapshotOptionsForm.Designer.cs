@@ -1,0 +1,104 @@
+namespace SnapshotOptionsForms
+{
+	partial class SnapshotOptionsForm
+	{
+		private void InitializeComponent()
+		{
+			this.grpImageFormat = new DevExpress.XtraEditors.GroupControl();
+			this.lblCaptureFormat = new DevExpress.XtraEditors.LabelControl();
+			this.rbJPEG = new DevExpress.XtraEditors.CheckEdit();
+			this.rbPNG = new DevExpress.XtraEditors.CheckEdit();
+			this.lblDeinterlace = new DevExpress.XtraEditors.LabelControl();
+			this.cboDeinterlace = new DevExpress.XtraEditors.ComboBoxEdit();
+			this.grpDoubleClick = new DevExpress.XtraEditors.GroupControl();
+			this.lblDoubleClick = new DevExpress.XtraEditors.LabelControl();
+			this.rbGoto = new DevExpress.XtraEditors.CheckEdit();
+			this.rbPreview = new DevExpress.XtraEditors.CheckEdit();
+			this.cbShowGroups = new DevExpress.XtraEditors.CheckEdit();
+			this.cbShowTooltips = new DevExpress.XtraEditors.CheckEdit();
+			this.cbAutoSizePreview = new DevExpress.XtraEditors.CheckEdit();
+			this.cbConfirmDelete = new DevExpress.XtraEditors.CheckEdit();
+			this.cbExifRecDate = new DevExpress.XtraEditors.CheckEdit();
+			this.cbCopyToClipboard = new DevExpress.XtraEditors.CheckEdit();
+			this.lblTips = new DevExpress.XtraEditors.LabelControl();
+			this.cmdOK = new DevExpress.XtraEditors.SimpleButton();
+			this.cmdCancel = new DevExpress.XtraEditors.SimpleButton();
+			this.SuspendLayout();
+			this.grpImageFormat.Location = new System.Drawing.Point(12, 12);
+			this.grpImageFormat.Size = new System.Drawing.Size(300, 100);
+			this.lblCaptureFormat.Location = new System.Drawing.Point(10, 22);
+			this.rbJPEG.Location = new System.Drawing.Point(10, 40);
+			this.rbJPEG.Text = "JPEG";
+			this.rbJPEG.CheckedChanged += delegate { if (this.rbJPEG.Checked) this.rbPNG.Checked = false; };
+			this.rbPNG.Location = new System.Drawing.Point(150, 40);
+			this.rbPNG.Text = "PNG";
+			this.rbPNG.CheckedChanged += delegate { if (this.rbPNG.Checked) this.rbJPEG.Checked = false; };
+			this.lblDeinterlace.Location = new System.Drawing.Point(10, 72);
+			this.cboDeinterlace.Location = new System.Drawing.Point(150, 70);
+			this.cboDeinterlace.Name = "cboDeinterlace";
+			this.cboDeinterlace.Size = new System.Drawing.Size(140, 20);
+			this.grpImageFormat.Controls.Add(this.lblCaptureFormat);
+			this.grpImageFormat.Controls.Add(this.rbJPEG);
+			this.grpImageFormat.Controls.Add(this.rbPNG);
+			this.grpImageFormat.Controls.Add(this.lblDeinterlace);
+			this.grpImageFormat.Controls.Add(this.cboDeinterlace);
+			this.grpDoubleClick.Location = new System.Drawing.Point(12, 118);
+			this.grpDoubleClick.Size = new System.Drawing.Size(300, 70);
+			this.lblDoubleClick.Location = new System.Drawing.Point(10, 22);
+			this.rbGoto.Location = new System.Drawing.Point(10, 40);
+			this.rbGoto.Text = "Go to";
+			this.rbGoto.CheckedChanged += delegate { if (this.rbGoto.Checked) this.rbPreview.Checked = false; };
+			this.rbPreview.Location = new System.Drawing.Point(150, 40);
+			this.rbPreview.Text = "Preview";
+			this.rbPreview.CheckedChanged += delegate { if (this.rbPreview.Checked) this.rbGoto.Checked = false; };
+			this.grpDoubleClick.Controls.Add(this.lblDoubleClick);
+			this.grpDoubleClick.Controls.Add(this.rbGoto);
+			this.grpDoubleClick.Controls.Add(this.rbPreview);
+			this.cbShowGroups.Location = new System.Drawing.Point(12, 196);
+			this.cbShowGroups.Size = new System.Drawing.Size(300, 20);
+			this.cbShowGroups.Text = "Show groups";
+			this.cbShowTooltips.Location = new System.Drawing.Point(12, 218);
+			this.cbShowTooltips.Size = new System.Drawing.Size(300, 20);
+			this.cbShowTooltips.Text = "Show tooltips";
+			this.cbAutoSizePreview.Location = new System.Drawing.Point(12, 240);
+			this.cbAutoSizePreview.Size = new System.Drawing.Size(300, 20);
+			this.cbAutoSizePreview.Text = "Auto size preview";
+			this.cbConfirmDelete.Location = new System.Drawing.Point(12, 262);
+			this.cbConfirmDelete.Size = new System.Drawing.Size(300, 20);
+			this.cbConfirmDelete.Text = "Confirm delete";
+			this.cbExifRecDate.Location = new System.Drawing.Point(12, 284);
+			this.cbExifRecDate.Size = new System.Drawing.Size(300, 20);
+			this.cbExifRecDate.Text = "Recording date";
+			this.cbCopyToClipboard.Location = new System.Drawing.Point(12, 306);
+			this.cbCopyToClipboard.Size = new System.Drawing.Size(300, 20);
+			this.cbCopyToClipboard.Text = "Copy to clipboard";
+			this.lblTips.Location = new System.Drawing.Point(12, 332);
+			this.cmdOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+			this.cmdOK.Location = new System.Drawing.Point(156, 356);
+			this.cmdOK.Size = new System.Drawing.Size(75, 24);
+			this.cmdOK.Text = "OK";
+			this.cmdCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.cmdCancel.Location = new System.Drawing.Point(237, 356);
+			this.cmdCancel.Size = new System.Drawing.Size(75, 24);
+			this.cmdCancel.Text = "Cancel";
+			this.AcceptButton = this.cmdOK;
+			this.CancelButton = this.cmdCancel;
+			this.ClientSize = new System.Drawing.Size(324, 392);
+			this.Controls.Add(this.grpImageFormat);
+			this.Controls.Add(this.grpDoubleClick);
+			this.Controls.Add(this.cbShowGroups);
+			this.Controls.Add(this.cbShowTooltips);
+			this.Controls.Add(this.cbAutoSizePreview);
+			this.Controls.Add(this.cbConfirmDelete);
+			this.Controls.Add(this.cbExifRecDate);
+			this.Controls.Add(this.cbCopyToClipboard);
+			this.Controls.Add(this.lblTips);
+			this.Controls.Add(this.cmdOK);
+			this.Controls.Add(this.cmdCancel);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.Name = "SnapshotOptionsForm";
+			this.Text = "Snapshot settings";
+			this.ResumeLayout(false);
+		}
+	}
+}

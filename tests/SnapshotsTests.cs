@@ -1,0 +1,107 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using App.Extension;
+using Brivevia.Timeline.Snapshots;
+using DevExpress.XtraEditors;
+using ScriptPortal.Vegas;
+using SnapshotBrowserForms;
+using SnapshotForms;
+using SnapshotOptionsForms;
+using VegasHost;
+using Xunit;
+
+/// <summary>
+/// Frame snapshots: the capture dialog and its script start, the browser of the View menu, and
+/// the snapshot settings.
+/// </summary>
+[Collection("Options in the registry")]
+public class SnapshotsTests
+{
+    [Fact]
+    public void CaptureAtMarkersSavesFramesOfTheProjectsSize()
+    {
+        Vegas host = StartTests.Host;
+        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host);
+        host.Project.Markers.Add(new Marker(Timecode.FromSeconds(1), "snap-a"));
+        host.Project.Markers.Add(new Marker(Timecode.FromSeconds(2), "snap-b"));
+
+        using (SnapshotCaptureForm capture = new SnapshotCaptureForm(ImageFileFormat.PNG, DeinterlaceMethod.BlendFields))
+        {
+            capture.Show();
+            All(capture).OfType<ComboBoxEdit>().Single(combo => combo.Items.Contains("Markers")).SelectedIndex = 1;
+            // Without a format the dialog stays open.
+            capture.DialogResult = DialogResult.OK;
+            capture.Close();
+            Assert.True(capture.Visible);
+
+            All(capture).OfType<CheckEdit>().Single(check => check.Text == "PNG").Checked = true;
+            capture.DialogResult = DialogResult.OK;
+            capture.Close();
+        }
+        List<Snapshot> saved = SnapshotBrowserForm.LoadIndex().Where(s => s.Caption == "snap-a" || s.Caption == "snap-b").ToList();
+        Assert.Equal(new[] { Timecode.FromSeconds(1), Timecode.FromSeconds(2) }, saved.Select(s => s.Time).OrderBy(t => t.Nanos));
+        using (Image frame = Image.FromFile(saved[0].SnapshotFile))
+            Assert.Equal(new Size(host.Project.Video.Width, host.Project.Video.Height), frame.Size);
+    }
+
+    [Fact]
+    public void TimeSnapshotsWithoutTheDeinterlaceArgumentShowsNothing()
+    {
+        ExtensionLoader.RunScript(typeof(ExtensionMain).Assembly, StartTests.Host, "TIME_SNAPSHOTS", du.StringTable.ImageFormatOption() + "=png");
+        Assert.Empty(Application.OpenForms.OfType<SnapshotCaptureForm>());
+    }
+
+    [Fact]
+    public void SettingsOkWritesTheOptions()
+    {
+        SnapshotsOptions options = new SnapshotsOptions();
+        using (SnapshotOptionsForm settings = new SnapshotOptionsForm(options))
+        {
+            settings.Show();
+            All(settings).OfType<CheckEdit>().Single(check => check.Text == "JPEG").Checked = true;
+            All(settings).OfType<CheckEdit>().Single(check => check.Text == "Go to").Checked = true;
+            settings.DialogResult = DialogResult.OK;
+            settings.Close();
+        }
+        Assert.Equal(ImageFileFormat.JPEG, options.CaptureFormat);
+        Assert.Equal(DoubleClickAction.Goto, options.DoubleClickAction);
+        Assert.False(options.UseProjectDeinterlaceMethod);
+    }
+
+    internal static IEnumerable<Control> All(Control root)
+    {
+        foreach (Control child in root.Controls)
+        {
+            yield return child;
+            foreach (Control grandChild in All(child))
+                yield return grandChild;
+        }
+    }
+}
+
+/// <summary>
+/// The snapshot browser of the View menu lists the snapshots kept in the folder's index.
+/// </summary>
+[Collection("Host project")]
+public class SnapshotBrowserTests
+{
+    [Fact]
+    public void BrowserListsTheKeptSnapshots()
+    {
+        Vegas host = StartTests.Host;
+        List<CustomCommand> commands = ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host);
+        List<Snapshot> index = SnapshotBrowserForm.LoadIndex();
+        string file = System.IO.Path.Combine(SnapshotBrowserForm.Folder, "browser-test.png");
+        index.Add(Snapshot.Create(file, ImageFileFormat.PNG, null, Timecode.FromSeconds(4), "browsed"));
+        SnapshotBrowserForm.SaveIndex(index);
+
+        commands.Single(command => command.MenuItemName == du.StringTable.PluginModuleName()).InvokeCommand();
+        Control window = Application.OpenForms.OfType<DockWindow>().Last(w => w.View is App.PluginModule.PluginModuleEntry).View;
+        ListView list = SnapshotsTests.All(window).OfType<ListView>().Single();
+        ListViewItem item = list.Items.Cast<ListViewItem>().First(i => i.Text.StartsWith("browsed"));
+        Assert.Equal(file, ((Snapshot)item.Tag).SnapshotFile);
+        window.FindForm().Close();
+    }
+}
