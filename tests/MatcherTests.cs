@@ -23,9 +23,8 @@ public class MatcherTests
         host.NewProject();
         Media[] media = { host.Project.MediaPool.Add(new Media("a.avi")), host.Project.MediaPool.Add(new Media("b.avi")), host.Project.MediaPool.Add(new Media("c.avi")) };
 
-        // The matcher is the first command the extension gives the host's View menu.
-        ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host)[0].InvokeCommand();
-        ViewModuleEntry window = (ViewModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
+        StartTests.Command<ViewModuleEntry>().InvokeCommand();
+        ViewModuleEntry window = Application.OpenForms.OfType<DockWindow>().Select(dock => dock.View).OfType<ViewModuleEntry>().Last();
         LookUpEdit list = All(window).OfType<LookUpEdit>().Single();
         ComboBoxEdit fieldOrder = All(window).OfType<ComboBoxEdit>().Single();
         Assert.Equal(3, list.Items.Count);

@@ -1,7 +1,10 @@
 // Stand-in for DevExpress WinForms (DevExpress.XtraEditors.ButtonEdit and its repository item): a
-// text box with buttons at its right edge; its settings' ReadOnly is the text box's.
+// text box with buttons at its right edge; its settings' ReadOnly is the text box's, and with a
+// regular expression mask the text cannot be left until it matches the whole expression.
 using System;
 using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -21,6 +24,14 @@ namespace DevExpress.XtraEditors
         public RepositoryItemButtonEdit Properties { get { return properties; } }
 
         public event ButtonPressedEventHandler ButtonClick;
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            string mask = properties.Mask.EditMask;
+            if (properties.Mask.MaskType == DevExpress.XtraEditors.Mask.MaskType.RegEx && !string.IsNullOrEmpty(mask))
+                e.Cancel = !Regex.IsMatch(Text, "^(?:" + mask + ")$");
+        }
 
         internal void OnButtonClick(EditorButton button)
         {

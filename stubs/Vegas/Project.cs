@@ -3,9 +3,12 @@
 // stand-in's own plain XML project file:
 // <Project><Video Width="" Height="" FrameRate="" FieldOrder=""/>
 //   <Media Path="" FieldOrder=""/>
-//   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name=""/></Track>
+//   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name="" Selected="true|false"/></Track>
 //   <Marker Position="" Label=""/> <Region Position="" Length="" Label=""/>
-//   <CommandMarker Position="" Type="" Parameter=""/></Project>
+//   <CommandMarker Position="" Type="" Parameter=""/> <Bin Name=""> (see MediaBin.Items.cs)</Project>
+// Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
+//   <CommandMarker Position="" Type="" Parameter=""/>
+//   <Renderer Name="" Extension=""><Template Name=""/></Renderer> (the host's renderers)</Project>
 // Times are in milliseconds.
 using System;
 using System.Collections.Generic;
@@ -24,6 +27,7 @@ namespace ScriptPortal.Vegas
             Regions = new List<Region>();
             CommandMarkers = new List<CommandMarker>();
             Video = new ProjectVideoProperties();
+            Last = this;
         }
 
         public string FilePath { get; set; }
@@ -78,6 +82,7 @@ namespace ScriptPortal.Vegas
                         break;
                     case "Media":
                         project.MediaPool.Add(new Media(e.GetAttribute("Path")) { FieldOrder = Parse(e, "FieldOrder", VideoFieldOrder.ProgressiveScan) });
+                        VideoStream.ReadSize(project.MediaPool[project.MediaPool.Count - 1], e);
                         break;
                     case "Track":
                         Track track = e.GetAttribute("Type") == "Audio" ? (Track)new AudioTrack(project.Tracks.Count, e.GetAttribute("Name")) : new VideoTrack(project.Tracks.Count, e.GetAttribute("Name"));
@@ -88,6 +93,7 @@ namespace ScriptPortal.Vegas
                             if (ee == null || ee.Name != "Event") continue;
                             TrackEvent ev = track.IsVideo() ? (TrackEvent)new VideoEvent(Tc(ee, "Start"), Tc(ee, "Length"), ee.GetAttribute("Name")) : new AudioEvent(Tc(ee, "Start"), Tc(ee, "Length"), ee.GetAttribute("Name"));
                             track.Events.Add(ev);
+                            ev.Selected = ee.GetAttribute("Selected") == "true";
                             string path = ee.GetAttribute("Media");
                             if (path.Length > 0)
                             {
@@ -104,6 +110,9 @@ namespace ScriptPortal.Vegas
                         break;
                     case "CommandMarker":
                         project.CommandMarkers.Add(new CommandMarker(Tc(e, "Position"), e.GetAttribute("Type"), e.GetAttribute("Parameter")));
+                        break;
+                    case "Bin":
+                        MediaBin.Read(project, project.MediaPool.RootMediaBin, e);
                         break;
                 }
             }
@@ -140,6 +149,7 @@ namespace ScriptPortal.Vegas
                     ee.SetAttribute("Length", Ms(ev.Length));
                     ee.SetAttribute("Name", ev.Name ?? "");
                     if (ev.ActiveTake != null && ev.ActiveTake.Media != null) ee.SetAttribute("Media", ev.ActiveTake.Media.FilePath);
+                    VideoMotion.Write(ev as VideoEvent, ee);
                     e.AppendChild(ee);
                 }
                 root.AppendChild(e);
@@ -167,6 +177,7 @@ namespace ScriptPortal.Vegas
                 e.SetAttribute("Parameter", marker.CommandParameter ?? "");
                 root.AppendChild(e);
             }
+            MediaBin.Write(MediaPool.RootMediaBin, root);
             doc.Save(fileName);
             FilePath = fileName;
         }

@@ -77,7 +77,9 @@ namespace ScriptPortal.Vegas
         /// <summary>Reads the stand-in's own XML project file.</summary>
         public bool OpenProject(string fileName)
         {
+            if (ProjectOpening != null) ProjectOpening(this, new ProjectOpeningEventArgs());
             Project project = Project.Load(fileName);
+            LoadRenderers(fileName);
             if (ProjectClosed != null) ProjectClosed(this, EventArgs.Empty);
             Project = project;
             if (ProjectOpened != null) ProjectOpened(this, EventArgs.Empty);
@@ -90,6 +92,7 @@ namespace ScriptPortal.Vegas
 
         public bool SaveProject(string fileName)
         {
+            if (ProjectSaving != null) ProjectSaving(this, EventArgs.Empty);
             Project.Save(fileName);
             if (ProjectSaved != null) ProjectSaved(this, EventArgs.Empty);
             return true;

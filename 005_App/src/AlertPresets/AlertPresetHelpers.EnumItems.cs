@@ -6,15 +6,14 @@ namespace AlertPresets
 	internal static partial class AlertPresetHelpers
 	{
 		/// <summary>
-		/// Lists every value of the enum in the combo, shown by its name, and selects the given
-		/// one; the caller may add other items to the list after.
+		/// Fills the combo with every value of the enum and selects the given one.
 		/// </summary>
-		internal static void FillEnumItems<T>(ComboBoxEdit combo, T selected) where T : struct
+		internal static void FillEnumItems<T>(ComboBoxEdit comboBox, T selected) where T : struct
 		{
-			combo.Properties.Items.Clear();
+			comboBox.Properties.Items.Clear();
 			foreach (T value in Enum.GetValues(typeof(T)))
-				combo.Properties.Items.Add(value);
-			combo.EditValue = selected;
+				comboBox.Properties.Items.Add(value);
+			comboBox.EditValue = selected;
 		}
 	}
 }

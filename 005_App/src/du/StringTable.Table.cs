@@ -17,6 +17,9 @@ namespace du
         /// </summary>
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
+            (1016934, 72, 'g'), // issue 10: MarkersInfo format id, markers window and picker command names
+            (1017022, 16, 'n'),
+            (1017358, 16, 'n'),
             (1012838, 72, 'g'), // ProjectBookmarks storage key (issue 8)
             (1014886, 72, 'g'), // MediaHelper interface id (issue 9)
             (1009494, 16, 'n'), // time_snapshots image format argument (issue 9)
@@ -24,6 +27,17 @@ namespace du
             (1012926, 16, 'n'), // bookmarks dock view instance name (issue 8)
             (1014974, 16, 'n'), (1014990, 16, 'n'), (1015134, 16, 'n'), (1009766, 16, 'n'), // issue 9: snapshot browser view, message channel, index file and folder names
             (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // issue 22: setting, registry and value names
+            (1041878, 16, 'n'), (1041894, 16, 'n'), (1041910, 16, 'n'), (1041926, 16, 'n'), (1041942, 16, 'n'), (1041958, 16, 'n'), (1041974, 16, 'n'), // issue 22: start-up notice option and host value names
+            (1042134, 16, 'n'), (1042150, 16, 'n'), (1042166, 16, 'n'), (1042182, 16, 'n'), // issue 22: appearance option, effects key and value names
+            (1021030, 16, 'n'), (1021062, 16, 'n'), (1021078, 16, 'n'), (1021094, 16, 'n'), (1021110, 16, 'n'), // issue 12: dock instance, file, channel and mutex names
+            (1010790, 16, 'n'),
+            (1010822, 16, 'n'),
+            (1010870, 16, 'n'),
+            (1010886, 16, 'n'),
+            (1025126, 16, 'n'), // CoreModuleTitle: the pan/crop dock view's instance name
+            (1023110, 16, 'n'), (1023126, 16, 'n'), (1023142, 16, 'n'), (1023222, 16, 'n'), (1023254, 16, 'n'), (1023270, 16, 'n'), (1023286, 16, 'n'), // issue 13: message tokens, header and parameter names
+            (1029222, 16, 'n'), // TransitionModuleTitle: the quick-select dock view's instance name
+            (1037502, 16, 'n'), (1037518, 16, 'n'), (1037534, 16, 'n'), (1037550, 16, 'n'), (1037566, 16, 'n'), // issue 20: batch import bin names
         };
 
         private static readonly object ycb = BuildTable();

@@ -3,8 +3,11 @@ using System.Collections;
 using System.IO;
 using agt;
 using App.Images;
+using App.HelpModule;
 using App.ViewModule;
 using Brivevia.Commands;
+using Brivevia.Edit;
+using Brivevia.PasteAttributes;
 using Brivevia.ExtensionInterfaces;
 using du;
 using Messaging;
@@ -86,6 +89,15 @@ namespace App.Extension
             matcher.OpenView<ViewModuleEntry>(new object[0]);
             modules.Add(matcher);
 
+            // Issue 10: the markers and regions tools (export, import, move, keep/delete, from
+            // events) open in a dock view.
+            DockCommand markers = new DockCommand(CommandOwner.Owner0, StringTable.RenderModuleName(), ImageIndex.Marker);
+            markers.OpenView<App.RenderModule.RenderModuleEntry>(new object[0]);
+            modules.Add(markers);
+            // Issue 10: the marker picker, a checked list of the project's markers with filter.
+            DockCommand picker = new DockCommand(CommandOwner.Owner0, StringTable.PickerCommandName(), ImageIndex.Marker);
+            picker.OpenDialog<Picker.MarkerPickerForm>(new object[] { App.Media.Formats.MediaFormat.aMarkers, true, null, null }, null, null);
+            modules.Add(picker);
             // App dialogs (issue 22): about with the licence state, what's new in this version,
             // and the support request.
             DockCommand about = new DockCommand(CommandOwner.Owner0, StringTable.AboutCommandName(), ImageIndex.About);
@@ -98,6 +110,48 @@ namespace App.Extension
             support.OpenDialog<ProfileDialogs.ProfileForm>(new object[0], null, null);
             modules.Add(support);
 
+            // Paste event attributes: the dialog chooses the attributes to paste; OK saves them.
+            PasteEventAttributesOptions pasteOptions = GetOptions<PasteEventAttributesOptions>();
+            DockCommand pasteAttributes = new DockCommand(CommandOwner.Owner0, StringTable.PasteAttributesCommandName(), ImageIndex.PasteAttributes);
+            pasteAttributes.OpenDialog<PasteEventAttributesForm>(new object[] { pasteOptions, 13 <= HostVersion.Major }, pasteOptions.SaveToOwner, null);
+            modules.Add(pasteAttributes);
+            // Render queue (issue 12): the render jobs window opens in a dock view.
+            DockCommand renderQueue = new DockCommand(CommandOwner.Owner0, StringTable.SettingsModuleName(), ImageIndex.RenderQueue);
+            renderQueue.OpenView<App.SettingsModule.SettingsModuleEntry>(new object[0]);
+            modules.Add(renderQueue);
+
+            // Project backups (issue 7): the backup manager opens in a dock view.
+            DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);
+            backups.OpenView<HelpModuleEntry>(new object[0]);
+            modules.Add(backups);
+            // Pan/crop and picture-in-picture tools (issue 14) open in a dock view.
+            DockCommand panCrop = new DockCommand(CommandOwner.Owner0, StringTable.CoreModuleName(), ImageIndex.RotateCW);
+            panCrop.OpenView<App.CoreModule.CoreModuleEntry>(new object[0]);
+            modules.Add(panCrop);
+
+            // Start-up notice (issue 22): the module and its checkbox command; the modules marked
+            // to load on their own, such as the background service, are made here too.
+            UpdateCheck.UpdatePrompt prompt = new UpdateCheck.UpdatePrompt();
+            modules.Add(prompt);
+            modules.AddRange(prompt.GetItems());
+            foreach (Type type in typeof(ExtensionMain).Assembly.GetTypes())
+                if (Attribute.IsDefined(type, typeof(xv.AutoLoadAttribute)))
+                    modules.Add(Core.CoreLibrary.CreateInstance(type, new object[0]));
+
+            // Presets (issue 22): the manager of the shared presets.
+            DockCommand presets = new DockCommand(CommandOwner.Owner0, StringTable.PresetManagerCommandName(), ImageIndex.Presets);
+            presets.OpenDialog<App.Presets.PresetManagerForm>(new object[0], null, null);
+            modules.Add(presets);
+
+            // Appearance (issue 22): the options of the look of the extension's windows and bars.
+            DockCommand appearance = new DockCommand(CommandOwner.Owner0, StringTable.OptionsCommandName(), ImageIndex.OptionsIcon);
+            appearance.OpenDialog<Options.OptionsForm>(new object[0], null, null);
+            modules.Add(appearance);
+
+            // Help (issue 22): the receiver of the help domain opens the help file.
+            Messenger.Unsubscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
+            Messenger.Subscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
+
             // Bookmarks panel (issue 8): coloured bookmarks kept with the project.
             DockCommand bookmarksPanel = new DockCommand(CommandOwner.Owner0, StringTable.MediaModuleName(), ImageIndex.BookmarkRed);
             bookmarksPanel.OpenView<App.MediaModule.MediaModuleEntry>(new object[0]);
@@ -107,6 +161,22 @@ namespace App.Extension
             DockCommand snapshotBrowser = new DockCommand(CommandOwner.Owner0, StringTable.PluginModuleName(), ImageIndex.Generate);
             snapshotBrowser.OpenView<App.PluginModule.PluginModuleEntry>(new object[0]);
             modules.Add(snapshotBrowser);
+            // Quick select (issue 16): the quick-select window opens in a dock view.
+            DockCommand quickSelect = new DockCommand(CommandOwner.Owner0, StringTable.TransitionModuleName(), ImageIndex.Tracks);
+            quickSelect.OpenView<App.TransitionModule.TransitionModuleEntry>(new object[0]);
+            modules.Add(quickSelect);
+            // Media tools (issue 20): the relink browser lists the project's media files.
+            DockCommand relink = new DockCommand(CommandOwner.Owner0, StringTable.MediaBrowserCommandName(), ImageIndex.MediaIcon);
+            relink.OpenDialog<MediaBrowsing.MediaBrowserDialog>(new object[0], null, null);
+            modules.Add(relink);
+            // Media tools (issue 20): batch import of a folder's media into bins.
+            DockCommand batchImport = new DockCommand(CommandOwner.Owner0, StringTable.BatchImportCommandName(), ImageIndex.BatchImportIcon);
+            batchImport.OpenDialog<BatchImport.BatchImportDialog>(new object[0], null, null);
+            modules.Add(batchImport);
+            // Media tools (issue 20): media files the host holds open that are not in the project.
+            DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
+            openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
+            modules.Add(openFiles);
             return modules;
         }
     }

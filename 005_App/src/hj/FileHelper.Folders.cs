@@ -1,0 +1,20 @@
+namespace hj
+{
+    using System.IO;
+
+    internal static partial class FileHelper
+    {
+        public static bool DirectoryExists(string path)
+        {
+            return !string.IsNullOrEmpty(path) && Directory.Exists(path);
+        }
+
+        /// <summary>
+        /// The extension without its leading dot.
+        /// </summary>
+        public static string TrimDot(string extension)
+        {
+            return extension.TrimStart('.');
+        }
+    }
+}

@@ -1,0 +1,250 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using App.Extension;
+using App.HelpModule;
+using Brivevia.Backups;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using ScriptPortal.Vegas;
+using VegasHost;
+using Xunit;
+
+// The tests share one host and its project, so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Project backups: the backup manager of the View menu on a saved project of its own (a unique
+/// file, so its backups folder is its own), the limits it keeps and the events it follows.
+/// </summary>
+public class BackupTests
+{
+    [Fact]
+    public void ManagerBacksUpTheProjectAndRestoresTheLastBackup()
+    {
+        string project = SavedProject("one");
+        HelpModuleEntry window = OpenManager();
+
+        Click(window, "Back up now");
+        Click(window, "Back up now");
+        Assert.Equal(2, Tree(window).Nodes.Count);
+
+        File.WriteAllText(project, "<Project />");
+        Click(window, "Restore last");
+        Assert.Equal("one", StartTests.Host.Project.Markers.Single().Label);
+        window.DockWindow.Close();
+    }
+
+    [Fact]
+    public void CountLimitDropsTheOldestAndClearOldDeletesBackupsPastThePeriod()
+    {
+        SavedProject("two");
+        HelpModuleEntry window = OpenManager();
+        BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        options.CheckMaxCount = true;
+        options.MaxCountPerProject = 2;
+        try
+        {
+            Click(window, "Back up now");
+            string oldest = ((BackupRecords.BackupRecord)Tree(window).Nodes[0].Tag).BackupPath;
+            Click(window, "Back up now");
+            Click(window, "Back up now");
+            Assert.Equal(2, Tree(window).Nodes.Count);
+            Assert.False(File.Exists(oldest));
+
+            options.AutoDeletePeriod = 1;
+            Click(window, "Clear old");
+            Assert.Equal(2, Tree(window).Nodes.Count);
+            options.AutoDeletePeriod = 0;
+            options.AutoDeletePeriodType = PeriodTypes.Days;
+            Click(window, "Clear old");
+            Assert.Empty(Tree(window).Nodes);
+        }
+        finally
+        {
+            options.CheckMaxCount = false;
+            options.MaxCountPerProject = 30;
+            options.AutoDeletePeriod = 6;
+            options.AutoDeletePeriodType = PeriodTypes.Months;
+            window.DockWindow.Close();
+        }
+    }
+
+    [Fact]
+    public void OpeningAProjectBacksItUpWhenSetAndTheBackupChannelMakesABackup()
+    {
+        string project = SavedProject("three");
+        HelpModuleEntry window = OpenManager();
+        BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        options.AutoBackupOnProjectOpen = true;
+        try
+        {
+            StartTests.Host.OpenProject(project);
+            BackupRecords.BackupRecord record = (BackupRecords.BackupRecord)Tree(window).Nodes.Cast<TreeNode>().Single().Tag;
+            Assert.True(record.IsAutomatic);
+            Assert.Equal(options.AutoDescription, record.Description);
+
+            ExtensionMain.Messenger.Publish(Resources.ResourceStrings.Backup, "", null);
+            Assert.Equal(2, Tree(window).Nodes.Count);
+        }
+        finally
+        {
+            options.AutoBackupOnProjectOpen = false;
+            window.DockWindow.Close();
+        }
+    }
+
+    [Fact]
+    public void SettingsFromTheManagerAreSavedAndItsBackupButtonMakesABackup()
+    {
+        SavedProject("four");
+        HelpModuleEntry window = OpenManager();
+        BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        int countBefore = 0, countAfter = 0;
+        ExtensionMain.SaveOptions = false;
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += delegate
+        {
+            timer.Stop();
+            Form form = Application.OpenForms.OfType<BackupSettings.BackupSettingsForm>().Single();
+            All(form).OfType<CheckEdit>().Single(c => c.Text == "Back up periodically").Checked = true;
+            All(form).OfType<SpinEdit>().First(c => c.Enabled && c.Parent.Text == "Automatic backup").Value = 5;
+            All(form).OfType<ComboBoxEdit>().Single(c => c.Items.Contains("Weeks")).SelectedItem = "Weeks";
+            All(form).OfType<ComboBoxEdit>().Single(c => c.Items.Contains("Sub folder")).Text = "/tmp/elsewhere";
+            LabelControl folderSize = All(form).OfType<LabelControl>().Single(l => l.Text.Contains(" backups, "));
+            countBefore = int.Parse(folderSize.Text.Split(' ')[0]);
+            ClickButton(form, "Back up now");
+            countAfter = int.Parse(folderSize.Text.Split(' ')[0]);
+            ClickButton(form, "OK");
+        };
+        try
+        {
+            timer.Start();
+            Click(window, "Properties");
+            Assert.True(options.AutoBackup);
+            Assert.Equal(5, options.AutoBackupPeriod);
+            Assert.Equal(PeriodTypes.Weeks, options.AutoDeletePeriodType);
+            Assert.Equal(Helpers.FileSystem.DestinationFolder.Custom, options.DuplicatePlace);
+            Assert.Equal("/tmp/elsewhere", options.CustomDuplicatePlace);
+            Assert.Single(Tree(window).Nodes);
+            Assert.Equal(countBefore + 1, countAfter);
+        }
+        finally
+        {
+            BackupOptions defaults = new BackupOptions();
+            options.AutoBackup = defaults.AutoBackup;
+            options.AutoBackupPeriod = defaults.AutoBackupPeriod;
+            options.AutoDeletePeriodType = defaults.AutoDeletePeriodType;
+            options.DuplicatePlace = defaults.DuplicatePlace;
+            options.CustomDuplicatePlace = null;
+            ExtensionMain.SaveOptions = true;
+            window.DockWindow.Close();
+        }
+    }
+
+    [Fact]
+    public void RulesTreeListsTheProjectsBackupsByKindAndSavesTheFolderWithItsVariables()
+    {
+        string project = SavedProject("five");
+        HelpModuleEntry window = OpenManager();
+        BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        Click(window, "Back up now");
+        options.AutoBackupOnProjectOpen = true;
+        StartTests.Host.OpenProject(project);
+        options.AutoBackupOnProjectOpen = false;
+        ExtensionMain.SaveOptions = false;
+        string variables = null, savedFolder = null;
+        int both = 0, manualOnly = 0;
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += delegate
+        {
+            timer.Stop();
+            Form form = Application.OpenForms.OfType<BackupTree.BackupTreeForm>().Single();
+            variables = All(form).OfType<TextEdit>().Single(t => t.ReadOnly).Text;
+            TreeList tree = Tree(form);
+            both = tree.Nodes.Cast<TreeNode>().Single().Nodes.Count;
+            All(form).OfType<CheckEdit>().Single(c => c.Text == "Automatic").Checked = false;
+            manualOnly = tree.Nodes.Cast<TreeNode>().Single().Nodes.Count;
+            All(form).OfType<ButtonEdit>().Last().Text = "$(ProjectDir)/$(ProjectName)-backups";
+            ClickButton(form, "Save");
+            savedFolder = options.BackupsRootFolder;
+            ClickButton(form, "Close");
+        };
+        try
+        {
+            timer.Start();
+            Click(window, "Backup rules");
+            Assert.EndsWith("$(PluginCommonDir) | $(ProjectDir) | $(ProjectName)", variables);
+            Assert.Equal(2, both);
+            Assert.Equal(1, manualOnly);
+            Assert.Equal(Path.ChangeExtension(project, null) + "-backups", savedFolder);
+        }
+        finally
+        {
+            options.BackupsRootFolder = null;
+            ExtensionMain.SaveOptions = true;
+            window.DockWindow.Close();
+        }
+    }
+
+    static void ClickButton(Control form, string text)
+    {
+        All(form).OfType<SimpleButton>().Single(b => b.Text == text).PerformClick();
+    }
+
+    /// <summary>
+    /// A new project with one marker, saved to a file no other test uses, open in the host.
+    /// </summary>
+    internal static string SavedProject(string label)
+    {
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        host.Project.Markers.Add(new Marker(new Timecode(1000), label));
+        string path = Path.Combine(Path.GetTempPath(), "backup-test-" + Guid.NewGuid().ToString("N") + ".xml");
+        host.SaveProject(path);
+        return path;
+    }
+
+    /// <summary>
+    /// The backup manager opens from its command in the host's View menu.
+    /// </summary>
+    internal static HelpModuleEntry OpenManager()
+    {
+        StartTests.Command<HelpModuleEntry>().InvokeCommand();
+        return (HelpModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
+    }
+
+    internal static TreeList Tree(Control window)
+    {
+        return All(window).OfType<TreeList>().Single();
+    }
+
+    internal static void Click(Control window, string text)
+    {
+        All(window).OfType<ToolStrip>().SelectMany(bar => Items(bar.Items)).First(item => item.Text == text).PerformClick();
+    }
+
+    static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+    {
+        foreach (ToolStripItem item in items)
+        {
+            yield return item;
+            ToolStripDropDownItem dropDown = item as ToolStripDropDownItem;
+            if (dropDown != null)
+                foreach (ToolStripItem child in Items(dropDown.DropDownItems))
+                    yield return child;
+        }
+    }
+
+    internal static IEnumerable<Control> All(Control root)
+    {
+        foreach (Control child in root.Controls)
+        {
+            yield return child;
+            foreach (Control grandChild in All(child))
+                yield return grandChild;
+        }
+    }
+}
