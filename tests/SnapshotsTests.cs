@@ -30,13 +30,16 @@ public class SnapshotsTests
         using (SnapshotCaptureForm capture = new SnapshotCaptureForm(ImageFileFormat.PNG, DeinterlaceMethod.BlendFields))
         {
             capture.Show();
+            CheckEdit png = All(capture).OfType<CheckEdit>().Single(check => check.Text == "PNG");
+            Assert.True(png.Checked);
             All(capture).OfType<ComboBoxEdit>().Single(combo => combo.Items.Contains("Markers")).SelectedIndex = 1;
             // Without a format the dialog stays open.
+            png.Checked = false;
             capture.DialogResult = DialogResult.OK;
             capture.Close();
             Assert.True(capture.Visible);
 
-            All(capture).OfType<CheckEdit>().Single(check => check.Text == "PNG").Checked = true;
+            png.Checked = true;
             capture.DialogResult = DialogResult.OK;
             capture.Close();
         }

@@ -16,6 +16,21 @@ namespace SnapshotForms
 	internal partial class SnapshotCaptureForm
 	{
 		/// <summary>
+		/// Shows the format and deinterlace method the dialog was opened with; where bitmap
+		/// capture is limited the constructor has already forced PNG.
+		/// </summary>
+		protected override void OnLoad(EventArgs e)
+		{
+			if (cbJPEG.Enabled)
+			{
+				cbJPEG.Checked = _options.CaptureFormat == ImageFileFormat.JPEG;
+				cbPNG.Checked = _options.CaptureFormat == ImageFileFormat.PNG;
+			}
+			AlertPresets.AlertPresetHelpers.FillEnumItems(cboDeinterlace, _options.DeinterlaceMethod);
+			base.OnLoad(e);
+		}
+
+		/// <summary>
 		/// OK saves a snapshot in each checked format at each position the source gives
 		/// (bookmarks, markers, region starts, or Count positions across the selection, Interval
 		/// apart or at random), adds them to the snapshot folder's index and tells the browser.
@@ -31,6 +46,7 @@ namespace SnapshotForms
 				_options.Count = (int)nudCaptureCount.Value;
 				_options.Interval = ruler.Value.Nanos;
 				_options.Random = checkEdit2.Checked;
+				_options.DeinterlaceMethod = (DeinterlaceMethod)cboDeinterlace.EditValue;
 				List<KeyValuePair<Timecode, string>> positions = CapturePositions();
 				_DXErrorProvider.SetError(grpFormat, formats.Count == 0 ? lblGenerate.Text + " " : null);
 				_DXErrorProvider.SetError(cboBookmarks, positions.Count == 0 ? lblGenerate.Text + " " : null);
