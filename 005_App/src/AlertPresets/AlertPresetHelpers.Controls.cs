@@ -23,6 +23,32 @@ namespace AlertPresets
 		}
 
 		/// <summary>
+		/// Adds a button to the menu and returns it; a click runs handler and the item carries tag.
+		/// </summary>
+		internal static BarButtonItem CreateButton(PopupMenu menu, string caption, ItemClickEventHandler handler, int imageIndex, bool beginGroup, object tag)
+		{
+			BarButtonItem item = new BarButtonItem();
+			item.Caption = caption;
+			item.ImageIndex = imageIndex;
+			item.Tag = tag;
+			item.ItemClick += handler;
+			if (beginGroup && menu.Items.Count > 0)
+				menu.Items.Add(new ToolStripSeparator());
+			menu.AddItem(item);
+			return item;
+		}
+
+		internal static BarButtonItem CreateButton(PopupMenu menu, string caption, ItemClickEventHandler handler, bool beginGroup, object tag)
+		{
+			return CreateButton(menu, caption, handler, -1, beginGroup, tag);
+		}
+
+		internal static void ClearItems(PopupMenu menu)
+		{
+			menu.Items.Clear();
+		}
+
+		/// <summary>
 		/// Check box images for tree state images: unchecked, checked and indeterminate, four
 		/// each (normal, hot, pressed, disabled), drawn the way the system draws check boxes.
 		/// </summary>

@@ -24,6 +24,22 @@ namespace Drawing
         {
             return System.Drawing.ColorTranslator.FromHtml(name.Trim());
         }
+
+        /// <summary>
+        /// The image in the file, read into memory so the file is not kept open.
+        /// </summary>
+        internal static System.Drawing.Image LoadImage(string path)
+        {
+            return new System.Drawing.Bitmap(new MemoryStream(File.ReadAllBytes(path)));
+        }
+
+        internal static System.Drawing.Image Resize(System.Drawing.Image image, int width, int height, bool dispose)
+        {
+            var result = new System.Drawing.Bitmap(image, width, height);
+            if (dispose)
+                image.Dispose();
+            return result;
+        }
     }
 }
 

@@ -8,5 +8,12 @@ namespace NameRegistry {
 	/// </summary>
 	internal static class EditorTracker {
 		static readonly HashSet<String> schemaCache = new System.Collections.Generic.HashSet<String>();
+
+		/// <summary>
+		/// Notes a file opened in an external editor so changes made to it can be picked up.
+		/// </summary>
+		internal static void Track(String fileName) {
+			schemaCache.Add(fileName);
+		}
 	}
 }

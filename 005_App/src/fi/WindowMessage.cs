@@ -6,6 +6,7 @@ namespace fi
     internal enum WindowMessage : uint
     {
         Close = 0x0010,
+        SysCommand = 0x0112,
         EndDialog = 0x0111,
         ButtonClick = 0x00F5,
         FindItem = 0x1000 + 65,

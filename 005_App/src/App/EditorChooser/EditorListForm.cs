@@ -9,12 +9,12 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using Drawing;
 using du;
-using Identity;
-using NativeInterop;
-using StringUtilities;
+using au;
+using ay;
+using ado;
 using Brivevia.Tools;
 using WindowHooks;
-using WindowMessages;
+using fi;
 using SimpleButton = DevExpress.XtraEditors.SimpleButton;
 
 namespace App.EditorChooser
@@ -139,6 +139,34 @@ namespace App.EditorChooser
       }
       base.ClientSize = new System.Drawing.Size(base.ClientSize.Width, num);
       base.ResumeLayout(false);
+    }
+
+    /// <summary>
+    /// The editor whose button was clicked; null for the "open with" entry or when none was.
+    /// </summary>
+    public ExternalEditor yjf
+    {
+      get { return selectedEditor; }
+    }
+
+    /// <summary>
+    /// True when an editor's icon was extracted to a file, so its Image changed and the options
+    /// should be saved.
+    /// </summary>
+    public bool yjg
+    {
+      get { return hasMissingIcon; }
+    }
+
+    private bool HasMissingIcon
+    {
+      get { return hasMissingIcon; }
+      set { hasMissingIcon = value; }
+    }
+
+    private void OnEditorClick(object sender, EventArgs e)
+    {
+      selectedEditor = (ExternalEditor)((Control)sender).Tag;
     }
 
     // ReSharper disable InconsistentNaming

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Columns;
 using du;
-using jz;
 using Brivevia.Controls;
 using Brivevia.Tools;
 
@@ -72,7 +71,7 @@ namespace App.ExternalEditors
             // The tree is filled only when there is at least one editor, since
             // ExternalEditorsSpecified is false for a null or empty list.
             if (options.ExternalEditorsSpecified)
-                TreeHelper.CreateNodes(this.ExternalEditorList, null, _options.ExternalEditors);
+                TreeHelper.DataBind(this.ExternalEditorList, null, _options.ExternalEditors);
 
             // Bar links are created before the menu is filled so the buttons added below have
             // links to attach to.
@@ -108,6 +107,111 @@ namespace App.ExternalEditors
             // and the UI state recomputed from a clean start.
             _dirty = false;
             DirtyCheck();
+        }
+
+        private void DirtyCheck()
+        {
+            cmdOK.Enabled = _dirty;
+            cmdDelete.Enabled = ExternalEditorList.FocusedNode != null;
+        }
+
+        private void Changed(object sender, System.EventArgs e)
+        {
+            _dirty = true;
+            DirtyCheck();
+        }
+
+        private void ExternalEditorList_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+        {
+            DirtyCheck();
+        }
+
+        private void cmdAddMenu_Click(object sender, System.EventArgs e)
+        {
+            mnuPredefined.ShowPopup(cmdAddMenu.PointToScreen(new System.Drawing.Point(0, cmdAddMenu.Height)));
+        }
+
+        /// <summary>
+        /// Adds a copy of the predefined editor, so the predefined list stays as it was.
+        /// </summary>
+        private void mnuPredefined_Click(object sender, ItemClickEventArgs e)
+        {
+            var it = (ExternalEditor) e.Item.Tag;
+            AddEditor(new ExternalEditor(it.Name, it.Path, it.FileExtensions, it.OpenCopy, it.ExtractAudio, it.ExtractImage, it.ReadOnly));
+        }
+
+        private void mnuEmpty_Click(object sender, ItemClickEventArgs e)
+        {
+            EditEditor(new ExternalEditor(), true);
+        }
+
+        private void cmdAddNew_Click(object sender, System.EventArgs e)
+        {
+            EditEditor(new ExternalEditor(), true);
+        }
+
+        private void ExternalEditorList_DoubleClick(object sender, System.EventArgs e)
+        {
+            var editor = TreeHelper.GetTag<ExternalEditor>(ExternalEditorList);
+            if (editor != null)
+                EditEditor(editor, false);
+        }
+
+        private void cmdDelete_Click(object sender, System.EventArgs e)
+        {
+            if (ExternalEditorList.FocusedNode == null)
+                return;
+            ExternalEditorList.FocusedNode.Remove();
+            Changed(sender, e);
+        }
+
+        /// <summary>
+        /// The editors in the tree, in order, become the saved list.
+        /// </summary>
+        private void cmdOK_Click(object sender, System.EventArgs e)
+        {
+            _options.ExternalEditors.Clear();
+            foreach (System.Windows.Forms.TreeNode node in ExternalEditorList.Nodes)
+                _options.ExternalEditors.Add((ExternalEditor) node.Tag);
+            _options.CopyOutput = radCopyOutput.Checked ? CopyOutput.MediaFolder : CopyOutput.ProjectFolder;
+            _options.SaveToOwner();
+            DialogResult = System.Windows.Forms.DialogResult.OK;
+        }
+
+        private void AddEditor(ExternalEditor editor)
+        {
+            var node = TreeHelper.dfy(ExternalEditorList, null, new object[0]);
+            node.Tag = editor;
+            TreeHelper.RefreshNode(ExternalEditorList, editor);
+            ExternalEditorList.FocusedNode = node;
+            Changed(this, System.EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A new editor joins the list only after OK; an existing one is changed in place or, with
+        /// the delete option, removed.
+        /// </summary>
+        private void EditEditor(ExternalEditor editor, bool isNew)
+        {
+            using (var frm = isNew ? new App.RenameDialogs.EditorPropertiesForm(editor.Path, editor.Name, editor.FileExtensions, editor.OpenCopy, editor.ExtractAudio, editor.ExtractImage, editor.ReadOnly) : new App.RenameDialogs.EditorPropertiesForm(editor))
+            {
+                if (frm.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+                    return;
+                if (!isNew && frm.DeleteChecked)
+                {
+                    ExternalEditorList.FocusedNode.Remove();
+                    Changed(this, System.EventArgs.Empty);
+                    return;
+                }
+                frm.Apply(editor);
+                if (isNew)
+                    AddEditor(editor);
+                else
+                {
+                    TreeHelper.RefreshNode(ExternalEditorList, editor);
+                    Changed(this, System.EventArgs.Empty);
+                }
+            }
         }
 
         protected override void Dispose(bool disposing)

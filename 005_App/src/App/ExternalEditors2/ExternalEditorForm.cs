@@ -85,6 +85,40 @@ namespace App.ExternalEditors2
       }
     }
 
+    /// <summary>
+    /// The edited file under the name given, in the folder of the original.
+    /// </summary>
+    public string FileName
+    {
+      get { return System.IO.Path.Combine(folder, nameEdit.Text + extension); }
+    }
+
+    public ExternalEditorAfterAction AfterAction
+    {
+      get { return options.AfterAction; }
+    }
+
+    /// <summary>
+    /// The checked action is kept for the next edit; a new take with the single-take box checked
+    /// is stored as SingleTake.
+    /// </summary>
+    private void closeButton_Click(object sender, System.EventArgs e)
+    {
+      if (doNothingCheck.Checked)
+        options.AfterAction = ExternalEditorAfterAction.DoNothing;
+      else if (newTakeCheck.Checked)
+        options.AfterAction = singleTakeCheck.Checked ? ExternalEditorAfterAction.SingleTake : ExternalEditorAfterAction.NewTake;
+      else if (newTrackCheck.Checked)
+        options.AfterAction = ExternalEditorAfterAction.NewTrack;
+      else if (projectMediaCheck.Checked)
+        options.AfterAction = ExternalEditorAfterAction.ProjectMedia;
+      else if (explorerCheck.Checked)
+        options.AfterAction = ExternalEditorAfterAction.WindowsExplorer;
+      else if (replaceOriginalCheck.Checked)
+        options.AfterAction = ExternalEditorAfterAction.ReplaceOriginal;
+      options.SaveToOwner();
+    }
+
     // ReSharper disable InconsistentNaming
     protected override void Dispose(bool disposing)
     {

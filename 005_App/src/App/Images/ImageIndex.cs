@@ -257,9 +257,9 @@ namespace App.Images
         public static readonly int ArrowDown = ArrowUp + 1;
         public static readonly int ToggleOn = ArrowDown + 1;
         public static readonly int ToggleOff = ToggleOn + 1;
-        public static readonly int Image220 = ToggleOff + 1;
-        public static readonly int Image221 = Image220 + 1;
-        public static readonly int Export = Image221 + 1;
+        public static readonly int ExternalEditor = ToggleOff + 1;
+        public static readonly int ExternalEditors = ExternalEditor + 1;
+        public static readonly int Export = ExternalEditors + 1;
         public static readonly int Close = Export + 1;
         public static readonly int OpenExplorer = Close + 1;
         public static readonly int Trash = OpenExplorer + 1;
@@ -279,9 +279,9 @@ namespace App.Images
         public static readonly int BookmarkRed = cmz + 1;
         public static readonly int BookmarkGreen = BookmarkRed + 1;
         public static readonly int BookmarkBlue = BookmarkGreen + 1;
-        public static readonly int Image242 = BookmarkBlue + 1;
-        public static readonly int Image243 = Image242 + 1;
-        public static readonly int Image244 = Image243 + 1;
+        public static readonly int List = BookmarkBlue + 1;
+        public static readonly int AddItem = List + 1;
+        public static readonly int Image244 = AddItem + 1;
         /// <summary>
         /// Image245 is 245, so the collection needs at least 246 images for every index to be
         /// valid.

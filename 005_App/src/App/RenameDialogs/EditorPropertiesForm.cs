@@ -50,6 +50,25 @@ namespace App.RenameDialogs
       deleteCheck.Visible = true;
     }
 
+    public bool DeleteChecked
+    {
+      get { return deleteCheck.Checked; }
+    }
+
+    /// <summary>
+    /// Copies the values in the controls to the editor.
+    /// </summary>
+    public void Apply(ExternalEditor editor)
+    {
+      editor.Path = pathEdit.Text;
+      editor.Name = nameEdit.Text;
+      editor.FileExtensions = extensionsMemo.Text;
+      editor.OpenCopy = openCopyCheck.Checked;
+      editor.ExtractAudio = extractAudioCheck.Checked;
+      editor.ExtractImage = extractImageCheck.Checked;
+      editor.ReadOnly = readOnlyCheck.Checked;
+    }
+
     // ReSharper disable InconsistentNaming
     protected override void Dispose(bool disposing)
     {

@@ -92,7 +92,8 @@ namespace Brivevia.Controls {
             for (int i = tree.Columns.Count - 1; i >= 0; i--) {
                 string field = tree.Columns[i].FieldName;
                 System.Reflection.PropertyInfo property = field == null ? null : item.GetType().GetProperty(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-                node.SetValue(i, property != null ? property.GetValue(item, null) : null);
+                System.Reflection.FieldInfo member = property == null && field != null ? item.GetType().GetField(field) : null;
+                node.SetValue(i, property != null ? property.GetValue(item, null) : member != null ? member.GetValue(item) : null);
             }
         }
 

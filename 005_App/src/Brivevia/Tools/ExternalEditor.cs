@@ -8,7 +8,6 @@ using au;
 using ay;
 using Drawing;
 using du;
-using fj;
 using hj;
 using hk;
 using Messaging;
@@ -126,9 +125,9 @@ namespace Brivevia.Tools
             tempFile = false;
             // An explicit image wins when its file exists; otherwise the executable's shell icon
             // is used.
-            if (Image != null && FileHelper.Exists(Image))
+            if (Image != null && FileHelper.FileExists(Image))
                 return ColorNameCache.LoadImage(Image);
-            if (FileHelper.Exists(Path))
+            if (FileHelper.FileExists(Path))
             {
                 try
                 {
@@ -205,7 +204,7 @@ namespace Brivevia.Tools
             }
             catch (Exception ex)
             {
-                MessageBus.ShowException(VegasState.Vegas.MainWindow, StringTable.ExternalEditor_Fatal_CommandFormat(), ex);
+                MessageBus.ShowError(VegasState.Vegas.MainWindow, StringTable.ExternalEditor_Fatal_CommandFormat(), ex);
             }
 
             return false;

@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Extension;
+using App.ExternalEditors;
+using App.ExternalEditors2;
+using Brivevia.Tools;
+using DevExpress.XtraBars;
+using Xunit;
+
+/// <summary>
+/// Managing the external editors and the choice made after an external edit.
+/// </summary>
+[Collection("Options in the registry")]
+public class ExternalEditorTests
+{
+    static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+    }
+
+    static void Click(object owner, string handler)
+    {
+        owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, System.EventArgs.Empty });
+    }
+
+    [Fact]
+    public void PredefinedEditorIsAddedAndSavedOnOk()
+    {
+        var options = new ExternalEditorsOptions();
+        var predefined = new List<ExternalEditor> { new ExternalEditor("Sound editor t18", "/usr/bin/t18", ".wav;.mp3", false) };
+        using (var form = new ExternalEditorsForm(null, options, predefined))
+        {
+            Assert.False(Field<DevExpress.XtraEditors.SimpleButton>(form, "cmdOK").Enabled);
+            var menu = Field<PopupMenu>(form, "mnuPredefined");
+            menu.Items[0].PerformClick();
+            Field<CheckBox>(form, "radCopyOutput").Checked = true;
+            Click(form, "cmdOK_Click");
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+        var saved = Assert.Single(options.ExternalEditors);
+        Assert.Equal("/usr/bin/t18", saved.Path);
+        Assert.NotSame(predefined[0], saved);
+        Assert.Equal(CopyOutput.MediaFolder, options.CopyOutput);
+    }
+
+    [Fact]
+    public void AffectedEventTurnsATakeActionIntoNewTrackAndTheChoiceIsKept()
+    {
+        var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
+        options.AfterAction = ExternalEditorAfterAction.SingleTake;
+        using (var form = new ExternalEditorForm("/tmp/t18/clip.wav", true))
+        {
+            Assert.True(Field<CheckBox>(form, "newTrackCheck").Checked);
+            Assert.Equal("/tmp/t18/clip.wav", form.FileName);
+            Field<CheckBox>(form, "newTrackCheck").Checked = false;
+            Field<CheckBox>(form, "projectMediaCheck").Checked = true;
+            Click(form, "closeButton_Click");
+        }
+        Assert.Equal(ExternalEditorAfterAction.ProjectMedia, ExtensionMain.GetOptions<ExternalEditorsOptions>().AfterAction);
+    }
+}
