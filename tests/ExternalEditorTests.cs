@@ -46,6 +46,24 @@ public class ExternalEditorTests
     }
 
     [Fact]
+    public void ChooserOffersEachEditorAndOpenWithAndKeepsTheClickedOne()
+    {
+        Assert.NotNull(StartTests.Host);
+        var editors = new List<ExternalEditor> { new ExternalEditor("Shell t18", "/bin/sh", "wav", false), new ExternalEditor("", "/bin/ls", "wav", true) };
+        using (var form = new App.EditorChooser.EditorListForm("/tmp/t18.wav", editors))
+        {
+            var buttons = new List<Button>();
+            foreach (Control control in form.Controls)
+                if (control is Button) buttons.Add((Button)control);
+            Assert.Equal(3, buttons.Count);
+            Assert.Equal("ls", buttons[1].Text);
+            Assert.Null(form.yjf);
+            form.GetType().GetMethod("OnEditorClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { buttons[1], System.EventArgs.Empty });
+            Assert.Same(editors[1], form.yjf);
+        }
+    }
+
+    [Fact]
     public void AffectedEventTurnsATakeActionIntoNewTrackAndTheChoiceIsKept()
     {
         var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();

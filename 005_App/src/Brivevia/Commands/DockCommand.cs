@@ -293,6 +293,7 @@ namespace Brivevia.Commands
         static DockCommand()
         {
             IconFolder = FileHelper.CombinePath(ExtensionMain.AppDataFolder, StringTable.ScriptsFolderName());
+            Directory.CreateDirectory(IconFolder);
             SmallAppImages = global::App.Images.ImageIndex.Collection;
         }
     }
