@@ -172,6 +172,10 @@ namespace App.Extension
             DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
             openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
             modules.Add(openFiles);
+            // Toolbar menus (issue 16): the quick-select, Windows, help and timeline commands.
+            DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
+            modules.Add(toolbarMenus);
+            modules.AddRange(toolbarMenus.GetItems());
             return modules;
         }
     }
