@@ -251,6 +251,23 @@ namespace RenderJobDialogs {
                 }
         }
 
+        /// <summary>
+        /// The render template browser lists the host's templates; each one checked becomes an
+        /// output of the job.
+        /// </summary>
+        void OnBrowseRenderers(object sender, EventArgs e) {
+            List<Tuples.NamedPair<Renderer, RenderTemplate>> templates = new List<Tuples.NamedPair<Renderer, RenderTemplate>>();
+            foreach (Renderer renderer in VegasState.Vegas.Renderers)
+                foreach (RenderTemplate template in renderer.Templates)
+                    templates.Add(new Tuples.NamedPair<Renderer, RenderTemplate>(renderer, template));
+            using (PresetDialogs.PresetBrowserForm browser = new PresetDialogs.PresetBrowserForm(App.Audio.Channels.ChannelLayout.Stereo, true, templates)) {
+                if (browser.ShowDialog(this) != DialogResult.OK)
+                    return;
+                foreach (Tuples.NamedPair<Renderer, RenderTemplate> picked in browser.Selected)
+                    AddRenderer(new VegasAPI.PlugInPreset(null, picked.First.Name, picked.Second.Name));
+            }
+        }
+
         void AddRenderer(VegasAPI.PlugInPreset preset) {
             TreeListNode node = TreeHelper.AddNode(tbxOutputSelection, null, preset);
             node[columnPreset] = GetPresetToString(preset);
@@ -368,6 +385,22 @@ namespace RenderJobDialogs {
         }
 
         /// <summary>
+        /// Edits the chosen video template, or a new one made from the open project; the edited
+        /// template joins the saved templates and is chosen for the job.
+        /// </summary>
+        void OnEditVideoTemplate(object sender, EventArgs e) {
+            Brivevia.Helpers.VideoTemplate template = comboBoxEdit1.SelectedItem as Brivevia.Helpers.VideoTemplate ?? new Brivevia.Helpers.VideoTemplate(true);
+            using (TemplateUi.VideoTemplateForm form = new TemplateUi.VideoTemplateForm(m_RendererPresets, template))
+                if (form.ShowDialog(this) != DialogResult.OK)
+                    return;
+            if (!m_RendererPresets.VideoTemplates.Contains(template)) {
+                m_RendererPresets.VideoTemplates.Add(template);
+                m_RendererPresets.SaveToOwner();
+            }
+            LoadVideoOverrides(template);
+        }
+
+        /// <summary>
         /// The four media buttons share this handler and are told apart by their tag: the picked
         /// file becomes the overlay, background, leader or trailer.
         /// </summary>
@@ -402,8 +435,8 @@ namespace RenderJobDialogs {
                     combo = cbxTrailerMedia;
                     break;
             }
-            combo.Properties.Items.Clear();
-            combo.Properties.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(source.DisplayName, source, source.ImageIndex));
+            combo.Items.Clear();
+            combo.Items.Add(new DevExpress.XtraEditors.Controls.ImageComboBoxItem(source.DisplayName, source, source.ImageIndex));
             combo.SelectedIndex = 0;
         }
 

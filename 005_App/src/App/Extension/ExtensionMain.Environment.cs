@@ -156,6 +156,11 @@ namespace App.Extension
             DockCommand bookmarksPanel = new DockCommand(CommandOwner.Owner0, StringTable.MediaModuleName(), ImageIndex.BookmarkRed);
             bookmarksPanel.OpenView<App.MediaModule.MediaModuleEntry>(new object[0]);
             modules.Add(bookmarksPanel);
+
+            // Snapshot browser (issue 9): the frame snapshots taken in this process.
+            DockCommand snapshotBrowser = new DockCommand(CommandOwner.Owner0, StringTable.PluginModuleName(), ImageIndex.Generate);
+            snapshotBrowser.OpenView<App.PluginModule.PluginModuleEntry>(new object[0]);
+            modules.Add(snapshotBrowser);
             // Quick select (issue 16): the quick-select window opens in a dock view.
             DockCommand quickSelect = new DockCommand(CommandOwner.Owner0, StringTable.TransitionModuleName(), ImageIndex.Tracks);
             quickSelect.OpenView<App.TransitionModule.TransitionModuleEntry>(new object[0]);
@@ -172,6 +177,10 @@ namespace App.Extension
             DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
             openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
             modules.Add(openFiles);
+            // Toolbar menus (issue 16): the quick-select, Windows, help and timeline commands.
+            DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
+            modules.Add(toolbarMenus);
+            modules.AddRange(toolbarMenus.GetItems());
             // Media tools (issue 20): the bin picker shows the project's media bins.
             DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
             mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);
