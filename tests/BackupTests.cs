@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using App.Extension;
 using App.HelpModule;
@@ -11,9 +12,20 @@ using DevExpress.XtraTreeList;
 using ScriptPortal.Vegas;
 using VegasHost;
 using Xunit;
+using Xunit.Abstractions;
 
-// The tests share one host and its project, so they run one at a time.
+// The tests share one host and its project, so they run one at a time, the ones that start the
+// extension with that host first (it keeps the host it first meets).
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: TestCollectionOrderer("HostFirstOrderer", "Brivevia.Tests")]
+
+public class HostFirstOrderer : ITestCollectionOrderer
+{
+    public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> testCollections)
+    {
+        return testCollections.OrderBy(collection => collection.DisplayName.EndsWith(" " + typeof(StartTests).Name) ? 0 : 1);
+    }
+}
 
 /// <summary>
 /// Project backups: the backup manager of the View menu on a saved project of its own (a unique
@@ -100,8 +112,9 @@ public class BackupTests
     public void SettingsFromTheManagerAreSavedAndItsBackupButtonMakesABackup()
     {
         SavedProject("four");
-        HelpModuleEntry window = OpenManager();
         BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        options.BackupsRootFolder = Path.Combine(Path.GetTempPath(), "backup-folder-" + Guid.NewGuid().ToString("N"));
+        HelpModuleEntry window = OpenManager();
         int countBefore = 0, countAfter = 0;
         ExtensionMain.SaveOptions = false;
         Timer timer = new Timer { Interval = 200 };
@@ -129,7 +142,7 @@ public class BackupTests
             Assert.Equal(Helpers.FileSystem.DestinationFolder.Custom, options.DuplicatePlace);
             Assert.Equal("/tmp/elsewhere", options.CustomDuplicatePlace);
             Assert.Single(Tree(window).Nodes);
-            Assert.Equal(countBefore + 1, countAfter);
+            Assert.Equal(new[] { 0, 1 }, new[] { countBefore, countAfter });
         }
         finally
         {
@@ -139,6 +152,7 @@ public class BackupTests
             options.AutoDeletePeriodType = defaults.AutoDeletePeriodType;
             options.DuplicatePlace = defaults.DuplicatePlace;
             options.CustomDuplicatePlace = null;
+            options.BackupsRootFolder = null;
             ExtensionMain.SaveOptions = true;
             window.DockWindow.Close();
         }
@@ -187,6 +201,49 @@ public class BackupTests
             ExtensionMain.SaveOptions = true;
             window.DockWindow.Close();
         }
+    }
+
+    [Fact]
+    public void FolderCommandOpensTheBackupsWindowOnAWritableFolderAndThePanelCommandPublishesItsOpening()
+    {
+        SavedProject("six");
+        BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        string folder = Path.Combine(Path.GetTempPath(), "backup-folder-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        options.BackupsRootFolder = folder;
+        List<string> opened = new List<string>();
+        App.Chat.Messaging.MessageHandler listener = delegate(string channel, string message, object attachment) { opened.Add(message); return true; };
+        ExtensionMain.Messenger.Subscribe(listener, new[] { Resources.ResourceStrings.TemporaryBackups });
+        try
+        {
+            BackupCommand("ChooseBackupFolder").InvokeCommand();
+            HelpModuleEntry window = (HelpModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
+            Assert.Equal(folder, options.BackupsRootFolder);
+            Click(window, "Back up now");
+            Assert.Single(Directory.GetDirectories(folder));
+            window.DockWindow.Close();
+
+            BackupCommand("ShowBackupPanel").InvokeCommand();
+            window = (HelpModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
+            Assert.Equal(new[] { du.StringTable.OpenedEvent() }, opened);
+            Assert.Single(Tree(window).Nodes);
+            window.DockWindow.Close();
+        }
+        finally
+        {
+            ExtensionMain.Messenger.Unsubscribe(listener, new[] { Resources.ResourceStrings.TemporaryBackups });
+            options.BackupsRootFolder = null;
+        }
+    }
+
+    /// <summary>
+    /// The command of the backup command handler whose Invoked runs the named handler.
+    /// </summary>
+    static CustomCommand BackupCommand(string handler)
+    {
+        FieldInfo invoked = typeof(CustomCommand).GetField("Invoked", BindingFlags.NonPublic | BindingFlags.Instance);
+        return ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, StartTests.Host)
+            .Single(command => ((Delegate)invoked.GetValue(command) ?? new EventHandler(delegate { })).Method.Name == handler);
     }
 
     static void ClickButton(Control form, string text)

@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
+using agt;
 using App.Extension;
+using App.Images;
 using App.HelpModule;
 using App.Encoding.Codepages;
 using App.Storage.Records;
@@ -19,6 +21,15 @@ namespace BackupCommands
     {
         public BackupCommandHandler()
         {
+            // The backup folder command checks the folder before it opens the Backups window; the
+            // panel command shows that window through it.
+            BackupFolderCommands commands = new BackupFolderCommands();
+            commands.Host = new DockCommand(CommandOwner.Owner0, StringTable.BackupFolderCommandName(), ImageIndex.Folder);
+            commands.Host.Invoked += commands.ChooseBackupFolder;
+            DockCommand panel = new DockCommand(CommandOwner.Owner0, StringTable.BackupPanelCommandName(), ImageIndex.Backup);
+            panel.Invoked += commands.ShowBackupPanel;
+            Items.Add(commands.Host);
+            Items.Add(panel);
         }
 
         private sealed class BackupFolderCommands
@@ -89,7 +100,7 @@ namespace BackupCommands
                 if (!VegasState.Vegas.FindDockView("BackupView"))
                 {
                     Host.UpdateView();
-                    VegasState.SetCommandState(Codepage.BackupView, false);
+                    VegasState.RunCommand(Codepage.BackupView, false);
                 }
 
                 ExtensionMain.Messenger.Publish(ResourceStrings.TemporaryBackups, (string)StringTable.OpenedEvent(), null);

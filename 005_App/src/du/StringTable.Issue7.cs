@@ -42,5 +42,25 @@ namespace du
             return ((Encoding) ycc).GetString((byte[]) ycb, 1010886, 16);
         }
 
+        internal static string PluginTypeName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010902, 16);
+        }
+
+        internal static string PluginMenuName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010918, 16);
+        }
+
+        internal static string BackupFolderCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010934, 16);
+        }
+
+        internal static string BackupPanelCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010950, 16);
+        }
+
     }
 }

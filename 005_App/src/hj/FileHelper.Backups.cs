@@ -16,6 +16,14 @@ namespace hj
             get { return ExtensionMain.AppDataFolder; }
         }
 
+        /// <summary>
+        /// The backups folder in the data folder, used while no other is set.
+        /// </summary>
+        public static string DefaultBackupFolder
+        {
+            get { return CombineFolder(AppDataFolder, (string)du.StringTable.BackupsFolder()); }
+        }
+
         public static bool PathExists(string path)
         {
             return !string.IsNullOrEmpty(path) && (File.Exists(path) || Directory.Exists(path));

@@ -111,6 +111,10 @@ namespace App.Extension
             DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);
             backups.OpenView<HelpModuleEntry>(new object[0]);
             modules.Add(backups);
+            // Backup folder commands (issue 7): check or choose the backup folder, show the panel.
+            BackupCommands.BackupCommandHandler backupCommands = new BackupCommands.BackupCommandHandler();
+            modules.Add(backupCommands);
+            modules.AddRange(backupCommands.GetItems());
             return modules;
         }
     }

@@ -1,8 +1,8 @@
 using System;
 using Core;
 using du;
-using Logging;
-using PluginBases;
+using hk;
+using ags;
 using TypeResolution;
 
 namespace Brivevia.Plugins
@@ -11,7 +11,7 @@ namespace Brivevia.Plugins
     /// Plugin entry point. The type and menu name come from resolved names once, in the static
     /// constructor.
     /// </summary>
-    public class PluginEntry : PluginBase
+    public partial class PluginEntry : PluginBase
     {
         internal static readonly Type PluginType;
         internal static readonly string PluginName;

@@ -17,7 +17,7 @@ namespace App.Encoding.Codepages {
 		Page32217 = 32217,           
 		Page32141 = 32141,           
 		Page33117 = 33117,          
-		Page32313 = 32313        
+		BackupView = 32313        
 
 	}
 

@@ -1,0 +1,25 @@
+using System.Collections;
+
+namespace Brivevia.Plugins
+{
+    public partial class PluginEntry
+    {
+        /// <summary>
+        /// The commands the plugin gives the host.
+        /// </summary>
+        protected readonly ArrayList Items = new ArrayList();
+
+        public ICollection GetItems()
+        {
+            return Items;
+        }
+
+        /// <summary>
+        /// The line logged when a plugin is created: its type's name.
+        /// </summary>
+        protected virtual string GetLogMessage()
+        {
+            return GetType().FullName;
+        }
+    }
+}
