@@ -3,10 +3,11 @@
 // stand-in's own plain XML project file:
 // <Project><Video Width="" Height="" FrameRate="" FieldOrder=""/>
 //   <Media Path="" FieldOrder=""/>
-//   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name=""/></Track>
+//   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name="" Selected="true|false"/></Track>
 //   <Marker Position="" Label=""/> <Region Position="" Length="" Label=""/>
-//   <CommandMarker Position="" Type="" Parameter=""/></Project>
-// Times are in milliseconds.
+//   <CommandMarker Position="" Type="" Parameter=""/> <Bin Name=""> (see MediaBin.Items.cs)
+//   <Renderer Name="" Extension=""><Template Name=""/></Renderer> (the host's renderers)</Project>
+// Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -79,6 +80,7 @@ namespace ScriptPortal.Vegas
                         break;
                     case "Media":
                         project.MediaPool.Add(new Media(e.GetAttribute("Path")) { FieldOrder = Parse(e, "FieldOrder", VideoFieldOrder.ProgressiveScan) });
+                        VideoStream.ReadSize(project.MediaPool[project.MediaPool.Count - 1], e);
                         break;
                     case "Track":
                         Track track = e.GetAttribute("Type") == "Audio" ? (Track)new AudioTrack(project.Tracks.Count, e.GetAttribute("Name")) : new VideoTrack(project.Tracks.Count, e.GetAttribute("Name"));
@@ -89,6 +91,7 @@ namespace ScriptPortal.Vegas
                             if (ee == null || ee.Name != "Event") continue;
                             TrackEvent ev = track.IsVideo() ? (TrackEvent)new VideoEvent(Tc(ee, "Start"), Tc(ee, "Length"), ee.GetAttribute("Name")) : new AudioEvent(Tc(ee, "Start"), Tc(ee, "Length"), ee.GetAttribute("Name"));
                             track.Events.Add(ev);
+                            ev.Selected = ee.GetAttribute("Selected") == "true";
                             string path = ee.GetAttribute("Media");
                             if (path.Length > 0)
                             {
@@ -105,6 +108,9 @@ namespace ScriptPortal.Vegas
                         break;
                     case "CommandMarker":
                         project.CommandMarkers.Add(new CommandMarker(Tc(e, "Position"), e.GetAttribute("Type"), e.GetAttribute("Parameter")));
+                        break;
+                    case "Bin":
+                        MediaBin.Read(project, project.MediaPool.RootMediaBin, e);
                         break;
                 }
             }
@@ -141,6 +147,7 @@ namespace ScriptPortal.Vegas
                     ee.SetAttribute("Length", Ms(ev.Length));
                     ee.SetAttribute("Name", ev.Name ?? "");
                     if (ev.ActiveTake != null && ev.ActiveTake.Media != null) ee.SetAttribute("Media", ev.ActiveTake.Media.FilePath);
+                    VideoMotion.Write(ev as VideoEvent, ee);
                     e.AppendChild(ee);
                 }
                 root.AppendChild(e);
@@ -168,6 +175,7 @@ namespace ScriptPortal.Vegas
                 e.SetAttribute("Parameter", marker.CommandParameter ?? "");
                 root.AppendChild(e);
             }
+            MediaBin.Write(MediaPool.RootMediaBin, root);
             doc.Save(fileName);
             FilePath = fileName;
         }

@@ -5,7 +5,7 @@ namespace Brivevia.Plugins
     public partial class PluginEntry
     {
         /// <summary>
-        /// The commands the plugin gives the host.
+        /// The commands the module offers the host; CreateModules hands them on with the module.
         /// </summary>
         protected readonly ArrayList Items = new ArrayList();
 
@@ -15,7 +15,7 @@ namespace Brivevia.Plugins
         }
 
         /// <summary>
-        /// The line logged when a plugin is created: its type's name.
+        /// The line logged when a module is created: its type's name.
         /// </summary>
         protected virtual string GetLogMessage()
         {
