@@ -223,6 +223,16 @@ public class BackupTests
             Assert.Single(Directory.GetDirectories(folder));
             window.DockWindow.Close();
 
+            // A missing folder, in a session Mono reports as not interactive, opens and saves
+            // nothing.
+            string missing = Path.Combine(folder, "missing");
+            options.BackupsRootFolder = missing;
+            int windows = Application.OpenForms.Count;
+            BackupCommand("ChooseBackupFolder").InvokeCommand();
+            Assert.Equal(missing, options.BackupsRootFolder);
+            Assert.Equal(windows, Application.OpenForms.Count);
+            options.BackupsRootFolder = folder;
+
             BackupCommand("ShowBackupPanel").InvokeCommand();
             window = (HelpModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
             Assert.Equal(new[] { du.StringTable.OpenedEvent() }, opened);
