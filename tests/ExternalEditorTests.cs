@@ -1,0 +1,81 @@
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using App.Extension;
+using App.ExternalEditors;
+using App.ExternalEditors2;
+using Brivevia.Tools;
+using DevExpress.XtraBars;
+using Xunit;
+
+/// <summary>
+/// Managing the external editors and the choice made after an external edit.
+/// </summary>
+[Collection("Options in the registry")]
+public class ExternalEditorTests
+{
+    static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+    }
+
+    static void Click(object owner, string handler)
+    {
+        owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { owner, System.EventArgs.Empty });
+    }
+
+    [Fact]
+    public void PredefinedEditorIsAddedAndSavedOnOk()
+    {
+        var options = new ExternalEditorsOptions();
+        var predefined = new List<ExternalEditor> { new ExternalEditor("Sound editor t18", "/usr/bin/t18", ".wav;.mp3", false) };
+        using (var form = new ExternalEditorsForm(null, options, predefined))
+        {
+            Assert.False(Field<DevExpress.XtraEditors.SimpleButton>(form, "cmdOK").Enabled);
+            var menu = Field<PopupMenu>(form, "mnuPredefined");
+            menu.Items[0].PerformClick();
+            Field<CheckBox>(form, "radCopyOutput").Checked = true;
+            Click(form, "cmdOK_Click");
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+        }
+        var saved = Assert.Single(options.ExternalEditors);
+        Assert.Equal("/usr/bin/t18", saved.Path);
+        Assert.NotSame(predefined[0], saved);
+        Assert.Equal(CopyOutput.MediaFolder, options.CopyOutput);
+    }
+
+    [Fact]
+    public void ChooserOffersEachEditorAndOpenWithAndKeepsTheClickedOne()
+    {
+        Assert.NotNull(StartTests.Host);
+        var editors = new List<ExternalEditor> { new ExternalEditor("Shell t18", "/bin/sh", "wav", false), new ExternalEditor("", "/bin/ls", "wav", true) };
+        using (var form = new App.EditorChooser.EditorListForm("/tmp/t18.wav", editors))
+        {
+            var buttons = new List<Button>();
+            foreach (Control control in form.Controls)
+                if (control is Button) buttons.Add((Button)control);
+            Assert.Equal(3, buttons.Count);
+            Assert.Equal("ls", buttons[1].Text);
+            Assert.Null(form.yjf);
+            form.GetType().GetMethod("OnEditorClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { buttons[1], System.EventArgs.Empty });
+            Assert.Same(editors[1], form.yjf);
+        }
+    }
+
+    [Fact]
+    public void AffectedEventTurnsATakeActionIntoNewTrackAndTheChoiceIsKept()
+    {
+        var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
+        options.AfterAction = ExternalEditorAfterAction.SingleTake;
+        using (var form = new ExternalEditorForm("/tmp/t18/clip.wav", true))
+        {
+            Assert.True(Field<CheckBox>(form, "newTrackCheck").Checked);
+            Assert.Equal("/tmp/t18/clip.wav", form.FileName);
+            Field<CheckBox>(form, "newTrackCheck").Checked = false;
+            Field<CheckBox>(form, "projectMediaCheck").Checked = true;
+            Click(form, "closeButton_Click");
+        }
+        Assert.Equal(ExternalEditorAfterAction.ProjectMedia, ExtensionMain.GetOptions<ExternalEditorsOptions>().AfterAction);
+    }
+}
