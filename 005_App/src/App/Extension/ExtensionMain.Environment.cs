@@ -195,6 +195,10 @@ namespace App.Extension
             proxyBuilder.OpenDialog<ProxyImport.ProxyImportForm>(new object[] { GetOptions<Brivevia.ProxyMedia.ProxyBuilderOptions>(), GetOptions<Brivevia.ProjectMedia.ReplaceMediaOptions>(Brivevia.ProjectMedia.ReplaceMediaOptions.CreateSerializerOverrides()) }, null, null);
             modules.Add(proxyBuilder);
             modules.Add(new Brivevia.ProxyCommands.ProxyMediaCommand());
+            // Backup folder commands (issue 7): check or choose the backup folder, show the panel.
+            BackupCommands.BackupCommandHandler backupCommands = new BackupCommands.BackupCommandHandler();
+            modules.Add(backupCommands);
+            modules.AddRange(backupCommands.GetItems());
             return modules;
         }
     }
