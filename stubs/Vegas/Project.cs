@@ -8,7 +8,7 @@
 //   <CommandMarker Position="" Type="" Parameter=""/> <Bin Name=""> (see MediaBin.Items.cs)</Project>
 // Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
 //   <CommandMarker Position="" Type="" Parameter=""/>
-//   <Renderer Name="" Extension=""><Template Name=""/></Renderer> (the host's renderers)</Project>
+//   <Renderer Name="" Extension="" ClassID=""><Template Name="" Guid=""/></Renderer> (the host's renderers)</Project>
 // Times are in milliseconds.
 using System;
 using System.Collections.Generic;

@@ -67,7 +67,7 @@ namespace ScriptPortal.Vegas
 
         /// <summary>
         /// The host's renderers as a project file names them:
-        /// &lt;Renderer Name="" Extension=""&gt;&lt;Template Name=""/&gt;&lt;/Renderer&gt;.
+        /// &lt;Renderer Name="" Extension="" ClassID=""&gt;&lt;Template Name="" Guid=""/&gt;&lt;/Renderer&gt;.
         /// </summary>
         internal void LoadRenderers(string fileName)
         {
@@ -77,8 +77,9 @@ namespace ScriptPortal.Vegas
             {
                 Renderer renderer = new Renderer(e.GetAttribute("Name"));
                 renderer.FileExtension = e.GetAttribute("Extension");
+                if (e.HasAttribute("ClassID")) renderer.ClassID = new System.Guid(e.GetAttribute("ClassID"));
                 foreach (System.Xml.XmlElement t in e.SelectNodes("Template"))
-                    renderer.Templates.Add(new RenderTemplate(renderer, t.GetAttribute("Name")));
+                    renderer.Templates.Add(new RenderTemplate(renderer, t.GetAttribute("Name")) { TemplateGUID = t.HasAttribute("Guid") ? new System.Guid(t.GetAttribute("Guid")) : System.Guid.Empty });
                 renderers.RemoveAll(delegate(Renderer r) { return r.Name == renderer.Name; });
                 renderers.Add(renderer);
             }

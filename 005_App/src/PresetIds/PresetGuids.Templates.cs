@@ -10,5 +10,12 @@ namespace PresetIds {
         public static RenderTemplate FindTemplate(Renderer renderer, string name) {
             return renderer.Templates.Find(t => ado.StringHelper.AreEqual(t.Name, name));
         }
+
+        /// <summary>
+        /// The renderer's template with this GUID, or null.
+        /// </summary>
+        public static RenderTemplate FindTemplate(Renderer renderer, Guid templateGuid) {
+            return renderer.Templates.Find(t => t.TemplateGUID == templateGuid);
+        }
     }
 }

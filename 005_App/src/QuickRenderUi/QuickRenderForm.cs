@@ -57,14 +57,14 @@ namespace QuickRenderUi
         public QuickRenderForm()
         {
             InitializeComponent();
-            ResizeThis(ImageIndex.QuickRender);
+            SetIcon(ImageIndex.QuickRender);
             _limit1.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
             _limit2.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
             chosenRegions = null;
             options = ExtensionMain.GetOptions<QuickRenderOptions>();
             chk_OpenNested.Checked = options.OpenNestedProjects;
             setupPresetUI();
-            bool hasEvent = EventMarkerHelper.GetFirstSelectedEvent() != null;
+            bool hasEvent = EventMarkerHelper.GetSelectedEvents<TrackEvent>(true).Count != 0;
             // Counts all project regions, whether or not they fall within the timeline selection.
             bool hasRegions = VegasState.Project.Regions.Count != 0;
 
@@ -87,7 +87,7 @@ namespace QuickRenderUi
             else
                 scope = RenderScope.SelectedEvents;
 
-            AlertPresetHelpers.BindEnum(combo_Source, scope);
+            AlertPresetHelpers.FillEnumCombo(combo_Source, scope);
             // The alternate is AllRegions when the scope is SelectedEvents, otherwise
             // SelectedEvents.
             alternateScope = scope == RenderScope.SelectedEvents ? RenderScope.AllRegions : RenderScope.SelectedEvents;
@@ -98,7 +98,7 @@ namespace QuickRenderUi
                 _renderPreset.EditValue = options.RenderTemplate;
             else
             {
-                Renderer renderer = PluginGuids.FindRenderer(PluginGuids.Guid07);
+                Renderer renderer = PluginGuids.LoadRenderer(PluginGuids.Guid07);
                 if (renderer != null)
                 {
                     RenderTemplate template = PresetGuids.FindTemplate(renderer, PresetGuids.Guid14);
@@ -107,10 +107,10 @@ namespace QuickRenderUi
                 }
             }
 
-            AlertPresetHelpers.BindEnum(combo_Output, options.Output);
-            // ProjectSubfolder and EventName map to Folder as the alternate output. Any other
-            // output keeps its own value.
-            alternateOutput = options.Output == TrimOutput.ProjectSubfolder || options.Output == TrimOutput.EventName ? TrimOutput.Folder : options.Output;
+            AlertPresetHelpers.FillEnumCombo(combo_Output, options.Output);
+            // ProjectSubfolder maps to Folder as the alternate output. Any other output keeps its
+            // own value.
+            alternateOutput = options.Output == TrimOutput.ProjectSubfolder ? TrimOutput.Folder : options.Output;
 
             // DoNothing, and any other value, leaves every after-render box unchecked.
             switch (options.AfterRender)
@@ -122,8 +122,8 @@ namespace QuickRenderUi
 
             // The tag is checked only when a non-empty tag name exists, so an enabled flag with an
             // empty name shows as off.
-            chk_Tag.Checked = options.FilenameTag && !ado.StringHelper.Emp(options.FilenameTagName);
-            _tagName.Text = ado.StringHelper.OrEmpty(options.FilenameTagName);
+            chk_Tag.Checked = options.FilenameTag && !ado.StringHelper.IsNullOrEmpty(options.FilenameTagName);
+            _tagName.Text = options.FilenameTagName ?? string.Empty;
             chk_Prepend.Checked = options.FilenameTagPrepend;
 
             // Hooked after the initial binding so loading values does not fire updateUI several
@@ -151,7 +151,7 @@ namespace QuickRenderUi
         /// </summary>
         internal static void TrackOutputFile(RenderJob job)
         {
-            if (job.OutputFile != null && hj.FileHelper.Exists(job.OutputFile))
+            if (job.OutputFile != null && hj.FileHelper.FileExists(job.OutputFile))
             {
                 ((TrackRangeSelection)job.NativeJob).OutputFile = job.OutputFile;
             }

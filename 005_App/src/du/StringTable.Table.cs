@@ -37,6 +37,9 @@ namespace du
             (1023110, 16, 'n'), (1023126, 16, 'n'), (1023142, 16, 'n'), (1023222, 16, 'n'), (1023254, 16, 'n'), (1023270, 16, 'n'), (1023286, 16, 'n'), // issue 13: message tokens, header and parameter names
             (1029222, 16, 'n'), // TransitionModuleTitle: the quick-select dock view's instance name
             (1037502, 16, 'n'), (1037518, 16, 'n'), (1037534, 16, 'n'), (1037550, 16, 'n'), (1037566, 16, 'n'), // issue 20: batch import bin names
+            (1039462, 72, 'g'), (1039534, 72, 'g'), (1039606, 72, 'g'), (1039678, 72, 'g'), (1039750, 72, 'g'), (1039822, 72, 'g'), (1039894, 72, 'g'), (1039966, 72, 'g'), // issue 21: renderer GUIDs
+            (1040038, 72, 'g'), (1040110, 72, 'g'), (1040182, 72, 'g'), (1040254, 72, 'g'), (1040326, 72, 'g'), (1040398, 72, 'g'), (1040470, 72, 'g'), (1040542, 72, 'g'), // issue 21: template GUIDs
+            (1040614, 16, 'n'), (1040630, 16, 'n'), // issue 21: quick render subfolder and bin names
         };
 
         private static readonly object ycb = BuildTable();
@@ -417,82 +420,82 @@ namespace du
 
         internal static string Guid01Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010422, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1039462, 72);
         }
 
         internal static string Guid02Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010438, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1039534, 72);
         }
 
         internal static string Guid03Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010454, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1039606, 72);
         }
 
         internal static string Guid04Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010470, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1039678, 72);
         }
 
         internal static string Guid05Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010486, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1039750, 72);
         }
 
         internal static string Guid06Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010502, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1039822, 72);
         }
 
         internal static string Guid07Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010518, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1039894, 72);
         }
 
         internal static string Guid08Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010534, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1039966, 72);
         }
 
         internal static string Guid09Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010550, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040038, 72);
         }
 
         internal static string Guid10Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010566, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040110, 72);
         }
 
         internal static string Guid11Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010582, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040182, 72);
         }
 
         internal static string Guid12Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010598, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040254, 72);
         }
 
         internal static string Guid13Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010614, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040326, 72);
         }
 
         internal static string Guid14Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010630, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040398, 72);
         }
 
         internal static string Guid15Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010646, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040470, 72);
         }
 
         internal static string Guid16Text()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010662, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040542, 72);
         }
 
         internal static string ModerateDarkSkin()

@@ -172,6 +172,10 @@ namespace App.Extension
             DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
             openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
             modules.Add(openFiles);
+            // Render tools (issue 21): quick render of the selected events, loop region or regions.
+            DockCommand quickRender = new DockCommand(CommandOwner.Owner0, StringTable.QuickRenderCommandName(), ImageIndex.QuickRender);
+            quickRender.OpenDialog<QuickRenderUi.QuickRenderForm>(new object[0], null, null);
+            modules.Add(quickRender);
             return modules;
         }
     }

@@ -1,0 +1,31 @@
+namespace du
+{
+    using System.Text;
+
+    /// <summary>
+    /// Texts of the render tools (issue 21), read from their own block of the table (1039462 to
+    /// 1041510; the sixteen GUID texts are its first 1152 bytes).
+    /// </summary>
+    internal sealed partial class StringTable
+    {
+        internal static string DefaultSubfolderName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040614, 16);
+        }
+
+        internal static string DefaultMediaBinName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040630, 16);
+        }
+
+        internal static string DefaultTagName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040646, 16);
+        }
+
+        internal static string QuickRenderCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040662, 16);
+        }
+    }
+}

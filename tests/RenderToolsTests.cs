@@ -1,0 +1,49 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Brivevia.Commands;
+using DevExpress.XtraEditors;
+using QuickRenderUi;
+using ScriptPortal.Vegas;
+using VegasHost;
+using Xunit;
+
+/// <summary>
+/// The render tools (issue 21): quick render through its View command.
+/// </summary>
+public class RenderToolsTests
+{
+    [Fact]
+    public void QuickRenderRendersSelectedEventsAndAddsThemAsTakes()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "qr" + Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        string project = Path.Combine(folder, "p.xml");
+        File.WriteAllText(project, "<Project><Track Type=\"Video\" Name=\"V\"><Event Start=\"0\" Length=\"2000\" Media=\"" + folder + "/a.avi\" Selected=\"true\"/>"
+            + "<Event Start=\"3000\" Length=\"1000\" Media=\"" + folder + "/b.avi\"/></Track>"
+            + "<Renderer Name=\"R21\" Extension=\".mp4\" ClassID=\"00000000-0000-0000-0000-000001039894\"><Template Name=\"T\" Guid=\"00000000-0000-0000-0000-000001040398\"/></Renderer></Project>");
+        StartTests.Host.OpenProject(project);
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            Form form = Application.OpenForms.OfType<QuickRenderForm>().FirstOrDefault();
+            if (form == null || !form.Visible) return;
+            timer.Dispose();
+            Controls(form).OfType<CheckEdit>().Single(edit => edit.Text == "Add takes").Checked = true;
+            Controls(form).OfType<SimpleButton>().Single(button => button.Text == "Render").PerformClick();
+        };
+        timer.Start();
+        StartTests.Command<QuickRenderForm>().InvokeCommand();
+
+        TrackEvent rendered = VegasState.Project.Tracks[0].Events[0];
+        Assert.Equal(2, rendered.Takes.Count);
+        Assert.True(File.Exists(rendered.ActiveTake.Media.FilePath));
+        Assert.Equal(".mp4", Path.GetExtension(rendered.ActiveTake.Media.FilePath));
+        Assert.Single(VegasState.Project.Tracks[0].Events[1].Takes);
+    }
+
+    static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+    }
+}
