@@ -1,7 +1,8 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Brivevia.Commands;
+using App.Extension;
+using Brivevia.QuickRender;
 using DevExpress.XtraEditors;
 using QuickRenderUi;
 using ScriptPortal.Vegas;
@@ -23,6 +24,10 @@ public class RenderToolsTests
             + "<Event Start=\"3000\" Length=\"1000\" Media=\"" + folder + "/b.avi\"/></Track>"
             + "<Renderer Name=\"R21\" Extension=\".mp4\" ClassID=\"00000000-0000-0000-0000-000001039894\"><Template Name=\"T\" Guid=\"00000000-0000-0000-0000-000001040398\"/></Renderer></Project>");
         StartTests.Host.OpenProject(project);
+        QuickRenderOptions options = ExtensionMain.GetOptions<QuickRenderOptions>();
+        VegasAPI.PlugInPreset template = options.RenderTemplate;
+        QuickRenderPostAction afterRender = options.AfterRender;
+        options.RenderTemplate = null;
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += delegate
         {
@@ -34,6 +39,9 @@ public class RenderToolsTests
         };
         timer.Start();
         StartTests.Command<QuickRenderForm>().InvokeCommand();
+        options.RenderTemplate = template;
+        options.AfterRender = afterRender;
+        options.SaveToOwner();
 
         TrackEvent rendered = VegasState.Project.Tracks[0].Events[0];
         Assert.Equal(2, rendered.Takes.Count);
