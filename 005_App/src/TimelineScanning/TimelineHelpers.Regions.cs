@@ -21,6 +21,11 @@ namespace TimelineScanning
 			return HasSelection() && VegasState.Project.Regions.Exists(r => InSelection(r));
 		}
 
+		internal static bool HasMarkers()
+		{
+			return VegasState.Project.Markers.Count != 0;
+		}
+
 		internal static bool InSelection(Region region)
 		{
 			Timecode start = VegasState.Vegas.Transport.SelectionStart;

@@ -27,5 +27,15 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1040662, 16);
         }
+
+        internal static string ImgBurnName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040678, 16);
+        }
+
+        internal static string InstantDvdCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040694, 16);
+        }
     }
 }

@@ -76,7 +76,7 @@ namespace App.DvdExport
       closeButton.Image = ImageIndex.Collection.Images[ImageIndex.Close];
       okButton.Image = ImageIndex.Collection.Images[ImageIndex.Apply];
       chaptersCheck.Checked = TimelineHelpers.HasMarkers();
-      renderer = PluginGuids.FindRenderer(PluginGuids.Guid06);
+      renderer = PluginGuids.LoadRenderer(PluginGuids.Guid06);
       // Options are loaded before the handlers are attached, so setting the controls does not fire
       // UpdateControls early; it is then called once by hand.
       LoadOptions();

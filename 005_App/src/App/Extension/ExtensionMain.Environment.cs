@@ -176,6 +176,10 @@ namespace App.Extension
             DockCommand quickRender = new DockCommand(CommandOwner.Owner0, StringTable.QuickRenderCommandName(), ImageIndex.QuickRender);
             quickRender.OpenDialog<QuickRenderUi.QuickRenderForm>(new object[0], null, null);
             modules.Add(quickRender);
+            // Render tools (issue 21): instant DVD, the timeline rendered and authored to a DVD.
+            DockCommand instantDvd = new DockCommand(CommandOwner.Owner0, StringTable.InstantDvdCommandName(), ImageIndex.InstantDvd);
+            instantDvd.OpenDialog<App.DvdExport.DvdExportForm>(new object[0], null, null);
+            modules.Add(instantDvd);
             // Toolbar menus (issue 16): the quick-select, Windows, help and timeline commands.
             DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
             modules.Add(toolbarMenus);

@@ -3,8 +3,10 @@ namespace App.Images
     internal static partial class ImageIndex
     {
         /// <summary>
-        /// The quick render window's image: slot 211 of the shared collection (its art is blank).
+        /// The quick render and instant DVD windows' images: slots 211 and 198 of the shared
+        /// collection (their art is blank).
         /// </summary>
         public static int QuickRender { get { return Image211; } }
+        public static int InstantDvd { get { return Image198; } }
     }
 }
