@@ -5,11 +5,9 @@
 //   <Media Path="" FieldOrder=""/>
 //   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name="" Selected="true|false"/></Track>
 //   <Marker Position="" Label=""/> <Region Position="" Length="" Label=""/>
-//   <CommandMarker Position="" Type="" Parameter=""/> <Bin Name=""> (see MediaBin.Items.cs)</Project>
-// Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
-//   <CommandMarker Position="" Type="" Parameter=""/>
+//   <CommandMarker Position="" Type="" Parameter=""/> <Bin Name=""> (see MediaBin.Items.cs)
 //   <Renderer Name="" Extension="" ClassID=""><Template Name="" Guid=""/></Renderer> (the host's renderers)</Project>
-// Times are in milliseconds.
+// Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

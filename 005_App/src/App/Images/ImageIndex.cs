@@ -232,8 +232,8 @@ namespace App.Images
         public static readonly int Image196 = Image195 + 1;
         public static readonly int Image197 = Image196 + 1;
         public static readonly int Image198 = Image197 + 1;
-        public static readonly int Image199 = Image198 + 1;
-        public static readonly int Regions = Image199 + 1;
+        public static readonly int cqn = Image198 + 1;
+        public static readonly int Regions = cqn + 1;
         public static readonly int Markers = Regions + 1;
         public static readonly int Clear = Markers + 1;
         public static readonly int Paste = Clear + 1;
