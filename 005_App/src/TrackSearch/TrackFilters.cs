@@ -26,5 +26,24 @@ namespace TrackSearch
             }
             return tracks;
         }
+
+        /// <summary>
+        /// Offers each track GetTracks finds, in project order.
+        /// </summary>
+        internal static void ForEachTrack(AudioFilter filter, bool selectedOnly, System.Action<TrackInfo> callback)
+        {
+            foreach (Track track in GetTracks(filter, selectedOnly))
+                callback(new TrackInfo(track));
+        }
+
+        /// <summary>
+        /// The project's track group that holds the track, or null.
+        /// </summary>
+        internal static TrackGroup FindGroupOf(Track track)
+        {
+            foreach (TrackGroup group in VegasState.Project.TrackGroups)
+                if (group.Contains(track)) return group;
+            return null;
+        }
     }
 }

@@ -112,7 +112,8 @@ namespace App.DvdExport
         return;
       }
       Phase = ExportPhase.Preparing;
-      string dvdFolder = outputType == OutputType.DVDFolder ? Path.Combine(outputFolder, projectName) : Path.Combine(workingFolder, "DVD");
+      // Without the burning program no image can be built, so the DVD folder goes to the output.
+      string dvdFolder = outputType == OutputType.DVDFolder || imgBurnPath == null ? Path.Combine(outputFolder, projectName) : Path.Combine(workingFolder, "DVD");
       string videoTs = Path.Combine(dvdFolder, "VIDEO_TS");
       Directory.CreateDirectory(videoTs);
       File.Copy(renderArgs.OutputFile, Path.Combine(videoTs, "VTS_01_1.VOB"), true);
@@ -126,7 +127,6 @@ namespace App.DvdExport
       isoPath = outputType == OutputType.ISO ? Path.Combine(outputFolder, projectName + ".iso") : null;
       if (imgBurnPath == null)
       {
-        noteLabel.Text = isoPath != null ? "The image needs the burning program; the DVD folder is in " + dvdFolder : string.Empty;
         OnBurnCompleted(null, null);
         return;
       }
