@@ -38,13 +38,10 @@ namespace du
             (1025126, 16, 'n'), // CoreModuleTitle: the pan/crop dock view's instance name
             (1023110, 16, 'n'), (1023126, 16, 'n'), (1023142, 16, 'n'), (1023222, 16, 'n'), (1023254, 16, 'n'), (1023270, 16, 'n'), (1023286, 16, 'n'), // issue 13: message tokens, header and parameter names
             (1037502, 16, 'n'), (1037518, 16, 'n'), (1037534, 16, 'n'), (1037550, 16, 'n'), (1037566, 16, 'n'), // issue 20: batch import bin names
-<<<<<<< HEAD
             (1039462, 72, 'g'), (1039534, 72, 'g'), (1039606, 72, 'g'), (1039678, 72, 'g'), (1039750, 72, 'g'), (1039822, 72, 'g'), (1039894, 72, 'g'), (1039966, 72, 'g'), // issue 21: renderer GUIDs
             (1040038, 72, 'g'), (1040110, 72, 'g'), (1040182, 72, 'g'), (1040254, 72, 'g'), (1040326, 72, 'g'), (1040398, 72, 'g'), (1040470, 72, 'g'), (1040542, 72, 'g'), // issue 21: template GUIDs
             (1040614, 16, 'n'), (1040630, 16, 'n'), (1040678, 16, 'n'), // issue 21: quick render subfolder and bin names, burning program's file name
-=======
             (1009718, 16, 'n'), // issue 18: icon folder name
->>>>>>> main
             (1029222, 16, 'n'), (1029302, 16, 'n'), // issue 16: quick-select dock view's instance name, the dock view name the toolbar looks for
         };
 
