@@ -2,6 +2,7 @@ using System;
 using DevExpress.XtraEditors;
 using App.Extension;
 using App.Images;
+using ado;
 using Base;
 using du;
 
@@ -29,8 +30,8 @@ namespace NotesDialogs {
 
 			// Both options fall back to off and to an empty string when they have never been
 			// saved.
-			this.chkShow.Checked = ExtensionMain.Settings.GetPlugInOption<bool>(StringTable.StartupCheckOptionKey(), false);
-			string comment = ExtensionMain.Settings.GetPlugInOption<string>(StringTable.UserCommentOptionKey(), String.Empty);
+			this.chkShow.Checked = ExtensionMain.Settings.Get<bool>(StringTable.StartupCheckOptionKey(), false);
+			string comment = ExtensionMain.Settings.Get<string>(StringTable.UserCommentOptionKey(), String.Empty);
 			// A whitespace-only saved comment is skipped, so the memo keeps its designer text.
 			if (!StringHelper.IsNullOrWhiteSpace(comment)) {
 				this.memo.Text = comment;

@@ -172,6 +172,10 @@ namespace App.Extension
             DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
             openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
             modules.Add(openFiles);
+            // Notes (issue 19): the comment dialog with the saved user comment.
+            DockCommand notes = new DockCommand(CommandOwner.Owner0, StringTable.NotesCommandName(), ImageIndex.NotesIcon);
+            notes.OpenDialog<NotesDialogs.NotesDialog>(new object[0], null, null);
+            modules.Add(notes);
             return modules;
         }
     }

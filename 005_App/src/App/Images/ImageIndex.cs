@@ -281,12 +281,12 @@ namespace App.Images
         public static readonly int BookmarkBlue = BookmarkGreen + 1;
         public static readonly int Image242 = BookmarkBlue + 1;
         public static readonly int Image243 = Image242 + 1;
-        public static readonly int Image244 = Image243 + 1;
+        public static readonly int NotesIcon = Image243 + 1;
         /// <summary>
         /// Image245 is 245, so the collection needs at least 246 images for every index to be
         /// valid.
         /// </summary>
-        public static readonly int Image245 = Image244 + 1;
+        public static readonly int Image245 = NotesIcon + 1;
 
         /// <summary>
         /// Static fields above are initialised before this body runs, so sDefaultIndex already

@@ -1,0 +1,20 @@
+namespace du
+{
+    using System.Text;
+
+    /// <summary>
+    /// Texts of the project tools (issue 19): slices of the block from 1035366 to 1037414.
+    /// </summary>
+    internal sealed partial class StringTable
+    {
+        internal static string NotesCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035366, 16);
+        }
+
+        internal static string UserCommentOptionKey()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035382, 16);
+        }
+    }
+}
