@@ -1,13 +1,16 @@
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using App.Extension;
 using DevExpress.XtraEditors;
 using NotesDialogs;
+using ProjectSweeperUI;
 using Xunit;
 
 /// <summary>
-/// The project tools of the View menu: the notes dialog shows the saved user comment.
+/// The project tools of the View menu: the notes dialog shows the saved user comment; the sweeper
+/// lists the leftover files of the kinds its options name.
 /// </summary>
 [Collection("Host project")]
 public class ProjectToolsTests
@@ -46,5 +49,44 @@ public class ProjectToolsTests
     public void NotesSkipABlankComment()
     {
         Assert.Equal("", NotesText("  "));
+    }
+
+    static string[] Swept(bool onlyLost, bool subfolders)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "i19-sweep-" + System.Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(folder, "sub"));
+        foreach (string name in new[] { "a.mp4", "a.mp4.sfk", "b.wav.sfap0", "c.veg.bak", "d.txt", "sub/e.mp4.sfl" })
+            File.WriteAllText(Path.Combine(folder, name), "");
+        Brivevia.Project.ProjectSweeperOptions options = ExtensionMain.GetOptions<Brivevia.Project.ProjectSweeperOptions>();
+        options.SweepFolder = folder;
+        options.OnlyLost = onlyLost;
+        options.IncludeSubfolders = subfolders;
+        string[] files = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            ProjectSweeperDialog dialog = Application.OpenForms.OfType<ProjectSweeperDialog>().FirstOrDefault();
+            if (dialog == null) return;
+            timer.Stop();
+            files = Field<Brivevia.Controls.CheckedTree>(dialog, "checkedTree1").Nodes.Cast<TreeNode>().Select(node => node.Text.Substring(folder.Length + 1)).ToArray();
+            dialog.Close();
+        };
+        timer.Start();
+        StartTests.Command<ProjectSweeperDialog>().InvokeCommand();
+        options.SweepFolder = null;
+        Directory.Delete(folder, true);
+        return files;
+    }
+
+    [Fact]
+    public void SweeperListsTheLeftoverFiles()
+    {
+        Assert.Equal(new[] { "a.mp4.sfk", "b.wav.sfap0", "c.veg.bak", "sub/e.mp4.sfl" }, Swept(false, true).OrderBy(f => f).ToArray());
+    }
+
+    [Fact]
+    public void SweeperOnlyLostSkipsFilesWhoseSourceExistsAndStaysInTheFolder()
+    {
+        Assert.Equal(new[] { "b.wav.sfap0", "c.veg.bak" }, Swept(true, false).OrderBy(f => f).ToArray());
     }
 }

@@ -16,5 +16,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1035382, 16);
         }
+
+        internal static string SweeperCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035398, 16);
+        }
     }
 }

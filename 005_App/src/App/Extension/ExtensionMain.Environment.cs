@@ -176,6 +176,10 @@ namespace App.Extension
             DockCommand notes = new DockCommand(CommandOwner.Owner0, StringTable.NotesCommandName(), ImageIndex.NotesIcon);
             notes.OpenDialog<NotesDialogs.NotesDialog>(new object[0], null, null);
             modules.Add(notes);
+            // Project sweeper (issue 19): lists the leftover files of the kinds its options name.
+            DockCommand sweeper = new DockCommand(CommandOwner.Owner0, StringTable.SweeperCommandName(), ImageIndex.Options16);
+            sweeper.OpenDialog<ProjectSweeperUI.ProjectSweeperDialog>(new object[0], null, null);
+            modules.Add(sweeper);
             return modules;
         }
     }

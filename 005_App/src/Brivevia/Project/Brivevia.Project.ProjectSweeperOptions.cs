@@ -94,7 +94,7 @@ namespace Brivevia.Project
 				!this.SweepLinkedFiles ||
 				!this.SweepBackups ||
 				!this.Other ||
-				!StringHelper.IsEmpty(this.SweepFolder);
+				!StringHelper.IsNullOrEmpty(this.SweepFolder);
 		}
 
 		#endregion

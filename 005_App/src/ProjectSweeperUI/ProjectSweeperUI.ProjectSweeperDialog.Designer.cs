@@ -1,0 +1,110 @@
+namespace ProjectSweeperUI
+{
+	using System.Drawing;
+	using System.Windows.Forms;
+	using DevExpress.XtraEditors;
+	using DevExpress.XtraTreeList.Columns;
+	using Brivevia.Controls;
+
+	partial class ProjectSweeperDialog
+	{
+		private void InitializeComponent()
+		{
+			this.labelControl1 = new LabelControl();
+			this.folderEdit = new ButtonEdit();
+			this.simpleButton6 = new SimpleButton();
+			this.checkSubfolders = new CheckEdit();
+			this.checkOnlyLost = new CheckEdit();
+			this.labelControl2 = new LabelControl();
+			this.checkKeepFiles = new CheckEdit();
+			this.checkLinkedFiles = new CheckEdit();
+			this.checkAudioPeaks = new CheckEdit();
+			this.checkVideoProxies = new CheckEdit();
+			this.checkBackups = new CheckEdit();
+			this.checkOther = new CheckEdit();
+			this.labelControl3 = new LabelControl();
+			this.checkedTree1 = new CheckedTree();
+			this.treeListColumn1 = new TreeListColumn();
+			this.simpleButton5 = new SimpleButton();
+			this.simpleButton3 = new SimpleButton();
+			this.simpleButton4 = new SimpleButton();
+			this.labelControl7 = new LabelControl();
+			this.simpleButton2 = new SimpleButton();
+			this.SuspendLayout();
+			this.labelControl1.Location = new Point(12, 12);
+			this.labelControl1.Size = new Size(60, 16);
+			this.labelControl1.Text = "Folder:";
+			this.folderEdit.Location = new Point(78, 10);
+			this.folderEdit.Size = new Size(330, 20);
+			this.simpleButton6.Location = new Point(414, 8);
+			this.simpleButton6.Size = new Size(30, 23);
+			this.checkSubfolders.Location = new Point(78, 36);
+			this.checkSubfolders.Size = new Size(180, 19);
+			this.checkSubfolders.Text = "Include subfolders";
+			this.checkOnlyLost.Location = new Point(264, 36);
+			this.checkOnlyLost.Size = new Size(180, 19);
+			this.checkOnlyLost.Text = "Only lost files";
+			this.labelControl2.Location = new Point(12, 62);
+			this.labelControl2.Size = new Size(60, 16);
+			this.labelControl2.Text = "Sweep:";
+			this.checkKeepFiles.Location = new Point(78, 62);
+			this.checkKeepFiles.Size = new Size(120, 19);
+			this.checkKeepFiles.Text = ".sfk";
+			this.checkLinkedFiles.Location = new Point(204, 62);
+			this.checkLinkedFiles.Size = new Size(120, 19);
+			this.checkLinkedFiles.Text = ".sfl";
+			this.checkAudioPeaks.Location = new Point(330, 62);
+			this.checkAudioPeaks.Size = new Size(114, 19);
+			this.checkAudioPeaks.Text = ".sfap0";
+			this.checkVideoProxies.Location = new Point(78, 86);
+			this.checkVideoProxies.Size = new Size(120, 19);
+			this.checkVideoProxies.Text = ".sfvp0";
+			this.checkBackups.Location = new Point(204, 86);
+			this.checkBackups.Size = new Size(120, 19);
+			this.checkBackups.Text = ".bak";
+			this.checkOther.Location = new Point(330, 86);
+			this.checkOther.Size = new Size(114, 19);
+			this.checkOther.Text = "Other";
+			this.labelControl3.Location = new Point(12, 112);
+			this.labelControl3.Size = new Size(60, 16);
+			this.labelControl3.Text = "Files:";
+			this.checkedTree1.Columns.Add(this.treeListColumn1);
+			this.checkedTree1.Location = new Point(12, 132);
+			this.checkedTree1.Size = new Size(432, 200);
+			this.simpleButton5.Location = new Point(12, 338);
+			this.simpleButton5.Size = new Size(30, 23);
+			this.simpleButton3.Location = new Point(48, 338);
+			this.simpleButton3.Size = new Size(30, 23);
+			this.simpleButton4.Location = new Point(84, 338);
+			this.simpleButton4.Size = new Size(30, 23);
+			this.labelControl7.Location = new Point(120, 342);
+			this.labelControl7.Size = new Size(200, 16);
+			this.simpleButton2.DialogResult = DialogResult.Cancel;
+			this.simpleButton2.Location = new Point(369, 338);
+			this.simpleButton2.Size = new Size(75, 23);
+			this.simpleButton2.Text = "Close";
+			this.ClientSize = new Size(456, 373);
+			this.Controls.Add(this.labelControl1);
+			this.Controls.Add(this.folderEdit);
+			this.Controls.Add(this.simpleButton6);
+			this.Controls.Add(this.checkSubfolders);
+			this.Controls.Add(this.checkOnlyLost);
+			this.Controls.Add(this.labelControl2);
+			this.Controls.Add(this.checkKeepFiles);
+			this.Controls.Add(this.checkLinkedFiles);
+			this.Controls.Add(this.checkAudioPeaks);
+			this.Controls.Add(this.checkVideoProxies);
+			this.Controls.Add(this.checkBackups);
+			this.Controls.Add(this.checkOther);
+			this.Controls.Add(this.labelControl3);
+			this.Controls.Add(this.checkedTree1);
+			this.Controls.Add(this.simpleButton5);
+			this.Controls.Add(this.simpleButton3);
+			this.Controls.Add(this.simpleButton4);
+			this.Controls.Add(this.labelControl7);
+			this.Controls.Add(this.simpleButton2);
+			this.Name = "ProjectSweeperDialog";
+			this.ResumeLayout(false);
+		}
+	}
+}
