@@ -6,11 +6,14 @@ using App.Extension;
 using DevExpress.XtraEditors;
 using NotesDialogs;
 using ProjectSweeperUI;
+using HistoryDialogs;
+using ScriptPortal.Vegas;
 using Xunit;
 
 /// <summary>
 /// The project tools of the View menu: the notes dialog shows the saved user comment; the sweeper
-/// lists the leftover files of the kinds its options name.
+/// lists the leftover files of the kinds its options name; the history keeps the projects saved and
+/// opened and reopens one from its window.
 /// </summary>
 [Collection("Host project")]
 public class ProjectToolsTests
@@ -88,5 +91,51 @@ public class ProjectToolsTests
     public void SweeperOnlyLostSkipsFilesWhoseSourceExistsAndStaysInTheFolder()
     {
         Assert.Equal(new[] { "b.wav.sfap0", "c.veg.bak" }, Swept(true, false).OrderBy(f => f).ToArray());
+    }
+
+    static string SaveNewProject(Vegas host)
+    {
+        host.NewProject();
+        string file = Path.Combine(Path.GetTempPath(), "i19-history-" + System.Guid.NewGuid().ToString("N") + ".xml");
+        host.SaveProject(file);
+        return file;
+    }
+
+    [Fact]
+    public void HistoryWindowReopensASavedProject()
+    {
+        Vegas host = StartTests.Host;
+        string first = SaveNewProject(host);
+        SaveNewProject(host);
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            ProjectHistoryForm form = Application.OpenForms.OfType<ProjectHistoryForm>().FirstOrDefault();
+            if (form == null) return;
+            timer.Stop();
+            Brivevia.Controls.WheelTree tree = Field<Brivevia.Controls.WheelTree>(form, "m_wtHistory");
+            tree.FocusedNode = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(node => node.Text == first);
+            form.DialogResult = DialogResult.OK;
+        };
+        timer.Start();
+
+        FieldInfo handler = typeof(Brivevia.Commands.DockCommand).GetField("_attachFormHandler", BindingFlags.NonPublic | BindingFlags.Instance);
+        VegasHost.ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host).Single(command => handler.GetValue(command) is MethodInvoker invoker && invoker.Target is ProjectHistoryManagement.ProjectHistoryManager).InvokeCommand();
+
+        Assert.Equal(first, host.Project.FilePath);
+    }
+
+    [Fact]
+    public void HistoryPutsTheCursorBackWhereTheProjectWasClosed()
+    {
+        Vegas host = StartTests.Host;
+        string file = SaveNewProject(host);
+        host.Transport.CursorPosition = Timecode.FromSeconds(7);
+        host.NewProject();
+        host.Transport.CursorPosition = Timecode.FromSeconds(0);
+
+        host.OpenProject(file);
+
+        Assert.Equal(Timecode.FromSeconds(7), host.Transport.CursorPosition);
     }
 }

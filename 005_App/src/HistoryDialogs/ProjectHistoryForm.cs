@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Columns;
 using App.Images;
 using Base;
-using jz;
 using Brivevia.Controls;
 using Brivevia.Project;
 
@@ -37,7 +36,7 @@ namespace HistoryDialogs
 			m_sbHelp.Image = ImageIndex.Collection.Images[ImageIndex.SystemHelpSmallIcon];
 			m_sbOptions.Image = ImageIndex.Collection.Images[ImageIndex.ProjectsHistoryOptionsIcon];
 
-			SetMainIcon(ImageIndex.ProjectsHistoryIcon);
+			SetIcon(ImageIndex.ProjectsHistoryIcon);
 
 			// Passing null as the second argument builds the tree without that argument.
 			TreeHelper.PopulateProjectTree(m_wtHistory, null, m_Opts.Projects);

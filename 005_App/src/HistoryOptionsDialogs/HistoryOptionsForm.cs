@@ -26,7 +26,7 @@ namespace HistoryOptionsDialogs
 
 			m_sbCancel.Image = ImageIndex.Collection.Images[ImageIndex.GenericCancelIcon];
 			m_sbOK.Image = ImageIndex.Collection.Images[ImageIndex.GenericOkIcon];
-			SetMainIcon(ImageIndex.ProjectsHistoryOptionsIcon);
+			SetIcon(ImageIndex.ProjectsHistoryOptionsIcon);
 
 			// opts must not be null, since its fields are read right after.
 			m_Opts = opts;

@@ -32,7 +32,7 @@ namespace ProjectHistoryManagement
 		/// </summary>
 		public ProjectHistoryManager()
 		{
-			m_Opts = ExtensionMain.GetAddInOptions<ProjectsHistoryOptions>();
+			m_Opts = ExtensionMain.GetOptions<ProjectsHistoryOptions>();
 			// After Vegas is disposed no lists are created and no events are subscribed.
 			if (ExtensionMain.IsVegasDisposed)
 				return;
@@ -47,10 +47,10 @@ namespace ProjectHistoryManagement
 				try
 				{
 					using (var jsFsSettings = new RegistryHelper(
-						String.Format(Common.VegasSettingsPathFormat, VegasState.ProductName, VersionInfo.AssemblyVersion.Major),
+						String.Format(Common.VegasSettingsPathFormat, VegasState.RegistryProductName, VersionInfo.AssemblyVersion.Major),
 						BusKind.LocalMachine))
 					{
-						if (jsFsSettings.KeyAvailable)
+						if (jsFsSettings.IsValid)
 						{
 							// i steps 0, 2, 4... and is formatted with the "." custom format, so
 							// the suffix comes from that format, not from index.
@@ -59,12 +59,12 @@ namespace ProjectHistoryManagement
 							for (int index = 1; index <= 9; index++)
 							{
 								String fileName = jsFsSettings.GetValue<string>("MRU File" +
-									i.ToString(".", CultureInfo.InvariantCulture));
+									i.ToString(".", CultureInfo.InvariantCulture), null);
 								if (StringHelper.IsNullOrWhiteSpace(fileName))
 									break;
 								// Skips non-file paths and case-insensitive duplicates of entries
 								// already added.
-								if (FileHelper.IsFilePath(fileName) && !m_Opts.Projects.Exists(i1 => StringHelper.IgnoreCaseEq(i1.FileName, fileName)))
+								if (FileHelper.IsValidPath(fileName) && !m_Opts.Projects.Exists(i1 => StringHelper.AreEqual(i1.FileName, fileName)))
 									m_Opts.Projects.Add(new ProjectHistoryItem { FileName = fileName });
 								i += 2;
 							}
@@ -78,7 +78,7 @@ namespace ProjectHistoryManagement
 				catch (Exception e)
 				{
 					// Import failures are logged silently so the add-in still starts.
-					ErrorLogger.SilentHandle(e, Common.HistoryInitError);
+					ErrorLogger.Log(e, Common.HistoryInitError);
 				}
 			}
 			// Handlers are attached only after import, so none run against a half-filled list.
@@ -101,7 +101,7 @@ namespace ProjectHistoryManagement
 		/// <summary>
 		/// Cleans the list first so the menu or open dialog sees sorted, unique entries.
 		/// </summary>
-		private void ShowHistoryMenu()
+		internal void ShowHistoryMenu()
 		{
 			m_Opts.SortAndDeduplicate();
 			if (m_Opts.DisplayHistoryMenu)

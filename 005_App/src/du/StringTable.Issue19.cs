@@ -21,5 +21,20 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1035398, 16);
         }
+
+        internal static string HistoryCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035414, 16);
+        }
+
+        internal static string VegasSettingsPathFormat()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035430, 16);
+        }
+
+        internal static string HistoryInitError()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035446, 16);
+        }
     }
 }

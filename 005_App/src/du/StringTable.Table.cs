@@ -36,7 +36,7 @@ namespace du
             (1025126, 16, 'n'), // CoreModuleTitle: the pan/crop dock view's instance name
             (1023110, 16, 'n'), (1023126, 16, 'n'), (1023142, 16, 'n'), (1023222, 16, 'n'), (1023254, 16, 'n'), (1023270, 16, 'n'), (1023286, 16, 'n'), // issue 13: message tokens, header and parameter names
             (1029222, 16, 'n'), // TransitionModuleTitle: the quick-select dock view's instance name
-            (1035382, 16, 'n'), // issue 19: notes comment option name
+            (1035382, 16, 'n'), (1035430, 16, 'n'), // issue 19: notes comment option name, host settings registry key
             (1037502, 16, 'n'), (1037518, 16, 'n'), (1037534, 16, 'n'), (1037550, 16, 'n'), (1037566, 16, 'n'), // issue 20: batch import bin names
         };
 

@@ -5,7 +5,7 @@ namespace js
     using Microsoft.Win32;
 
     /// <summary>
-    /// A key of the current user's registry, opened for reading or writing; a key that cannot be
+    /// A key of the current user's registry (or the machine's, to read), opened for reading or writing; a key that cannot be
     /// opened is not valid, and reading it gives nothing.
     /// </summary>
     internal sealed partial class RegistryHelper : IDisposable
@@ -15,7 +15,7 @@ namespace js
         public RegistryHelper(string path, BusKind kind)
         {
             FullPath = path;
-            _key = kind == BusKind.Write ? Registry.CurrentUser.CreateSubKey(path) : Registry.CurrentUser.OpenSubKey(path, false);
+            _key = kind == BusKind.Write ? Registry.CurrentUser.CreateSubKey(path) : (kind == BusKind.LocalMachine ? Registry.LocalMachine : Registry.CurrentUser).OpenSubKey(path, false);
         }
 
         public RegistryHelper(RegistryHelper parent, string name, BusKind kind)

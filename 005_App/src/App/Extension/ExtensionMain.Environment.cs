@@ -180,6 +180,13 @@ namespace App.Extension
             DockCommand sweeper = new DockCommand(CommandOwner.Owner0, StringTable.SweeperCommandName(), ImageIndex.Options16);
             sweeper.OpenDialog<ProjectSweeperUI.ProjectSweeperDialog>(new object[0], null, null);
             modules.Add(sweeper);
+            // Project history (issue 19): the module tracks the projects used; its command shows
+            // the recent projects (the menu or the history window, as its options say).
+            ProjectHistoryManagement.ProjectHistoryManager history = new ProjectHistoryManagement.ProjectHistoryManager();
+            modules.Add(history);
+            DockCommand historyMenu = new DockCommand(CommandOwner.Owner0, StringTable.HistoryCommandName(), ImageIndex.ProjectsHistoryIcon);
+            historyMenu.SetCallback(StringTable.HistoryCommandName(), history.ShowHistoryMenu, new object[0]);
+            modules.Add(historyMenu);
             return modules;
         }
     }

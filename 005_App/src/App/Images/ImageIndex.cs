@@ -229,11 +229,11 @@ namespace App.Images
         public static readonly int Image193 = Image192 + 1;
         public static readonly int Image194 = Image193 + 1;
         public static readonly int Image195 = Image194 + 1;
-        public static readonly int Image196 = Image195 + 1;
-        public static readonly int Image197 = Image196 + 1;
-        public static readonly int Image198 = Image197 + 1;
-        public static readonly int Image199 = Image198 + 1;
-        public static readonly int Regions = Image199 + 1;
+        public static readonly int GenericOkIcon = Image195 + 1;
+        public static readonly int Image197 = GenericOkIcon + 1;
+        public static readonly int GenericCancelIcon = Image197 + 1;
+        public static readonly int SystemHelpSmallIcon = GenericCancelIcon + 1;
+        public static readonly int Regions = SystemHelpSmallIcon + 1;
         public static readonly int Markers = Regions + 1;
         public static readonly int Clear = Markers + 1;
         public static readonly int Paste = Clear + 1;
@@ -244,8 +244,8 @@ namespace App.Images
         public static readonly int DialogSourceProperties = EditJob + 1;
         public static readonly int DialogTextGenerator = DialogSourceProperties + 1;
         public static readonly int VideoTemplate = DialogTextGenerator + 1;
-        public static readonly int Image211 = VideoTemplate + 1;
-        public static readonly int RenderTemplates = Image211 + 1;
+        public static readonly int ProjectsHistoryIcon = VideoTemplate + 1;
+        public static readonly int RenderTemplates = ProjectsHistoryIcon + 1;
         /// <summary>
         /// Slot 213 is the default image index, which is why no public Image213 exists; Reset
         /// therefore equals 214.
@@ -257,8 +257,8 @@ namespace App.Images
         public static readonly int ArrowDown = ArrowUp + 1;
         public static readonly int ToggleOn = ArrowDown + 1;
         public static readonly int ToggleOff = ToggleOn + 1;
-        public static readonly int Image220 = ToggleOff + 1;
-        public static readonly int Image221 = Image220 + 1;
+        public static readonly int ProjectsHistoryOptionsIcon = ToggleOff + 1;
+        public static readonly int Image221 = ProjectsHistoryOptionsIcon + 1;
         public static readonly int Export = Image221 + 1;
         public static readonly int Close = Export + 1;
         public static readonly int OpenExplorer = Close + 1;

@@ -104,5 +104,15 @@ namespace Brivevia.Controls {
             }
             return null;
         }
+
+        /// <summary>
+        /// Fills the tree (or parent's children) with one node per project: its file and when it
+        /// was last used; each node's Tag is its project.
+        /// </summary>
+        internal static void PopulateProjectTree(TreeList tree, TreeListNode parent, System.Collections.Generic.List<Brivevia.Project.ProjectHistoryItem> projects) {
+            if (parent != null) parent.Nodes.Clear(); else tree.Nodes.Clear();
+            foreach (Brivevia.Project.ProjectHistoryItem project in projects)
+                SetTag(tree.AppendNode(new object[] { project.FileName, project.LastUsed }, parent), project);
+        }
     }
 }

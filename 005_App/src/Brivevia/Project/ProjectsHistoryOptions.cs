@@ -109,7 +109,7 @@ namespace Brivevia.Project
 			var existingProjects = new Dictionary<string, ProjectHistoryItem>(projectsCopy.Count);
 			foreach (ProjectHistoryItem currItem in projectsCopy)
 			{
-				if (FileHelper.IsFilePath(currItem.FileName))
+				if (FileHelper.IsValidPath(currItem.FileName))
 					existingProjects[currItem.FileName] = currItem;
 			}
 			if (Projects.Count != existingProjects.Count)

@@ -7,7 +7,8 @@ namespace App.Hardware.Buses {
 
 		Default = 0,
 		Read = 1,
-		Write = 2
+		Write = 2,
+		LocalMachine = 3
 
 	}
 
