@@ -16,7 +16,7 @@ using Xunit;
 
 /// <summary>
 /// The job dialog as the render queue opens it: files dropped on the queue become one job per
-/// source and picked render template, and editing a job writes the dialog's values back.
+/// source and picked render template with the video template edited for it, and editing a job writes the dialog's values back.
 /// </summary>
 [Collection("Render queue files")]
 public class RenderJobDialogTests
@@ -39,9 +39,23 @@ public class RenderJobDialogTests
 
         RenderQueueTests.InDialog(delegate(RenderJobDialog dialog)
         {
-            ContextMenuStrip outputs = Named(dialog, "tbxOutputSelection").ContextMenuStrip;
-            outputs.Show();
-            outputs.Items.OfType<ToolStripItem>().Single(i => i.Text == mp4.Name + " - HD").PerformClick();
+            // The render template browser gives the outputs.
+            RenderQueueTests.InDialog(delegate(PresetDialogs.PresetBrowserForm browser)
+            {
+                TreeView templates = (TreeView)Named(browser, "treeList");
+                templates.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => n.Text == mp4.Name + " - HD").Checked = true;
+                browser.AcceptButton.PerformClick();
+            });
+            Click(Named(dialog, "dropDownButton1"));
+            // The video template editor makes the job's template.
+            RenderQueueTests.InDialog(delegate(TemplateUi.VideoTemplateForm form)
+            {
+                ((NumericUpDown)Named(form, "spin_Width")).Value = 1280;
+                Named(form, "combo_Framing").Text = "25";
+                Named(form, "combo_AudioOutput").Text = "1";
+                form.AcceptButton.PerformClick();
+            });
+            Click(Named(dialog, "addVideoFxTemplateButton"));
             RenderQueueTests.Item(dialog, "OK").PerformClick();
         });
         DataObject drop = new DataObject(DataFormats.FileDrop, files);
@@ -50,6 +64,7 @@ public class RenderJobDialogTests
         List<RenderJob> jobs = Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath);
         Assert.Equal(files, jobs.Select(j => j.FirstSource.FilePath));
         Assert.All(jobs, j => Assert.Equal(mp4.Name + "/HD", j.Renderer + "/" + j.Template));
+        Assert.All(jobs, j => Assert.Equal(1280, j.VideoTemplate.Width));
 
         list.SelectedNode = list.Nodes[1];
         RenderQueueTests.InDialog(delegate(RenderJobDialog dialog)
@@ -60,6 +75,15 @@ public class RenderJobDialogTests
         RenderQueueTests.Item(window, "Properties").PerformClick();
         Assert.Equal("second", Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath)[1].Description);
         window.Close();
+    }
+
+    /// <summary>
+    /// Clicks a button of a tab page, with its page shown.
+    /// </summary>
+    static void Click(Control button)
+    {
+        ((TabControl)button.Parent.Parent).SelectedTab = (TabPage)button.Parent;
+        ((Button)button).PerformClick();
     }
 
     internal static Control Named(Control root, string name)

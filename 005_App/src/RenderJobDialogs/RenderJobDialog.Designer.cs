@@ -524,6 +524,8 @@ namespace RenderJobDialogs {
             this.labelControl4.Text = "Description";
             this.btnBrowseOutFolder.Text = "...";
             this.btnSourceProperties.Text = "Source properties";
+            this.addVideoFxTemplateButton.Text = "Template";
+            this.labelControl5.Text = "Video template";
             this.bbiAddFiles.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddFiles);
             this.bbiAddFolder.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddFolder);
             this.bbiAddMedia.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddProject);
@@ -538,9 +540,10 @@ namespace RenderJobDialogs {
             this.bbiMoveDown.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMoveDown);
             this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnOk);
             this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCancel);
-            this.dropDownButton1.DropDownControl = this.popupRenderer;
+            this.dropDownButton1.Click += new System.EventHandler(this.OnBrowseRenderers);
             this.popupRenderer.Opening += new System.ComponentModel.CancelEventHandler(this.OnRendererMenuOpening);
             this.btnBrowseOutFolder.Click += new System.EventHandler(this.OnBrowseOutFolder);
+            this.addVideoFxTemplateButton.Click += new System.EventHandler(this.OnEditVideoTemplate);
             this.btnOverlayMedia.Click += new System.EventHandler(this.OnPickMedia);
             this.btnBackgroundMedia.Click += new System.EventHandler(this.OnPickMedia);
             this.btnLeaderMedia.Click += new System.EventHandler(this.OnPickMedia);

@@ -187,6 +187,10 @@ namespace App.Extension
             DockCommand historyMenu = new DockCommand(CommandOwner.Owner0, StringTable.HistoryCommandName(), ImageIndex.ProjectsHistoryIcon);
             historyMenu.SetCallback(StringTable.HistoryCommandName(), history.ShowHistoryMenu, new object[0]);
             modules.Add(historyMenu);
+            // Toolbar menus (issue 16): the quick-select, Windows, help and timeline commands.
+            DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
+            modules.Add(toolbarMenus);
+            modules.AddRange(toolbarMenus.GetItems());
             return modules;
         }
     }

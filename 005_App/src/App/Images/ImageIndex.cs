@@ -232,8 +232,8 @@ namespace App.Images
         public static readonly int GenericOkIcon = Image195 + 1;
         public static readonly int Image197 = GenericOkIcon + 1;
         public static readonly int GenericCancelIcon = Image197 + 1;
-        public static readonly int SystemHelpSmallIcon = GenericCancelIcon + 1;
-        public static readonly int Regions = SystemHelpSmallIcon + 1;
+        public static readonly int cqn = GenericCancelIcon + 1;
+        public static readonly int Regions = cqn + 1;
         public static readonly int Markers = Regions + 1;
         public static readonly int Clear = Markers + 1;
         public static readonly int Paste = Clear + 1;
@@ -258,8 +258,8 @@ namespace App.Images
         public static readonly int ToggleOn = ArrowDown + 1;
         public static readonly int ToggleOff = ToggleOn + 1;
         public static readonly int ProjectsHistoryOptionsIcon = ToggleOff + 1;
-        public static readonly int Image221 = ProjectsHistoryOptionsIcon + 1;
-        public static readonly int Export = Image221 + 1;
+        public static readonly int SystemHelpSmallIcon = ProjectsHistoryOptionsIcon + 1;
+        public static readonly int Export = SystemHelpSmallIcon + 1;
         public static readonly int Close = Export + 1;
         public static readonly int OpenExplorer = Close + 1;
         public static readonly int Trash = OpenExplorer + 1;
