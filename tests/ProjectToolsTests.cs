@@ -13,7 +13,7 @@ using Xunit;
 /// <summary>
 /// The project tools of the View menu: the notes dialog shows the saved user comment; the sweeper
 /// lists the leftover files of the kinds its options name; the history keeps the projects saved and
-/// opened and reopens one from its window.
+/// opened and reopens one from its window; the archive copies the project and the media its events use.
 /// </summary>
 [Collection("Host project")]
 public class ProjectToolsTests
@@ -137,5 +137,34 @@ public class ProjectToolsTests
         host.OpenProject(file);
 
         Assert.Equal(Timecode.FromSeconds(7), host.Transport.CursorPosition);
+    }
+
+    [Fact]
+    public void ArchiveCopiesTheProjectAndTheMediaItsEventsUse()
+    {
+        Vegas host = StartTests.Host;
+        string source = Path.Combine(Path.GetTempPath(), "i19-archive-" + System.Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(source, "clips"));
+        File.WriteAllText(Path.Combine(source, "clips", "used.mp4"), "u");
+        File.WriteAllText(Path.Combine(source, "clips", "unused.mp4"), "n");
+        File.WriteAllText(Path.Combine(source, "p.xml"), "<Project><Media Path=\"" + source + "/clips/used.mp4\"/><Media Path=\"" + source + "/clips/unused.mp4\"/>"
+            + "<Track Type=\"Video\" Name=\"V1\"><Event Start=\"0\" Length=\"5\" Media=\"" + source + "/clips/used.mp4\" Name=\"c\"/></Track></Project>");
+        host.OpenProject(Path.Combine(source, "p.xml"));
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            ArchiveDialogs.ArchiveOptionsForm form = Application.OpenForms.OfType<ArchiveDialogs.ArchiveOptionsForm>().FirstOrDefault();
+            if (form == null) return;
+            timer.Stop();
+            Field<ButtonEdit>(form, "m_tbFolder").Text = Path.Combine(source, "archive");
+            form.DialogResult = DialogResult.OK;
+        };
+        timer.Start();
+
+        StartTests.Command<ArchiveDialogs.ArchiveOptionsForm>().InvokeCommand();
+
+        string[] archived = Directory.GetFiles(Path.Combine(source, "archive"), "*", SearchOption.AllDirectories).Select(f => f.Substring(source.Length + 9)).OrderBy(f => f).ToArray();
+        Directory.Delete(source, true);
+        Assert.Equal(new[] { "clips/used.mp4", "p.xml" }, archived);
     }
 }

@@ -41,7 +41,7 @@ namespace ArchiveDialogs
 
 			// The form edits the shared add-in options object, so values read here are the saved
 			// settings.
-			m_Opts = ExtensionMain.GetAddInOptions<ProjectArchiveOptions>();
+			m_Opts = ExtensionMain.GetOptions<ProjectArchiveOptions>();
 			// The folder is shown with a trailing separator so the text always names a directory.
 			m_tbFolder.Text = StringHelper.AddSlashEnd(m_Opts.Folder);
 			m_ceUseSubFolders.Checked = m_Opts.UseSubFolders;
@@ -49,7 +49,7 @@ namespace ArchiveDialogs
 			m_ceExcludeMediaBin.Checked = m_Opts.ExcludeMediaBin;
 			m_ceExcludeUnusedMedia.Checked = m_Opts.ExcludeUnusedMedia;
 
-			SetMainIcon(ImageIndex.ProjectArchivingIcon);
+			SetIcon(ImageIndex.ProjectArchivingIcon);
 			m_sbCancel.Image = ImageIndex.Collection.Images[ImageIndex.GenericCancelIcon];
 			m_sbOK.Image = ImageIndex.Collection.Images[ImageIndex.GenericOkIcon];
 			m_sbBrowse.Image = ImageIndex.Collection.Images[ImageIndex.BrowseFolderIcon];

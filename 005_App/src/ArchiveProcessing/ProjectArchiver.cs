@@ -10,7 +10,7 @@ namespace ArchiveProcessing
 	/// <summary>
 	/// Copies a project and its media into an archive folder, raising ArchiveFile per file.
 	/// </summary>
-	internal class ProjectArchiver
+	internal partial class ProjectArchiver
 	{
 		private readonly string m_ProjectFile;
 		private string m_ArchiveFolder;
@@ -25,7 +25,7 @@ namespace ArchiveProcessing
 		private readonly bool m_ExcludeMediaBinGeneratedMedia;
 		private readonly bool m_ExcludeMediaBin;
 
-		public event FileArchivedEventHandler ArchiveFile;
+		public event ArchiveFileHandler ArchiveFile;
 
 		public ProjectArchiver(string projectFile, string archiveFolder, bool useSubFolders,
 			bool excludeMediaBin, List<string> excludedFolders, bool excludeEffectGeneratedMedia,

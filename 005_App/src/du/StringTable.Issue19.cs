@@ -36,5 +36,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1035446, 16);
         }
+
+        internal static string ArchiveCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035462, 16);
+        }
     }
 }

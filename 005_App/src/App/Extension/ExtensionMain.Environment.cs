@@ -187,6 +187,10 @@ namespace App.Extension
             DockCommand historyMenu = new DockCommand(CommandOwner.Owner0, StringTable.HistoryCommandName(), ImageIndex.ProjectsHistoryIcon);
             historyMenu.SetCallback(StringTable.HistoryCommandName(), history.ShowHistoryMenu, new object[0]);
             modules.Add(historyMenu);
+            // Project archive (issue 19): its options; OK copies the project and its media there.
+            DockCommand archive = new DockCommand(CommandOwner.Owner0, StringTable.ArchiveCommandName(), ImageIndex.ProjectArchivingIcon);
+            archive.OpenDialog<ArchiveDialogs.ArchiveOptionsForm>(new object[0], null, null);
+            modules.Add(archive);
             // Toolbar menus (issue 16): the quick-select, Windows, help and timeline commands.
             DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
             modules.Add(toolbarMenus);

@@ -148,10 +148,10 @@ namespace App.Images
         public static readonly int Start = Notes + 1;
         public static readonly int Pause = Start + 1;
         public static readonly int Stop = Pause + 1;
-        public static readonly int Image131 = Stop + 1;
-        public static readonly int Image132 = Image131 + 1;
-        public static readonly int Image133 = Image132 + 1;
-        public static readonly int Image134 = Image133 + 1;
+        public static readonly int ProjectArchivingIcon = Stop + 1;
+        public static readonly int BrowseFolderIcon = ProjectArchivingIcon + 1;
+        public static readonly int AddInHelpIcon = BrowseFolderIcon + 1;
+        public static readonly int Image134 = AddInHelpIcon + 1;
         public static readonly int Image135 = Image134 + 1;
         public static readonly int Image136 = Image135 + 1;
         public static readonly int Image137 = Image136 + 1;
