@@ -1,5 +1,7 @@
-// Stand-in for DevExpress LabelControl.Appearance: its image list and index show that image on the
-// label.
+// Stand-in for DevExpress WinForms controls (DevExpress.XtraEditors.LabelControl.Appearance):
+// called members only. The appearance's fore colour is the label's; its image list and index show
+// that image on the label.
+using System.Drawing;
 using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
@@ -9,21 +11,24 @@ namespace DevExpress.XtraEditors
         private LabelAppearance appearance;
 
         public LabelAppearance Appearance { get { return appearance ?? (appearance = new LabelAppearance(this)); } }
+    }
 
-        public class LabelAppearance
+    public partial class LabelAppearance
+    {
+        private readonly LabelControl owner;
+
+        public LabelAppearance(LabelControl owner) { this.owner = owner; }
+
+        public Color ForeColor { get { return owner.ForeColor; } set { owner.ForeColor = value; } }
+
+        private ImageCollection imageList;
+
+        public object ImageList { get { return imageList; } set { imageList = value as ImageCollection; } }
+
+        public int ImageIndex
         {
-            private readonly LabelControl owner;
-            private ImageCollection imageList;
-
-            internal LabelAppearance(LabelControl owner) { this.owner = owner; }
-
-            public object ImageList { get { return imageList; } set { imageList = value as ImageCollection; } }
-
-            public int ImageIndex
-            {
-                get { return owner.ImageIndex; }
-                set { owner.ImageList = imageList == null ? null : imageList.ImageList; owner.ImageIndex = value; owner.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft; }
-            }
+            get { return owner.ImageIndex; }
+            set { owner.ImageList = imageList == null ? null : imageList.ImageList; owner.ImageIndex = value; owner.ImageAlign = ContentAlignment.MiddleLeft; }
         }
     }
 }

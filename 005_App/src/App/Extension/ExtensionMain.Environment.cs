@@ -156,6 +156,11 @@ namespace App.Extension
             DockCommand bookmarksPanel = new DockCommand(CommandOwner.Owner0, StringTable.MediaModuleName(), ImageIndex.BookmarkRed);
             bookmarksPanel.OpenView<App.MediaModule.MediaModuleEntry>(new object[0]);
             modules.Add(bookmarksPanel);
+
+            // Snapshot browser (issue 9): the frame snapshots taken in this process.
+            DockCommand snapshotBrowser = new DockCommand(CommandOwner.Owner0, StringTable.PluginModuleName(), ImageIndex.Generate);
+            snapshotBrowser.OpenView<App.PluginModule.PluginModuleEntry>(new object[0]);
+            modules.Add(snapshotBrowser);
             // Quick select (issue 16): the quick-select window opens in a dock view.
             DockCommand quickSelect = new DockCommand(CommandOwner.Owner0, StringTable.TransitionModuleName(), ImageIndex.Tracks);
             quickSelect.OpenView<App.TransitionModule.TransitionModuleEntry>(new object[0]);
@@ -195,6 +200,20 @@ namespace App.Extension
             DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
             modules.Add(toolbarMenus);
             modules.AddRange(toolbarMenus.GetItems());
+            // Media tools (issue 20): the bin picker shows the project's media bins.
+            DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
+            mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);
+            modules.Add(mediaBins);
+            // Media tools (issue 20): replace project media with alternates found in folders.
+            DockCommand replaceMedia = new DockCommand(CommandOwner.Owner0, StringTable.ReplaceMediaCommandName(), ImageIndex.Replace);
+            replaceMedia.OpenDialog<MediaReplacement.ReplaceMediaDialog>(new object[] { null, false }, null, null);
+            modules.Add(replaceMedia);
+            // Media tools (issue 20): the proxy builder, and the module that gives finished proxy
+            // renders the proxy extension.
+            DockCommand proxyBuilder = new DockCommand(CommandOwner.Owner0, StringTable.ProxyBuilderCommandName(), ImageIndex.ProxyBuilder);
+            proxyBuilder.OpenDialog<ProxyImport.ProxyImportForm>(new object[] { GetOptions<Brivevia.ProxyMedia.ProxyBuilderOptions>(), GetOptions<Brivevia.ProjectMedia.ReplaceMediaOptions>(Brivevia.ProjectMedia.ReplaceMediaOptions.CreateSerializerOverrides()) }, null, null);
+            modules.Add(proxyBuilder);
+            modules.Add(new Brivevia.ProxyCommands.ProxyMediaCommand());
             return modules;
         }
     }

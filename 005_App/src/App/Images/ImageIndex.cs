@@ -206,11 +206,11 @@ namespace App.Images
         public static readonly int Presets = Warning16 + 1;
         public static readonly int Check = Presets + 1;
         public static readonly int OptionsIcon = Check + 1;
-        public static readonly int Image173 = OptionsIcon + 1;
-        public static readonly int Image174 = Image173 + 1;
-        public static readonly int Image175 = Image174 + 1;
-        public static readonly int Image176 = Image175 + 1;
-        public static readonly int Image177 = Image176 + 1;
+        public static readonly int ProjectsHistoryOptionsIcon = OptionsIcon + 1;
+        public static readonly int SystemHelpSmallIcon = ProjectsHistoryOptionsIcon + 1;
+        public static readonly int GenericCancelIcon = SystemHelpSmallIcon + 1;
+        public static readonly int ProjectsHistoryIcon = GenericCancelIcon + 1;
+        public static readonly int Image177 = ProjectsHistoryIcon + 1;
         public static readonly int Image178 = Image177 + 1;
         public static readonly int Image179 = Image178 + 1;
         public static readonly int Image180 = Image179 + 1;
@@ -231,8 +231,8 @@ namespace App.Images
         public static readonly int Image195 = Image194 + 1;
         public static readonly int GenericOkIcon = Image195 + 1;
         public static readonly int Image197 = GenericOkIcon + 1;
-        public static readonly int GenericCancelIcon = Image197 + 1;
-        public static readonly int cqn = GenericCancelIcon + 1;
+        public static readonly int Image198 = Image197 + 1;
+        public static readonly int cqn = Image198 + 1;
         public static readonly int Regions = cqn + 1;
         public static readonly int Markers = Regions + 1;
         public static readonly int Clear = Markers + 1;
@@ -244,8 +244,8 @@ namespace App.Images
         public static readonly int DialogSourceProperties = EditJob + 1;
         public static readonly int DialogTextGenerator = DialogSourceProperties + 1;
         public static readonly int VideoTemplate = DialogTextGenerator + 1;
-        public static readonly int ProjectsHistoryIcon = VideoTemplate + 1;
-        public static readonly int RenderTemplates = ProjectsHistoryIcon + 1;
+        public static readonly int Image211 = VideoTemplate + 1;
+        public static readonly int RenderTemplates = Image211 + 1;
         /// <summary>
         /// Slot 213 is the default image index, which is why no public Image213 exists; Reset
         /// therefore equals 214.
@@ -257,9 +257,9 @@ namespace App.Images
         public static readonly int ArrowDown = ArrowUp + 1;
         public static readonly int ToggleOn = ArrowDown + 1;
         public static readonly int ToggleOff = ToggleOn + 1;
-        public static readonly int ProjectsHistoryOptionsIcon = ToggleOff + 1;
-        public static readonly int SystemHelpSmallIcon = ProjectsHistoryOptionsIcon + 1;
-        public static readonly int Export = SystemHelpSmallIcon + 1;
+        public static readonly int ExternalEditor = ToggleOff + 1;
+        public static readonly int ExternalEditors = ExternalEditor + 1;
+        public static readonly int Export = ExternalEditors + 1;
         public static readonly int Close = Export + 1;
         public static readonly int OpenExplorer = Close + 1;
         public static readonly int Trash = OpenExplorer + 1;
@@ -279,9 +279,9 @@ namespace App.Images
         public static readonly int BookmarkRed = cmz + 1;
         public static readonly int BookmarkGreen = BookmarkRed + 1;
         public static readonly int BookmarkBlue = BookmarkGreen + 1;
-        public static readonly int Image242 = BookmarkBlue + 1;
-        public static readonly int Image243 = Image242 + 1;
-        public static readonly int NotesIcon = Image243 + 1;
+        public static readonly int List = BookmarkBlue + 1;
+        public static readonly int AddItem = List + 1;
+        public static readonly int NotesIcon = AddItem + 1;
         /// <summary>
         /// Image245 is 245, so the collection needs at least 246 images for every index to be
         /// valid.
