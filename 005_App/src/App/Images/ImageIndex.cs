@@ -210,8 +210,8 @@ namespace App.Images
         public static readonly int SystemHelpSmallIcon = ProjectsHistoryOptionsIcon + 1;
         public static readonly int GenericCancelIcon = SystemHelpSmallIcon + 1;
         public static readonly int ProjectsHistoryIcon = GenericCancelIcon + 1;
-        public static readonly int Image177 = ProjectsHistoryIcon + 1;
-        public static readonly int Image178 = Image177 + 1;
+        public static readonly int Folders = ProjectsHistoryIcon + 1;
+        public static readonly int Image178 = Folders + 1;
         public static readonly int Image179 = Image178 + 1;
         public static readonly int Image180 = Image179 + 1;
         public static readonly int Image181 = Image180 + 1;
