@@ -132,12 +132,12 @@ namespace App.Images
         public static readonly int Image112 = Image111 + 1;
         public static readonly int Image113 = Image112 + 1;
         public static readonly int Image114 = Image113 + 1;
-        public static readonly int Image115 = Image114 + 1;
-        public static readonly int Image116 = Image115 + 1;
-        public static readonly int Image117 = Image116 + 1;
-        public static readonly int Image118 = Image117 + 1;
-        public static readonly int Image119 = Image118 + 1;
-        public static readonly int RenderQueue = Image119 + 1;
+        public static readonly int Options16 = Image114 + 1;
+        public static readonly int OpenFolder16 = Options16 + 1;
+        public static readonly int Save16 = OpenFolder16 + 1;
+        public static readonly int Select24 = Save16 + 1;
+        public static readonly int Deselect24 = Select24 + 1;
+        public static readonly int RenderQueue = Deselect24 + 1;
         public static readonly int History = RenderQueue + 1;
         public static readonly int ClearHistory = History + 1;
         public static readonly int ClearQueue = ClearHistory + 1;
@@ -148,10 +148,10 @@ namespace App.Images
         public static readonly int Start = Notes + 1;
         public static readonly int Pause = Start + 1;
         public static readonly int Stop = Pause + 1;
-        public static readonly int Image131 = Stop + 1;
-        public static readonly int Image132 = Image131 + 1;
-        public static readonly int Image133 = Image132 + 1;
-        public static readonly int Image134 = Image133 + 1;
+        public static readonly int ProjectArchivingIcon = Stop + 1;
+        public static readonly int BrowseFolderIcon = ProjectArchivingIcon + 1;
+        public static readonly int AddInHelpIcon = BrowseFolderIcon + 1;
+        public static readonly int Image134 = AddInHelpIcon + 1;
         public static readonly int Image135 = Image134 + 1;
         public static readonly int Image136 = Image135 + 1;
         public static readonly int Image137 = Image136 + 1;
@@ -202,16 +202,16 @@ namespace App.Images
         public static readonly int BottomLeftIndex = MiddleRightIndex + 1;
         public static readonly int BottomCenterIndex = BottomLeftIndex + 1;
         public static readonly int BottomRightIndex = BottomCenterIndex + 1;
-        public static readonly int Image169 = BottomRightIndex + 1;
-        public static readonly int Presets = Image169 + 1;
+        public static readonly int Warning16 = BottomRightIndex + 1;
+        public static readonly int Presets = Warning16 + 1;
         public static readonly int Check = Presets + 1;
         public static readonly int OptionsIcon = Check + 1;
-        public static readonly int Image173 = OptionsIcon + 1;
-        public static readonly int Image174 = Image173 + 1;
-        public static readonly int Image175 = Image174 + 1;
-        public static readonly int Image176 = Image175 + 1;
-        public static readonly int Image177 = Image176 + 1;
-        public static readonly int Image178 = Image177 + 1;
+        public static readonly int ProjectsHistoryOptionsIcon = OptionsIcon + 1;
+        public static readonly int SystemHelpSmallIcon = ProjectsHistoryOptionsIcon + 1;
+        public static readonly int GenericCancelIcon = SystemHelpSmallIcon + 1;
+        public static readonly int ProjectsHistoryIcon = GenericCancelIcon + 1;
+        public static readonly int Folders = ProjectsHistoryIcon + 1;
+        public static readonly int Image178 = Folders + 1;
         public static readonly int Image179 = Image178 + 1;
         public static readonly int Image180 = Image179 + 1;
         public static readonly int Image181 = Image180 + 1;
@@ -229,8 +229,8 @@ namespace App.Images
         public static readonly int Image193 = Image192 + 1;
         public static readonly int Image194 = Image193 + 1;
         public static readonly int Image195 = Image194 + 1;
-        public static readonly int Image196 = Image195 + 1;
-        public static readonly int Image197 = Image196 + 1;
+        public static readonly int GenericOkIcon = Image195 + 1;
+        public static readonly int Image197 = GenericOkIcon + 1;
         public static readonly int Image198 = Image197 + 1;
         public static readonly int cqn = Image198 + 1;
         public static readonly int Regions = cqn + 1;
@@ -281,12 +281,12 @@ namespace App.Images
         public static readonly int BookmarkBlue = BookmarkGreen + 1;
         public static readonly int List = BookmarkBlue + 1;
         public static readonly int AddItem = List + 1;
-        public static readonly int Image244 = AddItem + 1;
+        public static readonly int NotesIcon = AddItem + 1;
         /// <summary>
         /// Image245 is 245, so the collection needs at least 246 images for every index to be
         /// valid.
         /// </summary>
-        public static readonly int Image245 = Image244 + 1;
+        public static readonly int Image245 = NotesIcon + 1;
 
         /// <summary>
         /// Static fields above are initialised before this body runs, so sDefaultIndex already
