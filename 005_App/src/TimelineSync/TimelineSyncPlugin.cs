@@ -3,10 +3,12 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using ScriptPortal.Vegas;
 using App.Audio.Filters;
+using abk;
 using du;
 using EventMarkers;
 using Keyframes;
 using MediaSupport;
+using SymmetricTuples;
 using TimecodeItems;
 
 namespace TimelineSync {

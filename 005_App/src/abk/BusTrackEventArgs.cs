@@ -1,9 +1,15 @@
 namespace abk
 {
     /// <summary>
-    /// Arguments of the BusTrackHandler callbacks; no caller reads a member yet.
+    /// Arguments of the BusTrackHandler callbacks.
     /// </summary>
     internal class BusTrackEventArgs : wy.ArgsBase
     {
+        public readonly ScriptPortal.Vegas.BusTrack BusTrack;
+
+        public BusTrackEventArgs(ScriptPortal.Vegas.BusTrack busTrack)
+        {
+            this.BusTrack = busTrack;
+        }
     }
 }

@@ -386,7 +386,7 @@ namespace i
     /// | Option4 is 9.
     /// </summary>
     [System.Flags]
-    internal enum AuditIssueOptions : int
+    internal enum ItemKind : int
     {
         None = 0,
         Option1 = 1,
@@ -407,7 +407,7 @@ namespace j
     /// </summary>
     internal interface IAuditIssueItem : System.IDisposable
     {
-        i.AuditIssueOptions Options { get; }
+        i.ItemKind Options { get; }
 
         string CheckName { get; }
 

@@ -41,5 +41,50 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1035462, 16);
         }
+
+        internal static string BusTrackCategory()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035478, 16);
+        }
+
+        internal static string DuplicateMarkerMessage()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035494, 16);
+        }
+
+        internal static string DuplicateRegionMessage()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035510, 16);
+        }
+
+        internal static string aafg()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035526, 16);
+        }
+
+        internal static string agau()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035542, 16);
+        }
+
+        internal static string agat()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035558, 16);
+        }
+
+        internal static string agas()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035574, 16);
+        }
+
+        internal static string agar()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035590, 16);
+        }
+
+        internal static string agaq()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035606, 16);
+        }
     }
 }

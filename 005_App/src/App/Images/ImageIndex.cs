@@ -211,8 +211,8 @@ namespace App.Images
         public static readonly int GenericCancelIcon = SystemHelpSmallIcon + 1;
         public static readonly int ProjectsHistoryIcon = GenericCancelIcon + 1;
         public static readonly int Folders = ProjectsHistoryIcon + 1;
-        public static readonly int Image178 = Folders + 1;
-        public static readonly int Image179 = Image178 + 1;
+        public static readonly int Timecode16 = Folders + 1;
+        public static readonly int Image179 = Timecode16 + 1;
         public static readonly int Image180 = Image179 + 1;
         public static readonly int Image181 = Image180 + 1;
         public static readonly int Image182 = Image181 + 1;
