@@ -81,5 +81,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1029446, 16);
         }
+
+        internal static string QuickSelectPresetName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1029462, 16);
+        }
     }
 }

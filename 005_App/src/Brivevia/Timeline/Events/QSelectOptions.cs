@@ -57,6 +57,11 @@ namespace Brivevia.Timeline.Events
         [DefaultValue(false)]
         public bool ProcessEventGroups;
 
+        internal QSelectPreset Clone()
+        {
+            return (QSelectPreset)this.MemberwiseClone();
+        }
+
         internal static ComparerBase CreateComparer()
         {
             return new ComparerFactory<QSelectPreset>(new ComparerFactory<QSelectPreset>.ComparisonCallback(QSelectPreset.equals));

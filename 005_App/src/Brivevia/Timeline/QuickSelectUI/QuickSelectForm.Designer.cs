@@ -242,6 +242,21 @@ namespace Brivevia.Timeline.QuickSelectUI
             this.ScrollPanel.Controls.Add(this.lblHighlighter_Event);
             this.ScrollPanel.Controls.Add(this.groupControl3);
             this.ScrollPanel.Controls.Add(this.hpLinkReportIssues);
+            foreach (System.Windows.Forms.CheckBox check in new System.Windows.Forms.CheckBox[] { this.btnSelVideo, this.btnSelAudio, this.btnSelGen, this.btnSelImages, this.btnSelText, this.chkSelTracks, this.chkSelREv, this.chkSelWholeREvent, this.chkSelectTracks, this.chkSelRegions, this.chkSelGroup, this.chkRestartOn500, this.chkWent, this.chkTakeName, this.chkTakeNameRegex, this.chkTakeIndex })
+                check.CheckedChanged += new System.EventHandler(this.filter_Changed);
+            this.spnSelEvery.ValueChanged += new System.EventHandler(this.filter_Changed);
+            this.spnTakeIndex.ValueChanged += new System.EventHandler(this.filter_Changed);
+            this.txtTakeNamePattern.TextChanged += new System.EventHandler(this.filter_Changed);
+            this.cbTakeNameCompMode.SelectedIndexChanged += new System.EventHandler(this.filter_Changed);
+            this.directionSelectionBox1.Changed += new System.EventHandler(this.directionSelectionBox1_Changed);
+            this.btnLoadPreset.Click += new System.EventHandler(this.btnLoadPreset_Click);
+            this.tlPresets.DoubleClick += new System.EventHandler(this.btnLoadPreset_Click);
+            this.biSavePreset.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.biSavePreset_ItemClick);
+            this.miDup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.miDup_ItemClick);
+            this.lblHighlighter_Video.Click += new System.EventHandler(this.lblHighlighter_Click);
+            this.lblHighlighter_Audio.Click += new System.EventHandler(this.lblHighlighter_Click);
+            this.lblHighlighter_Event.Click += new System.EventHandler(this.lblHighlighter_Click);
+            this.spnTakeIndex.Minimum = 1;
             this.Name = "QuickSelectForm";
             this.Size = new System.Drawing.Size(680, 450);
             this.ResumeLayout(false);
