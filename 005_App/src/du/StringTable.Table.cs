@@ -39,6 +39,8 @@ namespace du
             (1023110, 16, 'n'), (1023126, 16, 'n'), (1023142, 16, 'n'), (1023222, 16, 'n'), (1023254, 16, 'n'), (1023270, 16, 'n'), (1023286, 16, 'n'), // issue 13: message tokens, header and parameter names
             (1037502, 16, 'n'), (1037518, 16, 'n'), (1037534, 16, 'n'), (1037550, 16, 'n'), (1037566, 16, 'n'), // issue 20: batch import bin names
             (1009718, 16, 'n'), // issue 18: icon folder name
+            (1027174, 72, 'g'), (1027246, 72, 'g'), (1027318, 72, 'g'), (1027390, 72, 'g'), (1027462, 72, 'g'), (1027534, 72, 'g'), (1027606, 72, 'g'), (1027678, 72, 'g'), // issue 15: plugin GUIDs 01..08
+            (1027750, 72, 'g'), (1027822, 72, 'g'), (1027894, 72, 'g'), (1027966, 72, 'g'), (1028038, 72, 'g'), (1028110, 72, 'g'), (1028182, 72, 'g'), (1028254, 72, 'g'), // issue 15: preset GUIDs 09..16
             (1029222, 16, 'n'), (1029302, 16, 'n'), // issue 16: quick-select dock view's instance name, the dock view name the toolbar looks for
         };
 
@@ -416,86 +418,6 @@ namespace du
         internal static string DockNameText()
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1010406, 16);
-        }
-
-        internal static string Guid01Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010422, 16);
-        }
-
-        internal static string Guid02Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010438, 16);
-        }
-
-        internal static string Guid03Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010454, 16);
-        }
-
-        internal static string Guid04Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010470, 16);
-        }
-
-        internal static string Guid05Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010486, 16);
-        }
-
-        internal static string Guid06Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010502, 16);
-        }
-
-        internal static string Guid07Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010518, 16);
-        }
-
-        internal static string Guid08Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010534, 16);
-        }
-
-        internal static string Guid09Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010550, 16);
-        }
-
-        internal static string Guid10Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010566, 16);
-        }
-
-        internal static string Guid11Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010582, 16);
-        }
-
-        internal static string Guid12Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010598, 16);
-        }
-
-        internal static string Guid13Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010614, 16);
-        }
-
-        internal static string Guid14Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010630, 16);
-        }
-
-        internal static string Guid15Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010646, 16);
-        }
-
-        internal static string Guid16Text()
-        {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1010662, 16);
         }
 
         internal static string ModerateDarkSkin()
