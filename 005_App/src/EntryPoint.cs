@@ -174,7 +174,7 @@ public class EntryPoint
             Script_OptNames.PARAM_FILTER_MODULE, true);
         ExtensionMain.Messenger.IssueWindowMessageToOtherDomains(
             StringTable.ColorPickerMessage(),
-            MessagesDomains.D_HELP_HTML,
+            StringTable.FxModuleMessage(),
             val,
             MessageDestinations.OtherDomains,
             Permissions2.Highest);

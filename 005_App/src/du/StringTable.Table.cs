@@ -41,6 +41,7 @@ namespace du
             (1009718, 16, 'n'), // issue 18: icon folder name
             (1027174, 72, 'g'), (1027246, 72, 'g'), (1027318, 72, 'g'), (1027390, 72, 'g'), (1027462, 72, 'g'), (1027534, 72, 'g'), (1027606, 72, 'g'), (1027678, 72, 'g'), // issue 15: plugin GUIDs 01..08
             (1027750, 72, 'g'), (1027822, 72, 'g'), (1027894, 72, 'g'), (1027966, 72, 'g'), (1028038, 72, 'g'), (1028110, 72, 'g'), (1028182, 72, 'g'), (1028254, 72, 'g'), // issue 15: preset GUIDs 09..16
+            (1028342, 16, 'n'), (1028358, 16, 'n'), (1028374, 16, 'n'), (1028406, 16, 'n'), // issue 15: FX module view, channel and task names, tool id
             (1029222, 16, 'n'), (1029302, 16, 'n'), // issue 16: quick-select dock view's instance name, the dock view name the toolbar looks for
         };
 

@@ -181,6 +181,14 @@ namespace App.Extension
             DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
             modules.Add(toolbarMenus);
             modules.AddRange(toolbarMenus.GetItems());
+            // FX modules (issue 15): one dock window per kind, listing the tools of that kind.
+            foreach (Brivevia.Effects.FXModuleKind kind in Enum.GetValues(typeof(Brivevia.Effects.FXModuleKind)))
+                if (kind != Brivevia.Effects.FXModuleKind.NotSpecified)
+                {
+                    DockCommand fxModule = new DockCommand(CommandOwner.Owner0, kind.ToString(), ImageIndex.MenuButton);
+                    fxModule.OpenView<App.EffectsModule.FXModuleEntry>(new object[] { kind });
+                    modules.Add(fxModule);
+                }
             return modules;
         }
     }

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using App.Images;
+using Brivevia.Effects;
+using du;
+using Tools.FXEntries;
+
+namespace FxModules
+{
+    /// <summary>
+    /// The tools an FX module window lists: the entries of its kind.
+    /// </summary>
+    internal sealed class ModuleContext
+    {
+        private static readonly FXListEntry[] AllEntries =
+        {
+            new FXListEntry(FXModuleKind.Tweener, StringTable.RefreshEnvelopesName(), StringTable.RefreshEnvelopesId(), ImageIndex.MenuButton, typeof(Tools.Envelopes.RefreshEnvelopes)),
+        };
+
+        public readonly List<FXListEntry> Entries = new List<FXListEntry>();
+
+        public ModuleContext(FXModuleKind kind)
+        {
+            foreach (FXListEntry entry in AllEntries)
+                if (entry.ModuleKind == kind)
+                    Entries.Add(entry);
+        }
+    }
+}
