@@ -1,6 +1,8 @@
 // Stand-in for DevExpress WinForms controls (DevExpress.XtraEditors.LabelControl.Appearance):
-// called members only. The appearance's fore colour is the label's.
+// called members only. The appearance's fore colour is the label's; its image list and index show
+// that image on the label.
 using System.Drawing;
+using DevExpress.Utils;
 
 namespace DevExpress.XtraEditors
 {
@@ -18,5 +20,15 @@ namespace DevExpress.XtraEditors
         public LabelAppearance(LabelControl owner) { this.owner = owner; }
 
         public Color ForeColor { get { return owner.ForeColor; } set { owner.ForeColor = value; } }
+
+        private ImageCollection imageList;
+
+        public object ImageList { get { return imageList; } set { imageList = value as ImageCollection; } }
+
+        public int ImageIndex
+        {
+            get { return owner.ImageIndex; }
+            set { owner.ImageList = imageList == null ? null : imageList.ImageList; owner.ImageIndex = value; owner.ImageAlign = ContentAlignment.MiddleLeft; }
+        }
     }
 }

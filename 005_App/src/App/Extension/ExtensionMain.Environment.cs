@@ -177,6 +177,25 @@ namespace App.Extension
             DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
             openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
             modules.Add(openFiles);
+            // Notes (issue 19): the comment dialog with the saved user comment.
+            DockCommand notes = new DockCommand(CommandOwner.Owner0, StringTable.NotesCommandName(), ImageIndex.NotesIcon);
+            notes.OpenDialog<NotesDialogs.NotesDialog>(new object[0], null, null);
+            modules.Add(notes);
+            // Project sweeper (issue 19): lists the leftover files of the kinds its options name.
+            DockCommand sweeper = new DockCommand(CommandOwner.Owner0, StringTable.SweeperCommandName(), ImageIndex.Options16);
+            sweeper.OpenDialog<ProjectSweeperUI.ProjectSweeperDialog>(new object[0], null, null);
+            modules.Add(sweeper);
+            // Project history (issue 19): the module tracks the projects used; its command shows
+            // the recent projects (the menu or the history window, as its options say).
+            ProjectHistoryManagement.ProjectHistoryManager history = new ProjectHistoryManagement.ProjectHistoryManager();
+            modules.Add(history);
+            DockCommand historyMenu = new DockCommand(CommandOwner.Owner0, StringTable.HistoryCommandName(), ImageIndex.ProjectsHistoryIcon);
+            historyMenu.SetCallback(StringTable.HistoryCommandName(), history.ShowHistoryMenu, new object[0]);
+            modules.Add(historyMenu);
+            // Project archive (issue 19): its options; OK copies the project and its media there.
+            DockCommand archive = new DockCommand(CommandOwner.Owner0, StringTable.ArchiveCommandName(), ImageIndex.ProjectArchivingIcon);
+            archive.OpenDialog<ArchiveDialogs.ArchiveOptionsForm>(new object[0], null, null);
+            modules.Add(archive);
             // Render tools (issue 21): quick render of the selected events, loop region or regions.
             DockCommand quickRender = new DockCommand(CommandOwner.Owner0, StringTable.QuickRenderCommandName(), ImageIndex.QuickRender);
             quickRender.OpenDialog<QuickRenderUi.QuickRenderForm>(new object[0], null, null);
