@@ -16,5 +16,25 @@ sealed partial class RulerTimecodeEdit
     /// </summary>
     internal Timecode yii;
     #endregion
+
+    internal RulerFormat yih
+    {
+        get { return Format; }
+        set { Format = value; }
+    }
+
+    /// <summary>
+    /// The largest value the owning editor takes.
+    /// </summary>
+    internal Timecode yij
+    {
+        get { return maximum; }
+        set
+        {
+            maximum = value;
+            if (OwnerEdit is TimecodeEditor)
+                ((TimecodeEditor)OwnerEdit).Range.Maximum = value;
+        }
+    }
 }
 #endregion

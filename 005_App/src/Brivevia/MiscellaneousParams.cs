@@ -106,6 +106,11 @@ namespace Brivevia
 			return defaultValue;
 		}
 
+		public T cty<T>(string name, T defaultValue)
+		{
+			return Get(name, defaultValue);
+		}
+
 		public void Remove(string name)
 		{
 			_parameters.Remove(name);

@@ -32,5 +32,10 @@ namespace Text
                 return true;
             return LicenseManager.UsageMode == LicenseUsageMode.Designtime;
         }
+
+        internal static bool ray(object component)
+        {
+            return IsDesignMode(component);
+        }
     }
 }

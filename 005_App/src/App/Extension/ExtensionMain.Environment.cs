@@ -181,6 +181,13 @@ namespace App.Extension
             DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
             modules.Add(toolbarMenus);
             modules.AddRange(toolbarMenus.GetItems());
+            // Issue 17: the track tools and the tools windows open in dock views.
+            DockCommand trackTools = new DockCommand(CommandOwner.Owner0, StringTable.TrackModuleName(), ImageIndex.Tracks);
+            trackTools.OpenView<App.TrackModule.TrackModuleEntry>(new object[0]);
+            modules.Add(trackTools);
+            DockCommand tools = new DockCommand(CommandOwner.Owner0, StringTable.ToolsModuleName(), ImageIndex.Settings);
+            tools.OpenView<App.ToolsModule.ToolsModuleEntry>(new object[0]);
+            modules.Add(tools);
             return modules;
         }
     }

@@ -39,6 +39,16 @@ namespace App.Extension
             get { return sMiscParams ?? (sMiscParams = GetOptions<MiscellaneousParams>()); }
         }
 
+        internal static MiscellaneousParams ydd
+        {
+            get { return Settings; }
+        }
+
+        /// <summary>
+        /// When set, the panels leave their controls unwired.
+        /// </summary>
+        internal static bool yda;
+
         internal static UISettings Appearance
         {
             get { return sUISettings ?? (sUISettings = GetOptions<UISettings>()); }

@@ -1,0 +1,36 @@
+namespace du
+{
+    using System.Text;
+
+    /// <summary>
+    /// Texts of the tools and track tools windows and the track and event dialogs (issue 17):
+    /// block 1031270..1033318.
+    /// </summary>
+    internal sealed partial class StringTable
+    {
+        internal static string TrackModuleTitle()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031270, 16);
+        }
+
+        internal static string TrackModuleName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031286, 16);
+        }
+
+        internal static string ToolsModuleTitle()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031302, 16);
+        }
+
+        internal static string ToolsModuleName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031318, 16);
+        }
+
+        internal static string aiic()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031334, 16);
+        }
+    }
+}
