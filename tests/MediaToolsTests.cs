@@ -3,15 +3,24 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using App.MediaBinViews;
+using DevExpress.XtraEditors;
 using BatchImport;
+using Brivevia.PairDialogs;
 using MediaBrowsing;
+using MediaReplacement;
+using ProxyImport;
 using ScriptPortal.Vegas;
 using Xunit;
 
 /// <summary>
-/// The media tools of the View menu: the relink browser lists the project's media files; batch
+/// The media tools of the View menu: the relink browser lists the project's media files, the bin
+/// picker its bins as they nest; batch
 /// import brings a folder's files that match the include masks and no exclude mask into bins by
-/// kind, and takes away the bins it made and left empty.
+/// kind, and takes away the bins it made and left empty; replace media swaps a media for the
+/// file of its name found by the searches that are on and logs the pair; the proxy builder opens
+/// with its options, and a finished proxy render handed over on the Proxy channel gets the proxy
+/// extension.
 /// </summary>
 [Collection("Host project")]
 public class MediaToolsTests
@@ -42,6 +51,33 @@ public class MediaToolsTests
     }
 
     [Fact]
+    public void BinPickerShowsTheProjectsBinsAsTheyNest()
+    {
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        MediaBin clips = new MediaBin(host.Project, "Clips");
+        clips.Add(new MediaBin(host.Project, "Day 1"));
+        host.Project.MediaPool.RootMediaBin.Add(clips);
+        host.Project.MediaPool.RootMediaBin.Add(new MediaBin(host.Project, "Music"));
+        List<string> rows = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            MediaBinForm form = Application.OpenForms.OfType<MediaBinForm>().FirstOrDefault();
+            if (form == null) return;
+            timer.Stop();
+            TreeView tree = form.Controls.OfType<TreeListPanels.TreeListPanel>().Single().yhb;
+            rows = tree.Nodes.Cast<TreeNode>().Select(node => node.Text + "/" + string.Join(",", node.Nodes.Cast<TreeNode>().Select(child => child.Text))).ToList();
+            form.Close();
+        };
+        timer.Start();
+
+        StartTests.Command<MediaBinForm>().InvokeCommand();
+
+        Assert.Equal(new[] { "Clips/Day 1", "Music/" }, rows);
+    }
+
+    [Fact]
     public void BatchImportPutsTheMatchingFilesIntoBinsByKind()
     {
         string folder = NewFolder("a.mp4", "b.WAV", "c.png", "notes.txt", "skip.mp4", "sub/d.mp4");
@@ -61,6 +97,96 @@ public class MediaToolsTests
 
         Assert.Equal("0", result);
         Assert.Empty(bins);
+    }
+
+    [Fact]
+    public void ReplaceMediaSwapsAMediaForTheFileOfItsNameInItsFolder()
+    {
+        string folder = NewFolder("clip.mp4", "clip.mov", "other.mov");
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        VideoTrack track = new VideoTrack(0, "V1");
+        host.Project.Tracks.Add(track);
+        VideoEvent ev = new VideoEvent(Timecode.FromSeconds(0), Timecode.FromSeconds(2), "e");
+        track.Events.Add(ev);
+        ev.AddTake(host.Project.MediaPool.Add(new Media(Path.Combine(folder, "clip.mp4"))).GetStream(MediaType.Video));
+        List<string> logged = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            PairListForm log = Application.OpenForms.OfType<PairListForm>().FirstOrDefault();
+            if (log != null)
+            {
+                timer.Stop();
+                logged = log.Controls.OfType<TreeView>().Single().Nodes.Cast<TreeNode>().Select(node => Path.GetFileName(node.Text)).ToList();
+                log.Close();
+                return;
+            }
+            ReplaceMediaDialog dialog = Application.OpenForms.OfType<ReplaceMediaDialog>().FirstOrDefault();
+            if (dialog == null || !dialog.Visible || dialog.Tag != null) return;
+            dialog.Tag = "filled";
+            List<CheckEdit> boxes = All(dialog).OfType<CheckEdit>().ToList();
+            foreach (CheckEdit box in boxes)
+                box.Checked = box.Name == "simpleButton3" || box.Name == "ckcFolder";
+            // Clicked after this tick, so the log it opens does not hold the timer up.
+            dialog.BeginInvoke((MethodInvoker)delegate { dialog.Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick(); });
+        };
+        timer.Start();
+
+        StartTests.Command<ReplaceMediaDialog>().InvokeCommand();
+
+        Assert.Equal(new[] { "clip.mp4" }, logged);
+        Assert.Equal(Path.Combine(folder, "clip.mov"), ev.ActiveTake.Media.FilePath);
+    }
+
+    [Fact]
+    public void ProxyBuilderOpensWithItsOptions()
+    {
+        Assert.NotNull(StartTests.Host);
+        // A saved template: without one the dialog presets the host's first renderer, whose GUID
+        // text is issue 21's.
+        Brivevia.ProxyMedia.ProxyBuilderOptions options = App.Extension.ExtensionMain.GetOptions<Brivevia.ProxyMedia.ProxyBuilderOptions>();
+        options.RenderTemplate = new VegasAPI.PlugInPreset(Guid.Empty.ToString(), "Renderer", "Template");
+        List<string> shown = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            ProxyImportForm form = Application.OpenForms.OfType<ProxyImportForm>().FirstOrDefault();
+            if (form == null) return;
+            timer.Stop();
+            shown = All(form).OfType<CheckEdit>().Where(c => c.Checked).Select(c => c.Name).ToList();
+            form.Close();
+        };
+        timer.Start();
+
+        StartTests.Command<ProxyImportForm>().InvokeCommand();
+        options.RenderTemplate = null;
+
+        Assert.Contains("cbUseProxies", shown);
+        Assert.DoesNotContain("cbRenderFiles", shown);
+    }
+
+    [Fact]
+    public void FinishedProxyRenderGetsTheProxyExtension()
+    {
+        Assert.NotNull(StartTests.Host);
+        string folder = NewFolder("clip.mp4");
+        string output = Path.Combine(folder, "clip.mp4");
+
+        App.Extension.ExtensionMain.Messenger.Publish(du.StringTable.Proxy(), "", new Brivevia.Transcoder.RenderJob { OutputFile = output });
+
+        Assert.False(File.Exists(output));
+        Assert.True(File.Exists(Path.ChangeExtension(output, du.StringTable.ProxyFileExtension())));
+    }
+
+    static IEnumerable<Control> All(Control root)
+    {
+        foreach (Control child in root.Controls)
+        {
+            yield return child;
+            foreach (Control grandChild in All(child))
+                yield return grandChild;
+        }
     }
 
     static string NewFolder(params string[] files)

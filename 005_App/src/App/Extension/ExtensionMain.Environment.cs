@@ -188,6 +188,20 @@ namespace App.Extension
             DockCommand tools = new DockCommand(CommandOwner.Owner0, StringTable.ToolsModuleName(), ImageIndex.Settings);
             tools.OpenView<App.ToolsModule.ToolsModuleEntry>(new object[0]);
             modules.Add(tools);
+            // Media tools (issue 20): the bin picker shows the project's media bins.
+            DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
+            mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);
+            modules.Add(mediaBins);
+            // Media tools (issue 20): replace project media with alternates found in folders.
+            DockCommand replaceMedia = new DockCommand(CommandOwner.Owner0, StringTable.ReplaceMediaCommandName(), ImageIndex.Replace);
+            replaceMedia.OpenDialog<MediaReplacement.ReplaceMediaDialog>(new object[] { null, false }, null, null);
+            modules.Add(replaceMedia);
+            // Media tools (issue 20): the proxy builder, and the module that gives finished proxy
+            // renders the proxy extension.
+            DockCommand proxyBuilder = new DockCommand(CommandOwner.Owner0, StringTable.ProxyBuilderCommandName(), ImageIndex.ProxyBuilder);
+            proxyBuilder.OpenDialog<ProxyImport.ProxyImportForm>(new object[] { GetOptions<Brivevia.ProxyMedia.ProxyBuilderOptions>(), GetOptions<Brivevia.ProjectMedia.ReplaceMediaOptions>(Brivevia.ProjectMedia.ReplaceMediaOptions.CreateSerializerOverrides()) }, null, null);
+            modules.Add(proxyBuilder);
+            modules.Add(new Brivevia.ProxyCommands.ProxyMediaCommand());
             return modules;
         }
     }
