@@ -3,7 +3,9 @@ using System.Windows.Forms;
 using App.ToolsModule;
 using App.TrackModule;
 using ScriptPortal.Vegas;
+using DevExpress.XtraEditors;
 using StartupDialogs;
+using TrackSelection;
 using VegasHost;
 using Xunit;
 
@@ -40,5 +42,47 @@ public class TrackToolsTests
         editor.yim = Timecode.FromSeconds(30);
         Assert.Equal(Timecode.FromSeconds(30), editor.yim);
         form.ParentForm.Close();
+    }
+
+    [Fact]
+    public void TrackKindChoiceCountsTheProjectsTracksWhenItOpens()
+    {
+        bool shown = false;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            foreach (TrackSelectionDialog dialog in Application.OpenForms.OfType<TrackSelectionDialog>().ToList())
+            {
+                shown = true;
+                Assert.Equal(Choices(VegasState.Vegas.Project.Tracks.ToArray()), Choices(dialog));
+                dialog.DialogResult = DialogResult.OK;
+            }
+        };
+        timer.Start();
+        StartTests.Command<TrackSelectionDialog>().InvokeCommand();
+        timer.Dispose();
+        Assert.True(shown);
+    }
+
+    [Fact]
+    public void BothKindsIsPreselectedOnAnEqualCountAndPickableOnlyWithBothKinds()
+    {
+        Track video = new VideoTrack(0, "v"), audio = new AudioTrack(1, "a");
+        Assert.Equal(new[] { true, true }, Choices(new[] { video, audio }));
+        Assert.Equal(new[] { false, true }, Choices(new[] { video, video, audio }));
+        Assert.Equal(new[] { false, false }, Choices(new[] { audio }));
+        Assert.Equal(new[] { true, false }, Choices(new Track[0]));
+    }
+
+    static bool[] Choices(Track[] tracks)
+    {
+        using (TrackSelectionDialog dialog = new TrackSelectionDialog(tracks))
+            return Choices(dialog);
+    }
+
+    static bool[] Choices(TrackSelectionDialog dialog)
+    {
+        CheckEdit both = (CheckEdit)dialog.Controls.Find("checkEdit3", false).Single();
+        return new[] { both.Checked, both.Enabled };
     }
 }

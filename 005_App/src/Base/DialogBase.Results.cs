@@ -14,6 +14,11 @@ namespace Base
             SetDialogButtons(Controls);
         }
 
+        protected void dyu(int imageIndex)
+        {
+            SetDialogResult_DevComponents(imageIndex);
+        }
+
         /// <summary>
         /// Shows the image as the dialog's icon.
         /// </summary>

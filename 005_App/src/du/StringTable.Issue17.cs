@@ -32,5 +32,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1031334, 16);
         }
+
+        internal static string TrackSelectionCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031350, 16);
+        }
     }
 }

@@ -188,6 +188,11 @@ namespace App.Extension
             DockCommand tools = new DockCommand(CommandOwner.Owner0, StringTable.ToolsModuleName(), ImageIndex.Settings);
             tools.OpenView<App.ToolsModule.ToolsModuleEntry>(new object[0]);
             modules.Add(tools);
+            // Issue 17: the track kind choice counts the project's tracks when it opens.
+            object[] trackKinds = new object[1];
+            DockCommand trackSelection = new DockCommand(CommandOwner.Owner0, StringTable.TrackSelectionCommandName(), ImageIndex.csd);
+            trackSelection.OpenDialog<TrackSelection.TrackSelectionDialog>(trackKinds, null, delegate { trackKinds[0] = VegasHost.VegasState.Vegas.Project.Tracks; });
+            modules.Add(trackSelection);
             // Media tools (issue 20): the bin picker shows the project's media bins.
             DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
             mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);

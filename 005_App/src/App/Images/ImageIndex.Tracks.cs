@@ -1,0 +1,10 @@
+namespace App.Images
+{
+    internal static partial class ImageIndex
+    {
+        /// <summary>
+        /// The image of the track kind choice.
+        /// </summary>
+        public static int csd { get { return Tracks; } }
+    }
+}
