@@ -177,6 +177,14 @@ namespace App.Extension
             DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
             openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
             modules.Add(openFiles);
+            // Render tools (issue 21): quick render of the selected events, loop region or regions.
+            DockCommand quickRender = new DockCommand(CommandOwner.Owner0, StringTable.QuickRenderCommandName(), ImageIndex.QuickRender);
+            quickRender.OpenDialog<QuickRenderUi.QuickRenderForm>(new object[0], null, null);
+            modules.Add(quickRender);
+            // Render tools (issue 21): instant DVD, the timeline rendered and authored to a DVD.
+            DockCommand instantDvd = new DockCommand(CommandOwner.Owner0, StringTable.InstantDvdCommandName(), ImageIndex.InstantDvd);
+            instantDvd.OpenDialog<App.DvdExport.DvdExportForm>(new object[0], null, null);
+            modules.Add(instantDvd);
             // Toolbar menus (issue 16): the quick-select, Windows, help and timeline commands.
             DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
             modules.Add(toolbarMenus);
@@ -207,6 +215,10 @@ namespace App.Extension
             proxyBuilder.OpenDialog<ProxyImport.ProxyImportForm>(new object[] { GetOptions<Brivevia.ProxyMedia.ProxyBuilderOptions>(), GetOptions<Brivevia.ProjectMedia.ReplaceMediaOptions>(Brivevia.ProjectMedia.ReplaceMediaOptions.CreateSerializerOverrides()) }, null, null);
             modules.Add(proxyBuilder);
             modules.Add(new Brivevia.ProxyCommands.ProxyMediaCommand());
+            // Backup folder commands (issue 7): check or choose the backup folder, show the panel.
+            BackupCommands.BackupCommandHandler backupCommands = new BackupCommands.BackupCommandHandler();
+            modules.Add(backupCommands);
+            modules.AddRange(backupCommands.GetItems());
             return modules;
         }
     }
