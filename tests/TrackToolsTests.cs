@@ -1,9 +1,13 @@
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using App.ToolsModule;
 using App.TrackModule;
 using ScriptPortal.Vegas;
 using DevExpress.XtraEditors;
+using App.Extension;
+using Brivevia.Dialogs.Subtitles;
+using Brivevia.Timeline;
 using StartupDialogs;
 using TrackSelection;
 using VegasHost;
@@ -47,21 +51,20 @@ public class TrackToolsTests
     [Fact]
     public void TrackKindChoiceCountsTheProjectsTracksWhenItOpens()
     {
-        bool shown = false;
+        bool[] shown = null;
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += delegate
         {
             foreach (TrackSelectionDialog dialog in Application.OpenForms.OfType<TrackSelectionDialog>().ToList())
             {
-                shown = true;
-                Assert.Equal(Choices(VegasState.Vegas.Project.Tracks.ToArray()), Choices(dialog));
+                shown = Choices(dialog);
                 dialog.DialogResult = DialogResult.OK;
             }
         };
         timer.Start();
         StartTests.Command<TrackSelectionDialog>().InvokeCommand();
         timer.Dispose();
-        Assert.True(shown);
+        Assert.Equal(Choices(VegasState.Vegas.Project.Tracks.ToArray()), shown);
     }
 
     [Fact]
@@ -84,5 +87,38 @@ public class TrackToolsTests
     {
         CheckEdit both = (CheckEdit)dialog.Controls.Find("checkEdit3", false).Single();
         return new[] { both.Checked, both.Enabled };
+    }
+
+    [Fact]
+    public void SubtitlesStyleDialogShowsTheStoredStyle()
+    {
+        ClassicSubtitlesStyle style = ExtensionMain.GetOptions<ClassicSubtitlesStyle>();
+        style.FontSize = 14;
+        style.TextColor = "White";
+        style.BackgroundColor = "96000000";
+        object[] shown = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            foreach (ClassicSubtitlesDialog dialog in Application.OpenForms.OfType<ClassicSubtitlesDialog>().ToList())
+            {
+                ColorEdit[] colors = dialog.Controls.OfType<ColorEdit>().ToArray();
+                shown = new object[] { dialog.Controls.OfType<SpinEdit>().Single().Value, colors[0].Color.ToArgb(), colors[1].Color.ToArgb() };
+                dialog.DialogResult = DialogResult.Cancel;
+            }
+        };
+        timer.Start();
+        StartTests.Command<ClassicSubtitlesDialog>().InvokeCommand();
+        timer.Dispose();
+        Assert.Equal(new object[] { 14m, Color.White.ToArgb(), Color.FromArgb(0x96, 0, 0, 0).ToArgb() }, shown);
+    }
+
+    [Fact]
+    public void SubtitlesStyleCountsAsCustomOnlyWhenItDiffersFromTheDefaults()
+    {
+        ClassicSubtitlesStyle style = new ClassicSubtitlesStyle();
+        Assert.False(style.HasCustomSettings());
+        style.Position = ContentAlignment.TopCenter;
+        Assert.True(style.HasCustomSettings());
     }
 }

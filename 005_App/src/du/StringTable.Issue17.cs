@@ -37,5 +37,25 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1031350, 16);
         }
+
+        internal static string ClassicSubtitlesCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031366, 16);
+        }
+
+        internal static string DefaultFontName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031382, 16);
+        }
+
+        internal static string DefaultTextColor()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031398, 16);
+        }
+
+        internal static string DefaultBackgroundColor()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031414, 16);
+        }
     }
 }

@@ -201,6 +201,10 @@ namespace App.Extension
             DockCommand trackSelection = new DockCommand(CommandOwner.Owner0, StringTable.TrackSelectionCommandName(), ImageIndex.csd);
             trackSelection.OpenDialog<TrackSelection.TrackSelectionDialog>(trackKinds, null, delegate { trackKinds[0] = VegasHost.VegasState.Vegas.Project.Tracks; });
             modules.Add(trackSelection);
+            // Issue 17: the style of classic subtitles.
+            DockCommand subtitlesStyle = new DockCommand(CommandOwner.Owner0, StringTable.ClassicSubtitlesCommandName(), ImageIndex.Subtitles);
+            subtitlesStyle.OpenDialog<Brivevia.Dialogs.Subtitles.ClassicSubtitlesDialog>(new object[0], null, null);
+            modules.Add(subtitlesStyle);
             // Media tools (issue 20): the bin picker shows the project's media bins.
             DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
             mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);

@@ -6,5 +6,6 @@ namespace App.Images
         /// The image of the track kind choice.
         /// </summary>
         public static int csd { get { return Tracks; } }
+        public static int Subtitles { get { return TextClip; } }
     }
 }
