@@ -1,4 +1,6 @@
+using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using App.ToolsModule;
@@ -9,6 +11,7 @@ using App.Extension;
 using Brivevia.Dialogs.Subtitles;
 using Brivevia.Timeline;
 using StartupDialogs;
+using TrackEventTools;
 using TrackSelection;
 using VegasHost;
 using Xunit;
@@ -120,5 +123,30 @@ public class TrackToolsTests
         Assert.False(style.HasCustomSettings());
         style.Position = ContentAlignment.TopCenter;
         Assert.True(style.HasCustomSettings());
+    }
+
+    [Fact]
+    public void TrackEventOptionsStartFromTheTimelinesSelection()
+    {
+        Timecode length = VegasState.Vegas.Transport.SelectionLength;
+        VegasState.Vegas.Transport.SelectionLength = Timecode.FromSeconds(1);
+        bool[] shown = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            foreach (TrackEventOptionsForm dialog in Application.OpenForms.OfType<TrackEventOptionsForm>().ToList())
+            {
+                shown = new[] { "eventSelectedCheckEdit", "timelineCheckEdit" }.Select(name => ((CheckEdit)dialog.Controls.Find(name, false).Single()).Checked).ToArray();
+                dialog.DialogResult = DialogResult.Cancel;
+            }
+        };
+        timer.Start();
+        StartTests.Command<TrackEventOptionsForm>().InvokeCommand();
+        timer.Dispose();
+        VegasState.Vegas.Transport.SelectionLength = length;
+        bool anySelected = VegasState.Vegas.Project.Tracks.Any(track => track.Events.Any(e => e.Selected));
+        Assert.Equal(new[] { anySelected, true }, shown);
+        Assert.True(Directory.Exists(TrackEventOptionsForm.ReferenceKey));
+        Assert.EndsWith(Process.GetCurrentProcess().Id.ToString(), TrackEventOptionsForm.ReferenceKey);
     }
 }

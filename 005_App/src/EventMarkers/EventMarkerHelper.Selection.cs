@@ -22,5 +22,14 @@ namespace EventMarkers
                 });
             return events;
         }
+
+        /// <summary>
+        /// The first selected event in track order, or null when none is selected.
+        /// </summary>
+        internal static TrackEvent nqe()
+        {
+            IList<TrackEvent> selected = GetSelectedEvents<TrackEvent>(true);
+            return selected.Count > 0 ? selected[0] : null;
+        }
     }
 }

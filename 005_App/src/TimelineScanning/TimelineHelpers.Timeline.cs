@@ -20,6 +20,11 @@ namespace TimelineScanning
 			return !IsZero(VegasState.Vegas.Transport.SelectionLength);
 		}
 
+		internal static bool omo()
+		{
+			return HasSelection();
+		}
+
 		private partial class TimelineCollector
 		{
 			/// <summary>

@@ -41,6 +41,10 @@ namespace VegasHost {
             Directory.CreateDirectory(folder);
         }
 
+        internal static void ory(string folder) {
+            CreateFolder(folder);
+        }
+
         /// <summary>
         /// Runs the action on the thread of the host's main window; the name says what runs.
         /// </summary>

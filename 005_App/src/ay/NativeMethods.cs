@@ -27,6 +27,11 @@ namespace ay
             return System.Diagnostics.Process.GetCurrentProcess().Id;
         }
 
+        public static int vwl()
+        {
+            return GetCurrentProcessId();
+        }
+
         [DllImport("user32.dll", EntryPoint = "GetAncestor")]
         private static extern IntPtr GetAncestor(IntPtr hWnd, uint flags);
 

@@ -57,5 +57,15 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1031414, 16);
         }
+
+        internal static string acqf()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031430, 16);
+        }
+
+        internal static string TrackEventOptionsCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031446, 16);
+        }
     }
 }

@@ -44,7 +44,7 @@ namespace du
             (1040614, 16, 'n'), (1040630, 16, 'n'), (1040678, 16, 'n'), // issue 21: quick render subfolder and bin names, burning program's file name
             (1009718, 16, 'n'), // issue 18: icon folder name
             (1029222, 16, 'n'), (1029302, 16, 'n'), // issue 16: quick-select dock view's instance name, the dock view name the toolbar looks for
-            (1031270, 16, 'n'), (1031286, 16, 'n'), (1031302, 16, 'n'), (1031318, 16, 'n'), (1031334, 16, 'n'), (1031350, 16, 'n'), (1031366, 16, 'n'), // issue 17: track tools and tools dock view and command names, tools ruler format setting name, track kind and subtitles style command names
+            (1031270, 16, 'n'), (1031286, 16, 'n'), (1031302, 16, 'n'), (1031318, 16, 'n'), (1031334, 16, 'n'), (1031350, 16, 'n'), (1031366, 16, 'n'), (1031430, 16, 'n'), (1031446, 16, 'n'), // issue 17: track tools and tools dock view and command names, tools ruler format setting name, track kind and subtitles style command names, track/event options folder and command names
             (1037646, 16, 'n'), // issue 20: the bin picker's tag column field name
             (1037678, 16, 'n'), (1037710, 16, 'n'), (1037726, 16, 'n'), (1037742, 16, 'n'), (1037758, 16, 'n'), (1037790, 16, 'n'), (1037806, 16, 'n'), // issue 20: replace-media XML names and override keys, proxy folder and channel, file name tag
             (1037870, 72, 'g'), (1037942, 72, 'g'), // issue 20: replace-media project store keys

@@ -38,6 +38,11 @@ namespace hj
         /// Makes a file name of the text: characters a file name cannot hold are left out, and
         /// the prefix and suffix are put around it.
         /// </summary>
+        public static string rim(string name)
+        {
+            return GetTempPath(name);
+        }
+
         public static string ToFileName(string text, string prefix, string suffix)
         {
             StringBuilder name = new StringBuilder(prefix);

@@ -224,6 +224,10 @@ namespace App.Extension
             DockCommand subtitlesStyle = new DockCommand(CommandOwner.Owner0, StringTable.ClassicSubtitlesCommandName(), ImageIndex.Subtitles);
             subtitlesStyle.OpenDialog<Brivevia.Dialogs.Subtitles.ClassicSubtitlesDialog>(new object[0], null, null);
             modules.Add(subtitlesStyle);
+            // Issue 17: the track and event scope options.
+            DockCommand trackEventOptions = new DockCommand(CommandOwner.Owner0, StringTable.TrackEventOptionsCommandName(), ImageIndex.ctj);
+            trackEventOptions.OpenDialog<TrackEventTools.TrackEventOptionsForm>(new object[0], null, null);
+            modules.Add(trackEventOptions);
             // Media tools (issue 20): the bin picker shows the project's media bins.
             DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
             mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);

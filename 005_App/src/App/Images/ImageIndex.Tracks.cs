@@ -7,5 +7,6 @@ namespace App.Images
         /// </summary>
         public static int csd { get { return Tracks; } }
         public static int Subtitles { get { return TextClip; } }
+        public static int ctj { get { return Properties; } }
     }
 }
