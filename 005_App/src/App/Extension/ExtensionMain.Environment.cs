@@ -208,6 +208,26 @@ namespace App.Extension
             DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
             modules.Add(toolbarMenus);
             modules.AddRange(toolbarMenus.GetItems());
+            // Issue 17: the track tools and the tools windows open in dock views.
+            DockCommand trackTools = new DockCommand(CommandOwner.Owner0, StringTable.TrackModuleName(), ImageIndex.Tracks);
+            trackTools.OpenView<App.TrackModule.TrackModuleEntry>(new object[0]);
+            modules.Add(trackTools);
+            DockCommand tools = new DockCommand(CommandOwner.Owner0, StringTable.ToolsModuleName(), ImageIndex.Settings);
+            tools.OpenView<App.ToolsModule.ToolsModuleEntry>(new object[0]);
+            modules.Add(tools);
+            // Issue 17: the track kind choice counts the project's tracks when it opens.
+            object[] trackKinds = new object[1];
+            DockCommand trackSelection = new DockCommand(CommandOwner.Owner0, StringTable.TrackSelectionCommandName(), ImageIndex.csd);
+            trackSelection.OpenDialog<TrackSelection.TrackSelectionDialog>(trackKinds, null, delegate { trackKinds[0] = VegasHost.VegasState.Vegas.Project.Tracks; });
+            modules.Add(trackSelection);
+            // Issue 17: the style of classic subtitles.
+            DockCommand subtitlesStyle = new DockCommand(CommandOwner.Owner0, StringTable.ClassicSubtitlesCommandName(), ImageIndex.Subtitles);
+            subtitlesStyle.OpenDialog<Brivevia.Dialogs.Subtitles.ClassicSubtitlesDialog>(new object[0], null, null);
+            modules.Add(subtitlesStyle);
+            // Issue 17: the track and event scope options.
+            DockCommand trackEventOptions = new DockCommand(CommandOwner.Owner0, StringTable.TrackEventOptionsCommandName(), ImageIndex.ctj);
+            trackEventOptions.OpenDialog<TrackEventTools.TrackEventOptionsForm>(new object[0], null, null);
+            modules.Add(trackEventOptions);
             // Media tools (issue 20): the bin picker shows the project's media bins.
             DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
             mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);
