@@ -31,13 +31,13 @@ namespace RenderAssistant
 		{
 			subscribed = subscribe;
 			ykt = opt;
-			yku = global::Core.CoreLibrary.qwu<RenderAssistantPreset>(options);
+			yku = global::Core.CoreLibrary.Clone<RenderAssistantPreset>(options);
 			skipMonitoring = ykw;
 			
 			// The file is passed to the program only on host version 18 or later, when subscribed,
 			// and when RunProgram with a program and PassFileAsArgument is set. rjf must also
 			// accept the program path. If any of these fails, passing is skipped.
-			skipPassFile = global::Versioning.VersionInfo.AssemblyVersion.Major < 18 || !subscribed || !yku.RunProgram || yku.Program == null || !yku.PassFileAsArgument || !hj.FileHelper.rjf(yku.Program);
+			skipPassFile = global::Versioning.VersionInfo.AssemblyVersion.Major < 18 || !subscribed || !yku.RunProgram || yku.Program == null || !yku.PassFileAsArgument || !hj.FileHelper.FileExists(yku.Program);
 		}
 
 		/// <summary>

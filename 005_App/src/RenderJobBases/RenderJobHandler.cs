@@ -10,6 +10,26 @@ namespace RenderJobBases
 
 		protected abstract void Run();
 
+		protected RenderJob Job
+		{
+			get { return this.job; }
+		}
+
+		protected string Text
+		{
+			get { return this.text; }
+			set { this.text = value; }
+		}
+
+		/// <summary>
+		/// Runs the handler on its job and returns the text it left.
+		/// </summary>
+		public string Execute()
+		{
+			this.Run();
+			return this.text;
+		}
+
 		protected RenderJobHandler(
 			RenderJob job
 		)

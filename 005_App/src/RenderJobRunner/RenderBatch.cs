@@ -11,7 +11,7 @@ namespace RenderJobRunner
 {
 	partial class RenderBatch : IDisposable
 	{
-		public event nl.ano JobComplete, BeforeRender;
+		public event nl.RenderJobHandler JobComplete, BeforeRender;
 
 		RenderJob currentJob;
 
@@ -45,7 +45,7 @@ namespace RenderJobRunner
 		}
 
 		public RenderBatch(IList<RenderJob> jobs, bool isTranscode, TranscoderOptions settings)
-		: this(null, jobs, isTranscode, settings, true, null, App.Images.ImageIndex.crz)
+		: this(null, jobs, isTranscode, settings, true, null, settings.CounterWidth)
 		{
 		}
 
@@ -72,7 +72,7 @@ namespace RenderJobRunner
 			}
 
 			hk.ErrorLogger.rko(du.StringTable.ahou(), new object[0]);
-			outputDir = ado.StringHelper.qqg(outputDir) ?? du.StringTable.aavj();
+			outputDir = ado.StringHelper.NullIfEmpty(outputDir) ?? du.StringTable.aavj();
 
 			this.counter = 1;
 			this.counterStep = 1;
@@ -98,7 +98,7 @@ namespace RenderJobRunner
 
 			if (showPreCompleteForm)
 			{
-				preset_options = App.Extension.ExtensionMain.cjj<RenderAssistantOptions>();
+				preset_options = App.Extension.ExtensionMain.GetOptions<RenderAssistantOptions>();
 				preset = preset_options.FindPreset(providedPresetName);
 
 				// The preset options' Active flag can turn the pre-complete form off even when the
@@ -135,7 +135,7 @@ namespace RenderJobRunner
 			this.progressDialog.Stop += new EventHandler(this.iab);
 			if (this.shutdownMode != ShutdownMode.DoNothing)
 			{
-				this.progressDialog.yma = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cqr]);
+				this.progressDialog.yma = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Close]);
 			}
 			this.progressDialog.dyr();
 			// Pumps pending messages so the dialog paints before the blocking render work starts.
@@ -191,7 +191,7 @@ namespace RenderJobRunner
 			// mutex field stays null.
 			try
 			{
-				this.mutex = new Mutex(true, du.StringTable.ahdd() + App.Extension.ExtensionMain.yck.Major.ToString());
+				this.mutex = new Mutex(true, (string)du.StringTable.RendererMutexName() + App.Extension.ExtensionMain.HostVersion.Major.ToString());
 			}
 			catch
 			{

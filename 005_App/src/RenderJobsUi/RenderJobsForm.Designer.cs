@@ -143,6 +143,9 @@ namespace RenderJobsUi
             this._sortAscending.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onSortAscending);
             this._sortDecending.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onSortDescending);
             this._setDestinationFolder.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onDestinationFolder);
+            this._startRendering.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onStartRendering);
+            this._stop.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onStopRendering);
+            this._pause.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onStopRendering);
             this.Name = "RenderJobsForm";
             this.ResumeLayout(false);
         }

@@ -97,15 +97,15 @@ namespace RenderProgressWindows
 			ihn();
 
 			this.dyu(counterWidth);
-			skipButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.coc];
-			stopButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cmz];
-			trayButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cqs];
+			skipButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Next];
+			stopButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Stop];
+			trayButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Back];
 			jobsTree.ColumnsImageList = App.Images.ImageIndex.Collection;
-			treeListColumn1.ImageIndex = App.Images.ImageIndex.ckq;
-			treeListColumn2.ImageIndex = App.Images.ImageIndex.cls;
-			treeListColumn3.ImageIndex = App.Images.ImageIndex.ckk;
-			treeListColumn4.ImageIndex = App.Images.ImageIndex.ckm;
-			treeListColumn5.ImageIndex = App.Images.ImageIndex.ckl;
+			treeListColumn1.ImageIndex = App.Images.ImageIndex.Job;
+			treeListColumn2.ImageIndex = App.Images.ImageIndex.Renderer;
+			treeListColumn3.ImageIndex = App.Images.ImageIndex.Template;
+			treeListColumn4.ImageIndex = App.Images.ImageIndex.Folder;
+			treeListColumn5.ImageIndex = App.Images.ImageIndex.StatusRendering;
 
 
 			trayButton.Visible = showTrayIcon;
@@ -147,8 +147,8 @@ namespace RenderProgressWindows
 				// skipping is allowed.
 				if (count > 1 && showSkipButton)
 				{
-					skipThumbnailButton.Image = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.coc]);
-					stopThumbnailButton.Image = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.cmz]);
+					skipThumbnailButton.Image = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Next]);
+					stopThumbnailButton.Image = Drawing.ColorNameCache.qsg(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Stop]);
 				}
 				else
 				{

@@ -70,6 +70,24 @@ namespace VegasAPI {
         ///Returns a <see cref="T:System.String" /> that represents this instance.
         ///</summary>
         /// <returns><see cref="T:System.String" /> that represents this instance.</returns>
+        /// <summary>
+        /// Finds the host's render template this preset names: the renderer by class id or name,
+        /// the template by name. False when the host has none.
+        /// </summary>
+        internal bool oxz(out ScriptPortal.Vegas.RenderTemplate template) {
+            template = null;
+            foreach (ScriptPortal.Vegas.Renderer r in VegasHost.VegasState.Vegas.Renderers) {
+                if (r.ClassID.ToString() != this.ID && r.Name != this.Name) {
+                    continue;
+                }
+                template = r.Templates.Find(delegate(ScriptPortal.Vegas.RenderTemplate t) { return t.Name == this.Preset; });
+                if (template != null) {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         public override string ToString() {
             return PlugInPreset.PresetFormatter.Format(this);
         }

@@ -14,5 +14,10 @@ namespace age
 		{
 			this.shutdownMode = shutdownMode;
 		}
+
+		public ShutdownMode ShutdownMode
+		{
+			get { return this.shutdownMode; }
+		}
 	}
 }

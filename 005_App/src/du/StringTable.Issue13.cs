@@ -92,5 +92,70 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1023334, 16);
         }
+
+        internal static string ahjf()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023350, 16);
+        }
+
+        internal static string ahjz()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023366, 16);
+        }
+
+        internal static string ahjg()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023382, 16);
+        }
+
+        internal static string ahjh()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023398, 16);
+        }
+
+        internal static string ahnh()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023414, 16);
+        }
+
+        internal static string ahou()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023430, 16);
+        }
+
+        internal static string aavj()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023446, 16);
+        }
+
+        internal static string ahov()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023462, 16);
+        }
+
+        internal static string ahow()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023478, 16);
+        }
+
+        internal static string ahox()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023494, 16);
+        }
+
+        internal static string ahoy()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023510, 16);
+        }
+
+        internal static string ahck()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023526, 16);
+        }
+
+        internal static string ahcu()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023542, 16);
+        }
     }
 }

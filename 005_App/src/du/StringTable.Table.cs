@@ -37,6 +37,7 @@ namespace du
             (1010886, 16, 'n'),
             (1025126, 16, 'n'), // CoreModuleTitle: the pan/crop dock view's instance name
             (1023110, 16, 'n'), (1023126, 16, 'n'), (1023142, 16, 'n'), (1023222, 16, 'n'), (1023254, 16, 'n'), (1023270, 16, 'n'), (1023286, 16, 'n'), // issue 13: message tokens, header and parameter names
+            (1023526, 16, 'n'), // issue 13: the render run's control channel
             (1037502, 16, 'n'), (1037518, 16, 'n'), (1037534, 16, 'n'), (1037550, 16, 'n'), (1037566, 16, 'n'), // issue 20: batch import bin names
             (1009718, 16, 'n'), // issue 18: icon folder name
             (1029222, 16, 'n'), (1029302, 16, 'n'), // issue 16: quick-select dock view's instance name, the dock view name the toolbar looks for

@@ -17,6 +17,11 @@ namespace hk
         /// </summary>
         internal static string LogFile;
 
+        public static void rko(string format, object[] args)
+        {
+            Log(string.Format(format, args));
+        }
+
         public static void Log(string text)
         {
             lock (Sync)

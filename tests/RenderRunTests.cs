@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using App.Extension;
+using Brivevia.Transcoder;
+using Helpers.FileSystem;
+using Helpers.Windows;
+using RenderJobRunner;
+using RenderJobsUi;
+using ScriptPortal.Vegas;
+using Xunit;
+
+/// <summary>
+/// Running the render queue: the waiting jobs go through the host's renderer into their output
+/// files, their states back to the queue; stop and pause from the queue end the run early.
+/// </summary>
+[Collection("Render queue files")]
+public class RenderRunTests
+{
+    [Fact]
+    public void StartRendersTheWaitingJobsIntoTheirFiles()
+    {
+        string folder = Folder();
+        RenderJobs jobs = new RenderJobs { Job(folder, "a"), Job(folder, "b") };
+        jobs[1].Status = RenderStatus.Complete;
+        Xml.XmlHelper.WriteToXmlFile(jobs, RenderJobsForm.jobsFilePath);
+        File.Delete(RenderJobsForm.configFilePath);
+
+        StartTests.Command<App.SettingsModule.SettingsModuleEntry>().InvokeCommand();
+        DockWindow window = Application.OpenForms.OfType<DockWindow>().Last();
+        Assert.True(RenderQueueTests.Item(window, "Start").Enabled, "start");
+        RenderQueueTests.Item(window, "Start").PerformClick();
+        window.Close();
+
+        // Only the waiting job is rendered; its state is saved in the queue or the history.
+        Assert.Equal(new[] { Path.Combine(folder, "a.out") }, Directory.GetFiles(folder, "*.out"));
+        RenderJob saved = new[] { RenderJobsForm.jobsFilePath, RenderJobsForm.configFilePath }.Where(File.Exists)
+            .SelectMany(f => Xml.XmlHelper.FromXmlFile<RenderJobs>(f)).Single(j => j.ID == jobs[0].ID);
+        Assert.Equal(RenderStatus.Complete, saved.Status);
+        Assert.Equal(Path.Combine(folder, "a.out"), saved.OutputFile);
+        Assert.Empty(Application.OpenForms.OfType<RenderProgressWindows.RenderProgressDialog>());
+    }
+
+    [Theory]
+    [InlineData(RenderStatus.Canceled)]
+    [InlineData(RenderStatus.Waiting)]
+    public void StopCancelsTheJobsLeftAndPauseLeavesThemWaiting(RenderStatus control)
+    {
+        string folder = Folder();
+        List<RenderJob> jobs = new List<RenderJob> { Job(folder, "a"), Job(folder, "b"), Job(folder, "c") };
+        jobs[0].Template = "no such template";
+        using (RenderBatch batch = new RenderBatch(jobs, true, new TranscoderOptions()))
+        {
+            batch.JobComplete += delegate(RenderJob job)
+            {
+                if (job == jobs[1])
+                    ExtensionMain.Messenger.Publish((string)du.StringTable.ahck(), null, control);
+            };
+            batch.Run();
+        }
+
+        Assert.Equal(RenderStatus.Failed, jobs[0].Status);
+        Assert.Equal(RenderStatus.Complete, jobs[1].Status);
+        Assert.Equal(control, jobs[2].Status);
+        // With several jobs the output name carries the job's number.
+        Assert.StartsWith("b", Path.GetFileName(Directory.GetFiles(folder, "*.out").Single()));
+    }
+
+    static string Folder()
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "render-run-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        return folder;
+    }
+
+    /// <summary>
+    /// A job rendering a second of a source in the folder with the test renderer, into the folder.
+    /// </summary>
+    static RenderJob Job(string folder, string name)
+    {
+        Vegas host = StartTests.Host;
+        if (!host.Renderers.Any(r => r.Name == "Run test renderer"))
+        {
+            Renderer renderer = new Renderer("Run test renderer") { FileExtension = ".out" };
+            renderer.Templates.Add(new RenderTemplate(renderer, "Run test template"));
+            host.Renderers.Add(renderer);
+        }
+        string source = Path.Combine(folder, name + ".veg");
+        File.WriteAllText(source, string.Empty);
+        RenderJob job = new RenderJob { Renderer = "Run test renderer", Template = "Run test template", OutputFolderType = DestinationFolder.Custom, CustomOutputFolder = folder };
+        job.Sources.Add(new Source { Type = SourceType.Range, FilePath = source, RenderStart = Timecode.FromSeconds(1), RenderLength = Timecode.FromSeconds(1) });
+        return job;
+    }
+}
