@@ -6,7 +6,7 @@
 //   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name="" Selected="true|false"/></Track>
 //   <Marker Position="" Label=""/> <Region Position="" Length="" Label=""/>
 //   <CommandMarker Position="" Type="" Parameter=""/> <Bin Name=""> (see MediaBin.Items.cs)
-//   <Renderer Name="" Extension=""><Template Name=""/></Renderer> (the host's renderers)</Project>
+//   <Renderer Name="" Extension="" ClassID=""><Template Name="" Guid=""/></Renderer> (the host's renderers)</Project>
 // Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
 using System;
 using System.Collections.Generic;
@@ -277,7 +277,7 @@ namespace ScriptPortal.Vegas
             Offset = new Timecode();
         }
 
-        public MediaStream MediaStream { get; private set; }
+        public MediaStream MediaStream { get; internal set; }
         public Media Media { get { return MediaStream.Parent; } }
         public Timecode Offset { get; set; }
         public string Name { get { return System.IO.Path.GetFileName(Media.FilePath); } }

@@ -42,5 +42,15 @@ namespace du
             return ((Encoding) ycc).GetString((byte[]) ycb, 1010886, 16);
         }
 
+        internal static string BackupFolderCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010934, 16);
+        }
+
+        internal static string BackupPanelCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1010950, 16);
+        }
+
     }
 }

@@ -177,10 +177,55 @@ namespace App.Extension
             DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
             openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
             modules.Add(openFiles);
+            // Notes (issue 19): the comment dialog with the saved user comment.
+            DockCommand notes = new DockCommand(CommandOwner.Owner0, StringTable.NotesCommandName(), ImageIndex.NotesIcon);
+            notes.OpenDialog<NotesDialogs.NotesDialog>(new object[0], null, null);
+            modules.Add(notes);
+            // Project sweeper (issue 19): lists the leftover files of the kinds its options name.
+            DockCommand sweeper = new DockCommand(CommandOwner.Owner0, StringTable.SweeperCommandName(), ImageIndex.Options16);
+            sweeper.OpenDialog<ProjectSweeperUI.ProjectSweeperDialog>(new object[0], null, null);
+            modules.Add(sweeper);
+            // Project history (issue 19): the module tracks the projects used; its command shows
+            // the recent projects (the menu or the history window, as its options say).
+            ProjectHistoryManagement.ProjectHistoryManager history = new ProjectHistoryManagement.ProjectHistoryManager();
+            modules.Add(history);
+            DockCommand historyMenu = new DockCommand(CommandOwner.Owner0, StringTable.HistoryCommandName(), ImageIndex.ProjectsHistoryIcon);
+            historyMenu.SetCallback(StringTable.HistoryCommandName(), history.ShowHistoryMenu, new object[0]);
+            modules.Add(historyMenu);
+            // Project archive (issue 19): its options; OK copies the project and its media there.
+            DockCommand archive = new DockCommand(CommandOwner.Owner0, StringTable.ArchiveCommandName(), ImageIndex.ProjectArchivingIcon);
+            archive.OpenDialog<ArchiveDialogs.ArchiveOptionsForm>(new object[0], null, null);
+            modules.Add(archive);
+            // Render tools (issue 21): quick render of the selected events, loop region or regions.
+            DockCommand quickRender = new DockCommand(CommandOwner.Owner0, StringTable.QuickRenderCommandName(), ImageIndex.QuickRender);
+            quickRender.OpenDialog<QuickRenderUi.QuickRenderForm>(new object[0], null, null);
+            modules.Add(quickRender);
+            // Render tools (issue 21): instant DVD, the timeline rendered and authored to a DVD.
+            DockCommand instantDvd = new DockCommand(CommandOwner.Owner0, StringTable.InstantDvdCommandName(), ImageIndex.InstantDvd);
+            instantDvd.OpenDialog<App.DvdExport.DvdExportForm>(new object[0], null, null);
+            modules.Add(instantDvd);
             // Toolbar menus (issue 16): the quick-select, Windows, help and timeline commands.
             DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
             modules.Add(toolbarMenus);
             modules.AddRange(toolbarMenus.GetItems());
+            // Media tools (issue 20): the bin picker shows the project's media bins.
+            DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
+            mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);
+            modules.Add(mediaBins);
+            // Media tools (issue 20): replace project media with alternates found in folders.
+            DockCommand replaceMedia = new DockCommand(CommandOwner.Owner0, StringTable.ReplaceMediaCommandName(), ImageIndex.Replace);
+            replaceMedia.OpenDialog<MediaReplacement.ReplaceMediaDialog>(new object[] { null, false }, null, null);
+            modules.Add(replaceMedia);
+            // Media tools (issue 20): the proxy builder, and the module that gives finished proxy
+            // renders the proxy extension.
+            DockCommand proxyBuilder = new DockCommand(CommandOwner.Owner0, StringTable.ProxyBuilderCommandName(), ImageIndex.ProxyBuilder);
+            proxyBuilder.OpenDialog<ProxyImport.ProxyImportForm>(new object[] { GetOptions<Brivevia.ProxyMedia.ProxyBuilderOptions>(), GetOptions<Brivevia.ProjectMedia.ReplaceMediaOptions>(Brivevia.ProjectMedia.ReplaceMediaOptions.CreateSerializerOverrides()) }, null, null);
+            modules.Add(proxyBuilder);
+            modules.Add(new Brivevia.ProxyCommands.ProxyMediaCommand());
+            // Backup folder commands (issue 7): check or choose the backup folder, show the panel.
+            BackupCommands.BackupCommandHandler backupCommands = new BackupCommands.BackupCommandHandler();
+            modules.Add(backupCommands);
+            modules.AddRange(backupCommands.GetItems());
             return modules;
         }
     }
