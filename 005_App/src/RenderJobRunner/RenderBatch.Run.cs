@@ -103,10 +103,14 @@ namespace RenderJobRunner
 				this.progressDialog.igb(job, this.activeIndex, job.OutputFile);
 				this.renderStart = job.FirstSource.RenderStart;
 				this.renderEnd = this.renderStart + job.FirstSource.RenderLength;
-				using (RenderJobStates.RenderJobStatus s = new RenderJobStates.RenderJobStatus(job, this.renderStart, this.renderEnd))
+				// A job skipped from the progress window before its render starts is not rendered.
+				if (job.Status == RenderStatus.Rendering)
 				{
-					s.Execute();
-					job.Status = s.Status;
+					using (RenderJobStates.RenderJobStatus s = new RenderJobStates.RenderJobStatus(job, this.renderStart, this.renderEnd))
+					{
+						s.Execute();
+						job.Status = s.Status;
+					}
 				}
 				job.ErrorMsg = job.Status == RenderStatus.Complete ? null : job.Status.ToString();
 			}
@@ -217,9 +221,16 @@ namespace RenderJobRunner
 				}
 				this.progressDialog.Dispose();
 				this.progressDialog = null;
+				// The mutex is owned only when this batch created it.
 				if (this.mutex != null)
 				{
-					this.mutex.ReleaseMutex();
+					try
+					{
+						this.mutex.ReleaseMutex();
+					}
+					catch (ApplicationException)
+					{
+					}
 					this.mutex.Close();
 				}
 			}
