@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using App.Extension;
+using Brivevia.Helpers;
 using Brivevia.Transcoder;
 using Helpers.FileSystem;
 using Helpers.Windows;
@@ -66,6 +67,34 @@ public class RenderRunTests
         Assert.Equal(control, jobs[2].Status);
         // With several jobs the output name carries the job's number.
         Assert.StartsWith("b", Path.GetFileName(Directory.GetFiles(folder, "*.out").Single()));
+    }
+
+    [Fact]
+    public void ThePresetsModeIsCountedDownAfterTheRunAndCanBeChanged()
+    {
+        RenderAssistantOptions assistant = ExtensionMain.GetOptions<RenderAssistantOptions>();
+        RenderAssistantPreset preset = new RenderAssistantPreset { Name = "run-" + Guid.NewGuid().ToString("N"), ShutdownMode = ShutdownMode.Sleep, WaitSeconds = 10 };
+        assistant.Presets.Add(preset);
+        string countdown = null;
+        try
+        {
+            RenderQueueTests.InDialog(delegate(Timers.TimeoutForm form)
+            {
+                countdown = form.Controls.OfType<DevExpress.XtraEditors.LabelControl>().Last().Text;
+                form.Controls.OfType<DevExpress.XtraEditors.RadioGroup>().Single().EditValue = Convert.ToDecimal(ShutdownMode.Hibernate);
+                form.AcceptButton.PerformClick();
+            });
+            using (RenderBatch batch = new RenderBatch(new List<RenderJob> { Job(Folder(), "a") }, true, new TranscoderOptions { RenderAssistantPresetName = preset.Name }))
+                batch.Run();
+        }
+        finally
+        {
+            assistant.Presets.Remove(preset);
+        }
+
+        // The wait is at least 30 seconds; the mode picked in the countdown is the one done.
+        Assert.Equal("0:30", countdown);
+        Assert.Equal(ShutdownMode.Hibernate, ShutdownActions.Last);
     }
 
     static string Folder()

@@ -32,6 +32,14 @@ namespace RenderAssistant
 		}
 
 		/// <summary>
+		/// The seconds counted down before the mode after the run.
+		/// </summary>
+		internal int WaitSeconds
+		{
+			get { return yku.WaitSeconds; }
+		}
+
+		/// <summary>
 		/// The renderer and template the run uses, as the log and the tray show them.
 		/// </summary>
 		internal static string hgy(RenderTemplate t)

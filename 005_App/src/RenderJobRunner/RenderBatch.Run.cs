@@ -60,6 +60,18 @@ namespace RenderJobRunner
 			}
 			this.currentJob = null;
 			this.progressDialog.igd(this.stopwatch.Elapsed);
+
+			// The mode after the run is counted down first; it can be changed or canceled there.
+			if (this.shutdownMode != ShutdownMode.DoNothing && this.tray != null)
+			{
+				using (Timers.TimeoutForm f = new Timers.TimeoutForm(this.tray.WaitSeconds, this.shutdownMode, true))
+				{
+					if (f.ShowDialog() == System.Windows.Forms.DialogResult.OK && f.Mode != ShutdownMode.DoNothing)
+					{
+						ShutdownActions.Run(f.Mode);
+					}
+				}
+			}
 		}
 
 		/// <summary>

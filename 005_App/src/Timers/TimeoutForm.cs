@@ -26,9 +26,9 @@ namespace Timers
         public TimeoutForm(int seconds, ShutdownMode mode, bool canChangeMode)
         {
             InitializeComponent();
-            SetFormIcon(App.Images.ImageIndex.TimerIcon);
-            okButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.OkIndex];
-            cancelButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.CancelIndex];
+            SetIcon(App.Images.ImageIndex.History);
+            okButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Ok];
+            cancelButton.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Cancel];
             // The radio group stores decimal edit values, so the mode is converted to match.
             modeGroup.EditValue = Convert.ToDecimal(mode);
             modeGroup.Enabled = canChangeMode;
