@@ -1,5 +1,5 @@
-// Stand-in for the host API (ScriptPortal.Vegas): what kind of media it is. The stand-in's media
-// are files (generated media: see Media.Generated.cs); image sequences are not made.
+// Stand-in for the host API (ScriptPortal.Vegas): what kind of media it is. Image sequences are not
+// made (generated media: Media.Generated.cs).
 namespace ScriptPortal.Vegas
 {
     public partial class Media
