@@ -44,13 +44,13 @@ public class FxModulesTests
         new EntryPoint().FromVegas(StartTests.Host, null, null, args);
     }
 
-    static FxModuleMenu Open(string kind)
+    internal static FxModuleMenu Open(string kind)
     {
         ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, StartTests.Host).Single(command => command.Name == kind).InvokeCommand();
         return (FxModuleMenu)Application.OpenForms.OfType<DockWindow>().Select(window => window.View).OfType<FXModuleEntry>().Last().HostedControl;
     }
 
-    static ToolStripItemCollection Tools(FxModuleMenu menu)
+    internal static ToolStripItemCollection Tools(FxModuleMenu menu)
     {
         return ((ContextMenuStrip)Panel(menu).ContextMenuStrip).Items.OfType<ToolStripMenuItem>().Last().DropDownItems;
     }
@@ -60,7 +60,7 @@ public class FxModulesTests
         return menu.Controls.Cast<Control>().SelectMany(control => control.Controls.OfType<PanelControl>()).Single();
     }
 
-    static void Close()
+    internal static void Close()
     {
         foreach (DockWindow window in Application.OpenForms.OfType<DockWindow>().Where(window => window.View is FXModuleEntry).ToList())
             window.Close();

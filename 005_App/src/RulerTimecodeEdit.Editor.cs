@@ -26,6 +26,15 @@ sealed partial class RulerTimecodeEdit
     /// </summary>
     [DefaultValue(false)]
     public bool ShowFractions { get; set; }
+
+    /// <summary>
+    /// The least value the editor takes; null sets no limit.
+    /// </summary>
+    public Timecode MinValue
+    {
+        get { return minimum; }
+        set { minimum = value; }
+    }
     #endregion
 
     #region Methods

@@ -62,6 +62,8 @@ partial class TimecodeEditor
         timecode = timecode ?? TimeConverter.Zero;
         if (fRange.Minimum != null && timecode < fRange.Minimum)
             timecode = fRange.Minimum;
+        if (Properties.MinValue != null && timecode < Properties.MinValue)
+            timecode = Properties.MinValue;
         if (fRange.Maximum != null && timecode > fRange.Maximum)
             timecode = fRange.Maximum;
         return timecode;

@@ -14,6 +14,8 @@ namespace FxModules
         private static readonly FXListEntry[] AllEntries =
         {
             new FXListEntry(FXModuleKind.Tweener, StringTable.RefreshEnvelopesName(), StringTable.RefreshEnvelopesId(), ImageIndex.MenuButton, typeof(Tools.Envelopes.RefreshEnvelopes)),
+            new FXListEntry(FXModuleKind.StrobeLight, StringTable.RulerName(), StringTable.RulerId(), ImageIndex.MenuButton, typeof(Ui.RulerSettings.RulerDialog)),
+            new FXListEntry(FXModuleKind.ApplyRemoveFX, StringTable.EventRangeName(), StringTable.EventRangeId(), ImageIndex.MenuButton, typeof(Ui.EventRangeSettings.EventRangeDialog)),
         };
 
         public readonly List<FXListEntry> Entries = new List<FXListEntry>();

@@ -36,5 +36,55 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1028406, 16);
         }
+
+        internal static string EventRangeTimeKey()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028422, 16);
+        }
+
+        internal static string EventRangeOptionKey1()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028438, 16);
+        }
+
+        internal static string EventRangeOptionKey2()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028454, 16);
+        }
+
+        internal static string EventRangeOptionKey3()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028470, 16);
+        }
+
+        internal static string EventRangeOptionKey4()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028486, 16);
+        }
+
+        internal static string EventRangeOptionKey5()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028502, 16);
+        }
+
+        internal static string RulerName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028518, 16);
+        }
+
+        internal static string RulerId()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028534, 16);
+        }
+
+        internal static string EventRangeName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028550, 16);
+        }
+
+        internal static string EventRangeId()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028566, 16);
+        }
     }
 }

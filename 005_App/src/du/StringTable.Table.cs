@@ -44,6 +44,7 @@ namespace du
             (1040614, 16, 'n'), (1040630, 16, 'n'), (1040678, 16, 'n'), // issue 21: quick render subfolder and bin names, burning program's file name
             (1009718, 16, 'n'), // issue 18: icon folder name
             (1028342, 16, 'n'), (1028358, 16, 'n'), (1028374, 16, 'n'), (1028406, 16, 'n'), // issue 15: FX module view, channel and task names, tool id
+            (1028422, 16, 'n'), (1028438, 16, 'n'), (1028454, 16, 'n'), (1028470, 16, 'n'), (1028486, 16, 'n'), (1028502, 16, 'n'), (1028534, 16, 'n'), (1028566, 16, 'n'), // issue 15: event range setting names, ruler and event range tool ids
             (1029222, 16, 'n'), (1029302, 16, 'n'), // issue 16: quick-select dock view's instance name, the dock view name the toolbar looks for
             (1037646, 16, 'n'), // issue 20: the bin picker's tag column field name
             (1037678, 16, 'n'), (1037710, 16, 'n'), (1037726, 16, 'n'), (1037742, 16, 'n'), (1037758, 16, 'n'), (1037790, 16, 'n'), (1037806, 16, 'n'), // issue 20: replace-media XML names and override keys, proxy folder and channel, file name tag

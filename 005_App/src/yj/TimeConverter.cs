@@ -70,5 +70,13 @@ namespace yj
         {
             get { return Timecode.FromFrames(1); }
         }
+
+        /// <summary>
+        /// The shortest length a tool's time setting takes: one frame.
+        /// </summary>
+        public static Timecode MinimumTime
+        {
+            get { return OneFrame; }
+        }
     }
 }

@@ -3,8 +3,7 @@ using DevExpress.XtraEditors;
 using ScriptPortal.Vegas;
 using App.Extension;
 using du;
-using Timing;
-using TimecodeEditors;
+using yj;
 using Brivevia.DockableBases;
 using Brivevia.ToolDialogs;
 
@@ -33,14 +32,14 @@ namespace Ui.EventRangeSettings
         {
             InitializeComponent();
             tcRange.Properties.MinValue = TimeConverter.MinimumTime;
-            tcRange.Value = ExtensionMain.Settings.GetValue<Timecode>((string)StringTable.EventRangeTimeKey(), Timecode.FromSeconds(2d));
+            tcRange.Value = ExtensionMain.Settings.Get<Timecode>((string)StringTable.EventRangeTimeKey(), Timecode.FromSeconds(2d));
             // Only the fifth option defaults to checked; checkEdit2 and checkEdit4 are not loaded
             // from settings.
-            checkEdit7.Checked = ExtensionMain.Settings.GetValue<bool>((string)StringTable.EventRangeOptionKey5(), true);
-            checkEdit3.Checked = ExtensionMain.Settings.GetValue<bool>((string)StringTable.EventRangeOptionKey1(), false);
-            checkEdit5.Checked = ExtensionMain.Settings.GetValue<bool>((string)StringTable.EventRangeOptionKey2(), false);
-            checkEdit1.Checked = ExtensionMain.Settings.GetValue<bool>((string)StringTable.EventRangeOptionKey3(), false);
-            checkEdit6.Checked = ExtensionMain.Settings.GetValue<bool>((string)StringTable.EventRangeOptionKey4(), false);
+            checkEdit7.Checked = ExtensionMain.Settings.Get<bool>((string)StringTable.EventRangeOptionKey5(), true);
+            checkEdit3.Checked = ExtensionMain.Settings.Get<bool>((string)StringTable.EventRangeOptionKey1(), false);
+            checkEdit5.Checked = ExtensionMain.Settings.Get<bool>((string)StringTable.EventRangeOptionKey2(), false);
+            checkEdit1.Checked = ExtensionMain.Settings.Get<bool>((string)StringTable.EventRangeOptionKey3(), false);
+            checkEdit6.Checked = ExtensionMain.Settings.Get<bool>((string)StringTable.EventRangeOptionKey4(), false);
         }
 
         protected override void Dispose(bool disposing)

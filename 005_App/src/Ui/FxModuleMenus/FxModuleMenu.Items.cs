@@ -38,6 +38,12 @@ namespace Ui.FxModuleMenus
 
         internal void OpenTool(FXListEntry entry)
         {
+            if (typeof(Form).IsAssignableFrom(entry.ControlType))
+            {
+                using (Form dialog = (Form)Core.CoreLibrary.CreateInstance(entry.ControlType, new object[] { this }))
+                    dialog.ShowDialog();
+                return;
+            }
             Control control = entry.GetControl(this);
             panelControl.Controls.Clear();
             control.Dock = DockStyle.Fill;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using ScriptPortal.Vegas;
-using TimecodeEditors;
 using TrackBarPanels;
 using Brivevia.DockableBases;
 using Brivevia.ToolDialogs;
