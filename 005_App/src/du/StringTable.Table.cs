@@ -45,6 +45,7 @@ namespace du
             (1040614, 16, 'n'), (1040630, 16, 'n'), (1040678, 16, 'n'), // issue 21: quick render subfolder and bin names, burning program's file name
             (1009718, 16, 'n'), // issue 18: icon folder name
             (1028342, 16, 'n'), (1028358, 16, 'n'), (1028374, 16, 'n'), (1028406, 16, 'n'), // issue 15: FX module view, channel and task names, tool id
+            (1028422, 16, 'n'), (1028438, 16, 'n'), (1028454, 16, 'n'), (1028470, 16, 'n'), (1028486, 16, 'n'), (1028502, 16, 'n'), (1028534, 16, 'n'), (1028566, 16, 'n'), // issue 15: event range setting names, ruler and event range tool ids
             (1029222, 16, 'n'), (1029302, 16, 'n'), // issue 16: quick-select dock view's instance name, the dock view name the toolbar looks for
             (1031270, 16, 'n'), (1031286, 16, 'n'), (1031302, 16, 'n'), (1031318, 16, 'n'), (1031334, 16, 'n'), (1031350, 16, 'n'), (1031366, 16, 'n'), (1031430, 16, 'n'), (1031446, 16, 'n'), // issue 17: track tools and tools dock view and command names, tools ruler format setting name, track kind and subtitles style command names, track/event options folder and command names
             (1037646, 16, 'n'), // issue 20: the bin picker's tag column field name
