@@ -18,9 +18,9 @@ using Xunit;
 /// picker its bins as they nest; batch
 /// import brings a folder's files that match the include masks and no exclude mask into bins by
 /// kind, and takes away the bins it made and left empty; replace media swaps a media for the
-/// file of its name found by the searches that are on and logs the pair; the proxy builder opens
-/// with its options, and a finished proxy render handed over on the Proxy channel gets the proxy
-/// extension.
+/// file of its name found by the searches that are on and logs the pair; the proxy builder renders
+/// each video media of the project beside it and hands it over for the proxy extension; a
+/// finished proxy render handed over on the Proxy channel gets the proxy extension.
 /// </summary>
 [Collection("Host project")]
 public class MediaToolsTests
@@ -140,30 +140,32 @@ public class MediaToolsTests
     }
 
     [Fact]
-    public void ProxyBuilderOpensWithItsOptions()
+    public void ProxyBuilderRendersEachVideoMediaAndRenamesItToTheProxyExtension()
     {
-        Assert.NotNull(StartTests.Host);
-        // A saved template: without one the dialog presets the host's first renderer, whose GUID
-        // text is issue 21's.
+        string folder = NewFolder("clip.mp4");
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        host.Project.MediaPool.Add(new Media(Path.Combine(folder, "clip.mp4")));
+        Renderer renderer = new Renderer("Proxy " + Guid.NewGuid()) { FileExtension = ".mxf" };
+        renderer.Templates.Add(new RenderTemplate(renderer, "Template"));
+        host.Renderers.Add(renderer);
         Brivevia.ProxyMedia.ProxyBuilderOptions options = App.Extension.ExtensionMain.GetOptions<Brivevia.ProxyMedia.ProxyBuilderOptions>();
-        options.RenderTemplate = new VegasAPI.PlugInPreset(Guid.Empty.ToString(), "Renderer", "Template");
-        List<string> shown = null;
+        options.RenderTemplate = new VegasAPI.PlugInPreset(Guid.Empty.ToString(), renderer.Name, "Template");
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += delegate
         {
             ProxyImportForm form = Application.OpenForms.OfType<ProxyImportForm>().FirstOrDefault();
-            if (form == null) return;
+            if (form == null || !form.Visible) return;
             timer.Stop();
-            shown = All(form).OfType<CheckEdit>().Where(c => c.Checked).Select(c => c.Name).ToList();
-            form.Close();
+            form.Controls.OfType<Button>().Single(b => b.Name == "btnOk").PerformClick();
         };
         timer.Start();
 
         StartTests.Command<ProxyImportForm>().InvokeCommand();
         options.RenderTemplate = null;
 
-        Assert.Contains("cbUseProxies", shown);
-        Assert.DoesNotContain("cbRenderFiles", shown);
+        Assert.False(File.Exists(Path.Combine(folder, "clip.mp4.mxf")));
+        Assert.True(File.Exists(Path.ChangeExtension(Path.Combine(folder, "clip.mp4.mxf"), du.StringTable.ProxyFileExtension())));
     }
 
     [Fact]

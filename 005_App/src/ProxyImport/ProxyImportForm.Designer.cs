@@ -164,6 +164,7 @@ namespace ProxyImport
             this.btnOk.Name = "btnOk";
             this.btnOk.Text = "OK";
             this.btnOk.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOk.Click += new System.EventHandler(this.btnOk_Click);
             this.btnCancel.Location = new System.Drawing.Point(545, 324);
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.Name = "btnCancel";
