@@ -108,3 +108,46 @@ public class SnapshotBrowserTests
         window.FindForm().Close();
     }
 }
+
+/// <summary>
+/// The browser's Export writes the selected snapshots to the folder of the export dialog.
+/// </summary>
+[Collection("Host project")]
+public class SnapshotExportTests
+{
+    [Fact]
+    public void ExportWritesTheSelectedSnapshotInTheChosenFormatByBaseNameAndNumber()
+    {
+        string file = System.IO.Path.Combine(SnapshotBrowserForm.Folder, "export-test.png");
+        Vegas host = StartTests.Host;
+        List<Snapshot> index = SnapshotBrowserForm.LoadIndex();
+        index.Add(Snapshot.Create(file, ImageFileFormat.PNG, null, Timecode.FromSeconds(3), ""));
+        SnapshotBrowserForm.SaveIndex(index);
+        string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "export-" + System.Guid.NewGuid());
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            SnapshotExportForms.SnapshotExportForm export = Application.OpenForms.OfType<SnapshotExportForms.SnapshotExportForm>().FirstOrDefault();
+            if (export == null) return;
+            timer.Stop();
+            List<ComboBoxEdit> combos = SnapshotsTests.All(export).OfType<ComboBoxEdit>().ToList();
+            combos.Single(c => c.Items.Contains(Helpers.FileSystem.DestinationFolder.SameFolder)).EditValue = folder;
+            combos.Single(c => c.Items.Contains(ExportFormat.BMP)).EditValue = ExportFormat.BMP;
+            SnapshotsTests.All(export).OfType<TextEdit>().Single().Text = "shot";
+            SnapshotsTests.All(export).OfType<SpinEdit>().Last().Value = 3;
+            SnapshotsTests.All(export).OfType<SimpleButton>().Single(b => b.Text == "OK").PerformClick();
+        };
+        timer.Start();
+
+        StartTests.Command<App.PluginModule.PluginModuleEntry>().InvokeCommand();
+        Control window = Application.OpenForms.OfType<DockWindow>().Last(w => w.View is App.PluginModule.PluginModuleEntry).View;
+        SnapshotsTests.All(window).OfType<ListView>().Single().Items.Cast<ListViewItem>().Single(i => ((Snapshot)i.Tag).SnapshotFile == file).Selected = true;
+        BackupTests.Click(window, "Export");
+        window.FindForm().Close();
+
+        string exported = System.IO.Directory.GetFiles(folder).Single();
+        Assert.EndsWith("shot001.bmp", exported);
+        using (Image image = Image.FromFile(exported))
+            Assert.Equal(System.Drawing.Imaging.ImageFormat.Bmp, image.RawFormat);
+    }
+}

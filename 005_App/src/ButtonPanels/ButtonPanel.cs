@@ -7,6 +7,7 @@ namespace ButtonPanels {
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using System.Windows.Forms.Design;
     using ScriptPortal.Vegas;
     using du;
     using VegasHost;
@@ -49,7 +50,7 @@ namespace ButtonPanels {
             this.ehl();
             // When this check is true, the constructor stops before images, tree handlers and
             // loading are set up.
-            if (global::Text.TextHelpers.ray(this)) {
+            if (global::Text.TextHelpers.IsDesignMode(this)) {
                 return;
             }
             this.button1.Image = App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.ckc];

@@ -25,6 +25,7 @@ namespace SnapshotBrowserForms
 			this.btnGenerate.Caption = "Generate";
 			this.btnGenerate.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnGenerateClick);
 			this.btnExport.Caption = "Export";
+			this.btnExport.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnExportClick);
 			this.btnCopy.Caption = "Copy";
 			this.btnCopy.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnCopyClick);
 			this.btnPreview.Caption = "Preview";

@@ -129,6 +129,14 @@ namespace SnapshotBrowserForms
 			LoadAllSnapshots(VideoFile);
 		}
 
+		private void OnExportClick(object sender, ItemClickEventArgs e)
+		{
+			if (FolderTree.SelectedItems.Count == 0)
+				return;
+			using (SnapshotExportForms.SnapshotExportForm export = new SnapshotExportForms.SnapshotExportForm(FolderTree, _SnapshotsOptions))
+				export.ShowDialog(this);
+		}
+
 		private void OnCopyClick(object sender, ItemClickEventArgs e)
 		{
 			if (SelectedSnapshot != null)

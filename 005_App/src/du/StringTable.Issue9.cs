@@ -67,5 +67,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1015134, 16);
         }
+
+        internal static string XOfY()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1015150, 16);
+        }
     }
 }
