@@ -79,10 +79,10 @@ namespace SnapshotExportForms
 				cboFolder.SelectedIndex = (int)options.ExportFolderType;
 			#endregion SetExportFolder
 			#region Set Captue Format
-			AlertPresetHelpers.FillEnumItems<ExportFormat>( cboFileFormat, options.ExportFormat );
+			AlertPresetHelpers.FillEnumCombo<ExportFormat>( cboFileFormat, options.ExportFormat );
 			#endregion Set Captue Format
 			#region Set Overwrite mode
-			AlertPresetHelpers.FillEnumItems<Helpers.OverwriteMode>( cboOverwrite, options.OverwriteMode );
+			AlertPresetHelpers.FillEnumCombo<Helpers.OverwriteMode>( cboOverwrite, options.OverwriteMode );
 			#endregion Set Overwrite mode
 			cbAddProjectName.Checked = options.AddProjectName;
 			txtBaseName.Text = options.BaseName;

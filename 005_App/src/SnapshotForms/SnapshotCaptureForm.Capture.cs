@@ -26,7 +26,7 @@ namespace SnapshotForms
 				cbJPEG.Checked = _options.CaptureFormat == ImageFileFormat.JPEG;
 				cbPNG.Checked = _options.CaptureFormat == ImageFileFormat.PNG;
 			}
-			AlertPresets.AlertPresetHelpers.FillEnumItems(cboDeinterlace, _options.DeinterlaceMethod);
+			AlertPresets.AlertPresetHelpers.FillEnumCombo(cboDeinterlace, _options.DeinterlaceMethod);
 			base.OnLoad(e);
 		}
 

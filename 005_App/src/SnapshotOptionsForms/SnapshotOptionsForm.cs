@@ -65,7 +65,7 @@ namespace SnapshotOptionsForms
 			// The "use project settings" entry is inserted at index 0 after the enum items are
 			// filled, so every enum item moves down by one. Index 0 is picked only when the
 			// project method is in use.
-			AlertPresetHelpers.FillEnumItems<VegasAPI.DeinterlaceMethod>(cboDeinterlace, options.DeinterlaceMethod);
+			AlertPresetHelpers.FillEnumCombo<VegasAPI.DeinterlaceMethod>(cboDeinterlace, options.DeinterlaceMethod);
 			cboDeinterlace.Properties.Items.Insert(0, du.StringTable.UseProjectSettings());
 			if (options.UseProjectDeinterlaceMethod)
 				cboDeinterlace.SelectedIndex = 0;

@@ -82,7 +82,7 @@ namespace Brivevia.Timeline.QuickSelectUI
             this.btnLoadPreset.Image = ImageIndex.Collection.Images[ImageIndex.LoadPreset];
             
             // Fills the take-name compare mode combo with Contains selected first.
-            AlertPresetHelpers.FillEnumItems<StringCompareMode>(this.cbTakeNameCompMode, StringCompareMode.Contains);
+            AlertPresetHelpers.FillEnumCombo<StringCompareMode>(this.cbTakeNameCompMode, StringCompareMode.Contains);
 
             this.directionSelectionBox1.Direction = this._selectedDirection;
             this._dataLoaded = true;
