@@ -7,6 +7,9 @@ using App.ExternalEditors2;
 using Brivevia.Tools;
 using DevExpress.XtraBars;
 using Xunit;
+using System.IO;
+using System.Linq;
+using ScriptPortal.Vegas;
 
 /// <summary>
 /// Managing the external editors and the choice made after an external edit.
@@ -77,5 +80,41 @@ public class ExternalEditorTests
             Click(form, "closeButton_Click");
         }
         Assert.Equal(ExternalEditorAfterAction.ProjectMedia, ExtensionMain.GetOptions<ExternalEditorsOptions>().AfterAction);
+    }
+
+    static ExternalEditors.ExternalEditorMenu Module(out List<CustomCommand> commands)
+    {
+        var module = ExtensionMain.CreateModules().OfType<ExternalEditors.ExternalEditorMenu>().Single();
+        commands = ((CustomCommand)module.GetItems().Cast<object>().Single()).Children.ToList();
+        return module;
+    }
+
+    static string OpenProjectWithSelectedEvent(string extension)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "t18" + Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        string media = Path.Combine(folder, "clip" + extension);
+        File.WriteAllText(media, "t18");
+        File.WriteAllText(Path.Combine(folder, "p.xml"), "<Project><Track Type=\"Audio\" Name=\"A\"><Event Start=\"0\" Length=\"2000\" Media=\"" + media + "\" Selected=\"true\"/></Track></Project>");
+        StartTests.Host.OpenProject(Path.Combine(folder, "p.xml"));
+        return media;
+    }
+
+    [Fact]
+    public void EditCommandLaunchesTheOneEditorOfTheSelectedEventsFileType()
+    {
+        Assert.NotNull(StartTests.Host);
+        string media = OpenProjectWithSelectedEvent(".t18");
+        var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
+        options.ExternalEditors.Clear();
+        options.ExternalEditors.Add(new ExternalEditor("Other t18", "/bin/false", "wav", false));
+        options.ExternalEditors.Add(new ExternalEditor("True t18", "/bin/true", " .t18; mp3", false));
+        List<CustomCommand> commands;
+        var module = Module(out commands);
+
+        commands[0].InvokeCommand();
+
+        Assert.Equal(media, Field<string>(module, "editedFilePath"));
+        Assert.True(Field<bool>(module, "editing"));
     }
 }

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security;
 using DevExpress.XtraBars;
-using Microsoft.WindowsAPICodePack.Shell;
 using Brivevia.Tools;
 using Brivevia.Commands;
 using Brivevia.Plugins;
@@ -32,6 +31,7 @@ namespace ExternalEditors
 		// ***********************************************************************
 		public ExternalEditorMenu()
 		{
+			CreateItems();
 			// Nothing is wired up when ExtensionMain.yda is set, so the menu then never subscribes
 			// to host start-up.
 			if (ExtensionMain.yda)
@@ -65,7 +65,7 @@ namespace ExternalEditors
 		private void EditSelectedEvent(object sender, EventArgs args)
 		{
 			var filter = new ExtensionFilter();
-			var options = ExtensionMain.cjj<ExternalEditorsOptions>();
+			var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
 
 			// Update the extensions list if needed
 			List<ExternalEditor> defaults = null;
@@ -77,7 +77,7 @@ namespace ExternalEditors
 				defaults = fhw();
 				foreach (var editor in defaults)
 					if (!editor.IconGenerated)
-						options.ExternalEditors.Add(CoreLibrary.qwt(editor));
+						options.ExternalEditors.Add(CoreLibrary.Clone(editor));
 				options.SaveToOwner();
 			}
 
@@ -86,14 +86,14 @@ namespace ExternalEditors
 			filter.Extension = null;
 			if (trackEvent != null)
 			{
-				var media = EventMarkerHelper.noy(trackEvent, true);
+				var media = EventMarkerHelper.noy(trackEvent);
 				// Offline, generated and image-sequence media have no single file an external
 				// editor could open, so they fall through to the unfiltered editors window.
 				if (media != null && !media.IsOffline() && !media.IsGenerated() && !media.IsImageSequence() && media.FilePath != null)
 				{
-					filter.Extension = hj.FileHelper.rii(System.IO.Path.GetExtension(media.FilePath));
+					filter.Extension = hj.FileHelper.NormalizeExtension(System.IO.Path.GetExtension(media.FilePath));
 
-					if (!ado.StringHelper.qqa(filter.Extension))
+					if (!ado.StringHelper.IsNullOrEmpty(filter.Extension))
 					{
 						// An editor matches when its list holds this extension or the wildcard
 						// entry, so one wildcard editor can turn any file into a single direct
@@ -160,7 +160,7 @@ namespace ExternalEditors
 					au.IdentityChecker.wab(VegasState.Vegas.MainWindow.Handle, this.owner.windowHook);
 				// The inverted value is saved only after the hook is installed or removed, so the
 				// stored flag follows the hook state.
-				ExtensionMain.ydd.ctx(du.StringTable.abau(), !enabled);
+				ExtensionMain.ydd.Set(du.StringTable.abau(), !enabled);
 				ExtensionMain.ydd.SaveToOwner();
 			}
 
@@ -213,9 +213,9 @@ namespace ExternalEditors
 			// ***********************************************************************
 			public void ShowEditorsMenu(object sender, EventArgs args)
 			{
-				var menu = new PopupMenu(ExtensionMain.ydc);
+				var menu = new PopupMenu(ExtensionMain.BarManager);
 				// The bar width scales 24 by yci.Width. For example, a Width of 1.5 gives 36.
-				menu.MenuBarWidth = Convert.ToInt32(24f * (float)ExtensionMain.yci.Width);
+				menu.MenuBarWidth = Convert.ToInt32(24f * (float)ExtensionMain.UIScaleFactor.Width);
 				menu.PaintMenuBar += fif;
 				menu.CloseUp += fie;
 				foreach (DockCommand command in ((DockCommand)ExtensionMain.ydb[zj.ProcessingMode.Editors]).GetChildren())
@@ -287,7 +287,7 @@ namespace ExternalEditors
 					}
 					catch (Exception ex)
 					{
-						MessageBus.qpl(VegasState.Vegas.MainWindow, du.StringTable.abat(), ex);
+						MessageBus.ShowError(VegasState.Vegas.MainWindow, du.StringTable.abat(), ex);
 					}
 			}
 
@@ -304,19 +304,19 @@ namespace ExternalEditors
 				var trackEvent = EventMarkerHelper.nqe();
 				if (trackEvent == null)
 				{
-					DisplayEvents.qvp(VegasState.Vegas.MainWindow, du.StringTable.abal());
+					DisplayEvents.ShowMessage(VegasState.Vegas.MainWindow, du.StringTable.abal(), new object[0]);
 					return;
 				}
 				if (trackEvent.ActiveTake == null)
 				{
-					DisplayEvents.qvp(VegasState.Vegas.MainWindow, du.StringTable.abam());
+					DisplayEvents.ShowMessage(VegasState.Vegas.MainWindow, du.StringTable.abam(), new object[0]);
 					return;
 				}
-				var media = EventMarkerHelper.noy(trackEvent, true);
+				var media = EventMarkerHelper.noy(trackEvent);
 				// A generated clip has no file on disk to open.
 				if (media.IsGenerated())
 				{
-					DisplayEvents.qvp(VegasState.Vegas.MainWindow, du.StringTable.aban());
+					DisplayEvents.ShowMessage(VegasState.Vegas.MainWindow, du.StringTable.aban(), new object[0]);
 					return;
 				}
 				// For an image sequence, the file at index 0 from the MediaHelper wrapper stands
@@ -327,9 +327,9 @@ namespace ExternalEditors
 					target.FilePath = media.FilePath;
 				// A missing path is reported using the fallback text abap in place of the file
 				// name.
-				if (target.FilePath == null || !hj.FileHelper.rjf(target.FilePath))
+				if (target.FilePath == null || !hj.FileHelper.FileExists(target.FilePath))
 				{
-					DisplayEvents.qvp(VegasState.Vegas.MainWindow, du.StringTable.abao(), ado.StringHelper.qqa(target.FilePath, du.StringTable.abap()));
+					DisplayEvents.ShowMessage(VegasState.Vegas.MainWindow, du.StringTable.abao(), new object[] { ado.StringHelper.NullIfEmpty(target.FilePath) ?? du.StringTable.abap() });
 					return;
 				}
 				var menu = ay.NativeMethods.vsn();
@@ -362,11 +362,11 @@ namespace ExternalEditors
 				{
 					// A failure here is reported in a message box, not thrown back to the menu
 					// code.
-					hj.FileHelper.rjd(FilePath);
+					hj.FileHelper.DeleteFile(FilePath);
 				}
 				catch (Exception ex)
 				{
-					MessageBus.qpl(VegasState.Vegas.MainWindow, du.StringTable.abak(), ex);
+					MessageBus.ShowError(VegasState.Vegas.MainWindow, du.StringTable.abak(), ex);
 				}
 			}
 		}
@@ -382,7 +382,7 @@ namespace ExternalEditors
 				var handler = new AddInFormHandler();
 				handler.Form = new ProjectSettingsForm() {AddInCommand = Command};
 				handler.Form.FormClosed += handler.OnFormClosed;
-				handler.Form.dyr();
+				handler.Form.Execute();
 			}
 		}
 
@@ -397,7 +397,7 @@ namespace ExternalEditors
 				this.Form.FormClosed -= OnFormClosed;
 				// The text-generator dialog opens only after OK, with yjp set and a path in yjq
 				// that passes the rjf check.
-				if (this.Form.DialogResult == System.Windows.Forms.DialogResult.OK && this.Form.yjp && this.Form.yjq != null && hj.FileHelper.rjf(this.Form.yjq))
+				if (this.Form.DialogResult == System.Windows.Forms.DialogResult.OK && this.Form.yjp && this.Form.yjq != null && hj.FileHelper.FileExists(this.Form.yjq))
 				{
 					using (var frm = new TextGeneratorDialog(this.Form.yjq))
 						frm.ShowDialog(this.Form);

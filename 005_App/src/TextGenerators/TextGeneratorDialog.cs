@@ -26,7 +26,6 @@ using TimelineScanning;
 using Ui.Text;
 using VegasHost;
 using Versioning;
-using xc;
 using yj;
 
 namespace TextGenerators
@@ -221,7 +220,7 @@ namespace TextGenerators
         public TextGeneratorDialog(string filename)
         {
             InitializeComponent();
-            SetFormIcon(ImageIndex.TextGenerator);
+            SetIcon(ImageIndex.DialogTextGenerator);
             generateButton.Image = ImageIndex.Collection.Images[ImageIndex.Generate];
             previewButton.Image = ImageIndex.Collection.Images[ImageIndex.Preview];
             cancelButton.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
@@ -235,9 +234,9 @@ namespace TextGenerators
             // still leaves a valid selection.
             try
             {
-                if (PlugInNodeHelpers.FindPlugIn(ResourceStrings.Text17, PlugInKind.Generator) != null)
+                if (PlugInNodeHelpers.GetPlugIn(ResourceStrings.Text17, ScriptPortal.Vegas.PlugInKind.Generator) != null)
                     AlertPresetHelpers.AddItem(textGeneratorCombo, TextGeneratorPlugin.LegacyText);
-                titlesPlugIn = PlugInNodeHelpers.FindPlugIn(ResourceStrings.Text19, PlugInKind.Generator);
+                titlesPlugIn = PlugInNodeHelpers.GetPlugIn(ResourceStrings.Text19, ScriptPortal.Vegas.PlugInKind.Generator);
                 if (titlesPlugIn != null)
                 {
                     AlertPresetHelpers.AddItem(textGeneratorCombo, TextGeneratorPlugin.TitlesAndText);
@@ -246,7 +245,7 @@ namespace TextGenerators
                 textGeneratorCombo.SelectedIndex = 0;
                 try
                 {
-                    AlertPresetHelpers.SelectItem(textGeneratorCombo, ExtensionMain.Settings.GetValue(StringTable.TextGeneratorPluginKey(), TextGeneratorPlugin.TitlesAndText));
+                    AlertPresetHelpers.SelectEnum(textGeneratorCombo, ExtensionMain.Settings.Get(StringTable.TextGeneratorPluginKey(), TextGeneratorPlugin.TitlesAndText));
                 }
                 catch { }
             }
@@ -257,29 +256,29 @@ namespace TextGenerators
                 textGeneratorCombo.SelectedIndexChanged += new EventHandler(OnTextGeneratorChanged);
                 OnTextGeneratorChanged(textGeneratorCombo, EventArgs.Empty);
             }
-            AlertPresetHelpers.FillEnum(this.rangeCombo, RenderRange.Project);
+            AlertPresetHelpers.FillEnumCombo(this.rangeCombo, RenderRange.EntireProject);
             AlertPresetHelpers.FillCodepages(this.codepageCombo);
-            AlertPresetHelpers.FillEnum(this.sourceNameCombo, SourceNameKind.ActiveTakeName);
+            AlertPresetHelpers.FillEnumCombo(this.sourceNameCombo, SourceNameKind.ActiveTakeName);
             AlertPresetHelpers.FillDateFormats(this.sourceDateFormatCombo);
-            // Timecode editors whose minimum is set to TimeConverter.MinValue should not drop to
+            // Timecode editors whose minimum is set to TimeConverter.MinimumTime should not drop to
             // zero or a negative length.
             this.durationEditor.Value = Timecode.FromSeconds(5.0);
-            this.durationEditor.Range.Minimum = TimeConverter.MinValue;
-            AlertPresetHelpers.FillEnum(this.numberingFormatCombo, NumberingFormat.Integer);
-            AlertPresetHelpers.FillRulerFormats(this.rulerFormatCombo, true);
+            this.durationEditor.Range.Minimum = TimeConverter.MinimumTime;
+            AlertPresetHelpers.FillEnumCombo(this.numberingFormatCombo, NumberingFormat.Integer);
+            AlertPresetHelpers.dil(this.rulerFormatCombo, VegasState.Vegas.Project.Ruler.Format, true);
             AlertPresetHelpers.FillDateFormats(this.dateFormatCombo, StringTable.FixedPointFormat());
-            AlertPresetHelpers.FillEnum(this.timeUnitCombo, TimeUnit.Seconds);
+            AlertPresetHelpers.FillEnumCombo(this.timeUnitCombo, TimeUnit.Seconds);
             this.startTimecodeEditor.Value = Timecode.FromMilliseconds(0.0);
             this.endTimecodeEditor.Value = Timecode.FromSeconds(10.0);
             this.stepTimecodeEditor.Value = Timecode.FromSeconds(1.0);
-            this.stepTimecodeEditor.Range.Minimum = TimeConverter.MinValue;
+            this.stepTimecodeEditor.Range.Minimum = TimeConverter.MinimumTime;
             DateTime now = DateTime.Now;
             this.startDateEdit.EditValue = now;
             this.endDateEdit.EditValue = now.AddSeconds(10.0);
-            this.lengthEditor.Range.Minimum = TimeConverter.MinValue;
+            this.lengthEditor.Range.Minimum = TimeConverter.MinimumTime;
             // Length and gap are capped at 72000 seconds, which is 20 hours.
             this.lengthEditor.Range.Maximum = Timecode.FromSeconds(72000.0);
-            this.gapEditor.Range.Minimum = TimeConverter.MinValue;
+            this.gapEditor.Range.Minimum = TimeConverter.MinimumTime;
             this.gapEditor.Range.Maximum = Timecode.FromSeconds(72000.0);
             // Generating from selected events is offered only while something on the timeline is
             // selected.
@@ -288,16 +287,16 @@ namespace TextGenerators
             this.exportBrowseButton.Image = ImageIndex.Collection.Images[ImageIndex.Browse];
             AlertPresetHelpers.FillCodepages(this.exportCodepageCombo, StringTable.DefaultCodepage());
             this.intervalEditor.Value = Timecode.FromSeconds(1.0);
-            this.intervalEditor.Range.Minimum = TimeConverter.MinValue;
-            this.exportFileNameEdit.Text = ExtensionMain.Settings.GetValue<string>(StringTable.ExportFileNameKey(), string.Empty);
+            this.intervalEditor.Range.Minimum = TimeConverter.MinimumTime;
+            this.exportFileNameEdit.Text = ExtensionMain.Settings.Get<string>(StringTable.ExportFileNameKey(), string.Empty);
             // The ruler offset option matters only when the project ruler does not start at zero.
             this.rulerOffsetCheck.Enabled = VegasState.Vegas.Project.Ruler.StartTime != TimeConverter.Zero;
-            this.defaultLengthEditor.Range.Minimum = TimeConverter.MinValue;
+            this.defaultLengthEditor.Range.Minimum = TimeConverter.MinimumTime;
             this.defaultLengthEditor.Range.Maximum = Timecode.FromSeconds(72000.0);
             this.defaultLengthEditor.Value = Timecode.FromSeconds(5.0);
-            AlertPresetHelpers.FillEnum(this.alignmentCombo, System.Windows.Forms.VisualStyles.ContentAlignment.Left);
-            AlertPresetHelpers.FillEnum(this.lengthChangeCombo, LengthChangeType.DoNotChange);
-            ((NamedPair<string, LengthChangeType>)this.lengthChangeCombo.SelectedItem).Name = StringTable.DoNotChangeLengthText();
+            AlertPresetHelpers.FillEnumCombo(this.alignmentCombo, System.Windows.Forms.VisualStyles.ContentAlignment.Left);
+            AlertPresetHelpers.FillNamedEnum(this.lengthChangeCombo, LengthChangeType.DoNotChange);
+            ((Tuples.NamedPair<string, LengthChangeType>)this.lengthChangeCombo.SelectedItem).First = StringTable.DoNotChangeLengthText();
             this.lengthChangeCombo.SelectedIndex = 1;
             this.lengthChangeCombo.SelectedIndex = 0;
             this.buttonPanel.Version = StringTable.PanelVersion();
@@ -307,7 +306,7 @@ namespace TextGenerators
                 this.importFileCheck.Checked = true;
                 return;
             }
-            filename = ExtensionMain.Settings.GetValue<string>(StringTable.ImportFileNameKey(), string.Empty);
+            filename = ExtensionMain.Settings.Get<string>(StringTable.ImportFileNameKey(), string.Empty);
             if (StringHelper.IsNullOrEmpty(filename) || !FileHelper.Exists(filename))
                 return;
             this.fileNameEdit.Text = filename;
@@ -414,7 +413,7 @@ namespace TextGenerators
             {
                 if (this.minimum.CompareTo(this.maximum) == 0)
                 {
-                    DisplayEvents.ShowWarning(owner, StringTable.EmptyRangeMessage(), new object[0]);
+                    DisplayEvents.ShowMessage(owner, StringTable.EmptyRangeMessage(), new object[0]);
                     return false;
                 }
                 return true;
@@ -511,7 +510,7 @@ namespace TextGenerators
             {
                 this.step = step;
                 this.format = format;
-                this.signedStep = start < end ? this.step : TimeConverter.Negate(this.step);
+                this.signedStep = start < end ? this.step : -this.step;
                 // Start 0 s, end 10 s and step 1 s give 10/1 + 1 = 11 values.
                 double d = (double)(start < end ? end - start : start - end).Nanos / (double)step.Nanos + 1.0;
                 double num1 = Math.Floor(d);

@@ -17,7 +17,8 @@ namespace au
 
         public static void ActivateWindow(IntPtr hWnd)
         {
-            NativeMethods.SwitchToThisWindow(hWnd, true);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                NativeMethods.SwitchToThisWindow(hWnd, true);
         }
 
         /// <summary>

@@ -254,6 +254,11 @@ namespace App.Extension
                     fxModule.OpenView<App.EffectsModule.FXModuleEntry>(new object[] { kind });
                     modules.Add(fxModule);
                 }
+            // External editors (issue 18): the editors command and its submenu of the module's
+            // commands.
+            global::ExternalEditors.ExternalEditorMenu externalEditors = new global::ExternalEditors.ExternalEditorMenu();
+            modules.Add(externalEditors);
+            modules.AddRange(externalEditors.GetItems());
             return modules;
         }
     }

@@ -16,7 +16,7 @@ namespace App.ProjectSettings
 {
     internal partial class ProjectSettingsForm : DialogBase
     {
-        private readonly Dictionary<Media, MediaInfoRecord> _list;
+        private readonly Dictionary<ScriptPortal.Vegas.Media, MediaInfoRecord> _list;
         private readonly TimecodeKeyframe _keyframe;
         private readonly List<ITimecodeRange> _ranges;
         private string _lastFolder;
@@ -42,7 +42,7 @@ namespace App.ProjectSettings
         private CheckEdit checkEdit5;
         private CheckEdit checkEdit6;
 
-        private sealed class MediaInfoRecord
+        private sealed partial class MediaInfoRecord
         {
             private DateTime _dateModified;
             private string _type;
@@ -69,12 +69,12 @@ namespace App.ProjectSettings
         {
             InitializeComponent();
 
-            SetIcon(ImageIndex.ProjectSettings);
+            SetIcon(ImageIndex.Info);
 
             btnOk.Image = ImageIndex.Collection.Images[ImageIndex.Ok];
             btnCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
 
-            _list = new Dictionary<Media, MediaInfoRecord>();
+            _list = new Dictionary<ScriptPortal.Vegas.Media, MediaInfoRecord>();
             _keyframe = new TimecodeKeyframe();
             _ranges = new List<ITimecodeRange>();
 
@@ -82,14 +82,14 @@ namespace App.ProjectSettings
             chkTimeline.Checked = TimelineHelpers.HasSelectedEvents();
 
             // With no stored text, the memo keeps its designer text.
-            string text = ExtensionMain.Settings.GetValue<string>(StringTable.ProjectSettings_TextKey(), null);
+            string text = ExtensionMain.Settings.Get<string>(StringTable.ProjectSettings_TextKey(), null);
             if (text != null)
             {
                 memoEdit1.Text = text;
             }
 
             // The option defaults to checked when it was never saved.
-            chkSaved.Checked = ExtensionMain.Settings.GetValue<bool>(StringTable.ProjectSettings_OptionKey(), true);
+            chkSaved.Checked = ExtensionMain.Settings.Get<bool>(StringTable.ProjectSettings_OptionKey(), true);
 
             // Uses the base offset of the local zone, so daylight saving time is not included.
             TimeSpan offset = TimeZoneInfo.Local.BaseUtcOffset;

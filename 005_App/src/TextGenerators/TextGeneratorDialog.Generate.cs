@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using ScriptPortal.Vegas;
+using App.Extension;
+using du;
+using VegasHost;
+using VegasAPI;
+
+namespace TextGenerators
+{
+    internal partial class TextGeneratorDialog
+    {
+        /// <summary>
+        /// The generator's options are offered only while a generator is chosen.
+        /// </summary>
+        private void OnTextGeneratorChanged(object sender, EventArgs e)
+        {
+            optionsButton.Enabled = textGeneratorCombo.SelectedIndex >= 0;
+        }
+
+        /// <summary>
+        /// Each numbering format has its page.
+        /// </summary>
+        private void OnNumberingFormatChanged(object sender, EventArgs e)
+        {
+            if (numberingFormatCombo.SelectedIndex >= 0)
+                tabControl.SelectedIndex = numberingFormatCombo.SelectedIndex;
+        }
+
+        private void OnBrowse(object sender, EventArgs e)
+        {
+            if (openFileDialog.ShowDialog(this) == DialogResult.OK)
+            {
+                fileNameEdit.Text = openFileDialog.FileName;
+                importFileCheck.Checked = true;
+            }
+        }
+
+        private void OnExportBrowse(object sender, EventArgs e)
+        {
+            if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
+                exportFileNameEdit.Text = saveFileDialog.FileName;
+        }
+
+        /// <summary>
+        /// The values of the run: the imported file's lines, or the chosen numbering format's
+        /// range (integer, fractional, timecode, date/time or the typed list).
+        /// </summary>
+        private ValueRangeBase CreateRange()
+        {
+            if (importFileCheck.Checked)
+                return new TextListRange(File.ReadAllLines(fileNameEdit.Text));
+            switch ((NumberingFormat)numberingFormatCombo.EditValue)
+            {
+                case NumberingFormat.Fractional:
+                    return new FractionalRange((double)spinEdit5.Value, (double)spinEdit6.Value, (double)spinEdit7.Value);
+                case NumberingFormat.Timecode:
+                    return new TimecodeRange(startTimecodeEditor.Value, endTimecodeEditor.Value, stepTimecodeEditor.Value, (RulerFormat)rulerFormatCombo.EditValue);
+                case NumberingFormat.DateTime:
+                    return new DateRange(startDateEdit.DateTime, endDateEdit.DateTime, (long)spinEdit4.Value, (TimeUnit)timeUnitCombo.EditValue, dateFormatCombo.Text);
+                case NumberingFormat.Text:
+                    return new TextListRange(memoEdit2.Lines);
+                default:
+                    return new IntegerRange((long)spinEdit1.Value, (long)spinEdit2.Value, (long)spinEdit3.Value, 0);
+            }
+        }
+
+        /// <summary>
+        /// The texts of the range, from its first value to its last; null when the range is
+        /// refused.
+        /// </summary>
+        internal List<string> GetValues()
+        {
+            range = CreateRange();
+            if (!range.Validate(this))
+                return null;
+            List<string> values = new List<string>();
+            range.Rewind();
+            for (long i = 0; i < range.Count; i++)
+            {
+                values.Add(range.ToString());
+                if (range.IsAtLimit())
+                    break;
+                range.Reset();
+            }
+            return values;
+        }
+
+        private void OnPreview(object sender, EventArgs e)
+        {
+            List<string> values = GetValues();
+            if (values != null)
+                memoEdit1.Lines = values.ToArray();
+        }
+
+        /// <summary>
+        /// Adds a video track with one text event per value, each one interval long and placed
+        /// one after the other from the cursor, made with the chosen text generator; with an
+        /// export file, the values are written there too.
+        /// </summary>
+        private void OnGenerate(object sender, EventArgs e)
+        {
+            List<string> values = GetValues();
+            if (values == null)
+                return;
+            if (exportFileNameEdit.Text.Length > 0)
+            {
+                File.WriteAllLines(exportFileNameEdit.Text, values.ToArray());
+                ExtensionMain.Settings.Set(StringTable.ExportFileNameKey(), exportFileNameEdit.Text);
+            }
+            if (importFileCheck.Checked)
+                ExtensionMain.Settings.Set(StringTable.ImportFileNameKey(), fileNameEdit.Text);
+            ExtensionMain.Settings.Set(StringTable.TextGeneratorPluginKey(), (Enum)(TextGeneratorPlugin)((Tuples.NamedPair<string, TextGeneratorPlugin>)textGeneratorCombo.SelectedItem));
+            ExtensionMain.Settings.SaveToOwner();
+
+            PlugInNode generator = titlesPlugIn ?? PlugInNodes.PlugInNodeHelpers.GetPlugIn(Strings.ResourceStrings.Text17, ScriptPortal.Vegas.PlugInKind.Generator);
+            Project project = VegasState.Vegas.Project;
+            VideoTrack track = new VideoTrack(project.Tracks.Count, generator.Name);
+            project.Tracks.Add(track);
+            Timecode start = VegasState.Vegas.Transport.CursorPosition;
+            foreach (string value in values)
+            {
+                VideoEvent textEvent = new VideoEvent(start, range.Interval, value);
+                track.Events.Add(textEvent);
+                textEvent.AddTake(new Media(generator.Name).GetVideoStreamByIndex(0));
+                start = start + range.Interval;
+            }
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+    }
+}
