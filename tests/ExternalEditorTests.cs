@@ -117,4 +117,39 @@ public class ExternalEditorTests
         Assert.Equal(media, Field<string>(module, "editedFilePath"));
         Assert.True(Field<bool>(module, "editing"));
     }
+
+    [Fact]
+    public void MediaInfoTextGoesToAFileThatTheTextGeneratorTurnsIntoTextEvents()
+    {
+        Assert.NotNull(StartTests.Host);
+        OpenProjectWithSelectedEvent(".t18");
+        foreach (string name in new[] { Strings.ResourceStrings.Text17, Strings.ResourceStrings.Text19 })
+            if (PlugInNodes.PlugInNodeHelpers.GetPlugIn(name, PlugInKind.Generator) == null)
+                StartTests.Host.Generators.Add(new PlugInNode(name, null, true));
+        List<CustomCommand> commands;
+        Module(out commands);
+        commands[4].InvokeCommand();
+        var form = Application.OpenForms.OfType<App.ProjectSettings.ProjectSettingsForm>().Single();
+        Field<DevExpress.XtraEditors.MemoEdit>(form, "memoEdit1").Text = "{0}|{2}";
+        Field<CheckBox>(form, "chkTimeline").Checked = true;
+        Field<CheckBox>(form, "chkSaved").Checked = true;
+        string file = null;
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            var dialog = Application.OpenForms.OfType<TextGenerators.TextGeneratorDialog>().FirstOrDefault();
+            if (dialog == null || !dialog.Visible) return;
+            timer.Dispose();
+            file = Field<DevExpress.XtraEditors.TextEdit>(dialog, "fileNameEdit").Text;
+            Click(dialog, "OnGenerate");
+        };
+        timer.Start();
+
+        Click(form, "btnOk_Click");
+
+        Assert.Equal(new[] { "clip.t18|t18" }, File.ReadAllLines(file));
+        TrackEvent textEvent = StartTests.Host.Project.Tracks.Last().Events.Single();
+        Assert.Equal("clip.t18|t18", textEvent.Name);
+        Assert.True(textEvent.ActiveTake.Media.IsGenerated());
+    }
 }

@@ -18,6 +18,24 @@ namespace AlertPresets
 		}
 
 		/// <summary>
+		/// Selects the named item of the value; its index, or -1 (and the selection left as it
+		/// is) when the combo has no such item.
+		/// </summary>
+		internal static int SelectItem<T>(ComboBoxEdit comboBox, T value)
+		{
+			for (int i = 0; i < comboBox.Properties.Items.Count; i++)
+			{
+				NamedPair<string, T> item = comboBox.Properties.Items[i] as NamedPair<string, T>;
+				if (item != null && Equals(item.Second, value))
+				{
+					comboBox.SelectedIndex = i;
+					return i;
+				}
+			}
+			return -1;
+		}
+
+		/// <summary>
 		/// Fills the combo with a named item for every value of the enum and selects one.
 		/// </summary>
 		internal static void FillNamedEnum<T>(ComboBoxEdit comboBox, T selected) where T : struct

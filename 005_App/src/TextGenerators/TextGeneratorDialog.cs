@@ -245,7 +245,7 @@ namespace TextGenerators
                 textGeneratorCombo.SelectedIndex = 0;
                 try
                 {
-                    AlertPresetHelpers.SelectEnum(textGeneratorCombo, ExtensionMain.Settings.Get(StringTable.TextGeneratorPluginKey(), TextGeneratorPlugin.TitlesAndText));
+                    AlertPresetHelpers.SelectItem(textGeneratorCombo, ExtensionMain.Settings.Get(StringTable.TextGeneratorPluginKey(), TextGeneratorPlugin.TitlesAndText));
                 }
                 catch { }
             }
