@@ -1,5 +1,6 @@
 // Stand-in for the host API (ScriptPortal.Vegas): the start-up event, the host's part of the custom
-// command menus, and a media file's offline state.
+// command menus, the generator plug-ins a project file names, a media file's offline state and the
+// ruler's start time.
 using System;
 
 namespace ScriptPortal.Vegas
@@ -14,6 +15,17 @@ namespace ScriptPortal.Vegas
         /// <summary>The host adds its custom commands of the category to the native menu; the
         /// stand-in host has no native menus of its own and adds none.</summary>
         public void OnCustomCmdMenuPopup(CommandCategory category, IntPtr menu) { }
+
+        /// <summary>The generator plug-ins the project file names (&lt;Generator Name=""/&gt;) join
+        /// the host's generators.</summary>
+        internal void LoadGenerators(string fileName)
+        {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.Load(fileName);
+            foreach (System.Xml.XmlElement e in doc.DocumentElement.SelectNodes("Generator"))
+                if (!Generators.Exists(delegate(PlugInNode p) { return p.Name == e.GetAttribute("Name"); }))
+                    Generators.Add(new PlugInNode(e.GetAttribute("Name"), null, true));
+        }
     }
 
     public partial class Media

@@ -413,6 +413,10 @@ namespace TextGenerators
             this.cancelButton.Size = new System.Drawing.Size(85, 23);
             this.simpleButton1.Location = new System.Drawing.Point(506, 454);
             this.simpleButton1.Size = new System.Drawing.Size(85, 23);
+            this.previewButton.Text = "Preview";
+            this.generateButton.Text = "Generate";
+            this.cancelButton.Text = "Cancel";
+            this.importFileCheck.Text = "Import";
             this.generateButton.Click += new System.EventHandler(this.OnGenerate);
             this.previewButton.Click += new System.EventHandler(this.OnPreview);
             this.browseButton.Click += new System.EventHandler(this.OnBrowse);
