@@ -123,9 +123,7 @@ public class ExternalEditorTests
     {
         Assert.NotNull(StartTests.Host);
         OpenProjectWithSelectedEvent(".t18");
-        foreach (string name in new[] { Strings.ResourceStrings.Text17, Strings.ResourceStrings.Text19 })
-            if (PlugInNodes.PlugInNodeHelpers.GetPlugIn(name, PlugInKind.Generator) == null)
-                StartTests.Host.Generators.Add(new PlugInNode(name, null, true));
+        TextGeneratorTests.AddGenerators();
         List<CustomCommand> commands;
         Module(out commands);
         commands[4].InvokeCommand();
@@ -151,5 +149,68 @@ public class ExternalEditorTests
         TrackEvent textEvent = StartTests.Host.Project.Tracks.Last().Events.Single();
         Assert.Equal("clip.t18|t18", textEvent.Name);
         Assert.True(textEvent.ActiveTake.Media.IsGenerated());
+    }
+
+    [Fact]
+    public void SeveralMatchingEditorsOpenTheChooserAndNoneTheEditorsList()
+    {
+        Assert.NotNull(StartTests.Host);
+        OpenProjectWithSelectedEvent(".t18");
+        var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
+        options.ExternalEditors.Clear();
+        options.ExternalEditors.Add(new ExternalEditor("One t18", "/bin/true", "t18", false));
+        options.ExternalEditors.Add(new ExternalEditor("Two t18", "/bin/true", "*;t18", false));
+        List<CustomCommand> commands;
+        var module = Module(out commands);
+        var shown = new List<Form>();
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                if (form.Modal && form.Visible && !shown.Contains(form))
+                {
+                    shown.Add(form);
+                    form.DialogResult = DialogResult.Cancel;
+                }
+        };
+        timer.Start();
+
+        commands[0].InvokeCommand();
+        options.ExternalEditors.RemoveAt(0);
+        options.ExternalEditors[0].FileExtensions = "wav";
+        commands[0].InvokeCommand();
+        timer.Dispose();
+
+        Assert.IsType<App.EditorChooser.EditorListForm>(shown[0]);
+        Assert.IsType<ExternalEditorsForm>(shown[1]);
+        Assert.Null(Field<string>(module, "editedFilePath"));
+    }
+
+    [Fact]
+    public void FileMenuTellsWhenNoEventIsSelectedAndHookToggleIsKept()
+    {
+        Assert.NotNull(StartTests.Host);
+        StartTests.Host.Project.Tracks.Clear();
+        List<CustomCommand> commands;
+        var module = Module(out commands);
+        var messages = new List<string>();
+        App.Dialogs.Handlers.DialogHandler handler = delegate(Dialogs.MessageBoxArgs e) { messages.Add(e.Text); return DialogResult.OK; };
+        Events.DisplayEvents.OnShow += handler;
+        try
+        {
+            commands[2].InvokeCommand();
+        }
+        finally
+        {
+            Events.DisplayEvents.OnShow -= handler;
+        }
+        Assert.Single(messages);
+
+        bool before = ExtensionMain.Settings.Get(du.StringTable.abau(), false);
+        commands[5].InvokeCommand();
+        commands[5].RaiseMenuPopup();
+        Assert.Equal(!before, commands[5].Checked);
+        commands[5].InvokeCommand();
+        Assert.Equal(before, ExtensionMain.Settings.Get(du.StringTable.abau(), false));
     }
 }

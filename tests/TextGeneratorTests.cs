@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Events;
+using ScriptPortal.Vegas;
+using Xunit;
+
+/// <summary>
+/// The text generator's ranges: a counter ends on its exact end in either direction, and a range
+/// with no values is refused.
+/// </summary>
+[Collection("Options in the registry")]
+public class TextGeneratorTests
+{
+    /// <summary>
+    /// The host's text generator plug-ins, which the dialog needs to open.
+    /// </summary>
+    internal static void AddGenerators()
+    {
+        foreach (string name in new[] { Strings.ResourceStrings.Text17, Strings.ResourceStrings.Text19 })
+            if (PlugInNodes.PlugInNodeHelpers.GetPlugIn(name, PlugInKind.Generator) == null)
+                StartTests.Host.Generators.Add(new PlugInNode(name, null, true));
+    }
+
+    static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+    }
+
+    static List<string> Counter(TextGenerators.TextGeneratorDialog dialog, int start, int end, int step)
+    {
+        Field<SpinEdit>(dialog, "spinEdit1").Value = start;
+        Field<SpinEdit>(dialog, "spinEdit2").Value = end;
+        Field<SpinEdit>(dialog, "spinEdit3").Value = step;
+        return dialog.GetValues();
+    }
+
+    [Fact]
+    public void IntegerCounterEndsOnItsExactEndUpAndDown()
+    {
+        Assert.NotNull(StartTests.Host);
+        AddGenerators();
+        using (var dialog = new TextGenerators.TextGeneratorDialog(null))
+        {
+            Assert.Equal(new[] { "1", "5", "9", "10" }, Counter(dialog, 1, 10, 4));
+            Assert.Equal(new[] { "10", "6", "2", "1" }, Counter(dialog, 10, 1, 4));
+        }
+    }
+
+    [Fact]
+    public void RangeWithoutValuesIsRefusedWithAWarning()
+    {
+        Assert.NotNull(StartTests.Host);
+        AddGenerators();
+        var messages = new List<string>();
+        App.Dialogs.Handlers.DialogHandler handler = delegate(Dialogs.MessageBoxArgs e) { messages.Add(e.Text); return DialogResult.OK; };
+        DisplayEvents.OnShow += handler;
+        try
+        {
+            using (var dialog = new TextGenerators.TextGeneratorDialog(null))
+            {
+                Assert.Null(Counter(dialog, 3, 3, 1));
+                Field<ComboBoxEdit>(dialog, "numberingFormatCombo").SelectedIndex = 4;
+                Field<MemoEdit>(dialog, "memoEdit2").Text = "";
+                Assert.Null(dialog.GetValues());
+            }
+        }
+        finally
+        {
+            DisplayEvents.OnShow -= handler;
+        }
+        Assert.Equal(2, messages.Count);
+    }
+}
