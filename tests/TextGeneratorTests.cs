@@ -72,4 +72,17 @@ public class TextGeneratorTests
         }
         Assert.Equal(2, messages.Count);
     }
+
+    [Fact]
+    public void TextClipSourceKeepsItsOwnGeneratorAndText()
+    {
+        Assert.NotNull(StartTests.Host);
+        AddGenerators();
+        var source = new Brivevia.Transcoder.Source { TextPlugin = VegasAPI.TextGeneratorPlugin.LegacyText, Name = "Clip t18" };
+        using (var dialog = new Brivevia.PlugIns.TextGeneratorDialog(source))
+        {
+            Assert.Equal(VegasAPI.TextGeneratorPlugin.LegacyText, dialog.TextPlugin);
+            Assert.Equal("Clip t18", dialog.ClipText);
+        }
+    }
 }

@@ -282,5 +282,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1034182, 16);
         }
+
+        internal static string TextGeneratorPresetKey()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1034198, 16);
+        }
     }
 }

@@ -54,6 +54,7 @@ namespace du
             (1038014, 16, 'n'), (1038046, 16, 'n'), // issue 20: proxy file extension and file name tag
             (1033542, 16, 'n'), (1033766, 16, 'n'), (1033782, 16, 'n'), (1033798, 16, 'n'), (1033814, 16, 'n'), (1033830, 16, 'n'), (1033846, 16, 'n'), (1033862, 16, 'n'), (1033974, 16, 'n'), (1033990, 16, 'n'), (1034006, 16, 'n'), (1034022, 16, 'n'), (1034038, 16, 'n'), (1034054, 16, 'n'), // issue 18: hook setting name, external editor command names, media-info and text generator setting names and file name
             (1025590, 16, 'n'), (1025622, 16, 'n'), (1025638, 16, 'n'), // issue 18: the text generator plug-ins' names
+            (1034198, 16, 'n'), // issue 18: the text clip's default preset setting name
         };
 
         private static readonly object ycb = BuildTable();

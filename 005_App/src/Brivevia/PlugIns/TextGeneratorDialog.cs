@@ -36,16 +36,16 @@ namespace Brivevia.PlugIns {
 
 			// Only generator types whose plug-in exists are added, so the combo can hold one, two
 			// or no items.
-			VegasTitlesT = PlugInNodeHelpers.FindPlugIn(ResourceStrings.Text17, VegasAPI.PlugInKind.Generator);
+			VegasTitlesT = PlugInNodeHelpers.GetPlugIn(ResourceStrings.Text17, ScriptPortal.Vegas.PlugInKind.Generator);
 			if(VegasTitlesT != null)
 				AlertPresetHelpers.AddItem<VegasAPI.TextGeneratorPlugin>(cmbType, VegasAPI.TextGeneratorPlugin.LegacyText);
-			VegasTitlesTT = PlugInNodeHelpers.FindPlugIn(ResourceStrings.Text19, VegasAPI.PlugInKind.Generator);
+			VegasTitlesTT = PlugInNodeHelpers.GetPlugIn(ResourceStrings.Text19, ScriptPortal.Vegas.PlugInKind.Generator);
 			if(VegasTitlesTT != null)
 				AlertPresetHelpers.AddItem<VegasAPI.TextGeneratorPlugin>(cmbType, VegasAPI.TextGeneratorPlugin.TitlesAndText);
 
 			// An existing source keeps its own generator. A new one uses the saved setting, or
 			// TitlesAndText if none is saved.
-			VegasAPI.TextGeneratorPlugin title = (source != null ? source.TextPlugin : ExtensionMain.Settings.GetValue<VegasAPI.TextGeneratorPlugin>(AppRes.Options_TextGEN, VegasAPI.TextGeneratorPlugin.TitlesAndText));
+			VegasAPI.TextGeneratorPlugin title = (source != null ? source.TextPlugin : ExtensionMain.Settings.Get<VegasAPI.TextGeneratorPlugin>(du.StringTable.TextGeneratorPluginKey(), VegasAPI.TextGeneratorPlugin.TitlesAndText));
 			// SelectItem returns -1 when the wanted type is not in the list, and the first item is
 			// used instead.
 			if(AlertPresetHelpers.SelectItem<VegasAPI.TextGeneratorPlugin>(cmbType, title) == -1)
@@ -53,8 +53,8 @@ namespace Brivevia.PlugIns {
 			PlugInNode node = (TextPlugin == VegasAPI.TextGeneratorPlugin.TitlesAndText ? VegasTitlesTT : VegasTitlesT);
 			if(node != null) {
 				// The source's preset takes precedence over the saved default preset.
-				string pre = (source != null && !string.IsNullOrEmpty(source.Preset) ? source.Preset : ExtensionMain.Settings.GetValue<string>(AppRes.Options_TextPRE, string.Empty));
-				AlertPresetHelpers.FillPresets(cboPreset, node, pre);
+				string pre = (source != null && !string.IsNullOrEmpty(source.Preset) ? source.Preset : ExtensionMain.Settings.Get<string>(du.StringTable.TextGeneratorPresetKey(), string.Empty));
+				AlertPresetHelpers.InitValues(cboPreset, node, pre);
 			}
 			if(source != null && !string.IsNullOrEmpty(source.Name))
 				txtText.Text = source.Name;
