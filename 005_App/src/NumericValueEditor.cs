@@ -1,5 +1,9 @@
 using System.ComponentModel;
+using System.Windows.Forms.Design;
 using DevExpress.XtraEditors.Controls;
+
+namespace afs
+{
 
 #region NumericValueEditor Class
 
@@ -73,3 +77,4 @@ partial class NumericValueEditor : DevExpress.XtraEditors.XtraUserControl, ISupp
     #endregion
 }
 #endregion
+}

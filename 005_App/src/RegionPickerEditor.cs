@@ -4,6 +4,10 @@ using ScriptPortal.Vegas;
 using AlertPresets;
 using Text;
 using Versioning;
+using bl;
+
+namespace aea
+{
 
 #region RegionPickerEditor Class
 
@@ -49,10 +53,10 @@ partial class RegionPickerEditor : BaseUserControl
             // The combo boxes are filled only at runtime, because the enums come from the Vegas
             // scripting API.
             AlertPresetHelpers.FillFieldOrders(fieldOrderComboBox, VideoFieldOrder.ProgressiveScan);
-            AlertPresetHelpers.FillDefaultItems(comboBoxEdit);
-            AlertPresetHelpers.FillAlphaTypes(alphaTypeComboBox, VideoAlphaType.Undefined);
-            AlertPresetHelpers.FillRotations(rotationComboBox, VideoOutputRotation.Unrotated);
-            AlertPresetHelpers.FillEnum<VegasAPI.Stereo3DInputMode>(stereo3DModeComboBox, VegasAPI.Stereo3DInputMode.Off);
+            AlertPresetHelpers.BindAudioOutput(comboBoxEdit);
+            AlertPresetHelpers.FillEnumCombo(alphaTypeComboBox, VideoAlphaType.Undefined);
+            AlertPresetHelpers.BindRotation(rotationComboBox, VideoOutputRotation.Unrotated);
+            AlertPresetHelpers.FillEnumCombo<VegasAPI.Stereo3DInputMode>(stereo3DModeComboBox, VegasAPI.Stereo3DInputMode.Off);
 
             // checkEdit5 is enabled only when VersionInfo.AssemblyVersion is at least
             // Version100Update467.
@@ -83,3 +87,4 @@ partial class RegionPickerEditor : BaseUserControl
     #endregion
 }
 #endregion
+}

@@ -6,7 +6,7 @@ namespace ScriptPortal.Vegas
 {
     public enum AudioResampleQuality { Good }
     public enum VideoAlphaType { Undefined, Premultiplied, PremultipliedDirty }
-    public enum VideoOutputRotation { RotateNone, None = RotateNone }
+    public enum VideoOutputRotation { RotateNone, None = RotateNone, Unrotated = RotateNone }
     public enum VideoResampleMode { Smart }
     public enum ChannelRemapping { FourPointOne }
     public enum PlugInKind { Video, Audio, Transition, Generator }

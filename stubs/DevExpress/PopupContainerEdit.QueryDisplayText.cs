@@ -1,0 +1,55 @@
+// Stand-in for DevExpress WinForms (DevExpress.XtraEditors.PopupContainerEdit.QueryDisplayText and
+// ToolTip): the owner may replace the text shown for the edit value; the editor's tooltip.
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public partial class PopupContainerEdit
+    {
+        private System.Windows.Forms.ToolTip toolTip;
+
+        public event QueryDisplayTextEventHandler QueryDisplayText;
+
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set
+            {
+                base.EditValue = value;
+                if (QueryDisplayText == null) return;
+                QueryDisplayTextEventArgs e = new QueryDisplayTextEventArgs(value, Text);
+                QueryDisplayText(this, e);
+                Text = e.DisplayText;
+            }
+        }
+
+        /// <summary>The text shown while the mouse rests on the editor.</summary>
+        public string ToolTip
+        {
+            get { return toolTip != null ? toolTip.GetToolTip(this) : null; }
+            set
+            {
+                if (toolTip == null) toolTip = new System.Windows.Forms.ToolTip();
+                toolTip.SetToolTip(this, value);
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
+
+    public class QueryDisplayTextEventArgs : System.EventArgs
+    {
+        public QueryDisplayTextEventArgs(object editValue, string displayText)
+        {
+            EditValue = editValue;
+            DisplayText = displayText;
+        }
+
+        public object EditValue { get; private set; }
+
+        public string DisplayText { get; set; }
+    }
+}
