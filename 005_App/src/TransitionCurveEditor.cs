@@ -13,6 +13,9 @@ using Brivevia.Helpers;
 using du;
 using DXR = DevExpress.XtraEditors.Repository;
 
+namespace aft
+{
+
 [Designer(typeof(ControlDesigner))]
 [DefaultEvent("Changed")]
 partial class TransitionCurveEditor : DevExpress.XtraEditors.XtraUserControl, ISupportInitialize
@@ -69,20 +72,20 @@ partial class TransitionCurveEditor : DevExpress.XtraEditors.XtraUserControl, IS
             moveUpButton.Image = ImageIndex.Collection.Images[ImageIndex.MoveUp];
             moveDownButton.Image = ImageIndex.Collection.Images[ImageIndex.MoveDown];
 
-            _PresetManager = ExtensionMain.GetInstance<GlobalPresets>();
+            _PresetManager = ExtensionMain.GetOptions<GlobalPresets>();
 
             // Fills the list from the shared transition presets, compared with PresetComparer.
             listBoxControl.dbz<Preset>(_PresetManager.Transitions, new PresetComparer(), true);
 
             // Dispose unsubscribes with an equal delegate (same target and method) and the same
             // topic, so the host drops its reference to this control.
-            ExtensionMain.Messenger.Subscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText070() });
+            ExtensionMain.Messenger.Subscribe(new MessageHandler(OnMessageReceived), new string[] { (string)StringTable.ReadText070() });
 
             // resize popup to DPI scaling
             System.Drawing.Size tileSize = ((DXR.RepositoryItemPopupBase)popupContainerEdit.Properties).PopupFormMinSize;
             // Scales the designer minimum popup size by the host DPI factor, e.g. 300x200 at 1.25
             // gives 375x250; Floor drops fractions, so 201 at 1.5 (301.5) becomes 301.
-            SizeF scalingFactor = ExtensionMain.ScaleFactor;
+            SizeF scalingFactor = ExtensionMain.UIScaleFactor;
             int width = System.Convert.ToInt32(Math.Floor(tileSize.Width * scalingFactor.Width));
             int height = System.Convert.ToInt32(Math.Floor(tileSize.Height * scalingFactor.Height));
             var scaledPopupSize = new System.Drawing.Size(width, height);
@@ -116,7 +119,7 @@ partial class TransitionCurveEditor : DevExpress.XtraEditors.XtraUserControl, IS
         if (dispose)
         {
             // Mirrors the Subscribe in the constructor; in the designer nothing was subscribed.
-            if (!TextHelpers.IsDesignMode(this)) ExtensionMain.Messenger.Unsubscribe(new MessageHandler(OnMessageReceived), new string[] { StringTable.ReadText070() });
+            if (!TextHelpers.IsDesignMode(this)) ExtensionMain.Messenger.Unsubscribe(new MessageHandler(OnMessageReceived), new string[] { (string)StringTable.ReadText070() });
 
             // The popup is closed before its tree nodes and edit value are cleared.
             popupContainerEdit.ClosePopup();
@@ -146,4 +149,5 @@ partial class TransitionCurveEditor : DevExpress.XtraEditors.XtraUserControl, IS
         public string DefaultPresetName;
     }
     #endregion
+}
 }

@@ -10,17 +10,11 @@ namespace DevExpress.XtraEditors
 
         public event QueryDisplayTextEventHandler QueryDisplayText;
 
-        public override object EditValue
+        protected override string DisplayTextOf(object value)
         {
-            get { return base.EditValue; }
-            set
-            {
-                base.EditValue = value;
-                if (QueryDisplayText == null) return;
-                QueryDisplayTextEventArgs e = new QueryDisplayTextEventArgs(value, Text);
-                QueryDisplayText(this, e);
-                Text = e.DisplayText;
-            }
+            QueryDisplayTextEventArgs e = new QueryDisplayTextEventArgs(value, base.DisplayTextOf(value));
+            if (QueryDisplayText != null) QueryDisplayText(this, e);
+            return e.DisplayText;
         }
 
         /// <summary>The text shown while the mouse rests on the editor.</summary>

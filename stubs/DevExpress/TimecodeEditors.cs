@@ -62,9 +62,12 @@ namespace DevExpress.XtraEditors
             {
                 fOldEditValue = fEditValue;
                 fEditValue = value;
-                Text = Properties.GetDisplayText(value);
+                Text = DisplayTextOf(value);
             }
         }
+
+        /// <summary>The text shown for a value.</summary>
+        protected virtual string DisplayTextOf(object value) { return Properties.GetDisplayText(value); }
 
         [Browsable(false)]
         public PopupBaseForm PopupForm { get { return popupForm; } }
@@ -94,14 +97,14 @@ namespace DevExpress.XtraEditors
         /// <summary>Shows the value in the current settings.</summary>
         public override void Refresh()
         {
-            Text = Properties.GetDisplayText(EditValue);
+            Text = DisplayTextOf(EditValue);
             base.Refresh();
         }
 
         protected override void OnHandleCreated(EventArgs e)
         {
             base.OnHandleCreated(e);
-            Text = Properties.GetDisplayText(EditValue);
+            Text = DisplayTextOf(EditValue);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -131,7 +134,7 @@ namespace DevExpress.XtraEditors
         protected override void OnValidating(CancelEventArgs e)
         {
             base.OnValidating(e);
-            if (Text != Properties.GetDisplayText(EditValue)) EditValue = Text;
+            if (Text != DisplayTextOf(EditValue)) EditValue = Text;
         }
     }
 }

@@ -3,6 +3,9 @@ namespace CurveEditors {
     using ScriptPortal.Vegas;
     using System;
     using System.ComponentModel;
+    using System.Windows.Forms.Design;
+    using aft;
+    using bl;
 
     [Designer(typeof(ControlDesigner))]
     internal partial class CurveEditor : BaseUserControl, ISupportInitialize {
