@@ -5,6 +5,7 @@ namespace ColorLabels {
     using App.Tracks.Kinds;
     using du;
     using DevExpress.XtraEditors;
+    using bl;
 
     [DefaultProperty("Color"), DefaultEvent("Changed"), Designer(typeof(ColorLabelDesigner))]
     internal partial class ColorLabelPanel : BaseUserControl {

@@ -23,7 +23,7 @@ namespace abs
 			Alignment = ContentAlignment.BottomCenter;
 			PrimaryKind = TrackKind.Video;
 			SecondaryKind = TrackKind.Audio;
-			Transparency = TransparencyMode.None;
+			Transparency = TransparencyMode.Opaque;
 			PrimaryFlag = false;
 			SecondaryFlag = false;
 		}

@@ -7,8 +7,8 @@ namespace App.Tracks.Kinds {
 	internal enum TrackKind
 	{
 
-		Kind0,
-		Kind1,
+		Video,
+		Audio,
 		Kind2,
 		Kind3,
 		Kind4,
