@@ -66,3 +66,40 @@ public class FxModulesTests
             window.Close();
     }
 }
+
+/// <summary>
+/// The OFX effect model reads and writes an effect's parameters by name and time.
+/// </summary>
+public class OfxEffectModelTests
+{
+    [Fact]
+    public void EffectParametersAreReadWrittenAndKeyframesMovedByName()
+    {
+        OfxEffects.OfxEffectWrapper fx = new OfxEffects.OfxEffectWrapper(Blur());
+        Assert.Equal(0.5, fx.GetValue("Amount", null));
+        Assert.True(fx.SetValue("Amount", 2.0, Timecode.FromSeconds(1d)));
+        Assert.False(fx.SetValue("Missing", 2.0, null));
+        fx.GetKeys("Amount").Single().Time = Timecode.FromSeconds(2d);
+        Assert.Equal(Timecode.FromSeconds(2d), fx.GetKeys("Amount").Single().Time);
+        Assert.Equal(2.0, fx.GetValue("Amount", Timecode.FromSeconds(3d)));
+        fx.Clear();
+        Assert.Empty(fx.GetKeys("Amount"));
+    }
+
+    [Fact]
+    public void NonOfxEffectsAndUnsupportedValuesAreRefused()
+    {
+        Assert.Throws<System.ArgumentException>(() => new OfxEffects.OfxEffectWrapper(new Effect(new PlugInNode("Plain", null, false))));
+        OfxEffects.OfxEffectWrapper fx = new OfxEffects.OfxEffectWrapper(Blur());
+        Assert.Throws<ao.OfxException>(() => fx.SetValue("Amount", 1f, null));
+        Assert.Throws<ao.OfxException>(() => fx.GetValue("Invert", null));
+    }
+
+    static Effect Blur()
+    {
+        PlugInNode node = new PlugInNode("Blur", "blur", true);
+        node.Parameters.Add(new OFXDoubleParameter("Amount", 0.5));
+        node.Parameters.Add(new OFXBooleanParameter("Invert", false));
+        return new Effect(node);
+    }
+}

@@ -123,6 +123,16 @@ namespace ScriptPortal.Vegas
             animated = true;
         }
 
+        /// <summary>The value at the time: the last keyframe at or before it (the first one before
+        /// them all), or the static value when not animated; the stand-in does not interpolate.</summary>
+        public T GetValueAtTime(Timecode time)
+        {
+            if (!animated || keyframes.Count == 0)
+                return Value;
+            K found = keyframes.FindLast(k => k.Time <= time);
+            return (found ?? keyframes[0]).Value;
+        }
+
         internal override OFXParameter Copy()
         {
             OFXParameter<T, K> copy = (OFXParameter<T, K>)MemberwiseClone();

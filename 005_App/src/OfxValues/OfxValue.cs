@@ -73,7 +73,7 @@ namespace OfxValues
 					integerValue = (int)value;
 					return;
 				}
-				throw new wk.OfxException((string)du.StringTable.acec(), new object[0]);
+				throw new ao.OfxException((string)du.StringTable.acec(), new object[0]);
 			}
 			if (value is OFXDouble2D)
 			{
@@ -99,7 +99,31 @@ namespace OfxValues
 				integer3DValue = (OFXInteger3D)value;
 				return;
 			}
-			throw new wk.OfxException((string)du.StringTable.acec(), new object[0]);
+			throw new ao.OfxException((string)du.StringTable.acec(), new object[0]);
+		}
+
+		public OFXParameterType ValueType
+		{
+			get { return valueType; }
+		}
+
+		/// <summary>
+		/// The one field the tag names, boxed.
+		/// </summary>
+		public object Value
+		{
+			get
+			{
+				switch (valueType)
+				{
+					case OFXParameterType.Integer: return integerValue;
+					case OFXParameterType.Integer2D: return integer2DValue;
+					case OFXParameterType.Integer3D: return integer3DValue;
+					case OFXParameterType.Double: return doubleValue;
+					case OFXParameterType.Double2D: return double2DValue;
+					default: return double3DValue;
+				}
+			}
 		}
 	}
 }

@@ -86,5 +86,31 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1028566, 16);
         }
+    
+
+        internal static string acds()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028582, 16);
+        }
+
+        internal static string aced()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028598, 16);
+        }
+
+        internal static string acea()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028614, 16);
+        }
+
+        internal static string acec()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028630, 16);
+        }
+
+        internal static string MotionTrack()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1028646, 16);
+        }
     }
 }

@@ -10,7 +10,6 @@ using App.Images;
 using Base;
 using du;
 using EventMarkers;
-using jz;
 using MediaSupport;
 using Brivevia;
 using Brivevia.Controls;

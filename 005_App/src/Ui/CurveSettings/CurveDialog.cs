@@ -4,8 +4,7 @@ using ScriptPortal.Vegas;
 using AlertPresets;
 using App.Extension;
 using du;
-using Timing;
-using TimecodeEditors;
+using yj;
 using Brivevia.DockableBases;
 using Brivevia.ToolDialogs;
 
