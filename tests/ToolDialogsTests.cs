@@ -4,7 +4,10 @@ using System.Windows.Forms;
 using App.Extension;
 using DevExpress.XtraEditors;
 using ScriptPortal.Vegas;
+using Brivevia.Timecodes;
+using Ui.CurveSettings;
 using Ui.EventRangeSettings;
+using Ui.MediaFxSettings;
 using Ui.FxModuleMenus;
 using Ui.RulerSettings;
 using Xunit;
@@ -47,7 +50,69 @@ public class ToolDialogsTests
         Assert.Equal(new[] { false, true, false, false }, options);
     }
 
-    static Form Show<T>(string kind, Action<T> read) where T : Form
+    [Fact]
+    public void CurveToolLoadsItsSettingsAndListsNoNoneCurve()
+    {
+        ExtensionMain.Settings.Set(du.StringTable.CurveTypeKey(), CurveType.Sharp);
+        ExtensionMain.Settings.Set(du.StringTable.CurveTimeKey2(), Timecode.FromSeconds(3d));
+        ExtensionMain.Settings.Set(du.StringTable.CurveCheckKey(), true);
+        Timecode[] times = null;
+        ComboBoxEdit[] combos = null;
+        bool check = false;
+        Show<CurveDialog>("RocketSpeed", dialog =>
+        {
+            times = dialog.Controls.OfType<TimecodeEditor>().Select(editor => editor.Value).ToArray();
+            combos = dialog.Controls.OfType<ComboBoxEdit>().ToArray();
+            check = dialog.Controls.OfType<CheckEdit>().Single().Checked;
+        });
+        Timecode frame = Timecode.FromFrames(1), second = Timecode.FromSeconds(1d);
+        Assert.Equal(new[] { frame, Timecode.FromSeconds(3d), frame, frame, second, second }, times);
+        Assert.Equal(CurveType.Sharp, combos[0].EditValue);
+        Assert.DoesNotContain(CurveType.None, combos[0].Properties.Items.Cast<object>());
+        Assert.Equal("Normal", combos[1].EditValue.ToString());
+        Assert.True(check);
+    }
+
+    [Fact]
+    public void MediaFxToolListsThePresetsOfItsPlugInAndStartsOnEventFx()
+    {
+        PlugInNode plugIn = new PlugInNode("Media FX", Strings.ResourceStrings.Text04, true);
+        plugIn.Presets.Add(new EffectPreset("Warm"));
+        plugIn.Presets.Add(new EffectPreset("Cold"));
+        StartTests.Host.VideoFX.Add(plugIn);
+        ComboBoxEdit[] combos = null;
+        try
+        {
+            Show<MediaFxDialog>("ApplyRemoveFX", dialog => combos = dialog.Controls.OfType<ComboBoxEdit>().ToArray(), 1);
+        }
+        finally
+        {
+            StartTests.Host.VideoFX.Remove(plugIn);
+        }
+        Assert.Equal(new object[] { "Warm", "Cold" }, combos[0].Properties.Items.Cast<object>());
+        Assert.Equal("Warm", combos[0].EditValue);
+        Assert.Equal("EventFx", combos[1].EditValue.ToString());
+        Show<MediaFxDialog>("ApplyRemoveFX", dialog => combos = dialog.Controls.OfType<ComboBoxEdit>().ToArray(), 1);
+        Assert.Empty(combos[0].Properties.Items);
+    }
+
+    [Fact]
+    public void TimecodePresetToolStartsAtTenSecondsAndSetsTheProjectRate()
+    {
+        Timecode start = null;
+        decimal rate = 0;
+        Show<TimecodePresetForm>("RocketSpeed", dialog =>
+        {
+            start = dialog.Controls.OfType<TimecodeEditor>().Single().Value;
+            DevExpress.XtraBars.PopupMenu menu = (DevExpress.XtraBars.PopupMenu)typeof(TimecodePresetForm).GetField("tCommonRatesMenu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+            menu.Items[0].PerformClick();
+            rate = dialog.Controls.OfType<SpinEdit>().Last().Value;
+        }, 1);
+        Assert.Equal(Timecode.FromSeconds(10d), start);
+        Assert.Equal(System.Convert.ToDecimal(StartTests.Host.Project.Video.FrameRate), rate);
+    }
+
+    static Form Show<T>(string kind, Action<T> read, int tool = 0) where T : Form
     {
         FxModuleMenu menu = FxModulesTests.Open(kind);
         Form owner = null;
@@ -63,7 +128,7 @@ public class ToolDialogsTests
             dialog.Close();
         };
         timer.Start();
-        FxModulesTests.Tools(menu).Cast<ToolStripItem>().Single().PerformClick();
+        FxModulesTests.Tools(menu).Cast<ToolStripItem>().ElementAt(tool).PerformClick();
         timer.Dispose();
         FxModulesTests.Close();
         return owner;

@@ -14,6 +14,17 @@ namespace Drawing
                 return new Bitmap(image);
         }
 
+        /// <summary>
+        /// An icon of the image. Its handle is the caller's to free with DestroyIcon, which only
+        /// Windows has, so elsewhere no icon is made and this gives null.
+        /// </summary>
+        internal static Icon CreateIcon(Image image)
+        {
+            if (System.Environment.OSVersion.Platform != System.PlatformID.Win32NT)
+                return null;
+            return Icon.FromHandle(((Bitmap)image).GetHicon());
+        }
+
         internal static Image GetImage(string file)
         {
             return FromFile(file);

@@ -16,6 +16,9 @@ namespace FxModules
             new FXListEntry(FXModuleKind.Tweener, StringTable.RefreshEnvelopesName(), StringTable.RefreshEnvelopesId(), ImageIndex.MenuButton, typeof(Tools.Envelopes.RefreshEnvelopes)),
             new FXListEntry(FXModuleKind.StrobeLight, StringTable.RulerName(), StringTable.RulerId(), ImageIndex.MenuButton, typeof(Ui.RulerSettings.RulerDialog)),
             new FXListEntry(FXModuleKind.ApplyRemoveFX, StringTable.EventRangeName(), StringTable.EventRangeId(), ImageIndex.MenuButton, typeof(Ui.EventRangeSettings.EventRangeDialog)),
+            new FXListEntry(FXModuleKind.ApplyRemoveFX, StringTable.MediaFxName(), StringTable.MediaFxId(), ImageIndex.MenuButton, typeof(Ui.MediaFxSettings.MediaFxDialog)),
+            new FXListEntry(FXModuleKind.RocketSpeed, StringTable.CurveName(), StringTable.CurveId(), ImageIndex.MenuButton, typeof(Ui.CurveSettings.CurveDialog)),
+            new FXListEntry(FXModuleKind.RocketSpeed, StringTable.TimecodePresetName(), StringTable.TimecodePresetId(), ImageIndex.MenuButton, typeof(Brivevia.Timecodes.TimecodePresetForm)),
         };
 
         public readonly List<FXListEntry> Entries = new List<FXListEntry>();

@@ -39,6 +39,17 @@ namespace MediaSupport
 		/// <summary>
 		/// The project's media of that file, or null when the project has none.
 		/// </summary>
+		/// <summary>
+		/// The name the media is shown by: its file's name, or with fileNameOnly unset its whole
+		/// path; null media gives an empty name.
+		/// </summary>
+		internal static string GetMediaName(Media media, bool fileNameOnly)
+		{
+			if (media == null)
+				return string.Empty;
+			return fileNameOnly ? System.IO.Path.GetFileName(media.FilePath) : media.FilePath;
+		}
+
 		internal static Media FindMedia(string filePath)
 		{
 			return VegasState.Vegas.Project.MediaPool.Find(filePath);

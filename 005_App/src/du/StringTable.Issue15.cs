@@ -90,27 +90,140 @@ namespace du
 
         internal static string acds()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1028582, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027174, 16);
         }
 
         internal static string aced()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1028598, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027190, 16);
         }
 
         internal static string acea()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1028614, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027206, 16);
         }
 
         internal static string acec()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1028630, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027222, 16);
         }
 
         internal static string MotionTrack()
         {
-            return ((Encoding) ycc).GetString((byte[]) ycb, 1028646, 16);
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027238, 16);
+        }
+    
+
+        internal static string CurveTypeKey()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027254, 16);
+        }
+
+        internal static string CurveTimeKey1()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027270, 16);
+        }
+
+        internal static string CurveTimeKey2()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027286, 16);
+        }
+
+        internal static string CurveTimeKey3()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027302, 16);
+        }
+
+        internal static string CurveTimeKey4()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027318, 16);
+        }
+
+        internal static string CurveTimeKey5()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027334, 16);
+        }
+
+        internal static string CurveTimeKey6()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027350, 16);
+        }
+
+        internal static string CurveCheckKey()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027366, 16);
+        }
+    
+
+        internal static string MediaFxName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027382, 16);
+        }
+
+        internal static string MediaFxId()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027398, 16);
+        }
+
+        internal static string CurveName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027414, 16);
+        }
+
+        internal static string CurveId()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027430, 16);
+        }
+
+        internal static string StabilizerName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027446, 16);
+        }
+
+        internal static string StabilizerId()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027462, 16);
+        }
+
+        internal static string TimecodePresetName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027478, 16);
+        }
+
+        internal static string TimecodePresetId()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027494, 16);
+        }
+    
+
+        internal static string MotionTrackOption()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027510, 16);
+        }
+
+        internal static string MultipleMotionTracksOption()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027526, 16);
+        }
+
+        internal static string EffectParameterSeparator()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027542, 16);
+        }
+
+        internal static string GeneratedMedia()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027558, 16);
+        }
+
+        internal static string MediaFile()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027574, 16);
+        }
+
+        internal static string VideoTrack()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027590, 16);
         }
     }
 }

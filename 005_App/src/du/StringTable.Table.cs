@@ -52,6 +52,9 @@ namespace du
             (1037678, 16, 'n'), (1037710, 16, 'n'), (1037726, 16, 'n'), (1037742, 16, 'n'), (1037758, 16, 'n'), (1037790, 16, 'n'), (1037806, 16, 'n'), // issue 20: replace-media XML names and override keys, proxy folder and channel, file name tag
             (1037870, 72, 'g'), (1037942, 72, 'g'), // issue 20: replace-media project store keys
             (1038014, 16, 'n'), (1038046, 16, 'n'), // issue 20: proxy file extension and file name tag
+            (1027254, 16, 'n'), (1027270, 16, 'n'), (1027286, 16, 'n'), (1027302, 16, 'n'), (1027318, 16, 'n'), (1027334, 16, 'n'), (1027350, 16, 'n'), (1027366, 16, 'n'), // issue 15: curve tool setting names
+            (1027398, 16, 'n'), (1027430, 16, 'n'), (1027462, 16, 'n'), (1027494, 16, 'n'), // issue 15: media FX, curve, stabilizer and timecode preset tool ids
+            (1025446, 16, 'n'), (1025462, 16, 'n'), (1025478, 16, 'n'), (1025494, 16, 'n'), (1025510, 16, 'n'), (1025526, 16, 'n'), // issue 15: the stabilizer plug-ins' unique IDs (ResourceText09 to 14), which must differ
         };
 
         private static readonly object ycb = BuildTable();

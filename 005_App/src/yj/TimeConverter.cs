@@ -78,5 +78,13 @@ namespace yj
         {
             get { return OneFrame; }
         }
+
+        /// <summary>
+        /// The length a tool's time setting starts at where it is not the shortest: one second.
+        /// </summary>
+        public static Timecode DefaultTime
+        {
+            get { return Timecode.FromSeconds(1d); }
+        }
     }
 }

@@ -39,7 +39,7 @@ namespace Brivevia.EffectSelection
     public EffectSelectionForm(List<TrackEffectEntry> pEffects, List<MotionTrackItem> pTracks)
     {
       InitializeComponent();
-      SetDialogIcon(ImageIndex.EffectSelection);
+      SetIcon(ImageIndex.EffectSelection);
       mOK.Image     = ImageIndex.Collection.Images[ImageIndex.Ok];
       mCancel.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
       mTree.ColumnsImageList = ImageIndex.Collection;
@@ -60,19 +60,25 @@ namespace Brivevia.EffectSelection
         // name and are listed as a video track.
         if (entry.IsTrackEvent)
         {
-          Media media = EventMarkerHelper.GetActiveMedia(entry.Event);
+          Media media = EventMarkerHelper.GetMedia(entry.Event);
           source = MediaHelper.GetMediaName(media, true);
           kind   = media.IsGenerated() ? StringTable.GeneratedMedia() : StringTable.MediaFile();
         }
         else
         {
-          source = EventMarkerHelper.GetEventName(entry.Event);
+          source = EventMarkerHelper.nph(entry.Event);
           kind   = StringTable.VideoTrack();
         }
         // The entry is stored in the node Tag so the checked rows can be turned back into effect
         // entries.
-        TreeHelper.AppendNode(mTree, null, new object[] { name, source, kind, defaultTrack }).Tag = entry;
+        TreeHelper.dfy(mTree, null, new object[] { name, source, kind, defaultTrack }).Tag = entry;
       }
+    }
+
+    /// <summary>The name a row shows for the parameter: its label, or its name when it has none.</summary>
+    private static string GetParameterName(OFXEffect pEffect, OFXParameter pParameter)
+    {
+      return ado.StringHelper.NullIfEmpty(pParameter.Label) ?? pParameter.Name;
     }
 
     protected override void Dispose(bool disposing)

@@ -30,7 +30,7 @@ namespace Brivevia.MotionTrackCombo
     public MotionTrackComboForm(IList<MotionTrackItem> pTracks)
     {
       InitializeComponent();
-      SetDialogIcon(ImageIndex.MotionTrackCombo);
+      SetIcon(ImageIndex.MotionTrackCombo);
       okButton.Image     = ImageIndex.Collection.Images[ImageIndex.Ok];
       cancelButton.Image = ImageIndex.Collection.Images[ImageIndex.Cancel];
 
@@ -40,6 +40,15 @@ namespace Brivevia.MotionTrackCombo
       FillTrackCombo(variableTrackName1, pTracks, pTracks[1]);
       FillTrackCombo(variableTrackName2, pTracks, pTracks[2]);
       FillTrackCombo(variableTrackName3, pTracks, pTracks[3]);
+    }
+
+    /// <summary>Lists every track in the selector and selects the given one.</summary>
+    private static void FillTrackCombo(ComboBoxEdit combo, IList<MotionTrackItem> tracks, MotionTrackItem selected)
+    {
+      combo.Properties.Items.Clear();
+      foreach (MotionTrackItem track in tracks)
+        combo.Properties.Items.Add(track);
+      combo.EditValue = selected;
     }
 
     protected override void Dispose(bool disposing)

@@ -30,7 +30,7 @@ namespace Brivevia.MotionTrackPicker
     public MotionTrackPickerForm(IList<MotionTrackItem> trackIndices)
     {
       InitializeComponent();
-      SetDialogIcon(ImageIndex.MotionTrackPicker);
+      SetIcon(ImageIndex.MotionTrackPicker);
 
       // Options stack downward from the label with 10-pixel margins; each call moves top past the
       // option it adds.
@@ -51,6 +51,22 @@ namespace Brivevia.MotionTrackPicker
       // The height is fitted to the last option, so the dialog grows with the track count.
       ClientSize = new Size(ClientSize.Width, top);
       ResumeLayout(false);
+    }
+
+    /// <summary>Adds a button for the option at top and moves top past it; clicking it picks the
+    /// track (null for the several-tracks option) and closes the dialog with OK.</summary>
+    private void AddOption(int index, MotionTrackItem track, int left, ref int top, int width, int height, int margin, string text, int imageIndex)
+    {
+      SimpleButton button = new SimpleButton { Location = new Point(left, top), Size = new Size(width, height), Text = text, TabIndex = index };
+      if (imageIndex >= 0)
+        button.Image = ImageIndex.Collection.Images[imageIndex];
+      button.Click += delegate
+      {
+        SelectedMotionTrack = track;
+        DialogResult = DialogResult.OK;
+      };
+      Controls.Add(button);
+      top += height + margin;
     }
 
     protected override void Dispose(bool disposing)

@@ -40,20 +40,20 @@ namespace Ui.CurveSettings
             // A stored curve type that is missing falls back to Smooth; the speed combo is not
             // persisted here and always starts at Normal.
             AlertPresetHelpers.FillCurveTypes(cboCurveType, false,
-                ExtensionMain.Settings.GetValue<CurveType>((string)StringTable.CurveTypeKey(), CurveType.Smooth));
+                ExtensionMain.Settings.Get<CurveType>((string)StringTable.CurveTypeKey(), CurveType.Smooth));
             AlertPresetHelpers.FillEnumCombo<SpeedLevel>(cboSpeed, SpeedLevel.Normal);
 
             // The first four fade lengths default to the minimum time, while the last two default
             // to TimeConverter.DefaultTime, so a fresh install shows two different starting
             // lengths.
             Timecode defaultLength = TimeConverter.MinimumTime;
-            timecodeEditor1.Value = ExtensionMain.Settings.GetValue<Timecode>((string)StringTable.CurveTimeKey1(), defaultLength);
-            timecodeEditor2.Value = ExtensionMain.Settings.GetValue<Timecode>((string)StringTable.CurveTimeKey2(), defaultLength);
-            timecodeEditor3.Value = ExtensionMain.Settings.GetValue<Timecode>((string)StringTable.CurveTimeKey3(), defaultLength);
-            timecodeEditor4.Value = ExtensionMain.Settings.GetValue<Timecode>((string)StringTable.CurveTimeKey4(), defaultLength);
-            timecodeEditor5.Value = ExtensionMain.Settings.GetValue<Timecode>((string)StringTable.CurveTimeKey5(), TimeConverter.DefaultTime);
-            timecodeEditor6.Value = ExtensionMain.Settings.GetValue<Timecode>((string)StringTable.CurveTimeKey6(), TimeConverter.DefaultTime);
-            checkEdit1.Checked = ExtensionMain.Settings.GetValue<bool>((string)StringTable.CurveCheckKey(), false);
+            timecodeEditor1.Value = ExtensionMain.Settings.Get<Timecode>((string)StringTable.CurveTimeKey1(), defaultLength);
+            timecodeEditor2.Value = ExtensionMain.Settings.Get<Timecode>((string)StringTable.CurveTimeKey2(), defaultLength);
+            timecodeEditor3.Value = ExtensionMain.Settings.Get<Timecode>((string)StringTable.CurveTimeKey3(), defaultLength);
+            timecodeEditor4.Value = ExtensionMain.Settings.Get<Timecode>((string)StringTable.CurveTimeKey4(), defaultLength);
+            timecodeEditor5.Value = ExtensionMain.Settings.Get<Timecode>((string)StringTable.CurveTimeKey5(), TimeConverter.DefaultTime);
+            timecodeEditor6.Value = ExtensionMain.Settings.Get<Timecode>((string)StringTable.CurveTimeKey6(), TimeConverter.DefaultTime);
+            checkEdit1.Checked = ExtensionMain.Settings.Get<bool>((string)StringTable.CurveCheckKey(), false);
         }
 
         protected override void Dispose(bool disposing)

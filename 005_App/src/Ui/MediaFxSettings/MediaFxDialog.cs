@@ -83,6 +83,27 @@ namespace Ui.MediaFxSettings
             HookChain.FromHandle(NativeMethods.GetActiveWindow())?.Close();
         }
 
+        /// <summary>
+        /// Lists the presets of the plug-in and selects the first; the list stays empty when the
+        /// plug-in was not found.
+        /// </summary>
+        private void LoadPresets()
+        {
+            cboPreset.Properties.Items.Clear();
+            if (plugIn == null)
+            {
+                return;
+            }
+            foreach (EffectPreset preset in plugIn.Presets)
+            {
+                cboPreset.Properties.Items.Add(preset.Name);
+            }
+            if (cboPreset.Properties.Items.Count > 0)
+            {
+                cboPreset.SelectedIndex = 0;
+            }
+        }
+
         private enum MediaFxMode
         {
             [Description("Event FX")]
