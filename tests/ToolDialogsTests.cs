@@ -1,4 +1,10 @@
 using System;
+using System.Collections.Generic;
+using Brivevia.Controls;
+using Brivevia.EffectSelection;
+using Brivevia.EffectTracks;
+using Brivevia.MotionTrackPicker;
+using Brivevia.MotionTracks;
 using System.Linq;
 using System.Windows.Forms;
 using App.Extension;
@@ -10,6 +16,9 @@ using Ui.EventRangeSettings;
 using Ui.MediaFxSettings;
 using Ui.FxModuleMenus;
 using Ui.RulerSettings;
+using Ui.StabilizerSettings;
+using Brivevia.Effects;
+using Strings;
 using Xunit;
 
 /// <summary>
@@ -112,6 +121,59 @@ public class ToolDialogsTests
         Assert.Equal(System.Convert.ToDecimal(StartTests.Host.Project.Video.FrameRate), rate);
     }
 
+    [Fact]
+    public void StabilizerToolListsTheFoundStabilizersAndSelectsTheSavedOneWithItsPreset()
+    {
+        PlugInNode[] plugIns = { Stabilizer(ResourceStrings.Text09, "Fast", "Smooth"), Stabilizer(ResourceStrings.Text13, "Steady"), Stabilizer(ResourceStrings.Text12, "Fix") };
+        BatchStabilizationOptions options = ExtensionMain.GetOptions<BatchStabilizationOptions>();
+        options.Plugin = StabilizerType.BCCOpticalStabilizer;
+        options.Preset = "Steady";
+        object[] listed = null, presets = null, cmosPresets = null, reloaded = null;
+        int selected = -1;
+        bool cmosApply = false, cmosApplyWithout = true;
+        try
+        {
+            Show<StabilizerDialog>("BatchStabilizer", dialog =>
+            {
+                GroupControl[] groups = dialog.Controls.OfType<GroupControl>().ToArray();
+                ComboBoxEdit[] combos = groups[0].Controls.OfType<ComboBoxEdit>().ToArray();
+                listed = combos[0].Properties.Items.Cast<object>().ToArray();
+                selected = combos[0].SelectedIndex;
+                presets = new[] { combos[1].EditValue };
+                cmosPresets = groups[2].Controls.OfType<ComboBoxEdit>().Single().Properties.Items.Cast<object>().ToArray();
+                cmosApply = groups[2].Controls.OfType<CheckEdit>().First().Checked;
+                combos[0].SelectedIndex = 0;
+                reloaded = combos[1].Properties.Items.Cast<object>().Concat(new[] { combos[1].EditValue }).ToArray();
+            });
+            StartTests.Host.VideoFX.Remove(plugIns[2]);
+            Show<StabilizerDialog>("BatchStabilizer", dialog =>
+                cmosApplyWithout = dialog.Controls.OfType<GroupControl>().ElementAt(2).Controls.OfType<CheckEdit>().First().Checked);
+        }
+        finally
+        {
+            foreach (PlugInNode plugIn in plugIns)
+                StartTests.Host.VideoFX.Remove(plugIn);
+            options.Plugin = StabilizerType.Vegas16;
+            options.Preset = null;
+        }
+        Assert.Equal(2, listed.Length);
+        Assert.Equal(1, selected);
+        Assert.Equal(new object[] { "Steady" }, presets);
+        Assert.Equal(new object[] { "Fix" }, cmosPresets);
+        Assert.True(cmosApply);
+        Assert.Equal(new object[] { "Fast", "Smooth", "Fast" }, reloaded);
+        Assert.False(cmosApplyWithout);
+    }
+
+    static PlugInNode Stabilizer(string id, params string[] presets)
+    {
+        PlugInNode plugIn = new PlugInNode(id, id, true);
+        foreach (string preset in presets)
+            plugIn.Presets.Add(new EffectPreset(preset));
+        StartTests.Host.VideoFX.Add(plugIn);
+        return plugIn;
+    }
+
     static Form Show<T>(string kind, Action<T> read, int tool = 0) where T : Form
     {
         FxModuleMenu menu = FxModulesTests.Open(kind);
@@ -132,5 +194,40 @@ public class ToolDialogsTests
         timer.Dispose();
         FxModulesTests.Close();
         return owner;
+    }
+}
+
+/// <summary>
+/// The motion tracking dialogs: one option per track, and effect rows that start on the only
+/// track there is.
+/// </summary>
+public class MotionTrackDialogsTests
+{
+    [Fact]
+    public void PickerOffersEachTrackAndEffectRowsPreselectOnlyASingleTrack()
+    {
+        OFXDouble2DParameter position = new OFXDouble2DParameter("Position", new OFXDouble2D());
+        List<MotionTrackItem> tracks = new List<MotionTrackItem> { new MotionTrackItem(1, position), new MotionTrackItem(2, position) };
+        using (MotionTrackPickerForm picker = new MotionTrackPickerForm(tracks))
+        {
+            picker.Show();
+            SimpleButton[] options = picker.Controls.OfType<SimpleButton>().ToArray();
+            Assert.Equal(2, options.Length);
+            options[1].PerformClick();
+            Assert.Same(tracks[1], picker.SelectedMotionTrack);
+            Assert.Equal(DialogResult.OK, picker.DialogResult);
+        }
+        Assert.Equal(new object[] { null }, Rows(tracks));
+        Assert.Equal(new object[] { tracks[0] }, Rows(tracks.GetRange(0, 1)));
+    }
+
+    static object[] Rows(List<MotionTrackItem> tracks)
+    {
+        PlugInNode node = new PlugInNode("Tracker", "tracker", true);
+        node.Parameters.Add(new OFXDouble2DParameter("Position", new OFXDouble2D()));
+        Effect effect = new Effect(node);
+        TrackEffectEntry entry = new TrackEffectEntry { Event = new VideoEvent(new Timecode(), Timecode.FromSeconds(1d), "Clip"), Effect = effect, KeyParameter = effect.OFXEffect["Position"] };
+        using (EffectSelectionForm form = new EffectSelectionForm(new List<TrackEffectEntry> { entry }, tracks))
+            return form.Controls.OfType<CheckedTree>().Single().Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(row => row.GetValue(3)).ToArray();
     }
 }

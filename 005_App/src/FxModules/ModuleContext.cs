@@ -17,6 +17,7 @@ namespace FxModules
             new FXListEntry(FXModuleKind.StrobeLight, StringTable.RulerName(), StringTable.RulerId(), ImageIndex.MenuButton, typeof(Ui.RulerSettings.RulerDialog)),
             new FXListEntry(FXModuleKind.ApplyRemoveFX, StringTable.EventRangeName(), StringTable.EventRangeId(), ImageIndex.MenuButton, typeof(Ui.EventRangeSettings.EventRangeDialog)),
             new FXListEntry(FXModuleKind.ApplyRemoveFX, StringTable.MediaFxName(), StringTable.MediaFxId(), ImageIndex.MenuButton, typeof(Ui.MediaFxSettings.MediaFxDialog)),
+            new FXListEntry(FXModuleKind.BatchStabilizer, StringTable.StabilizerName(), StringTable.StabilizerId(), ImageIndex.MenuButton, typeof(Ui.StabilizerSettings.StabilizerDialog)),
             new FXListEntry(FXModuleKind.RocketSpeed, StringTable.CurveName(), StringTable.CurveId(), ImageIndex.MenuButton, typeof(Ui.CurveSettings.CurveDialog)),
             new FXListEntry(FXModuleKind.RocketSpeed, StringTable.TimecodePresetName(), StringTable.TimecodePresetId(), ImageIndex.MenuButton, typeof(Brivevia.Timecodes.TimecodePresetForm)),
         };

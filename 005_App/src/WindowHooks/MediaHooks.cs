@@ -103,7 +103,7 @@ namespace WindowHooks {
                         // A click toggles, so sending it when the state already matches would
                         // invert the option.
                         if ((ay.NativeMethods.IsButtonChecked(message.Handle, this.styleIndex) != shouldBeChecked)) {
-                            ay.NativeMethods.SendMessage(ay.NativeMethods.GetDialogItem(message.Handle, this.styleIndex), fi.WindowMessage.ButtonClick, System.IntPtr.Zero, System.IntPtr.Zero);
+                            ay.NativeMethods.SendMessage(ay.NativeMethods.GetDialogItem(message.Handle, this.styleIndex), fi.WindowMessage.BM_CLICK, System.IntPtr.Zero, System.IntPtr.Zero);
                         }
                         return;
                     }

@@ -31,7 +31,10 @@ namespace au
         private static extern bool SetLayeredWindowAttributes(IntPtr hWnd, uint key, byte alpha, uint flags);
 
         [DllImport("user32.dll")]
-        private static extern bool EnumChildWindows(IntPtr parent, ax.WindowEnumProc callback, IntPtr param);
+        public static extern bool EnumChildWindows(IntPtr parent, ax.WindowEnumProc callback, IntPtr param);
+
+        [DllImport("user32.dll")]
+        public static extern bool IsWindowVisible(IntPtr hWnd);
 
         public static string GetWindowText(IntPtr hWnd)
         {

@@ -225,5 +225,51 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1027590, 16);
         }
+    
+
+        internal static string StabilizerDefaultLabel()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027606, 16);
+        }
+
+        internal static string StabilizerLegacySuffix()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027622, 16);
+        }
+
+        internal static string StabilizerLegacyLabel()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027638, 16);
+        }
+
+        internal static string Stabilizer360Label()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027654, 16);
+        }
+
+        internal static string MercalliLabel()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027670, 16);
+        }
+
+        internal static string BccStabilizerLabel()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027686, 16);
+        }
+
+        internal static string NewBlueStabilizerLabel()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027702, 16);
+        }
+
+        internal static string StabilizerWindowClass()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027718, 16);
+        }
+
+        internal static string StabilizerButtonClass()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1027734, 16);
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace fi
         Close = 0x0010,
         SysCommand = 0x0112,
         EndDialog = 0x0111,
-        ButtonClick = 0x00F5,
+        BM_CLICK = 0x00F5,
         FindItem = 0x1000 + 65,
         SelectItem = 0x1000 + 11,
         GetItemEditor = 0x1000 + 15

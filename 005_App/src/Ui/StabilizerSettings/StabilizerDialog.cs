@@ -13,6 +13,7 @@ using vs;
 using Drawing;
 using du;
 using EventMarkers;
+using Tuples;
 using au;
 using ay;
 using fi;
@@ -225,7 +226,7 @@ namespace Ui.StabilizerSettings
             {
                 IntPtr parentHandle = IntPtr.Zero;
                 IntPtr childHandle = IntPtr.Zero;
-                IdentityChecker.EnumChildWindows(VegasState.Instance.MainWindow.Handle, (handle, lParam) =>
+                IdentityChecker.EnumChildWindows(VegasState.Vegas.MainWindow.Handle, (handle, lParam) =>
                 {
                     if (IdentityChecker.IsWindowVisible(handle) &&
                         NativeMethods.FindWindowEx(handle, IntPtr.Zero, (string)StringTable.StabilizerWindowClass(), null) != IntPtr.Zero)
@@ -255,6 +256,59 @@ namespace Ui.StabilizerSettings
             }
         }
 
+        /// <summary>
+        /// Lists the presets of the CmosFixr plug-in in the combo.
+        /// </summary>
+        private void LoadCmosFixrPresets(ComboBoxEdit combo)
+        {
+            LoadPresets(combo, cmosFixrPlugIn);
+        }
+
+        private static void LoadPresets(ComboBoxEdit combo, PlugInNode plugIn)
+        {
+            combo.Properties.Items.Clear();
+            foreach (EffectPreset preset in plugIn.Presets)
+            {
+                combo.Properties.Items.Add(preset.Name);
+            }
+        }
+
+        /// <summary>
+        /// Selects the stabilizer of the type, or the first one listed when that type is not.
+        /// </summary>
+        private static void SelectPlugin(ComboBoxEdit combo, StabilizerType type)
+        {
+            combo.SelectedIndex = 0;
+            for (int i = 0; i < combo.Properties.Items.Count; i++)
+            {
+                if (((NamedPair<string, StabilizerChoice>)combo.Properties.Items[i]).Second.Stabilizer == type)
+                {
+                    combo.SelectedIndex = i;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Selects the preset of the name, or the first one when it is not listed.
+        /// </summary>
+        private static void SelectPreset(ComboBoxEdit combo, string name)
+        {
+            int index = name != null ? combo.Properties.Items.IndexOf(name) : -1;
+            combo.SelectedIndex = index >= 0 ? index : (combo.Properties.Items.Count > 0 ? 0 : -1);
+        }
+
+        /// <summary>
+        /// The chosen stabilizer's presets fill the preset combo.
+        /// </summary>
+        private void cboPlugin_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            StabilizerChoice choice = ((NamedPair<string, StabilizerChoice>)cboPlugin.SelectedItem).Second;
+            stabilizerType = choice.Stabilizer;
+            selectedPlugIn = choice.Plugin;
+            LoadPresets(cboPreset, selectedPlugIn);
+            SelectPreset(cboPreset, null);
+        }
+
         private class StabilizerChoice
         {
             public readonly StabilizerType Stabilizer;
@@ -280,7 +334,7 @@ namespace Ui.StabilizerSettings
             {
                 SourceMedia = media;
                 SourceEvent = videoEvent;
-                MediaName = MediaHelper.GetDisplayName(media, true);
+                MediaName = MediaHelper.GetMediaName(media, true);
             }
 
             public MediaEventPair(VideoEvent videoEvent)
