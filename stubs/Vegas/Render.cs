@@ -25,6 +25,7 @@ namespace ScriptPortal.Vegas
     {
         public RenderStatus Status { get; set; }
         public string ErrorMessage { get; set; }
+        public RenderArgs RenderArgs { get; set; }
     }
 
     public delegate void RenderStatusEventHandler(object sender, RenderStatusEventArgs args);

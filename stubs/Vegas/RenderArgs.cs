@@ -16,9 +16,10 @@ namespace ScriptPortal.Vegas
     {
         public RenderStatus Render(RenderArgs args)
         {
+            RenderStarting();
             Directory.CreateDirectory(Path.GetDirectoryName(args.OutputFile));
             File.WriteAllText(args.OutputFile, args.RenderTemplate.Renderer.Name + "/" + args.RenderTemplate.Name + " " + args.Start + " " + args.Length);
-            return RenderStatus.Complete;
+            return RenderEnded(args, RenderStatus.Complete);
         }
     }
 

@@ -8,12 +8,13 @@ namespace ScriptPortal.Vegas
     {
         public RenderStatus Render(string outputFile, RenderTemplate template, Timecode start, Timecode length)
         {
+            RenderStarting();
             if (string.IsNullOrEmpty(outputFile))
-                return RenderStatus.Failed;
+                return RenderEnded(new RenderArgs { OutputFile = outputFile }, RenderStatus.Failed);
             string folder = Path.GetDirectoryName(Path.GetFullPath(outputFile));
             Directory.CreateDirectory(folder);
             File.WriteAllText(outputFile, string.Format("{0}\n{1}\n{2}\n", template == null ? string.Empty : template.Name, start, length));
-            return RenderStatus.Complete;
+            return RenderEnded(new RenderArgs { OutputFile = outputFile, RenderTemplate = template, Start = start, Length = length }, RenderStatus.Complete);
         }
     }
 }

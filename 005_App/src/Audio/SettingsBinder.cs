@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using NAudio.Wave;
 
-namespace Audio
+namespace wb
 {
     internal partial class SettingsBinder : IDisposable
     {

@@ -17,7 +17,7 @@ namespace RenderAssistantModule
 		/// </summary>
 		public RenderAssistantModule2()
 		{
-			options = global::App.Extension.ExtensionMain.cjj<RenderAssistantOptions>();
+			options = global::App.Extension.ExtensionMain.GetOptions<RenderAssistantOptions>();
 			// Never returns null, so preset is always usable.
 			preset = options.GetOrCreateDefaultPreset();
 			global::VegasHost.VegasState.RenderStarted += new EventHandler(hhu);

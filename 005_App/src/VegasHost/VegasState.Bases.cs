@@ -31,5 +31,20 @@ namespace VegasHost {
                 VegasExit(null, System.EventArgs.Empty);
             }
         }
+        
+        /// <summary>
+        /// Hands the host's render start and end on to the extension's own events.
+        /// </summary>
+        private static void OnHostRenderStarted(object sender, System.EventArgs args) {
+            if ((RenderStarted != null)) {
+                RenderStarted(sender, args);
+            }
+        }
+        
+        private static void OnHostRenderFinished(object sender, ScriptPortal.Vegas.RenderStatusEventArgs args) {
+            if ((RenderFinished != null)) {
+                RenderFinished(sender, args);
+            }
+        }
     }
 }

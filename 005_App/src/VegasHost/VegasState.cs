@@ -100,6 +100,8 @@ namespace VegasHost {
             Vegas = ResolveVegasApp();
             if ((Vegas != null)) {
                 Vegas.ProjectOpened += new System.EventHandler(OnHostProjectOpened);
+                Vegas.RenderStarted += new System.EventHandler(OnHostRenderStarted);
+                Vegas.RenderFinished += new ScriptPortal.Vegas.RenderStatusEventHandler(OnHostRenderFinished);
             }
             CurrentCulture2 = ResolveCulture();
             savedPreviewQuality = ScriptPortal.Vegas.VideoRenderQuality.Best;

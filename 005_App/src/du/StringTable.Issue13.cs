@@ -157,5 +157,20 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1023542, 16);
         }
+
+        internal static string aidn()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023558, 16);
+        }
+
+        internal static string aido()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023574, 16);
+        }
+
+        internal static string RenderAssistantCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1023590, 16);
+        }
     }
 }

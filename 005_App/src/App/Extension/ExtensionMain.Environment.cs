@@ -254,6 +254,13 @@ namespace App.Extension
                     fxModule.OpenView<App.EffectsModule.FXModuleEntry>(new object[] { kind });
                     modules.Add(fxModule);
                 }
+            // Render Assistant (issue 13): the module follows host renders; its command opens the
+            // options, which OK saves.
+            modules.Add(new RenderAssistantModule.RenderAssistantModule2());
+            Brivevia.Transcoder.RenderAssistantOptions assistantOptions = GetOptions<Brivevia.Transcoder.RenderAssistantOptions>();
+            DockCommand assistant = new DockCommand(CommandOwner.Owner0, StringTable.RenderAssistantCommandName(), ImageIndex.cos);
+            assistant.OpenDialog<OptionsDialog.RenderAssistantOptionsDialog>(new object[] { assistantOptions }, assistantOptions.SaveToOwner, null);
+            modules.Add(assistant);
             return modules;
         }
     }
