@@ -97,6 +97,101 @@ public class RenderRunTests
         Assert.Equal(ShutdownMode.Hibernate, ShutdownActions.Last);
     }
 
+    [Fact]
+    public void TheAssistantsCommandEditsTheDefaultPresetWithItsMailAndSilenceSettings()
+    {
+        RenderAssistantPreset preset = ExtensionMain.GetOptions<RenderAssistantOptions>().GetOrCreateDefaultPreset();
+        RenderAssistantPreset before = Core.CoreLibrary.Clone(preset);
+        try
+        {
+            RenderQueueTests.InDialog(delegate(OptionsDialog.RenderAssistantOptionsDialog form)
+            {
+                RenderQueueTests.InDialog(delegate(MailSettings.MailSettingsDialog mail)
+                {
+                    BackupTests.All(mail).OfType<DevExpress.XtraEditors.TextEdit>().First().Text = "mail.test";
+                    mail.AcceptButton.PerformClick();
+                });
+                ((Button)Control("Mail...", form)).PerformClick();
+                RenderQueueTests.InDialog(delegate(TimeRange.TimeRangeDialog range)
+                {
+                    ((CheckBox)Control("Always", range)).Checked = true;
+                    range.AcceptButton.PerformClick();
+                });
+                ((Button)Control("Silence", form)).PerformClick();
+                ((CheckBox)Control("Send email", form)).Checked = true;
+                form.AcceptButton.PerformClick();
+            });
+            StartTests.Command<OptionsDialog.RenderAssistantOptionsDialog>().InvokeCommand();
+
+            Assert.True(preset.SendEmail);
+            Assert.Equal("mail.test", preset.MailProperties.Host);
+            // "Always" clears the scheduled choice: the sound is never held back.
+            Assert.False(preset.SilencePeriodEnabled);
+        }
+        finally
+        {
+            preset.SendEmail = before.SendEmail;
+            preset.MailProperties = before.MailProperties;
+            preset.SilencePeriodEnabled = before.SilencePeriodEnabled;
+        }
+    }
+
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void AHostRenderSendsTheMailOnlyWhileTheAssistantIsActive(bool active)
+    {
+        RenderAssistantOptions options = ExtensionMain.GetOptions<RenderAssistantOptions>();
+        RenderAssistantPreset preset = options.GetOrCreateDefaultPreset();
+        StartTests.Command<OptionsDialog.RenderAssistantOptionsDialog>();
+        using (MailServer.SmtpStandIn server = new MailServer.SmtpStandIn(0))
+        {
+            options.Active = active;
+            preset.SendEmail = true;
+            preset.MailProperties = new MailProperties { Host = "localhost", Port = server.Port, From = "render@localhost", To = "me@localhost" };
+            try
+            {
+                string file = Path.Combine(Folder(), "host.out");
+                Assert.Equal(RenderStatus.Complete, StartTests.Host.Render(file, null, Timecode.FromSeconds(0), Timecode.FromSeconds(1)));
+            }
+            finally
+            {
+                options.Active = true;
+                preset.SendEmail = false;
+                preset.MailProperties = new MailProperties();
+            }
+            Assert.Equal(active, server.Messages.Any(m => m.Contains("me@localhost")));
+        }
+    }
+
+    [Fact]
+    public void TheMailTestShowsTheErrorWhenNoServerAnswers()
+    {
+        List<string> shown = new List<string>();
+        App.Dialogs.Handlers.DialogHandler show = e => { shown.Add(e.Text); return DialogResult.OK; };
+        Events.DisplayEvents.OnShow += show;
+        try
+        {
+            RenderQueueTests.InDialog(delegate(MailSettings.MailSettingsDialog mail)
+            {
+                ((Button)Control("Test", mail)).PerformClick();
+                mail.CancelButton.PerformClick();
+            });
+            using (MailSettings.MailSettingsDialog dialog = new MailSettings.MailSettingsDialog(new MailProperties { Host = "localhost", Port = 1, From = "render@localhost", To = "me@localhost" }))
+                dialog.ShowDialog();
+        }
+        finally
+        {
+            Events.DisplayEvents.OnShow -= show;
+        }
+        Assert.Single(shown);
+    }
+
+    static Control Control(string text, Control root)
+    {
+        return BackupTests.All(root).First(c => c.Text == text);
+    }
+
     static string Folder()
     {
         string folder = Path.Combine(Path.GetTempPath(), "render-run-" + Guid.NewGuid().ToString("N"));

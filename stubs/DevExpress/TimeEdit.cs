@@ -1,4 +1,5 @@
-// Stand-in for DevExpress WinForms (DevExpress.XtraEditors.TimeEdit): a time picker.
+// Stand-in for DevExpress WinForms (DevExpress.XtraEditors.TimeEdit): a time picker. Its time
+// keeps the date it was given (any date); the picker shows and edits the time of day.
 using System;
 using System.Windows.Forms;
 
@@ -12,6 +13,12 @@ namespace DevExpress.XtraEditors
             ShowUpDown = true;
         }
 
-        public DateTime Time { get { return Value; } set { Value = value; } }
+        private DateTime date;
+
+        public DateTime Time
+        {
+            get { return DateTime.SpecifyKind(date + Value.TimeOfDay, date.Kind); }
+            set { date = value.Date; Value = DateTime.Today + value.TimeOfDay; }
+        }
     }
 }
