@@ -10,7 +10,7 @@ namespace OptionsDialog
 		private static void Place(Control c, string text, int x, int y, int w)
 		{
 			if (text != null) c.Text = text;
-			c.SetBounds(x, y, w, 20);
+			c.SetBounds(x, y, w, c is Button ? 24 : 20);
 		}
 
 		private void hmb()
@@ -91,7 +91,7 @@ namespace OptionsDialog
 			Place(this.checkEdit4, "Play sound", 10, 22, 100);
 			Place(this.buttonEdit1, null, 114, 22, 260);
 			this.buttonEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.buttonEdit1_ButtonClick);
-			Place(this.simpleButton1, null, 380, 22, 28);
+			Place(this.simpleButton1, null, 380, 20, 28);
 			this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
 			Place(this.labelControl3, "Volume:", 10, 50, 100);
 			this.popupContainerEdit1.Properties.PopupControl = this.popupContainerControl1;
@@ -99,7 +99,7 @@ namespace OptionsDialog
 			this.volumeTrackBar.TickStyle = TickStyle.None;
 			this.volumeTrackBar.Dock = DockStyle.Fill;
 			this.popupContainerControl1.Controls.Add(this.volumeTrackBar);
-			Place(this.timeRangeButton, "Silence", 320, 48, 88);
+			Place(this.timeRangeButton, "Silence", 320, 46, 88);
 			this.timeRangeButton.Click += new System.EventHandler(this.timeRangeButton_Click);
 			Place(this.checkEdit5, "Open folder", 10, 80, 190);
 			Place(this.checkEdit6, "Open in associated program", 210, 80, 200);
@@ -109,10 +109,10 @@ namespace OptionsDialog
 			Place(this.checkEdit8, "Wait for exit", 114, 132, 140);
 			Place(this.checkEdit14, "Pass the file", 260, 132, 148);
 			Place(this.checkEdit10, "Send email", 10, 160, 190);
-			Place(this.mailSettingsButton, "Mail...", 210, 158, 100);
+			Place(this.mailSettingsButton, "Mail...", 210, 156, 100);
 			this.mailSettingsButton.Click += new System.EventHandler(this.mailSettingsButton_Click);
 			Place(this.checkEdit11, "Send push notification", 10, 186, 190);
-			Place(this.pushSettingsButton, "Push...", 210, 184, 100);
+			Place(this.pushSettingsButton, "Push...", 210, 182, 100);
 			this.pushSettingsButton.Click += new System.EventHandler(this.pushSettingsButton_Click);
 			Place(this.checkEdit12, "Change render priority", 10, 212, 190);
 			Place(this.labelControl9, "Priority:", 210, 214, 60);
