@@ -137,9 +137,10 @@ public class RenderRunTests
     }
 
     [Theory]
-    [InlineData(true)]
-    [InlineData(false)]
-    public void AHostRenderSendsTheMailOnlyWhileTheAssistantIsActive(bool active)
+    [InlineData(true, false)]
+    [InlineData(false, false)]
+    [InlineData(true, true)]
+    public void AHostRenderSendsTheMailOnlyWhileTheAssistantIsActiveAndNoQueueRuns(bool active, bool queueRun)
     {
         RenderAssistantOptions options = ExtensionMain.GetOptions<RenderAssistantOptions>();
         RenderAssistantPreset preset = options.GetOrCreateDefaultPreset();
@@ -152,7 +153,11 @@ public class RenderRunTests
             try
             {
                 string file = Path.Combine(Folder(), "host.out");
-                Assert.Equal(RenderStatus.Complete, StartTests.Host.Render(file, null, Timecode.FromSeconds(0), Timecode.FromSeconds(1)));
+                if (queueRun)
+                    using (RenderBatch batch = new RenderBatch(new List<RenderJob> { Job(Folder(), "a") }, true, new TranscoderOptions()))
+                        batch.Run();
+                else
+                    Assert.Equal(RenderStatus.Complete, StartTests.Host.Render(file, null, Timecode.FromSeconds(0), Timecode.FromSeconds(1)));
             }
             finally
             {
@@ -160,7 +165,8 @@ public class RenderRunTests
                 preset.SendEmail = false;
                 preset.MailProperties = new MailProperties();
             }
-            Assert.Equal(active, server.Messages.Any(m => m.Contains("me@localhost")));
+            // The renders of a queue run are followed by the run's own preset.
+            Assert.Equal(active && !queueRun, server.Messages.Any(m => m.Contains("me@localhost")));
         }
     }
 

@@ -14,11 +14,12 @@ namespace RenderAssistantModule
 
 		/// <summary>
 		/// A host render started: the preset's tray follows it, the render priority is applied and
-		/// the end of the render is awaited.
+		/// the end of the render is awaited. The renders of a queue run (known by its named mutex)
+		/// are followed by the run's own preset.
 		/// </summary>
 		private void hhu(object sender, EventArgs e)
 		{
-			if (!options.Active || state != 0)
+			if (!options.Active || state != 0 || hhy())
 			{
 				return;
 			}
@@ -30,6 +31,21 @@ namespace RenderAssistantModule
 				hhw(preset.RenderPriority);
 			}
 			VegasState.RenderFinished += hht;
+		}
+
+		private static bool hhy()
+		{
+			try
+			{
+				using (System.Threading.Mutex.OpenExisting((string)du.StringTable.RendererMutexName() + global::App.Extension.ExtensionMain.HostVersion.Major.ToString()))
+				{
+					return true;
+				}
+			}
+			catch
+			{
+				return false;
+			}
 		}
 
 		private void hht(object sender, RenderStatusEventArgs e)
