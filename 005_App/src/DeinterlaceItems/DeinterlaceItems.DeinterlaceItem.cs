@@ -10,7 +10,7 @@ namespace DeinterlaceItems
 		private readonly VegasAPI.DeinterlaceMethod method;
 
 		public DeinterlaceItem(VegasAPI.DeinterlaceMethod method)
-			: base(CoreLibrary.GetDisplayName(method), string.Concat(StringTable.afye(), CoreLibrary.GetDisplayName(method)), ImageIndex.Deinterlace16)
+			: base(CoreLibrary.ToDisplayString(method), string.Concat(StringTable.afye(), CoreLibrary.ToDisplayString(method)), ImageIndex.Deinterlace16)
 		{
 			this.method = method;
 			this.description = StringTable.afyf();

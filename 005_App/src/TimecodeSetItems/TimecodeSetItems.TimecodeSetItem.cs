@@ -3,7 +3,7 @@ using du;
 using Keyframes;
 using ob;
 using ScriptPortal.Vegas;
-using xa;
+using Ranges2;
 
 namespace TimecodeSetItems
 {

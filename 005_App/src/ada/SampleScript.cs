@@ -382,20 +382,20 @@ namespace a
 namespace i
 {
     /// <summary>
-    /// A flags enum: each option is a distinct bit, so values can be combined. For example, Option1
-    /// | Option4 is 9.
+    /// A flags enum: each option is a distinct bit, so values can be combined. For example, Target | Info
+    /// is 9.
     /// </summary>
     [System.Flags]
     internal enum ItemKind : int
     {
         None = 0,
-        Option1 = 1,
-        Option2 = 2,
-        Option3 = 4,
-        Option4 = 8,
-        Option5 = 16,
-        Option6 = 32,
-        Option7 = 64,
+        Target = 1,
+        Option = 2,
+        Action = 4,
+        Info = 8,
+        Constant = 16,
+        CustomData = 32,
+        Storage = 64,
         Option8 = 128,
     }
 }
@@ -460,8 +460,8 @@ namespace yr
     internal enum ScopeOption : int
     {
         Option0 = 0,
-        Option1 = 1,
-        Option2 = 2
+        Target = 1,
+        Option = 2
     }
 }
 

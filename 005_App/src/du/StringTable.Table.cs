@@ -60,7 +60,7 @@ namespace du
         /// Accessors added after the first commit read slices past its end (1010790), each area
         /// of the program in its own block of 2048 bytes (see the partial files beside this one).
         /// </summary>
-        private const int TableLength = 1010790 + 17 * 2048;
+        private const int TableLength = 1010790 + 18 * 2048;
 
         private static byte[] BuildTable()
         {
