@@ -52,6 +52,10 @@ public class RenderQueueTests
         Assert.Equal(RenderStatus.Waiting, Saved().Status);
         ExtensionMain.Messenger.Publish((string)du.StringTable.JobUpdateChannel(), null, new JobUpdateMessage(job));
         list.SelectedNode = list.Nodes[0];
+        bool notes = false;
+        InDialog(delegate(NotesDialogs.NotesDialog dialog) { notes = true; dialog.Close(); });
+        Item(window, "Notes").PerformClick();
+        Assert.True(notes);
         Item(window, "Retry").PerformClick();
         Assert.Equal(RenderStatus.Waiting, Saved().Status);
         Assert.Null(Saved().ErrorMsg);

@@ -133,6 +133,7 @@ namespace RenderJobsUi
             this._config.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onConfig);
             this._barButton2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onFailedJobs);
             this._errorLog.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onErrorLog);
+            this._jobNotes.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onJobNotes);
             this._renderQueue.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onShowQueue);
             this._historyList.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onShowHistory);
             this._refresh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.onRefresh);

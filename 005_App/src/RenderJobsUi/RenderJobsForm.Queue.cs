@@ -357,5 +357,14 @@ namespace RenderJobsUi
             using (MemoDialogs.MemoForm form = new MemoDialogs.MemoForm(job.Name, job.ErrorMsg))
                 form.ShowDialog(this);
         }
+
+        /// <summary>
+        /// The notes command opens the notes dialog.
+        /// </summary>
+        private void onJobNotes(object sender, ItemClickEventArgs e)
+        {
+            using (NotesDialogs.NotesDialog dialog = new NotesDialogs.NotesDialog())
+                dialog.ShowDialog(this);
+        }
     }
 }
