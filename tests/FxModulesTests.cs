@@ -36,6 +36,79 @@ public class FxModulesTests
         Close();
     }
 
+    [Fact]
+    public void EasingPanelListsTheCurvesAndOffersADirectionOnlyForACurve()
+    {
+        Tools.Easing.EasingFX panel = OpenPanel<Tools.Easing.EasingFX>("RocketSpeed");
+        ComboBoxEdit easing = Field<ComboBoxEdit>(panel, "_inComboBox"), direction = Field<ComboBoxEdit>(panel, "_easeTimefComboBox");
+        Assert.Equal(13, easing.Properties.Items.Count);
+        Assert.Equal(App.Animation.Directions.EasingDirection.Out, direction.EditValue);
+        Assert.False(direction.Enabled);
+        easing.EditValue = App.Animation.Easing.EasingType.Cubic;
+        Assert.True(direction.Enabled);
+        Close();
+    }
+
+    [Fact]
+    public void MovementPanelListsTheMotionsWithATenSecondDuration()
+    {
+        Tools.Movement.MovementFX panel = OpenPanel<Tools.Movement.MovementFX>("HandheldCamera");
+        ComboBoxEdit motion = Field<ComboBoxEdit>(panel, "_comboBoxEdit1");
+        Assert.Equal(4, motion.Properties.Items.Count);
+        Assert.Equal(App.Animation.Motion.MotionType.None, motion.EditValue);
+        Assert.Equal(Timecode.FromSeconds(10), Field<TimecodeEditor>(panel, "_durationEditor").Value);
+        Close();
+    }
+
+    [Fact]
+    public void ResizePanelEditsAnAmountOnlyWhileItsOptionIsChecked()
+    {
+        Tools.Resize.ResizeFX panel = OpenPanel<Tools.Resize.ResizeFX>("SplitScreen");
+        Assert.Equal(3, Field<ComboBoxEdit>(panel, "_rotationComboBoxEdit").Properties.Items.Count);
+        SpinEdit amount = Field<SpinEdit>(panel, "_spinEdit8");
+        Assert.False(amount.Enabled);
+        Field<CheckEdit>(panel, "_checkEdit10").Checked = true;
+        Assert.True(amount.Enabled);
+        Close();
+    }
+
+    [Fact]
+    public void BlurPanelShowsTheDefaultPresetInTheGalleryWhileUnregistered()
+    {
+        ExtensionMain.Settings.Set(du.StringTable.aewk(), System.Guid.NewGuid());
+        Tools.Blur.MasterVideoOutputBlurFX panel = OpenPanel<Tools.Blur.MasterVideoOutputBlurFX>("PhotoSnapshot");
+        Models.PresetModels.PresetEntry selected = Field<Models.PresetModels.PresetEntry>(panel, "_selectedInformation");
+        Assert.True(selected.IsDefault);
+        bool[] checkedItems = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            foreach (Brivevia.GalleryDialogs.GalleryPickerForm picker in Application.OpenForms.OfType<Brivevia.GalleryDialogs.GalleryPickerForm>().ToList())
+            {
+                checkedItems = Field<DevExpress.XtraBars.Ribbon.GalleryControl>(picker, "_gallery").Items.Cast<ListViewItem>().Select(item => item.Selected).ToArray();
+                picker.DialogResult = DialogResult.Cancel;
+            }
+        };
+        timer.Start();
+        Field<ButtonEdit>(panel, "_buttonEdit1").Controls.OfType<Button>().Single().PerformClick();
+        timer.Dispose();
+        ExtensionMain.Settings.Remove(du.StringTable.aewk());
+        Assert.Equal(new[] { true }, checkedItems);
+        Close();
+    }
+
+    static T OpenPanel<T>(string kind)
+    {
+        FxModuleMenu menu = Open(kind);
+        Tools(menu).Cast<ToolStripItem>().Single().PerformClick();
+        return Panel(menu).Controls.OfType<T>().Single();
+    }
+
+    static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+    }
+
     static void Run(string filterModule)
     {
         ScriptArgs args = new ScriptArgs();

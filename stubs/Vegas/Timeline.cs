@@ -76,5 +76,7 @@ namespace ScriptPortal.Vegas
     {
         public Timecode SelectionStart { get; set; } = new Timecode();
         public Timecode SelectionLength { get; set; } = new Timecode();
+        public Timecode LoopRegionStart { get; set; } = new Timecode();
+        public Timecode LoopRegionLength { get; set; } = new Timecode();
     }
 }

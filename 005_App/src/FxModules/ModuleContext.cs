@@ -16,6 +16,10 @@ namespace FxModules
             new FXListEntry(FXModuleKind.Tweener, StringTable.RefreshEnvelopesName(), StringTable.RefreshEnvelopesId(), ImageIndex.MenuButton, typeof(Tools.Envelopes.RefreshEnvelopes)),
             new FXListEntry(FXModuleKind.StrobeLight, StringTable.RulerName(), StringTable.RulerId(), ImageIndex.MenuButton, typeof(Ui.RulerSettings.RulerDialog)),
             new FXListEntry(FXModuleKind.ApplyRemoveFX, StringTable.EventRangeName(), StringTable.EventRangeId(), ImageIndex.MenuButton, typeof(Ui.EventRangeSettings.EventRangeDialog)),
+            new FXListEntry(FXModuleKind.RocketSpeed, StringTable.EasingName(), StringTable.EasingId(), ImageIndex.MenuButton, typeof(Tools.Easing.EasingFX)),
+            new FXListEntry(FXModuleKind.HandheldCamera, StringTable.MovementName(), StringTable.MovementId(), ImageIndex.MenuButton, typeof(Tools.Movement.MovementFX)),
+            new FXListEntry(FXModuleKind.SplitScreen, StringTable.ResizeName(), StringTable.ResizeId(), ImageIndex.MenuButton, typeof(Tools.Resize.ResizeFX)),
+            new FXListEntry(FXModuleKind.PhotoSnapshot, StringTable.BlurName(), StringTable.BlurId(), ImageIndex.MenuButton, typeof(Tools.Blur.MasterVideoOutputBlurFX)),
         };
 
         public readonly List<FXListEntry> Entries = new List<FXListEntry>();

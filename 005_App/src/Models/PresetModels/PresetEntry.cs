@@ -17,6 +17,11 @@ namespace Models.PresetModels
         public bool IsLocked;
         public List<string> Tags = new List<string>();
 
+        /// <summary>
+        /// The thumbnail the gallery shows.
+        /// </summary>
+        public Image Image { get { return thumbnailImage; } set { thumbnailImage = value; } }
+
         public void Dispose()
         {
             previewImage?.Dispose();

@@ -13,7 +13,7 @@ namespace Tools.Blur
         private DevExpress.XtraEditors.CheckEdit _blurMatte;
         private DevExpress.XtraEditors.ZoomTrackBarControl _videoTrackBarControl1;
         private DevExpress.XtraEditors.CheckEdit _continuousRendering;
-        private Editors.TimecodeEditor _videoPreviewZoom;
+        private TimecodeEditor _videoPreviewZoom;
         private System.ComponentModel.IContainer _components;
         private DevExpress.XtraEditors.CheckEdit _checkEdit1;
         private DevExpress.XtraEditors.GroupControl _groupControl1;
@@ -53,12 +53,12 @@ namespace Tools.Blur
 
             // VEGAS 17 and later use a different plug-in name string, so the lookup picks the name
             // by host version.
-            _fxPlugInNode = PlugInNodes.PlugInNodeHelpers.FindPlugIn((string)(Versioning.VersionInfo.AssemblyVersion >= Versioning.VersionInfo.Version170 ? du.StringTable.adqn() : du.StringTable.adqm()), VegasAPI.PlugInKind.Video);
+            _fxPlugInNode = PlugInNodes.PlugInNodeHelpers.GetPlugIn((string)(Versioning.VersionInfo.AssemblyVersion >= Versioning.VersionInfo.Version170 ? du.StringTable.adqn() : du.StringTable.adqm()), ScriptPortal.Vegas.PlugInKind.Video);
 
-            _videoPreviewZoom.Properties.Step = ScriptPortal.Vegas.Timecode.FromMilliseconds(1);
+            _videoPreviewZoom.Properties.yii = ScriptPortal.Vegas.Timecode.FromMilliseconds(1);
             // Falls back to 5 seconds when no zoom time has been saved, with the editor stepping
             // in 1 ms increments.
-            _videoPreviewZoom.TimeValue = App.Extension.ExtensionMain.Settings.GetValue<ScriptPortal.Vegas.Timecode>((string)du.StringTable.aewj(),
+            _videoPreviewZoom.Value = App.Extension.ExtensionMain.Settings.Get<ScriptPortal.Vegas.Timecode>((string)du.StringTable.aewj(),
                 ScriptPortal.Vegas.Timecode.FromSeconds(5));
 
             var guid = new Guid((string)du.StringTable.aedg());
@@ -66,7 +66,7 @@ namespace Tools.Blur
             // reads the saved choice.
             if (aac.LicenseState.IsRegistered)
             {
-                guid = App.Extension.ExtensionMain.Settings.GetValue<Guid>((string)du.StringTable.aewk(), guid);
+                guid = App.Extension.ExtensionMain.Settings.Get<Guid>((string)du.StringTable.aewk(), guid);
             }
             // If no preset in the list matches the GUID, _selectedInformation stays null.
             foreach (var option in new Collections.PresetCollections.PresetList())
@@ -81,14 +81,14 @@ namespace Tools.Blur
             // The layout is updated before the saved option values are restored below.
             UpdateBlurLayout();
 
-            _blurMatte.Checked = App.Extension.ExtensionMain.Settings.GetValue<bool>((string)du.StringTable.aewl(), false);
-            _continuousRendering.Checked = App.Extension.ExtensionMain.Settings.GetValue<bool>((string)du.StringTable.aewm(), false);
-            _requireRender.Checked = App.Extension.ExtensionMain.Settings.GetValue<bool>((string)du.StringTable.aewn(), false);
+            _blurMatte.Checked = App.Extension.ExtensionMain.Settings.Get<bool>((string)du.StringTable.aewl(), false);
+            _continuousRendering.Checked = App.Extension.ExtensionMain.Settings.Get<bool>((string)du.StringTable.aewm(), false);
+            _requireRender.Checked = App.Extension.ExtensionMain.Settings.Get<bool>((string)du.StringTable.aewn(), false);
             // Falls back to 2 when no value has been saved.
-            _videoTrackBarControl1.Value = App.Extension.ExtensionMain.Settings.GetValue<int>((string)du.StringTable.aewo(), 2);
-            _loopVegas.Checked = App.Extension.ExtensionMain.Settings.GetValue<bool>((string)du.StringTable.aewp(), false);
+            _videoTrackBarControl1.Value = App.Extension.ExtensionMain.Settings.Get<int>((string)du.StringTable.aewo(), 2);
+            _loopVegas.Checked = App.Extension.ExtensionMain.Settings.Get<bool>((string)du.StringTable.aewp(), false);
             // The colour is saved by name and defaults to black.
-            _secondaryColor.Color = Drawing.ColorNameCache.FromName(App.Extension.ExtensionMain.Settings.GetValue<string>((string)du.StringTable.aewq(), System.Drawing.Color.Black.Name));
+            _secondaryColor.Color = Drawing.ColorNameCache.FromString(App.Extension.ExtensionMain.Settings.Get<string>((string)du.StringTable.aewq(), System.Drawing.Color.Black.Name));
         }
 
         protected override void Dispose(bool disposing)

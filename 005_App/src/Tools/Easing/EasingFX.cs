@@ -33,8 +33,8 @@ namespace Tools.Easing
             InitializeComponent();
 
             // Linear and Out are the values passed when wiring the two easing combos.
-            AlertPresets.AlertPresetHelpers.AttachDropDownDetect(_inComboBox, App.Animation.Easing.EasingType.Linear);
-            AlertPresets.AlertPresetHelpers.AttachDropDownDetect(_easeTimefComboBox, App.Animation.Directions.EasingDirection.Out);
+            AlertPresets.AlertPresetHelpers.FillEnumCombo(_inComboBox, App.Animation.Easing.EasingType.None);
+            AlertPresets.AlertPresetHelpers.FillEnumCombo(_easeTimefComboBox, App.Animation.Directions.EasingDirection.Out);
 
             _noChange = false;
 

@@ -22,7 +22,7 @@ namespace Tools.Movement
         private DevExpress.XtraEditors.CheckEdit _checkEdit5;
         private DevExpress.XtraEditors.CheckEdit _checkEdit6;
         private DevExpress.XtraEditors.CheckEdit _checkEdit7;
-        private Editors.TimecodeEditor _durationEditor;
+        private TimecodeEditor _durationEditor;
         private DevExpress.XtraEditors.CheckEdit _checkEdit8;
         private DevExpress.XtraEditors.CheckEdit _checkEdit9;
         private DevExpress.XtraEditors.CheckEdit _checkEdit10;
@@ -36,8 +36,8 @@ namespace Tools.Movement
             InitializeListing();
 
             // The duration editor steps one frame at a time and starts at 10 seconds.
-            _durationEditor.Properties.Step = Timing.TimeConverter.OneFrame;
-            _durationEditor.TimeValue = ScriptPortal.Vegas.Timecode.FromSeconds(10);
+            _durationEditor.Properties.yii = yj.TimeConverter.OneFrame;
+            _durationEditor.Value = ScriptPortal.Vegas.Timecode.FromSeconds(10);
         }
 
         protected override void Dispose(bool disposing)

@@ -96,11 +96,11 @@ namespace Tools.Resize
             InitializeComponent();
 
             // Each combo is wired with its enum's Both value, a different enum per combo.
-            AlertPresets.AlertPresetHelpers.AttachDropDownDetect(_slideDirectionComboBoxEdit, SlideDirection.Both);
-            AlertPresets.AlertPresetHelpers.AttachDropDownDetect(_vertSlideComboBoxEdit, VertSlideDirection.Both);
-            AlertPresets.AlertPresetHelpers.AttachDropDownDetect(_zoomOutinComboBoxEdit, ZoomType.Both);
-            AlertPresets.AlertPresetHelpers.AttachDropDownDetect(_zoomComboBoxEdit, ZoomType.Both);
-            AlertPresets.AlertPresetHelpers.AttachDropDownDetect(_rotationComboBoxEdit, RotateDirection.Both);
+            AlertPresets.AlertPresetHelpers.FillEnumCombo(_slideDirectionComboBoxEdit, SlideDirection.Both);
+            AlertPresets.AlertPresetHelpers.FillEnumCombo(_vertSlideComboBoxEdit, VertSlideDirection.Both);
+            AlertPresets.AlertPresetHelpers.FillEnumCombo(_zoomOutinComboBoxEdit, ZoomType.Both);
+            AlertPresets.AlertPresetHelpers.FillEnumCombo(_zoomComboBoxEdit, ZoomType.Both);
+            AlertPresets.AlertPresetHelpers.FillEnumCombo(_rotationComboBoxEdit, RotateDirection.Both);
             // Cleared before UpdateControls so that the refresh runs with _applyChanges false.
             _applyChanges = false;
             UpdateControls();
