@@ -53,6 +53,7 @@ namespace du
             (1037870, 72, 'g'), (1037942, 72, 'g'), // issue 20: replace-media project store keys
             (1038014, 16, 'n'), (1038046, 16, 'n'), // issue 20: proxy file extension and file name tag
             (1023590, 16, 'n'), // issue 13: the Render Assistant options command name
+            (1028902, 72, 'g'), (1028974, 72, 'g'), (1029046, 72, 'g'), (1029118, 16, 'n'), (1029134, 16, 'n'), (1029150, 16, 'n'), (1029166, 16, 'n'), // issue 15: blur parameter and default preset GUIDs, tool panel ids
         };
 
         private static readonly object ycb = BuildTable();
