@@ -167,4 +167,17 @@ public class ProjectToolsTests
         Directory.Delete(source, true);
         Assert.Equal(new[] { "clips/used.mp4", "p.xml" }, archived);
     }
+
+    [Fact]
+    public void ARenderRunDropsTheCachedProjectDefaults()
+    {
+        var cache = (System.Collections.Generic.Dictionary<string, Defaults.ProjectDefaults>)typeof(Defaults.ProjectDefaults)
+            .GetField("cache", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        StartTests.Host.Project.Summary.Engineer = "ann";
+        cache["p"] = new Defaults.ProjectDefaults();
+        Assert.Equal("ann", cache["p"].Engineer);
+
+        using (new RenderJobRunner.RenderBatch(new System.Collections.Generic.List<Brivevia.Transcoder.RenderJob> { new Brivevia.Transcoder.RenderJob() }, false, new Brivevia.Transcoder.TranscoderOptions()))
+            Assert.Empty(cache);
+    }
 }

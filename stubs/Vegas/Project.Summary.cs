@@ -3,12 +3,12 @@ namespace ScriptPortal.Vegas
 {
     public partial class Project
     {
-        private ProjectSummary summary;
+        private SummaryProperties summary;
 
-        public ProjectSummary Summary { get { return summary ?? (summary = new ProjectSummary()); } }
+        public SummaryProperties Summary { get { return summary ?? (summary = new SummaryProperties()); } }
     }
 
-    public partial class ProjectSummary
+    public partial class SummaryProperties
     {
         public string Comments { get; set; }
     }

@@ -16,19 +16,19 @@ namespace ProjectSummaryComparers
 				return false;
 
 			// Only the five summary fields count; Name and version limits are ignored.
-			if (!StringHelper.Eq(p1.Title,p2.Title))
+			if (!StringHelper.AreEqual(p1.Title,p2.Title))
 				return false;
 
-			if (!StringHelper.Eq(p1.Artist,p2.Artist))
+			if (!StringHelper.AreEqual(p1.Artist,p2.Artist))
 				return false;
 
-			if (!StringHelper.Eq(p1.Comments,p2.Comments))
+			if (!StringHelper.AreEqual(p1.Comments,p2.Comments))
 				return false;
 
-			if (!StringHelper.Eq(p1.Copyright,p2.Copyright))
+			if (!StringHelper.AreEqual(p1.Copyright,p2.Copyright))
 				return false;
 
-			if (!StringHelper.Eq(p1.Engineer,p2.Engineer))
+			if (!StringHelper.AreEqual(p1.Engineer,p2.Engineer))
 				return false;
 
 			return true;

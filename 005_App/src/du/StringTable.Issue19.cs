@@ -86,5 +86,50 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1035606, 16);
         }
+
+        internal static string aggw()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035622, 72);
+        }
+
+        internal static string aggx()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035694, 16);
+        }
+
+        internal static string acky()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035710, 16);
+        }
+
+        internal static string agdu()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035726, 16);
+        }
+
+        internal static string agcy()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035742, 16);
+        }
+
+        internal static string aegx()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035758, 16);
+        }
+
+        internal static string aais()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035774, 16);
+        }
+
+        internal static string abek()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035790, 16);
+        }
+
+        internal static string PropertiesCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035806, 16);
+        }
     }
 }

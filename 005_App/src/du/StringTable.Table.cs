@@ -52,6 +52,7 @@ namespace du
             (1037678, 16, 'n'), (1037710, 16, 'n'), (1037726, 16, 'n'), (1037742, 16, 'n'), (1037758, 16, 'n'), (1037790, 16, 'n'), (1037806, 16, 'n'), // issue 20: replace-media XML names and override keys, proxy folder and channel, file name tag
             (1037870, 72, 'g'), (1037942, 72, 'g'), // issue 20: replace-media project store keys
             (1038014, 16, 'n'), (1038046, 16, 'n'), // issue 20: proxy file extension and file name tag
+            (1035622, 72, 'g'), (1035694, 16, 'n'), // issue 19: project properties id and storage file name
         };
 
         private static readonly object ycb = BuildTable();
