@@ -20,6 +20,10 @@ namespace FxModules
             new FXListEntry(FXModuleKind.BatchStabilizer, StringTable.StabilizerName(), StringTable.StabilizerId(), ImageIndex.MenuButton, typeof(Ui.StabilizerSettings.StabilizerDialog)),
             new FXListEntry(FXModuleKind.RocketSpeed, StringTable.CurveName(), StringTable.CurveId(), ImageIndex.MenuButton, typeof(Ui.CurveSettings.CurveDialog)),
             new FXListEntry(FXModuleKind.RocketSpeed, StringTable.TimecodePresetName(), StringTable.TimecodePresetId(), ImageIndex.MenuButton, typeof(Brivevia.Timecodes.TimecodePresetForm)),
+            new FXListEntry(FXModuleKind.RocketSpeed, StringTable.EasingName(), StringTable.EasingId(), ImageIndex.MenuButton, typeof(Tools.Easing.EasingFX)),
+            new FXListEntry(FXModuleKind.HandheldCamera, StringTable.MovementName(), StringTable.MovementId(), ImageIndex.MenuButton, typeof(Tools.Movement.MovementFX)),
+            new FXListEntry(FXModuleKind.SplitScreen, StringTable.ResizeName(), StringTable.ResizeId(), ImageIndex.MenuButton, typeof(Tools.Resize.ResizeFX)),
+            new FXListEntry(FXModuleKind.PhotoSnapshot, StringTable.BlurName(), StringTable.BlurId(), ImageIndex.MenuButton, typeof(Tools.Blur.MasterVideoOutputBlurFX)),
         };
 
         public readonly List<FXListEntry> Entries = new List<FXListEntry>();
