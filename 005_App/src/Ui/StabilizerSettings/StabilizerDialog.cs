@@ -89,7 +89,7 @@ namespace Ui.StabilizerSettings
             PlugInNode node = PlugInNodeHelpers.FindPlugIn(ResourceStrings.Text09, VegasAPI.PlugInKind.Video);
             if (node != null)
             {
-                AlertPresetHelpers.AddComboItem<StabilizerChoice>(cboPlugin,
+                AlertPresetHelpers.AddItem<StabilizerChoice>(cboPlugin,
                     StringHelper.NullIfEmpty(node.OFXPlugIn.Label) ?? (string)StringTable.StabilizerDefaultLabel(),
                     new StabilizerChoice(StabilizerType.Vegas16, node));
                 plugIns.Add(node);
@@ -116,7 +116,7 @@ namespace Ui.StabilizerSettings
                         ? (string)StringTable.StabilizerLegacyLabel()
                         : (string)StringTable.StabilizerDefaultLabel();
                 }
-                AlertPresetHelpers.AddComboItem<StabilizerChoice>(cboPlugin, label,
+                AlertPresetHelpers.AddItem<StabilizerChoice>(cboPlugin, label,
                     new StabilizerChoice(StabilizerType.Vegas, node));
                 plugIns.Add(node);
             }
@@ -124,7 +124,7 @@ namespace Ui.StabilizerSettings
             node = PlugInNodeHelpers.FindPlugIn(ResourceStrings.Text10, VegasAPI.PlugInKind.Video);
             if (node != null)
             {
-                AlertPresetHelpers.AddComboItem<StabilizerChoice>(cboPlugin,
+                AlertPresetHelpers.AddItem<StabilizerChoice>(cboPlugin,
                     StringHelper.NullIfEmpty(node.OFXPlugIn.Label) ?? (string)StringTable.Stabilizer360Label(),
                     new StabilizerChoice(StabilizerType.Vegas360, node));
                 plugIns.Add(node);
@@ -133,7 +133,7 @@ namespace Ui.StabilizerSettings
             node = PlugInNodeHelpers.FindPlugIn(ResourceStrings.Text11, VegasAPI.PlugInKind.Video);
             if (node != null)
             {
-                AlertPresetHelpers.AddComboItem<StabilizerChoice>(cboPlugin,
+                AlertPresetHelpers.AddItem<StabilizerChoice>(cboPlugin,
                     StringHelper.NullIfEmpty(node.OFXPlugIn.Label) ?? (string)StringTable.MercalliLabel(),
                     new StabilizerChoice(StabilizerType.Mercalli4, node));
                 plugIns.Add(node);
@@ -151,7 +151,7 @@ namespace Ui.StabilizerSettings
             node = PlugInNodeHelpers.FindPlugIn(ResourceStrings.Text13, VegasAPI.PlugInKind.Video);
             if (node != null)
             {
-                AlertPresetHelpers.AddComboItem<StabilizerChoice>(cboPlugin,
+                AlertPresetHelpers.AddItem<StabilizerChoice>(cboPlugin,
                     StringHelper.NullIfEmpty(node.OFXPlugIn.Label) ?? (string)StringTable.BccStabilizerLabel(),
                     new StabilizerChoice(StabilizerType.BCCOpticalStabilizer, node));
                 plugIns.Add(node);
@@ -160,7 +160,7 @@ namespace Ui.StabilizerSettings
             node = PlugInNodeHelpers.FindPlugIn(ResourceStrings.Text14, VegasAPI.PlugInKind.Video);
             if (node != null)
             {
-                AlertPresetHelpers.AddComboItem<StabilizerChoice>(cboPlugin,
+                AlertPresetHelpers.AddItem<StabilizerChoice>(cboPlugin,
                     StringHelper.NullIfEmpty(node.OFXPlugIn.Label) ?? (string)StringTable.NewBlueStabilizerLabel(),
                     new StabilizerChoice(StabilizerType.NewBlueFXStabilizer, node));
                 plugIns.Add(node);
