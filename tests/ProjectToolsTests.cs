@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -179,5 +180,56 @@ public class ProjectToolsTests
 
         using (new RenderJobRunner.RenderBatch(new System.Collections.Generic.List<Brivevia.Transcoder.RenderJob> { new Brivevia.Transcoder.RenderJob() }, false, new Brivevia.Transcoder.TranscoderOptions()))
             Assert.Empty(cache);
+    }
+
+    static T Properties<T>(System.Func<ProjectPropertiesUI.ProjectPropertiesDialog, T> read)
+    {
+        T result = default(T);
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            var dialog = Application.OpenForms.OfType<ProjectPropertiesUI.ProjectPropertiesDialog>().FirstOrDefault();
+            if (dialog == null) return;
+            timer.Stop();
+            result = read(dialog);
+            dialog.Close();
+        };
+        timer.Start();
+        StartTests.Command<ProjectPropertiesUI.ProjectPropertiesDialog>().InvokeCommand();
+        return result;
+    }
+
+    [Fact]
+    public void PropertiesShowTheProjectSummaryAndThePresets()
+    {
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        host.Project.Summary.Title = "Trip";
+        host.Project.Summary.Engineer = "ann";
+        host.Project.Summary.Comments = "final cut";
+        var presets = ExtensionMain.GetOptions<Brivevia.Helpers.GlobalPresets>().SummaryPresets;
+        presets.Add(new Brivevia.Helpers.ProjectSummary { Name = "studio", Title = "Trip" });
+
+        string[] shown = Properties(d => new[] { "textEdit1", "textEdit3", "memoEdit1" }.Select(f => Field<TextBoxBase>(d, f).Text)
+            .Concat(Field<ge.ListEditorControl>(d, "treeList1").Items.Cast<object>().Select(Convert.ToString)).ToArray());
+
+        presets.RemoveAt(presets.Count - 1);
+        Assert.Equal(new[] { "Trip", "ann", "final cut", "studio" }, shown);
+    }
+
+    [Fact]
+    public void PropertiesPresetsRefuseASummaryEqualToOneThereWhateverItsName()
+    {
+        var presets = ExtensionMain.GetOptions<Brivevia.Helpers.GlobalPresets>().SummaryPresets;
+        presets.Add(new Brivevia.Helpers.ProjectSummary { Name = "studio", Title = "Trip", Engineer = "ann" });
+
+        bool[] added = Properties(d => new[]
+        {
+            Field<ge.ListEditorControl>(d, "treeList1").AddItem(new Brivevia.Helpers.ProjectSummary { Name = "other", Title = "Trip", Engineer = "ann" }),
+            Field<ge.ListEditorControl>(d, "treeList1").AddItem(new Brivevia.Helpers.ProjectSummary { Name = "studio", Title = "Trip", Engineer = "bob" }),
+        });
+
+        presets.RemoveRange(presets.Count - 2, 2);
+        Assert.Equal(new[] { false, true }, added);
     }
 }

@@ -6,6 +6,7 @@
 //   <Track Type="Video|Audio" Name=""><Event Start="" Length="" Media="" Name="" Selected="true|false"/></Track>
 //   <Marker Position="" Label=""/> <Region Position="" Length="" Label=""/>
 //   <CommandMarker Position="" Type="" Parameter=""/> <Bin Name=""> (see MediaBin.Items.cs)
+//   <Summary Title="" Artist="" Engineer="" Copyright="" Comments=""/>
 //   <Renderer Name="" Extension="" ClassID=""><Template Name="" Guid=""/></Renderer> (the host's renderers)</Project>
 // Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
 using System;
@@ -72,6 +73,9 @@ namespace ScriptPortal.Vegas
                 if (e == null) continue;
                 switch (e.Name)
                 {
+                    case "Summary":
+                        project.Summary.Read(e);
+                        break;
                     case "Video":
                         if (e.HasAttribute("Width")) project.Video.Width = int.Parse(e.GetAttribute("Width"), CultureInfo.InvariantCulture);
                         if (e.HasAttribute("Height")) project.Video.Height = int.Parse(e.GetAttribute("Height"), CultureInfo.InvariantCulture);

@@ -33,5 +33,14 @@ namespace ScriptPortal.Vegas
         public string Artist { get; set; }
         public string Engineer { get; set; }
         public string Copyright { get; set; }
+
+        internal void Read(System.Xml.XmlElement e)
+        {
+            Title = e.GetAttribute("Title");
+            Artist = e.GetAttribute("Artist");
+            Engineer = e.GetAttribute("Engineer");
+            Copyright = e.GetAttribute("Copyright");
+            Comments = e.GetAttribute("Comments");
+        }
     }
 }

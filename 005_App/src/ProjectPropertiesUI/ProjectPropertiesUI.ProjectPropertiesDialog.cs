@@ -106,7 +106,7 @@ namespace ProjectPropertiesUI
 		static ProjectPropertiesDialog()
 		{
 			// set project properties unique inter-session ID
-			projectPropertiesID = GuidConverter.Parse(StringTable.aggw());
+			projectPropertiesID = it.GuidConverter.snl(StringTable.aggw());
 
 			// set project properties local storage file path
 			projectPropertyStorageFile = FileHelper.GetAppDataPath(string.Concat(StringTable.aggx(), NativeMethods.GetVegasVersion().ToString()));
@@ -142,7 +142,7 @@ namespace ProjectPropertiesUI
 			GlobalPresets g = ExtensionMain.GetOptions<GlobalPresets>();
 			// Presets are loaded before LoadPresetValues so the values can refer to the loaded
 			// list.
-			this.treeList1.LoadPresets<ProjectSummary>(g.SummaryPresets, new ProjectSummaryComparer(), true);
+			this.treeList1.Bind<ProjectSummary>(g.SummaryPresets, new ProjectSummaryComparer(), true);
 
 			// preset values
 			LoadPresetValues();

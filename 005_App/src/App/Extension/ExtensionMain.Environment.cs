@@ -196,6 +196,10 @@ namespace App.Extension
             DockCommand archive = new DockCommand(CommandOwner.Owner0, StringTable.ArchiveCommandName(), ImageIndex.ProjectArchivingIcon);
             archive.OpenDialog<ArchiveDialogs.ArchiveOptionsForm>(new object[0], null, null);
             modules.Add(archive);
+            // Project properties (issue 19): the project's summary beside the summary presets.
+            DockCommand projectProperties = new DockCommand(CommandOwner.Owner0, StringTable.PropertiesCommandName(), ImageIndex.Properties16);
+            projectProperties.OpenDialog<ProjectPropertiesUI.ProjectPropertiesDialog>(new object[0], null, null);
+            modules.Add(projectProperties);
             // Render tools (issue 21): quick render of the selected events, loop region or regions.
             DockCommand quickRender = new DockCommand(CommandOwner.Owner0, StringTable.QuickRenderCommandName(), ImageIndex.QuickRender);
             quickRender.OpenDialog<QuickRenderUi.QuickRenderForm>(new object[0], null, null);
