@@ -131,5 +131,45 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1035806, 16);
         }
+
+        internal static string ExportSettingsName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035822, 16);
+        }
+
+        internal static string ExportSettingsDescription()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035838, 16);
+        }
+
+        internal static string param_Value()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035854, 16);
+        }
+
+        internal static string param_Item()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035870, 16);
+        }
+
+        internal static string err_DuplicateItem()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035886, 16);
+        }
+
+        internal static string clip_KeyFormat()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035902, 16);
+        }
+
+        internal static string err_InvalidProjectPath()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035918, 16);
+        }
+
+        internal static string param_Path()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1035934, 16);
+        }
     }
 }
