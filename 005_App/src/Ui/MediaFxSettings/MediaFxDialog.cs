@@ -6,10 +6,10 @@ using DevExpress.XtraEditors;
 using ScriptPortal.Vegas;
 using AlertPresets;
 using App.Images;
-using Balloons;
-using Collections;
+using vs;
+using Tuples;
 using Drawing;
-using Interop;
+using ay;
 using NativeHooks;
 using PlugInNodes;
 using Strings;
@@ -81,6 +81,27 @@ namespace Ui.MediaFxSettings
         {
             cancelled = true;
             HookChain.FromHandle(NativeMethods.GetActiveWindow())?.Close();
+        }
+
+        /// <summary>
+        /// Lists the presets of the plug-in and selects the first; the list stays empty when the
+        /// plug-in was not found.
+        /// </summary>
+        private void LoadPresets()
+        {
+            cboPreset.Properties.Items.Clear();
+            if (plugIn == null)
+            {
+                return;
+            }
+            foreach (EffectPreset preset in plugIn.Presets)
+            {
+                cboPreset.Properties.Items.Add(preset.Name);
+            }
+            if (cboPreset.Properties.Items.Count > 0)
+            {
+                cboPreset.SelectedIndex = 0;
+            }
         }
 
         private enum MediaFxMode
