@@ -196,6 +196,10 @@ namespace App.Extension
             DockCommand archive = new DockCommand(CommandOwner.Owner0, StringTable.ArchiveCommandName(), ImageIndex.ProjectArchivingIcon);
             archive.OpenDialog<ArchiveDialogs.ArchiveOptionsForm>(new object[0], null, null);
             modules.Add(archive);
+            // Project properties (issue 19): the project's summary beside the summary presets.
+            DockCommand projectProperties = new DockCommand(CommandOwner.Owner0, StringTable.PropertiesCommandName(), ImageIndex.Properties16);
+            projectProperties.OpenDialog<ProjectPropertiesUI.ProjectPropertiesDialog>(new object[0], null, null);
+            modules.Add(projectProperties);
             // Render tools (issue 21): quick render of the selected events, loop region or regions.
             DockCommand quickRender = new DockCommand(CommandOwner.Owner0, StringTable.QuickRenderCommandName(), ImageIndex.QuickRender);
             quickRender.OpenDialog<QuickRenderUi.QuickRenderForm>(new object[0], null, null);
@@ -259,6 +263,13 @@ namespace App.Extension
             global::ExternalEditors.ExternalEditorMenu externalEditors = new global::ExternalEditors.ExternalEditorMenu();
             modules.Add(externalEditors);
             modules.AddRange(externalEditors.GetItems());
+            // Render Assistant (issue 13): the module follows host renders; its command opens the
+            // options, which OK saves.
+            modules.Add(new RenderAssistantModule.RenderAssistantModule2());
+            Brivevia.Transcoder.RenderAssistantOptions assistantOptions = GetOptions<Brivevia.Transcoder.RenderAssistantOptions>();
+            DockCommand assistant = new DockCommand(CommandOwner.Owner0, StringTable.RenderAssistantCommandName(), ImageIndex.cos);
+            assistant.OpenDialog<OptionsDialog.RenderAssistantOptionsDialog>(new object[] { assistantOptions }, assistantOptions.SaveToOwner, null);
+            modules.Add(assistant);
             return modules;
         }
     }
