@@ -89,13 +89,13 @@ public class ExternalEditorTests
         return module;
     }
 
-    static string OpenProjectWithSelectedEvent(string extension)
+    internal static string OpenProjectWithSelectedEvent(string extension)
     {
         string folder = Path.Combine(Path.GetTempPath(), "t18" + Path.GetRandomFileName());
         Directory.CreateDirectory(folder);
         string media = Path.Combine(folder, "clip" + extension);
         File.WriteAllText(media, "t18");
-        File.WriteAllText(Path.Combine(folder, "p.xml"), "<Project><Track Type=\"Audio\" Name=\"A\"><Event Start=\"0\" Length=\"2000\" Media=\"" + media + "\" Selected=\"true\"/></Track></Project>");
+        File.WriteAllText(Path.Combine(folder, "p.xml"), "<Project><Track Type=\"Audio\" Name=\"A\"><Event Start=\"1000\" Length=\"2000\" Media=\"" + media + "\" Selected=\"true\"/></Track></Project>");
         StartTests.Host.OpenProject(Path.Combine(folder, "p.xml"));
         return media;
     }

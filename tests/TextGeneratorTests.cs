@@ -85,4 +85,22 @@ public class TextGeneratorTests
             Assert.Equal("Clip t18", dialog.ClipText);
         }
     }
+
+    [Fact]
+    public void TextFromSelectedEventsTakesEachEventsPlace()
+    {
+        Assert.NotNull(StartTests.Host);
+        AddGenerators();
+        ExternalEditorTests.OpenProjectWithSelectedEvent(".t18");
+        using (var dialog = new TextGenerators.TextGeneratorDialog(null))
+        {
+            Field<CheckEdit>(dialog, "selectedEventsCheck").Checked = true;
+            Field<ComboBoxEdit>(dialog, "sourceNameCombo").SelectedIndex = 1;
+            dialog.GetType().GetMethod("OnGenerate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, System.EventArgs.Empty });
+        }
+        TrackEvent textEvent = System.Linq.Enumerable.Last(StartTests.Host.Project.Tracks).Events[0];
+        Assert.Equal("clip.t18", textEvent.Name);
+        Assert.Equal(Timecode.FromSeconds(1), textEvent.Start);
+        Assert.Equal(Timecode.FromSeconds(2), textEvent.Length);
+    }
 }

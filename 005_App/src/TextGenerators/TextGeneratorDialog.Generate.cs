@@ -45,11 +45,17 @@ namespace TextGenerators
         }
 
         /// <summary>
-        /// The values of the run: the imported file's lines, or the chosen numbering format's
+        /// The values of the run: the selected events' texts, the imported file's lines, or the chosen numbering format's
         /// range (integer, fractional, timecode, date/time or the typed list).
         /// </summary>
         private ValueRangeBase CreateRange()
         {
+            events = null;
+            if (selectedEventsCheck.Checked)
+            {
+                events = new List<TrackEvent>(EventMarkers.EventMarkerHelper.GetSelectedEvents<TrackEvent>(true));
+                return new TextListRange(events.ConvertAll(GetSourceText).ToArray());
+            }
             if (importFileCheck.Checked)
                 return new TextListRange(File.ReadAllLines(fileNameEdit.Text));
             switch ((NumberingFormat)numberingFormatCombo.EditValue)
@@ -64,6 +70,27 @@ namespace TextGenerators
                     return new TextListRange(memoEdit2.Lines);
                 default:
                     return new IntegerRange((long)spinEdit1.Value, (long)spinEdit2.Value, (long)spinEdit3.Value, 0);
+            }
+        }
+
+        /// <summary>
+        /// The text the source combo names for a selected event: its take's name, its media's
+        /// file name or path, the file's dates in the chosen format, or the text of the file
+        /// beside it named after it with .txt; the host's own media notes are not in its files.
+        /// </summary>
+        private string GetSourceText(TrackEvent trackEvent)
+        {
+            Media media = trackEvent.ActiveTake == null ? null : trackEvent.ActiveTake.Media;
+            string path = media == null ? null : media.FilePath;
+            switch ((SourceNameKind)sourceNameCombo.EditValue)
+            {
+                case SourceNameKind.ActiveTakeName: return trackEvent.ActiveTake == null ? string.Empty : trackEvent.ActiveTake.Name;
+                case SourceNameKind.MediaFileName: return Path.GetFileName(path);
+                case SourceNameKind.MediaFilePath: return path;
+                case SourceNameKind.FileCreatedDate: return File.GetCreationTime(path).ToString(sourceDateFormatCombo.Text);
+                case SourceNameKind.FileModifiedDate: return File.GetLastWriteTime(path).ToString(sourceDateFormatCombo.Text);
+                case SourceNameKind.TextFromMediaFile: return File.Exists(path + ".txt") ? File.ReadAllText(path + ".txt") : string.Empty;
+                default: return string.Empty;
             }
         }
 
@@ -97,7 +124,7 @@ namespace TextGenerators
 
         /// <summary>
         /// Adds a video track with one text event per value, each one interval long and placed
-        /// one after the other from the cursor, made with the chosen text generator; with an
+        /// one after the other from the cursor (or over its selected event), made with the chosen text generator; with an
         /// export file, the values are written there too.
         /// </summary>
         private void OnGenerate(object sender, EventArgs e)
@@ -120,9 +147,10 @@ namespace TextGenerators
             VideoTrack track = new VideoTrack(project.Tracks.Count, generator.Name);
             project.Tracks.Add(track);
             Timecode start = VegasState.Vegas.Transport.CursorPosition;
-            foreach (string value in values)
+            for (int i = 0; i < values.Count; i++)
             {
-                VideoEvent textEvent = new VideoEvent(start, range.Interval, value);
+                // From selected events, each text takes its event's place and length.
+                VideoEvent textEvent = events != null ? new VideoEvent(events[i].Start, events[i].Length, values[i]) : new VideoEvent(start, range.Interval, values[i]);
                 track.Events.Add(textEvent);
                 textEvent.AddTake(new Media(generator.Name).GetVideoStreamByIndex(0));
                 start = start + range.Interval;
