@@ -15,19 +15,20 @@ namespace ExternalEditors
 	public partial class ExternalEditorMenu
 	{
 		/// <summary>
-		/// The editors command, kept in the command table under ProcessingMode.Editors; its
-		/// children are the module's commands: edit the selected event's media, the editors
-		/// menu, the quick menu of the host's commands, the file's context menu, the media-info
+		/// The editors command, kept in the command table under ProcessingMode.Editors, shows its
+		/// children in a menu; they are the module's commands: edit the selected event's media,
+		/// the quick menu of the host's commands, the file's context menu, the media-info
 		/// text, the main-window hook and help.
 		/// </summary>
 		private void CreateItems()
 		{
 			var editors = new DockCommand(CommandOwner.Owner0, du.StringTable.ExternalEditor_EditorsCommandName(), ImageIndex.ExternalEditors);
 			ExtensionMain.ydb[zj.ProcessingMode.Editors] = editors;
+			editors.Invoked += MenuActions.Instance.ShowEditorsMenu;
 			Items.Add(editors);
 
 			AddChild(editors, du.StringTable.ExternalEditor_EditCommandName(), ImageIndex.ExternalEditor).Invoked += EditSelectedEvent;
-			AddChild(editors, du.StringTable.ExternalEditor_QuickMenuCommandName(), ImageIndex.Edit).Invoked += MenuActions.Instance.ShowEditorsMenu;
+			AddChild(editors, du.StringTable.ExternalEditor_QuickMenuCommandName(), ImageIndex.Edit).Invoked += MenuActions.Instance.ShowShellMenu;
 			AddChild(editors, du.StringTable.ExternalEditor_FileMenuCommandName(), ImageIndex.OpenExplorer).Invoked += MenuActions.Instance.OpenMediaFile;
 			AddChild(editors, du.StringTable.ExternalEditor_HelpCommandName(), ImageIndex.AddInHelpIcon).Invoked += delegate { MenuActions.Instance.ShowHelp(); };
 

@@ -1,6 +1,3 @@
-using ScriptPortal.Vegas;
-using VegasHost;
-
 namespace TimelineScanning
 {
 	internal static partial class TimelineHelpers
@@ -10,11 +7,7 @@ namespace TimelineScanning
 		/// </summary>
 		internal static bool HasSelectedEvents()
 		{
-			foreach (Track track in VegasState.Vegas.Project.Tracks)
-				foreach (TrackEvent trackEvent in track.Events)
-					if (trackEvent.Selected)
-						return true;
-			return false;
+			return EventMarkers.EventMarkerHelper.nqe() != null;
 		}
 	}
 }
