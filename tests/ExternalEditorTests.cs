@@ -213,4 +213,48 @@ public class ExternalEditorTests
         commands[5].InvokeCommand();
         Assert.Equal(before, ExtensionMain.Settings.Get(du.StringTable.abau(), false));
     }
+
+    [Fact]
+    public void MediaInfoDatesAreUtcWithTheSignedOffset()
+    {
+        Assert.NotNull(StartTests.Host);
+        string media = OpenProjectWithSelectedEvent(".t18");
+        System.DateTime utc = File.GetLastWriteTimeUtc(media);
+        using (var form = new App.ProjectSettings.ProjectSettingsForm())
+        {
+            Field<DevExpress.XtraEditors.MemoEdit>(form, "memoEdit1").Text = "{1:yyyy-MM-dd HH:mm}";
+            Field<CheckBox>(form, "checkEdit3").Checked = true;
+            Field<ComboBox>(form, "cmbOffsetSign").SelectedIndex = 1;
+            Field<DevExpress.XtraEditors.TimeSpanEdit>(form, "teOffset").EditValue = System.TimeSpan.FromHours(2);
+            Assert.Equal(utc.AddHours(-2).ToString("yyyy-MM-dd HH:mm"), form.BuildText().Trim());
+        }
+    }
+
+    [Fact]
+    public void FirstEditSeedsThePredefinedEditorsButNotTheGeneratedOne()
+    {
+        Assert.NotNull(StartTests.Host);
+        StartTests.Host.Project.Tracks.Clear();
+        var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
+        options.ExternalEditors.Clear();
+        List<CustomCommand> commands;
+        Module(out commands);
+        Form shown = null;
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.Visible);
+            if (open == null) return;
+            shown = open;
+            open.DialogResult = DialogResult.Cancel;
+        };
+        timer.Start();
+
+        commands[0].InvokeCommand();
+        timer.Dispose();
+
+        Assert.IsType<ExternalEditorsForm>(shown);
+        Assert.Equal(2, options.ExternalEditors.Count);
+        Assert.All(options.ExternalEditors, editor => Assert.False(editor.IconGenerated));
+    }
 }
