@@ -257,4 +257,43 @@ public class ExternalEditorTests
         Assert.Equal(2, options.ExternalEditors.Count);
         Assert.All(options.ExternalEditors, editor => Assert.False(editor.IconGenerated));
     }
+
+    [Fact]
+    public void BackInTheHostAfterEditingACopyTheChosenNewTrackGetsTheEditedFile()
+    {
+        Assert.NotNull(StartTests.Host);
+        OpenProjectWithSelectedEvent(".t18");
+        var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
+        options.ExternalEditors.Clear();
+        options.ExternalEditors.Add(new ExternalEditor("Copy t18", "/bin/true", "t18", true));
+        options.CopyOutput = CopyOutput.MediaFolder;
+        ExtensionMain.Settings.Set(du.StringTable.abau(), false);
+        List<CustomCommand> commands;
+        var module = Module(out commands);
+        commands[5].InvokeCommand();
+        commands[0].InvokeCommand();
+        string copy = Field<string>(module, "editedFilePath");
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            var form = Application.OpenForms.OfType<ExternalEditorForm>().FirstOrDefault(f => f.Visible);
+            if (form == null) return;
+            timer.Dispose();
+            Field<CheckBox>(form, "doNothingCheck").Checked = false;
+            Field<CheckBox>(form, "newTakeCheck").Checked = false;
+            Field<CheckBox>(form, "newTrackCheck").Checked = true;
+            Field<DevExpress.XtraEditors.SimpleButton>(form, "closeButton").PerformClick();
+        };
+        timer.Start();
+
+        var hook = Field<System.Windows.Forms.NativeWindow>(module, "windowHook");
+        var message = Message.Create(hook.Handle, 0x1C, new System.IntPtr(1), System.IntPtr.Zero);
+        typeof(NativeWindow).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(hook, new object[] { message });
+        commands[5].InvokeCommand();
+
+        Assert.True(File.Exists(copy));
+        TrackEvent edited = StartTests.Host.Project.Tracks.Last().Events.Single();
+        Assert.Equal(copy, edited.ActiveTake.Media.FilePath);
+        Assert.Equal(Timecode.FromSeconds(1), edited.Start);
+    }
 }

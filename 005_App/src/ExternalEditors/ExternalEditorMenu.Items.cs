@@ -8,6 +8,7 @@ using App.Images;
 using Brivevia.Commands;
 using Brivevia.Tools;
 using VegasHost;
+using Messaging;
 using agt;
 
 namespace ExternalEditors
@@ -41,6 +42,65 @@ namespace ExternalEditors
 			toggle.menuItem = AddChild(editors, du.StringTable.ExternalEditor_HookCommandName(), ImageIndex.ToggleOn);
 			toggle.menuItem.Invoked += toggle.ToggleSetting;
 			toggle.menuItem.MenuPopup += toggle.RefreshChecked;
+			fp.bld.Activated += OnHostActivated;
+		}
+
+		/// <summary>
+		/// Back in the host after an edit, the after-edit dialog asks what to do with the edited
+		/// file (under the name it gives) and it is done: a new take (or the only take) of the
+		/// event, a new track with it in the event's place, project media, its folder opened, or
+		/// the original replaced. The event is affected when the original itself was edited.
+		/// </summary>
+		private void OnHostActivated(object sender, EventArgs args)
+		{
+			// Only the module whose hook it is answers.
+			if (sender != windowHook || !editing)
+				return;
+			editing = false;
+			var original = editedEvent != null && editedEvent.ActiveTake != null ? editedEvent.ActiveTake.Media.FilePath : null;
+			using (var form = new App.ExternalEditors2.ExternalEditorForm(editedFilePath, editedFilePath == original))
+			{
+				if (form.ShowDialog(VegasState.Vegas.MainWindow) != System.Windows.Forms.DialogResult.OK)
+					return;
+				var fileName = form.FileName;
+				if (fileName != editedFilePath)
+					System.IO.File.Copy(editedFilePath, fileName, true);
+				var stream = new Media(fileName).Streams[editedEvent is AudioEvent ? 1 : 0];
+				switch (form.AfterAction)
+				{
+					case ExternalEditorAfterAction.SingleTake:
+						editedEvent.Takes.Clear();
+						editedEvent.AddTake(stream);
+						break;
+					case ExternalEditorAfterAction.NewTake:
+						editedEvent.AddTake(stream);
+						break;
+					case ExternalEditorAfterAction.NewTrack:
+						Track track = editedEvent is AudioEvent ? (Track)new AudioTrack(VegasState.Vegas.Project.Tracks.Count, null) : new VideoTrack(VegasState.Vegas.Project.Tracks.Count, null);
+						VegasState.Vegas.Project.Tracks.Add(track);
+						TrackEvent trackEvent = editedEvent is AudioEvent ? (TrackEvent)new AudioEvent(editedEvent.Start, editedEvent.Length, null) : new VideoEvent(editedEvent.Start, editedEvent.Length, null);
+						track.Events.Add(trackEvent);
+						trackEvent.AddTake(stream);
+						break;
+					case ExternalEditorAfterAction.ProjectMedia:
+						VegasState.Vegas.Project.MediaPool.Add(stream.Parent);
+						break;
+					case ExternalEditorAfterAction.WindowsExplorer:
+						try
+						{
+							System.Diagnostics.Process.Start(System.IO.Path.GetDirectoryName(fileName));
+						}
+						catch (Exception ex)
+						{
+							MessageBus.ShowError(VegasState.Vegas.MainWindow, du.StringTable.ExternalEditor_OpenFolderError(), ex);
+						}
+						break;
+					case ExternalEditorAfterAction.ReplaceOriginal:
+						if (original != null && original != fileName)
+							System.IO.File.Copy(fileName, original, true);
+						break;
+				}
+			}
 		}
 
 		private static DockCommand AddChild(DockCommand parent, string name, int imageIndex)

@@ -287,5 +287,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1034198, 16);
         }
+
+        internal static string ExternalEditor_OpenFolderError()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1034214, 16);
+        }
     }
 }
