@@ -57,6 +57,7 @@ namespace VegasHost
 
             Assembly extension = ExtensionLoader.LoadAssembly(extensionPath);
             AddCommands(view, ExtensionLoader.LoadCommands(extension, vegas));
+            mainForm.Shown += delegate { vegas.RaiseAppInitialized(); };
             if (scriptName != null)
                 mainForm.Shown += delegate { ExtensionLoader.RunScript(extension, vegas, scriptName, scriptArgs.ToArray()); };
             Application.Run(mainForm);
