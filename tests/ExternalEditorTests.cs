@@ -296,4 +296,30 @@ public class ExternalEditorTests
         Assert.Equal(copy, edited.ActiveTake.Media.FilePath);
         Assert.Equal(Timecode.FromSeconds(1), edited.Start);
     }
+
+    [Fact]
+    public void BadTemplateShowsTheErrorAndWritesNoFile()
+    {
+        Assert.NotNull(StartTests.Host);
+        OpenProjectWithSelectedEvent(".t18");
+        Form error = null;
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            error = Application.OpenForms.OfType<ErrorDialogs.ErrorForm>().FirstOrDefault(f => f.Visible);
+            if (error == null) return;
+            timer.Dispose();
+            error.Close();
+        };
+        timer.Start();
+        using (var form = new App.ProjectSettings.ProjectSettingsForm())
+        {
+            Field<DevExpress.XtraEditors.MemoEdit>(form, "memoEdit1").Text = "{9}";
+            Field<CheckBox>(form, "chkSaved").Checked = true;
+            Click(form, "btnOk_Click");
+            Assert.NotNull(error);
+            Assert.False(form.yjp);
+            Assert.Null(form.yjq);
+        }
+    }
 }

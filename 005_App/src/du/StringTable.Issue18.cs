@@ -292,5 +292,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1034214, 16);
         }
+
+        internal static string ProjectSettings_TemplateError()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1034230, 16);
+        }
     }
 }

@@ -95,7 +95,7 @@ namespace App.ProjectSettings
             }
             catch (FormatException ex)
             {
-                MessageBus.ShowError(this, StringTable.ProjectSettings_TextKey(), ex);
+                MessageBus.ShowError(this, StringTable.ProjectSettings_TemplateError(), ex);
                 return;
             }
             memoEdit2.Text = text;
