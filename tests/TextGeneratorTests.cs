@@ -103,4 +103,21 @@ public class TextGeneratorTests
         Assert.Equal(Timecode.FromSeconds(1), textEvent.Start);
         Assert.Equal(Timecode.FromSeconds(2), textEvent.Length);
     }
+
+    [Fact]
+    public void MonthlyDateCounterFollowsCalendarMonthsToItsEnd()
+    {
+        Assert.NotNull(StartTests.Host);
+        AddGenerators();
+        using (var dialog = new TextGenerators.TextGeneratorDialog(null))
+        {
+            Field<ComboBoxEdit>(dialog, "numberingFormatCombo").SelectedIndex = 3;
+            Field<DateEdit>(dialog, "startDateEdit").DateTime = new System.DateTime(2026, 1, 31);
+            Field<DateEdit>(dialog, "endDateEdit").DateTime = new System.DateTime(2026, 4, 30);
+            Field<SpinEdit>(dialog, "spinEdit4").Value = 1;
+            Field<ComboBoxEdit>(dialog, "timeUnitCombo").SelectedIndex = 5;
+            Field<ComboBoxEdit>(dialog, "dateFormatCombo").Text = "yyyy-MM-dd";
+            Assert.Equal(new[] { "2026-01-31", "2026-02-28", "2026-03-28", "2026-04-28", "2026-04-30" }, dialog.GetValues());
+        }
+    }
 }

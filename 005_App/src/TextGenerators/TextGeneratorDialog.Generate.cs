@@ -104,8 +104,10 @@ namespace TextGenerators
             if (!range.Validate(this))
                 return null;
             List<string> values = new List<string>();
+            // Count is the layout's estimate (months and years count as 30 and 365 days), so the
+            // values run until the range reaches its end.
             range.Rewind();
-            for (long i = 0; i < range.Count; i++)
+            while (true)
             {
                 values.Add(range.ToString());
                 if (range.IsAtLimit())
