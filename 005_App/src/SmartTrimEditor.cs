@@ -4,6 +4,7 @@ using System.Windows.Forms.Design;
 using App.Images;
 using Base;
 using Brivevia.SmartTrim;
+using ge;
 
 #region SmartTrimEditor Class
 
@@ -60,7 +61,7 @@ partial class SmartTrimEditor : DialogBase
             memoEdit.Text = Options.CommandLine;
         }
         // The presets are loaded into the list with the comparer from CommandLinePreset.
-        comboBoxPresets.ImportItems<CommandLinePreset>(Options.Presets, CommandLinePreset.CreateComparer(), true);
+        comboBoxPresets.Bind<CommandLinePreset>(Options.Presets, CommandLinePreset.CreateComparer(), true);
     }
     #endregion
 

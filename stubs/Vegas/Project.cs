@@ -81,6 +81,7 @@ namespace ScriptPortal.Vegas
                     case "Media":
                         project.MediaPool.Add(new Media(e.GetAttribute("Path")) { FieldOrder = Parse(e, "FieldOrder", VideoFieldOrder.ProgressiveScan) });
                         VideoStream.ReadSize(project.MediaPool[project.MediaPool.Count - 1], e);
+                        project.MediaPool[project.MediaPool.Count - 1].Length = Tc(e, "Length");
                         break;
                     case "Track":
                         Track track = e.GetAttribute("Type") == "Audio" ? (Track)new AudioTrack(project.Tracks.Count, e.GetAttribute("Name")) : new VideoTrack(project.Tracks.Count, e.GetAttribute("Name"));
@@ -96,7 +97,7 @@ namespace ScriptPortal.Vegas
                             if (path.Length > 0)
                             {
                                 Media media = project.MediaPool.Find(path) ?? project.MediaPool.Add(new Media(path));
-                                ev.AddTake(media.GetStream(track.IsVideo() ? MediaType.Video : MediaType.Audio));
+                                ev.AddTake(media.GetStream(track.IsVideo() ? MediaType.Video : MediaType.Audio)).Offset = Tc(ee, "Offset");
                             }
                         }
                         break;
@@ -132,6 +133,7 @@ namespace ScriptPortal.Vegas
             {
                 XmlElement e = doc.CreateElement("Media");
                 e.SetAttribute("Path", media.FilePath);
+                e.SetAttribute("Length", Ms(media.Length));
                 e.SetAttribute("FieldOrder", media.FieldOrder.ToString());
                 root.AppendChild(e);
             }
@@ -146,7 +148,7 @@ namespace ScriptPortal.Vegas
                     ee.SetAttribute("Start", Ms(ev.Start));
                     ee.SetAttribute("Length", Ms(ev.Length));
                     ee.SetAttribute("Name", ev.Name ?? "");
-                    if (ev.ActiveTake != null && ev.ActiveTake.Media != null) ee.SetAttribute("Media", ev.ActiveTake.Media.FilePath);
+                    if (ev.ActiveTake != null && ev.ActiveTake.Media != null) { ee.SetAttribute("Media", ev.ActiveTake.Media.FilePath); ee.SetAttribute("Offset", Ms(ev.ActiveTake.Offset)); }
                     VideoMotion.Write(ev as VideoEvent, ee);
                     e.AppendChild(ee);
                 }

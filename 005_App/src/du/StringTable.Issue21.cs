@@ -37,5 +37,35 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1040694, 16);
         }
+
+        internal static string TrackNamePatternSource()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040710, 16);
+        }
+
+        internal static string SuffixPatternSource()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040726, 16);
+        }
+
+        internal static string PrefixPatternSource()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040742, 16);
+        }
+
+        internal static string NumberPatternSource()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040758, 16);
+        }
+
+        internal static string ExtensionPatternSource()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040774, 16);
+        }
+
+        internal static string SmartTrimCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1040790, 16);
+        }
     }
 }

@@ -66,6 +66,14 @@ namespace yj
             return timecode.ToMilliseconds() / 1000d;
         }
 
+        /// <summary>
+        /// True when the two timecodes are no further apart than the limit.
+        /// </summary>
+        public static bool InRange(Timecode value, Timecode other, Timecode limit)
+        {
+            return System.Math.Abs(value.Nanos - other.Nanos) <= limit.Nanos;
+        }
+
         public static Timecode OneFrame
         {
             get { return Timecode.FromFrames(1); }

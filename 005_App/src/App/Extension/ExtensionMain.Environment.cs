@@ -204,6 +204,10 @@ namespace App.Extension
             DockCommand instantDvd = new DockCommand(CommandOwner.Owner0, StringTable.InstantDvdCommandName(), ImageIndex.InstantDvd);
             instantDvd.OpenDialog<App.DvdExport.DvdExportForm>(new object[0], null, null);
             modules.Add(instantDvd);
+            // Render tools (issue 21): smart trim, the project's media trimmed to their used parts.
+            DockCommand smartTrim = new DockCommand(CommandOwner.Owner0, StringTable.SmartTrimCommandName(), ImageIndex.SmartTrim);
+            smartTrim.OpenDialog<App.SmartTrimDialogs.SmartTrimForm>(new object[0], null, null);
+            modules.Add(smartTrim);
             // Toolbar menus (issue 16): the quick-select, Windows, help and timeline commands.
             DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
             modules.Add(toolbarMenus);

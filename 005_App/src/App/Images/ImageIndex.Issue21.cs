@@ -8,5 +8,10 @@ namespace App.Images
         /// </summary>
         public static int QuickRender { get { return Image211; } }
         public static int InstantDvd { get { return Image198; } }
+
+        /// <summary>
+        /// The smart trim window's image: slot 195 (blank art).
+        /// </summary>
+        public static int SmartTrim { get { return Image195; } }
     }
 }

@@ -12,11 +12,11 @@ using Buttons;
 using DevExpress.XtraEditors;
 using du;
 using EventMarkers;
-using FileSystem;
+using hj;
 using Reporting;
 using ScriptPortal.Vegas;
-using StringUtilities;
-using Timing;
+using ado;
+using yj;
 using Brivevia.SmartTrim;
 
 // ReSharper disable once CheckNamespace
@@ -81,6 +81,8 @@ namespace App.SmartTrimDialogs
       closeButton.Image = ImageIndex.Collection.Images[ImageIndex.Close];
       okButton.Image = ImageIndex.Collection.Images[ImageIndex.Apply];
       options = ExtensionMain.GetOptions<SmartTrimOptions>();
+      progressTracker = new BaseUtils();
+      progressTracker.Progress += OnProgress;
       AlertPresetHelpers.FillEnumCombo<TrimOutput>(outputCombo, options.Output);
       TrimOutput output = options.Output;
       // ProjectSubfolder and Folder both map to Folder as the remembered choice, so the two folder
@@ -122,14 +124,14 @@ namespace App.SmartTrimDialogs
       replaceTakesCheck.Checked = options.ReplaceTakes;
       // With nothing selected on the timeline, "all events" is forced on, since a selected-events
       // trim would have nothing to work on.
-      if (EventMarkerHelper.GetSelectedEvent() == null)
+      if (EventMarkerHelper.nqe() == null)
       {
         allEventsCheck.Checked = true;
       }
       // The filename tag is only enabled with a non-empty tag name; the text box gets an empty
       // string in place of null.
       filenameTagCheck.Checked = options.FilenameTag && !StringHelper.IsNullOrEmpty(options.FilenameTagName);
-      filenameTagEdit.Text = StringHelper.NullSafe(options.FilenameTagName);
+      filenameTagEdit.Text = StringHelper.OrDefault(options.FilenameTagName);
       prependTagCheck.Checked = options.FilenameTagPrepend;
     }
 

@@ -2,9 +2,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml;
 using System.Xml.Serialization;
-using ComparerFactories;
+using aeq;
+using afc;
 using Comparers;
-using StringUtilities;
+using ado;
 using Brivevia.AddIns;
 using Brivevia.Helpers;
 

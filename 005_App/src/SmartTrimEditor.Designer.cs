@@ -1,0 +1,72 @@
+partial class SmartTrimEditor
+{
+    private void InitializeComponent()
+    {
+        this.components = new System.ComponentModel.Container();
+        this.barManager = new DevExpress.XtraBars.BarManager(this.components);
+        this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+        this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+        this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
+        this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
+        this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+        this.barButtonItem1 = new DevExpress.XtraBars.BarButtonItem();
+        this.barButtonItem2 = new DevExpress.XtraBars.BarButtonItem();
+        this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
+        this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
+        this.barButtonItem5 = new DevExpress.XtraBars.BarButtonItem();
+        this.comboBoxPresets = new ge.ListEditorControl();
+        this.labelControl = new DevExpress.XtraEditors.LabelControl();
+        this.memoEdit = new DevExpress.XtraEditors.MemoEdit();
+        this.dropDownButton = new DevExpress.XtraEditors.DropDownButton();
+        this.presetsButton = new DevExpress.XtraEditors.DropDownButton();
+        this.okButton = new DevExpress.XtraEditors.SimpleButton();
+        this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
+        this.SuspendLayout();
+        this.barManager.Form = this;
+        this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+        this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+        this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+        this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+        this.barButtonItem1.Caption = "Media file {0}";
+        this.barButtonItem2.Caption = "Output file {1}";
+        this.barButtonItem3.Caption = "Start {2}";
+        this.barButtonItem4.Caption = "Length {3}";
+        this.barButtonItem5.Caption = "End {4}";
+        this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnInsertItemClick);
+        this.barButtonItem2.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnInsertItemClick);
+        this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnInsertItemClick);
+        this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnInsertItemClick);
+        this.barButtonItem5.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnInsertItemClick);
+        this.popupMenu.Manager = this.barManager;
+        this.popupMenu.AddItem(this.barButtonItem1);
+        this.popupMenu.AddItem(this.barButtonItem2);
+        this.popupMenu.AddItem(this.barButtonItem3);
+        this.popupMenu.AddItem(this.barButtonItem4);
+        this.popupMenu.AddItem(this.barButtonItem5);
+        this.comboBoxPresets.Location = new System.Drawing.Point(8, 8);
+        this.comboBoxPresets.Size = new System.Drawing.Size(160, 180);
+        this.comboBoxPresets.SelectedIndexChanged += new System.EventHandler(this.OnPresetSelected);
+        this.comboBoxPresets.ItemRequested += new System.EventHandler(this.OnPresetRequested);
+        this.labelControl.Text = "Command line (program and arguments):";
+        this.labelControl.Bounds = new System.Drawing.Rectangle(176, 8, 300, 20);
+        this.memoEdit.Bounds = new System.Drawing.Rectangle(176, 30, 300, 126);
+        this.dropDownButton.Text = "Insert";
+        this.dropDownButton.Bounds = new System.Drawing.Rectangle(176, 162, 90, 26);
+        this.dropDownButton.DropDownControl = this.popupMenu;
+        this.presetsButton.Text = "Save as preset";
+        this.presetsButton.Bounds = new System.Drawing.Rectangle(272, 162, 120, 26);
+        this.presetsButton.Click += new System.EventHandler(this.OnSavePresetClick);
+        this.okButton.Text = "OK";
+        this.okButton.Bounds = new System.Drawing.Rectangle(300, 196, 84, 26);
+        this.okButton.Click += new System.EventHandler(this.OnOkClick);
+        this.cancelButton.Text = "Cancel";
+        this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+        this.cancelButton.Bounds = new System.Drawing.Rectangle(392, 196, 84, 26);
+        this.AcceptButton = this.okButton;
+        this.CancelButton = this.cancelButton;
+        this.ClientSize = new System.Drawing.Size(484, 230);
+        this.Controls.AddRange(new System.Windows.Forms.Control[] { this.comboBoxPresets, this.labelControl, this.memoEdit, this.dropDownButton, this.presetsButton, this.okButton, this.cancelButton, this.barDockControlLeft, this.barDockControlRight, this.barDockControlBottom, this.barDockControlTop });
+        this.Text = "Smart Trim Command Line";
+        this.ResumeLayout(false);
+    }
+}
