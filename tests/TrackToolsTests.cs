@@ -13,6 +13,7 @@ using Brivevia.Timeline;
 using StartupDialogs;
 using TrackEventTools;
 using TrackSelection;
+using VoiceOverTools;
 using VegasHost;
 using Xunit;
 
@@ -148,5 +149,27 @@ public class TrackToolsTests
         Assert.Equal(new[] { anySelected, true }, shown);
         Assert.True(Directory.Exists(TrackEventOptionsForm.ReferenceKey));
         Assert.EndsWith(Process.GetCurrentProcess().Id.ToString(), TrackEventOptionsForm.ReferenceKey);
+    }
+
+    [Fact]
+    public void VoiceOverSplitShowsTheStoredLengthsElseTheDefaults()
+    {
+        ExtensionMain.ydd.Set(du.StringTable.acox(), 800d);
+        object[] shown = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            foreach (VoiceOverForm dialog in Application.OpenForms.OfType<VoiceOverForm>().ToList())
+            {
+                shown = new object[] { ((afs.NumericValueEditor)dialog.Controls.Find("noiseLevelEditor", false).Single()).Value }
+                    .Concat(new[] { "timecodeEditor2", "timecodeEditor1" }.Select(name => (object)((aem.TimecodeEditor)dialog.Controls.Find(name, false).Single()).Value)).ToArray();
+                dialog.DialogResult = DialogResult.Cancel;
+            }
+        };
+        timer.Start();
+        StartTests.Command<VoiceOverForm>().InvokeCommand();
+        timer.Dispose();
+        ExtensionMain.ydd.Remove(du.StringTable.acox());
+        Assert.Equal(new object[] { -40d, Timecode.FromMilliseconds(800), Timecode.FromMilliseconds(100) }, shown);
     }
 }

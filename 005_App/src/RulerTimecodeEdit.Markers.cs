@@ -15,7 +15,18 @@ sealed partial class RulerTimecodeEdit
     /// The step the editor spins by outside frame steps; one millisecond when not set.
     /// </summary>
     internal Timecode yii;
+
+    /// <summary>
+    /// Whether an infinite value may be given.
+    /// </summary>
+    internal bool AllowInfinite;
     #endregion
+
+    internal Timecode Minimum
+    {
+        get { return MinValue; }
+        set { MinValue = value; }
+    }
 
     internal RulerFormat yih
     {

@@ -22,6 +22,11 @@ partial class TimecodeEditor
     {
         get { return Properties; }
     }
+
+    internal RulerTimecodeEdit Settings
+    {
+        get { return Properties; }
+    }
     #endregion
 }
 #endregion

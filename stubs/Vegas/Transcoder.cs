@@ -8,7 +8,7 @@ namespace ScriptPortal.Vegas
     public enum VideoAlphaType { Undefined, Premultiplied, PremultipliedDirty }
     public enum VideoOutputRotation { RotateNone, None = RotateNone, Unrotated = RotateNone }
     public enum VideoResampleMode { Smart }
-    public enum ChannelRemapping { FourPointOne }
+    public enum ChannelRemapping { None, FourPointOne }
     public enum PlugInKind { Video, Audio, Transition, Generator }
 
     /// <summary>The host's COM interface of a media file.</summary>

@@ -19,5 +19,13 @@ namespace AlertPresets
 			combo.Format += (sender, e) => e.Value = CoreLibrary.ToDisplayString((Enum)e.ListItem);
 			combo.EditValue = selected;
 		}
+
+		/// <summary>
+		/// Takes the value out of the combo's list, so it cannot be chosen.
+		/// </summary>
+		internal static void RemoveItem<T>(ComboBoxEdit combo, T value) where T : struct
+		{
+			combo.Properties.Items.Remove(value);
+		}
 	}
 }

@@ -237,7 +237,9 @@ namespace RenderJobDialogs {
             Source = 0,
             Project = 1,
             Preset = 2,
-            Custom = 3
+            Custom = 3,
+            WholeTimeline = 4,
+            WholeProject = 5
         }
 
         /// <summary>

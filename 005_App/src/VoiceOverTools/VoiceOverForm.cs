@@ -40,7 +40,7 @@ namespace VoiceOverTools
             // Stored settings override the defaults: -40 for noise level, 500 ms and 100 ms for
             // the two timecodes, Time ruler format.
             noiseLevelEditor.yip = ExtensionMain.ydd.cty<double>((string)du.StringTable.acow(), -40f);
-            noiseLevelEditor.yis.ToolTip = Resources.VoiceOverForm_NoiseLevel;
+            noiseLevelEditor.yis.ToolTip = Brivevia.Properties.Resources.VoiceOverForm_NoiseLevel;
             timecodeEditor2.yim = Timecode.FromMilliseconds(ExtensionMain.ydd.cty<double>((string)du.StringTable.acox(), 500f));
             // One step of this editor is 100 ms, so 500 ms is five steps.
             timecodeEditor2.yil.yii = Timecode.FromMilliseconds(100f);

@@ -67,5 +67,35 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1031446, 16);
         }
+
+        internal static string acow()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031462, 16);
+        }
+
+        internal static string acox()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031478, 16);
+        }
+
+        internal static string acoy()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031494, 16);
+        }
+
+        internal static string acoz()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031510, 16);
+        }
+
+        internal static string acpa()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031526, 16);
+        }
+
+        internal static string VoiceOverCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1031542, 16);
+        }
     }
 }

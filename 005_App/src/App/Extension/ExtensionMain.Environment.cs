@@ -228,6 +228,10 @@ namespace App.Extension
             DockCommand trackEventOptions = new DockCommand(CommandOwner.Owner0, StringTable.TrackEventOptionsCommandName(), ImageIndex.ctj);
             trackEventOptions.OpenDialog<TrackEventTools.TrackEventOptionsForm>(new object[0], null, null);
             modules.Add(trackEventOptions);
+            // Issue 17: the voice-over silence split, with its stored levels and lengths.
+            DockCommand voiceOver = new DockCommand(CommandOwner.Owner0, StringTable.VoiceOverCommandName(), ImageIndex.css);
+            voiceOver.OpenDialog<VoiceOverTools.VoiceOverForm>(new object[0], null, null);
+            modules.Add(voiceOver);
             // Media tools (issue 20): the bin picker shows the project's media bins.
             DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
             mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);

@@ -5,8 +5,6 @@ namespace App.Images
         /// <summary>
         /// The images of the items an audit message points at (their art is blank).
         /// </summary>
-        public static int Add16 { get { return Image179; } }
-        public static int Audio16 { get { return Image180; } }
         public static int Blank16 { get { return Image182; } }
         public static int Constant16 { get { return Image183; } }
         public static int Deinterlace16 { get { return Image184; } }

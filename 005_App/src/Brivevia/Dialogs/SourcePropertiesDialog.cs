@@ -163,22 +163,22 @@ namespace Brivevia.Dialogs {
 			checkButton1.Image = ImageIndex.Collection.Images[ImageIndex.ToggleOn];
 			checkButton2.Image = ImageIndex.Collection.Images[ImageIndex.ToggleOff];
 
-			AlertPresetHelpers.FillDefaultList(comboBoxEdit1);
-			AlertPresetHelpers.FillEnum<VegasAPI.FlipMode>(cmbFlipping, VegasAPI.FlipMode.None);
+			AlertPresetHelpers.BindAudioOutput(comboBoxEdit1);
+			AlertPresetHelpers.FillEnumCombo<VegasAPI.FlipMode>(cmbFlipping, VegasAPI.FlipMode.None);
 			cmbFlipping.SelectedIndexChanged += CompositeChanged;
-			AlertPresetHelpers.FillResampleModes(cmbScaling, VideoResampleMode.Smart);
-			AlertPresetHelpers.FillChannelRemapping(cmbAudioChannels, ChannelRemapping.None);
+			AlertPresetHelpers.FillEnumCombo(cmbScaling, VideoResampleMode.Smart);
+			AlertPresetHelpers.FillEnumCombo(cmbAudioChannels, ChannelRemapping.None);
 
 			// SrcAlpha3D and Custom are removed from the list, so only the remaining composite
 			// modes can be chosen.
-			AlertPresetHelpers.FillEnum<VegasAPI.VideoCompositeMode>(cmbCompositeMode, VegasAPI.VideoCompositeMode.SrcAlpha);
+			AlertPresetHelpers.FillEnumCombo<VegasAPI.VideoCompositeMode>(cmbCompositeMode, VegasAPI.VideoCompositeMode.SrcAlpha);
 			AlertPresetHelpers.RemoveItem<VegasAPI.VideoCompositeMode>(cmbCompositeMode, VegasAPI.VideoCompositeMode.SrcAlpha3D);
 			AlertPresetHelpers.RemoveItem<VegasAPI.VideoCompositeMode>(cmbCompositeMode, VegasAPI.VideoCompositeMode.Custom);
 			cmbCompositeMode.SelectedIndexChanged += CompositeChanged;
 
 			// DoNotChange is removed so a trim-end choice always applies a change. The default is
 			// Set.
-			AlertPresetHelpers.FillEnum<VegasAPI.LengthChangeType>(cmbTrimEndTransition, VegasAPI.LengthChangeType.Set);
+			AlertPresetHelpers.FillEnumCombo<VegasAPI.LengthChangeType>(cmbTrimEndTransition, VegasAPI.LengthChangeType.Set);
 			AlertPresetHelpers.RemoveItem<VegasAPI.LengthChangeType>(cmbTrimEndTransition, VegasAPI.LengthChangeType.DoNotChange);
 
 			// Infinite is allowed as an overlay position.
@@ -193,9 +193,9 @@ namespace Brivevia.Dialogs {
 			_presets = ExtensionMain.GetOptions<GlobalPresets>();
 			_options = ExtensionMain.GetOptions<TranscoderOptions>();
 			PresetComparer comparer = new PresetComparer();
-			listVideoFX.SetList<Preset>(_presets.VideoFX, comparer, false);
-			listAudioFX.SetList<Preset>(_presets.AudioFX, comparer, true);
-			listSourcePresets.SetList<SourceProperties>(_options.SourcePropertiesPresets, SourceProperties.CreateComparer(), true);
+			listVideoFX.Bind<Preset>(_presets.VideoFX, comparer, false);
+			listAudioFX.Bind<Preset>(_presets.AudioFX, comparer, true);
+			listSourcePresets.Bind<SourceProperties>(_options.SourcePropertiesPresets, SourceProperties.CreateComparer(), true);
 
 			if(_source != null) {
 				SourceProperties prop5 = _source.Properties;
