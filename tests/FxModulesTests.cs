@@ -100,7 +100,7 @@ public class FxModulesTests
     static T OpenPanel<T>(string kind)
     {
         FxModuleMenu menu = Open(kind);
-        Tools(menu).Cast<ToolStripItem>().Single().PerformClick();
+        Tools(menu).Cast<ToolStripItem>().Last().PerformClick();
         return Panel(menu).Controls.OfType<T>().Single();
     }
 
