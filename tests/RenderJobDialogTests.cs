@@ -70,11 +70,36 @@ public class RenderJobDialogTests
         RenderQueueTests.InDialog(delegate(RenderJobDialog dialog)
         {
             Named(dialog, "sTxtDescriptionOut").Text = "second";
+            // The source properties edit the job's defaults for its sources.
+            RenderQueueTests.InDialog(delegate(Brivevia.Dialogs.SourcePropertiesDialog properties)
+            {
+                ((ComboBox)Named(properties, "cmbFlipping")).SelectedItem = VegasAPI.FlipMode.Horizontal;
+                properties.AcceptButton.PerformClick();
+            });
+            Click(Named(dialog, "btnSourceProperties"));
             RenderQueueTests.Item(dialog, "OK").PerformClick();
         });
         RenderQueueTests.Item(window, "Properties").PerformClick();
-        Assert.Equal("second", Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath)[1].Description);
+        RenderJob edited = Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath)[1];
+        Assert.Equal("second", edited.Description);
+        Assert.Equal(VegasAPI.FlipMode.Horizontal, edited.DefaultSourceProperties.Flip);
         window.Close();
+    }
+
+    [Fact]
+    public void ASourceInheritsTheJobDefaultsUntilItsCompositeModeIsChanged()
+    {
+        Assert.NotNull(StartTests.Host);
+        Source source = new Source { Type = SourceType.Media, FilePath = "a.avi" };
+        using (Brivevia.Dialogs.SourcePropertiesDialog dialog = new Brivevia.Dialogs.SourcePropertiesDialog(null, source, RenderJobDialog.DestinationMode.WholeProject))
+        {
+            ComboBox modes = (ComboBox)Named(dialog, "cmbCompositeMode");
+            Assert.False(((CheckBox)Named(dialog, "chkOverrideSourceProperties")).Checked);
+            Assert.DoesNotContain(VegasAPI.VideoCompositeMode.Custom, modes.Items.Cast<object>());
+            Assert.Null(source.Properties);
+            modes.SelectedItem = VegasAPI.VideoCompositeMode.Add;
+            Assert.Equal(VegasAPI.VideoCompositeMode.Add, source.Properties.CompositeMode);
+        }
     }
 
     /// <summary>

@@ -543,6 +543,7 @@ namespace RenderJobDialogs {
             this.dropDownButton1.Click += new System.EventHandler(this.OnBrowseRenderers);
             this.popupRenderer.Opening += new System.ComponentModel.CancelEventHandler(this.OnRendererMenuOpening);
             this.btnBrowseOutFolder.Click += new System.EventHandler(this.OnBrowseOutFolder);
+            this.btnSourceProperties.Click += new System.EventHandler(this.OnSourceProperties);
             this.addVideoFxTemplateButton.Click += new System.EventHandler(this.OnEditVideoTemplate);
             this.btnOverlayMedia.Click += new System.EventHandler(this.OnPickMedia);
             this.btnBackgroundMedia.Click += new System.EventHandler(this.OnPickMedia);

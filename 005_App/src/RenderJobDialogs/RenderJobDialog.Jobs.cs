@@ -385,6 +385,16 @@ namespace RenderJobDialogs {
         }
 
         /// <summary>
+        /// Edits the job's default source properties; the button shows whether they are off the
+        /// defaults.
+        /// </summary>
+        void OnSourceProperties(object sender, EventArgs e) {
+            using (Brivevia.Dialogs.SourcePropertiesDialog dialog = new Brivevia.Dialogs.SourcePropertiesDialog(m_Properties, null, null))
+                dialog.ShowDialog(this);
+            AlertPresetHelpers.ShowOverrideState(btnSourceProperties, m_Properties.HasOverrides);
+        }
+
+        /// <summary>
         /// Edits the chosen video template, or a new one made from the open project; the edited
         /// template joins the saved templates and is chosen for the job.
         /// </summary>
