@@ -77,28 +77,39 @@ public class RenderJobDialogTests
                 properties.AcceptButton.PerformClick();
             });
             Click(Named(dialog, "btnSourceProperties"));
+            // A source's own properties: its composite mode.
+            TreeView sources = (TreeView)Named(dialog, "grfileTree");
+            sources.SelectedNode = sources.Nodes[0];
+            RenderQueueTests.InDialog(delegate(Brivevia.Dialogs.SourcePropertiesDialog properties)
+            {
+                ((CheckBox)Named(properties, "chkOverrideSourceProperties")).Checked = true;
+                ((ComboBox)Named(properties, "cmbCompositeMode")).SelectedItem = VegasAPI.VideoCompositeMode.Add;
+                properties.AcceptButton.PerformClick();
+            });
+            RenderQueueTests.Item(dialog, "Properties").PerformClick();
             RenderQueueTests.Item(dialog, "OK").PerformClick();
         });
         RenderQueueTests.Item(window, "Properties").PerformClick();
         RenderJob edited = Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath)[1];
         Assert.Equal("second", edited.Description);
         Assert.Equal(VegasAPI.FlipMode.Horizontal, edited.DefaultSourceProperties.Flip);
+        Assert.Equal(VegasAPI.VideoCompositeMode.Add, edited.FirstSource.Properties.CompositeMode);
         window.Close();
     }
 
     [Fact]
-    public void ASourceInheritsTheJobDefaultsUntilItsCompositeModeIsChanged()
+    public void AnUncheckedSourceInheritsTheJobDefaultsAgain()
     {
         Assert.NotNull(StartTests.Host);
-        Source source = new Source { Type = SourceType.Media, FilePath = "a.avi" };
+        Source source = new Source { Type = SourceType.Media, FilePath = "a.avi", Properties = new SourceProperties() };
         using (Brivevia.Dialogs.SourcePropertiesDialog dialog = new Brivevia.Dialogs.SourcePropertiesDialog(null, source, RenderJobDialog.DestinationMode.WholeProject))
         {
-            ComboBox modes = (ComboBox)Named(dialog, "cmbCompositeMode");
-            Assert.False(((CheckBox)Named(dialog, "chkOverrideSourceProperties")).Checked);
-            Assert.DoesNotContain(VegasAPI.VideoCompositeMode.Custom, modes.Items.Cast<object>());
+            CheckBox own = (CheckBox)Named(dialog, "chkOverrideSourceProperties");
+            Assert.True(own.Checked);
+            Assert.DoesNotContain(VegasAPI.VideoCompositeMode.Custom, ((ComboBox)Named(dialog, "cmbCompositeMode")).Items.Cast<object>());
+            own.Checked = false;
+            Assert.False(Named(dialog, "tabSource").Enabled);
             Assert.Null(source.Properties);
-            modes.SelectedItem = VegasAPI.VideoCompositeMode.Add;
-            Assert.Equal(VegasAPI.VideoCompositeMode.Add, source.Properties.CompositeMode);
         }
     }
 

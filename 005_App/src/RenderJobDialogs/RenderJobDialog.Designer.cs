@@ -534,6 +534,7 @@ namespace RenderJobDialogs {
             this.bbiEvents.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddEvents);
             this.bbiRegions.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddRegions);
             this.bbiMarkers.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddMarkers);
+            this.bbiProperties.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSourceItemProperties);
             this.bbiRemove.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRemoveSource);
             this.bbiClear.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnClearSources);
             this.bbiMoveUp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMoveUp);

@@ -395,6 +395,17 @@ namespace RenderJobDialogs {
         }
 
         /// <summary>
+        /// Edits the focused source's own properties.
+        /// </summary>
+        void OnSourceItemProperties(object sender, ItemClickEventArgs e) {
+            Source source = TreeHelper.GetTag<Source>(grfileTree);
+            if (source == null)
+                return;
+            using (Brivevia.Dialogs.SourcePropertiesDialog dialog = new Brivevia.Dialogs.SourcePropertiesDialog(null, source, null))
+                dialog.ShowDialog(this);
+        }
+
+        /// <summary>
         /// Edits the chosen video template, or a new one made from the open project; the edited
         /// template joins the saved templates and is chosen for the job.
         /// </summary>

@@ -425,6 +425,7 @@ namespace Brivevia.Dialogs {
 			this.CancelButton = this.btnCancel;
 			this.ClientSize = new System.Drawing.Size(728, 436);
 			this.Controls.AddRange(new System.Windows.Forms.Control[] { this.chkOverrideSourceProperties, this.tabSource, this.listSourcePresets, this.btnLoad, this.ddbPresets, this.btnDelete, this.btnOK, this.btnCancel, this.barDockControlLeft, this.barDockControlRight, this.barDockControlBottom, this.barDockControlTop });
+			this.chkOverrideSourceProperties.CheckedChanged += new System.EventHandler(this.OverrideChanged);
 			this.Name = "SourcePropertiesDialog";
 			this.ResumeLayout(false);
 		}

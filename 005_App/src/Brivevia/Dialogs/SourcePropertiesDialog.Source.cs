@@ -5,7 +5,7 @@ namespace Brivevia.Dialogs {
 	internal sealed partial class SourcePropertiesDialog {
 		/// <summary>
 		/// Shows the values of prop; null (a source that inherits the job defaults) shows the
-		/// defaults, and a change then gives the source properties of its own.
+		/// defaults.
 		/// </summary>
 		private void LoadSource(SourceProperties prop) {
 			_prop = prop ?? new SourceProperties();
@@ -24,8 +24,16 @@ namespace Brivevia.Dialogs {
 				return;
 			_prop.Flip = (VegasAPI.FlipMode)cmbFlipping.EditValue;
 			_prop.CompositeMode = (VegasAPI.VideoCompositeMode)cmbCompositeMode.EditValue;
-			if(_source != null)
-				_source.Properties = _prop;
+		}
+
+		/// <summary>
+		/// Checked, the source keeps the edited properties as its own; unchecked, it inherits the
+		/// job defaults again.
+		/// </summary>
+		private void OverrideChanged(object sender, EventArgs e) {
+			tabSource.Enabled = chkOverrideSourceProperties.Checked;
+			if(_isLoaded && _source != null)
+				_source.Properties = chkOverrideSourceProperties.Checked ? _prop : null;
 		}
 	}
 }
