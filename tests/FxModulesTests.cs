@@ -97,6 +97,20 @@ public class FxModulesTests
         Close();
     }
 
+    [Fact]
+    public void FixedFeaturePanelMarksAnEditAsPendingAndFreesItsIconWhenDisposed()
+    {
+        Tools.FixedFeature.FixedFeatureConfiguration panel = OpenPanel<Tools.FixedFeature.FixedFeatureConfiguration>("Stereoscopic3D");
+        Assert.False(Field<bool>(panel, "_applyingChanges"));
+        ComboBoxEdit combo = Field<ComboBoxEdit>(panel, "_comboBoxEdit1");
+        combo.Properties.Items.Add("x");
+        combo.EditValue = "x";
+        Assert.True(Field<bool>(panel, "_applyingChanges"));
+        Close();
+        panel.Dispose();
+        Assert.Null(Field<System.Drawing.Icon>(panel, "_globalSettingsSmallIcon"));
+    }
+
     static T OpenPanel<T>(string kind)
     {
         FxModuleMenu menu = Open(kind);

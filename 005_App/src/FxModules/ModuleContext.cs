@@ -20,6 +20,7 @@ namespace FxModules
             new FXListEntry(FXModuleKind.HandheldCamera, StringTable.MovementName(), StringTable.MovementId(), ImageIndex.MenuButton, typeof(Tools.Movement.MovementFX)),
             new FXListEntry(FXModuleKind.SplitScreen, StringTable.ResizeName(), StringTable.ResizeId(), ImageIndex.MenuButton, typeof(Tools.Resize.ResizeFX)),
             new FXListEntry(FXModuleKind.PhotoSnapshot, StringTable.BlurName(), StringTable.BlurId(), ImageIndex.MenuButton, typeof(Tools.Blur.MasterVideoOutputBlurFX)),
+            new FXListEntry(FXModuleKind.Stereoscopic3D, StringTable.FixedFeatureName(), StringTable.FixedFeatureId(), ImageIndex.MenuButton, typeof(Tools.FixedFeature.FixedFeatureConfiguration)),
         };
 
         public readonly List<FXListEntry> Entries = new List<FXListEntry>();

@@ -15,7 +15,7 @@ namespace Tools.FixedFeature
         private Queue<Scripts.VideoEvent> _eventQueue;
         private bool _applyingChanges;
         private Icon _globalSettingsSmallIcon;
-        private Popups.BalloonForm _balloon;
+        private vs.BalloonForm _balloon;
         private int _smallIconImageIndex;
         private Scripts.Timecode _lastTimecode;
         private readonly IContainer _eventComp;
@@ -29,7 +29,7 @@ namespace Tools.FixedFeature
         {
             InitializeComponent();
 
-            _globalSettingsSmallIcon = Drawing.ColorNameCache.ToIcon(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.GlobalSettings]);
+            _globalSettingsSmallIcon = Drawing.ColorNameCache.ToIcon(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Settings]);
 
             // This can come back null when the named video plug-in is not installed, so code using
             // it has to check.
@@ -49,7 +49,7 @@ namespace Tools.FixedFeature
                 {
                     // The icon is built from a bitmap, so its native handle is released
                     // explicitly; Icon.Dispose alone would not free a handle it does not own.
-                    Interop.NativeMethods.DestroyIcon(_globalSettingsSmallIcon.Handle);
+                    ay.NativeMethods.DestroyIcon(_globalSettingsSmallIcon.Handle);
                 }
                 _globalSettingsSmallIcon = null;
             }
