@@ -98,7 +98,7 @@ public class FxModulesTests
     }
 
     [Fact]
-    public void FixedFeaturePanelMarksAnEditAsPendingAndFreesItsIconWhenDisposed()
+    public void FixedFeaturePanelMarksAnEditAsPendingAndDropsItsIconWhenDisposed()
     {
         Tools.FixedFeature.FixedFeatureConfiguration panel = OpenPanel<Tools.FixedFeature.FixedFeatureConfiguration>("Stereoscopic3D");
         Assert.False(Field<bool>(panel, "_applyingChanges"));

@@ -29,7 +29,7 @@ namespace Tools.FixedFeature
         {
             InitializeComponent();
 
-            _globalSettingsSmallIcon = Drawing.ColorNameCache.ToIcon(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Settings]);
+            _globalSettingsSmallIcon = Drawing.ColorNameCache.CreateIcon(App.Images.ImageIndex.Collection.Images[App.Images.ImageIndex.Settings]);
 
             // This can come back null when the named video plug-in is not installed, so code using
             // it has to check.
