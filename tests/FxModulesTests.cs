@@ -111,6 +111,23 @@ public class FxModulesTests
         Assert.Null(Field<System.Drawing.Icon>(panel, "_globalSettingsSmallIcon"));
     }
 
+    [Fact]
+    public void FXLibraryListsTheSharedFXPresetsAndTheirTargets()
+    {
+        Brivevia.Helpers.GlobalPresets presets = ExtensionMain.GetOptions<Brivevia.Helpers.GlobalPresets>();
+        presets.VideoFX.Add(new Brivevia.Helpers.Preset { Name = "Glow" });
+        FxModuleMenu menu = Open("ApplyRemoveFX");
+        Tools(menu).Cast<ToolStripItem>().Last().PerformClick();
+        Tools.FXLibrary.FXLibraryWindow panel = Panel(menu).Controls.OfType<Tools.FXLibrary.FXLibraryWindow>().Single();
+        presets.VideoFX.Clear();
+        Assert.Equal(new[] { "Glow" }, Field<ge.ListEditorControl>(panel, "_videoFXList").Items.Cast<Brivevia.Helpers.Preset>().Select(preset => preset.Name));
+        Assert.Empty(Field<ge.ListEditorControl>(panel, "_audioFXList").Items);
+        ComboBoxEdit target = Field<ComboBoxEdit>(panel, "_targetCombo");
+        Assert.Equal(9, target.Properties.Items.Count);
+        Assert.Equal("VideoEventsEventFX", target.EditValue.ToString());
+        Close();
+    }
+
     static T OpenPanel<T>(string kind)
     {
         FxModuleMenu menu = Open(kind);

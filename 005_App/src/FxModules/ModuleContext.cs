@@ -25,6 +25,7 @@ namespace FxModules
             new FXListEntry(FXModuleKind.SplitScreen, StringTable.ResizeName(), StringTable.ResizeId(), ImageIndex.MenuButton, typeof(Tools.Resize.ResizeFX)),
             new FXListEntry(FXModuleKind.PhotoSnapshot, StringTable.BlurName(), StringTable.BlurId(), ImageIndex.MenuButton, typeof(Tools.Blur.MasterVideoOutputBlurFX)),
             new FXListEntry(FXModuleKind.Stereoscopic3D, StringTable.FixedFeatureName(), StringTable.FixedFeatureId(), ImageIndex.MenuButton, typeof(Tools.FixedFeature.FixedFeatureConfiguration)),
+            new FXListEntry(FXModuleKind.ApplyRemoveFX, StringTable.FXLibraryName(), StringTable.FXLibraryId(), ImageIndex.MenuButton, typeof(Tools.FXLibrary.FXLibraryWindow)),
         };
 
         public readonly List<FXListEntry> Entries = new List<FXListEntry>();

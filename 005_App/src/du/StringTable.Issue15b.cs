@@ -127,5 +127,20 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1029214, 2);
         }
+
+        internal static string aexn()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1029216, 2);
+        }
+
+        internal static string FXLibraryName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1029218, 2);
+        }
+
+        internal static string FXLibraryId()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1029220, 2);
+        }
     }
 }

@@ -52,8 +52,8 @@ namespace Tools.FXLibrary
         private Brivevia.Controls.WheelTree _fxTree;
         private DevExpress.XtraTreeList.Columns.TreeListColumn _nameColumn;
         private DevExpress.XtraTreeList.Columns.TreeListColumn _idColumn;
-        private Editors.ListEditorControl _videoFXList;
-        private Editors.ListEditorControl _audioFXList;
+        private ge.ListEditorControl _videoFXList;
+        private ge.ListEditorControl _audioFXList;
         private DevExpress.XtraEditors.GroupControl _videoGroup;
         private DevExpress.XtraEditors.GroupControl _audioGroup;
         private DevExpress.XtraEditors.CheckEdit _optionCheck1;
@@ -119,24 +119,24 @@ namespace Tools.FXLibrary
             _barManager.HighlightedLinkChanged += AlertPresets.AlertPresetHelpers.OnHighlightedLinkChanged;
 
             _applyButton.ImageIndex = App.Images.ImageIndex.Apply;
-            _undoButton.ImageIndex = App.Images.ImageIndex.Undo;
+            _undoButton.ImageIndex = App.Images.ImageIndex.RestoreLast;
 
-            _renameButton.ImageIndex = App.Images.ImageIndex.Rename;
+            _renameButton.ImageIndex = App.Images.ImageIndex.Edit;
             _deleteButton.ImageIndex = App.Images.ImageIndex.Delete;
             _saveButton.ImageIndex = App.Images.ImageIndex.Save;
             _exportButton.ImageIndex = App.Images.ImageIndex.Export;
             _addButton.ImageIndex = App.Images.ImageIndex.Add;
-            _helpButton.ImageIndex = App.Images.ImageIndex.Help;
-            _popupButton2.ImageIndex = App.Images.ImageIndex.Extra;
+            _helpButton.ImageIndex = App.Images.ImageIndex.AddInHelpIcon;
+            _popupButton2.ImageIndex = App.Images.ImageIndex.Advanced;
 
-            _globalPresets = App.Extension.ExtensionMain.GetService<Brivevia.Helpers.GlobalPresets>();
+            _globalPresets = App.Extension.ExtensionMain.GetOptions<Brivevia.Helpers.GlobalPresets>();
 
             var presetDisplayListComparer = new PresetComparers.PresetComparer();
 
             // Video presets are listed with false and audio presets with true as the last
             // argument, both sorted by the same comparer.
-            _videoFXList.UpdatePresentations<Brivevia.Helpers.Preset>(_globalPresets.VideoFX, presetDisplayListComparer, false);
-            _audioFXList.UpdatePresentations<Brivevia.Helpers.Preset>(_globalPresets.AudioFX, presetDisplayListComparer, true);
+            _videoFXList.Bind<Brivevia.Helpers.Preset>(_globalPresets.VideoFX, presetDisplayListComparer, false);
+            _audioFXList.Bind<Brivevia.Helpers.Preset>(_globalPresets.AudioFX, presetDisplayListComparer, true);
 
             _videoSelection = ComboSelection.VideoEventsEventFX;
             // Audio defaults to event-level Audio FX only on VEGAS Pro 12 or later; older hosts,
