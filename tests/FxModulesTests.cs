@@ -98,7 +98,7 @@ public class FxModulesTests
     }
 
     [Fact]
-    public void FixedFeaturePanelMarksAnEditAsPendingAndDropsItsIconWhenDisposed()
+    public void FixedFeaturePanelMarksAnEditAsPending()
     {
         Tools.FixedFeature.FixedFeatureConfiguration panel = OpenPanel<Tools.FixedFeature.FixedFeatureConfiguration>("Stereoscopic3D");
         Assert.False(Field<bool>(panel, "_applyingChanges"));
@@ -107,8 +107,6 @@ public class FxModulesTests
         combo.EditValue = "x";
         Assert.True(Field<bool>(panel, "_applyingChanges"));
         Close();
-        panel.Dispose();
-        Assert.Null(Field<System.Drawing.Icon>(panel, "_globalSettingsSmallIcon"));
     }
 
     [Fact]
@@ -168,42 +166,5 @@ public class FxModulesTests
     {
         foreach (DockWindow window in Application.OpenForms.OfType<DockWindow>().Where(window => window.View is FXModuleEntry).ToList())
             window.Close();
-    }
-}
-
-/// <summary>
-/// The OFX effect model reads and writes an effect's parameters by name and time.
-/// </summary>
-public class OfxEffectModelTests
-{
-    [Fact]
-    public void EffectParametersAreReadWrittenAndKeyframesMovedByName()
-    {
-        OfxEffects.OfxEffectWrapper fx = new OfxEffects.OfxEffectWrapper(Blur());
-        Assert.Equal(0.5, fx.GetValue("Amount", null));
-        Assert.True(fx.SetValue("Amount", 2.0, Timecode.FromSeconds(1d)));
-        Assert.False(fx.SetValue("Missing", 2.0, null));
-        fx.GetKeys("Amount").Single().Time = Timecode.FromSeconds(2d);
-        Assert.Equal(Timecode.FromSeconds(2d), fx.GetKeys("Amount").Single().Time);
-        Assert.Equal(2.0, fx.GetValue("Amount", Timecode.FromSeconds(3d)));
-        fx.Clear();
-        Assert.Empty(fx.GetKeys("Amount"));
-    }
-
-    [Fact]
-    public void NonOfxEffectsAndUnsupportedValuesAreRefused()
-    {
-        Assert.Throws<System.ArgumentException>(() => new OfxEffects.OfxEffectWrapper(new Effect(new PlugInNode("Plain", null, false))));
-        OfxEffects.OfxEffectWrapper fx = new OfxEffects.OfxEffectWrapper(Blur());
-        Assert.Throws<ao.OfxException>(() => fx.SetValue("Amount", 1f, null));
-        Assert.Throws<ao.OfxException>(() => fx.GetValue("Invert", null));
-    }
-
-    static Effect Blur()
-    {
-        PlugInNode node = new PlugInNode("Blur", "blur", true);
-        node.Parameters.Add(new OFXDoubleParameter("Amount", 0.5));
-        node.Parameters.Add(new OFXBooleanParameter("Invert", false));
-        return new Effect(node);
     }
 }

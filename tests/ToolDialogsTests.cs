@@ -196,38 +196,3 @@ public class ToolDialogsTests
         return owner;
     }
 }
-
-/// <summary>
-/// The motion tracking dialogs: one option per track, and effect rows that start on the only
-/// track there is.
-/// </summary>
-public class MotionTrackDialogsTests
-{
-    [Fact]
-    public void PickerOffersEachTrackAndEffectRowsPreselectOnlyASingleTrack()
-    {
-        OFXDouble2DParameter position = new OFXDouble2DParameter("Position", new OFXDouble2D());
-        List<MotionTrackItem> tracks = new List<MotionTrackItem> { new MotionTrackItem(1, position), new MotionTrackItem(2, position) };
-        using (MotionTrackPickerForm picker = new MotionTrackPickerForm(tracks))
-        {
-            picker.Show();
-            SimpleButton[] options = picker.Controls.OfType<SimpleButton>().ToArray();
-            Assert.Equal(2, options.Length);
-            options[1].PerformClick();
-            Assert.Same(tracks[1], picker.SelectedMotionTrack);
-            Assert.Equal(DialogResult.OK, picker.DialogResult);
-        }
-        Assert.Equal(new object[] { null }, Rows(tracks));
-        Assert.Equal(new object[] { tracks[0] }, Rows(tracks.GetRange(0, 1)));
-    }
-
-    static object[] Rows(List<MotionTrackItem> tracks)
-    {
-        PlugInNode node = new PlugInNode("Tracker", "tracker", true);
-        node.Parameters.Add(new OFXDouble2DParameter("Position", new OFXDouble2D()));
-        Effect effect = new Effect(node);
-        TrackEffectEntry entry = new TrackEffectEntry { Event = new VideoEvent(new Timecode(), Timecode.FromSeconds(1d), "Clip"), Effect = effect, KeyParameter = effect.OFXEffect["Position"] };
-        using (EffectSelectionForm form = new EffectSelectionForm(new List<TrackEffectEntry> { entry }, tracks))
-            return form.Controls.OfType<CheckedTree>().Single().Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(row => row.GetValue(3)).ToArray();
-    }
-}

@@ -19,7 +19,7 @@ namespace AlertPresets
 		/// </summary>
 		internal static void dhm<T>(ComboBoxEdit combo, string caption, T value)
 		{
-			combo.Properties.Items.Add(new NamedPair<string, T>(caption, value));
+			AddItem(combo, caption, value);
 		}
 
 		/// <summary>

@@ -460,8 +460,8 @@ namespace yr
     internal enum ScopeOption : int
     {
         Option0 = 0,
-        Target = 1,
-        Option = 2
+        Option1 = 1,
+        Option2 = 2
     }
 }
 

@@ -53,7 +53,7 @@ namespace Tools.Blur
 
             // VEGAS 17 and later use a different plug-in name string, so the lookup picks the name
             // by host version.
-            _fxPlugInNode = PlugInNodes.PlugInNodeHelpers.GetPlugIn((string)(Versioning.VersionInfo.AssemblyVersion >= Versioning.VersionInfo.Version170 ? du.StringTable.adqn() : du.StringTable.adqm()), ScriptPortal.Vegas.PlugInKind.Video);
+            _fxPlugInNode = PlugInNodes.PlugInNodeHelpers.FindPlugIn((string)(Versioning.VersionInfo.AssemblyVersion >= Versioning.VersionInfo.Version170 ? du.StringTable.adqn() : du.StringTable.adqm()), VegasAPI.PlugInKind.Video);
 
             _videoPreviewZoom.Properties.yii = ScriptPortal.Vegas.Timecode.FromMilliseconds(1);
             // Falls back to 5 seconds when no zoom time has been saved, with the editor stepping

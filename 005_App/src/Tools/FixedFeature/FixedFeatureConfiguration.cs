@@ -33,7 +33,7 @@ namespace Tools.FixedFeature
 
             // This can come back null when the named video plug-in is not installed, so code using
             // it has to check.
-            _plugInNode = PlugInNodes.PlugInNodeHelpers.GetPlugIn(Strings.ResourceStrings.Text07, ScriptPortal.Vegas.PlugInKind.Video);
+            _plugInNode = PlugInNodes.PlugInNodeHelpers.FindPlugIn(Strings.ResourceStrings.Text07, VegasAPI.PlugInKind.Video);
         }
 
         protected override void Dispose(bool disposing)
