@@ -280,7 +280,8 @@ namespace ScriptPortal.Vegas
         public MediaStream MediaStream { get; internal set; }
         public Media Media { get { return MediaStream.Parent; } }
         public Timecode Offset { get; set; }
-        public string Name { get { return System.IO.Path.GetFileName(Media.FilePath); } }
+        private string name;
+        public string Name { get { return name ?? System.IO.Path.GetFileName(Media.FilePath); } set { name = value; } }
     }
 
     public partial class Media

@@ -7,8 +7,8 @@ namespace ScriptPortal.Vegas
     public enum AudioResampleQuality { Good }
     public enum VideoAlphaType { Undefined, Premultiplied, PremultipliedDirty }
     public enum VideoOutputRotation { RotateNone, None = RotateNone }
-    public enum VideoResampleMode { Smart }
-    public enum ChannelRemapping { FourPointOne }
+    public enum VideoResampleMode { Smart, Force, Disable }
+    public enum ChannelRemapping { None, DisableLeft, DisableRight, Mono, Swap, FourPointOne }
     public enum PlugInKind { Video, Audio, Transition, Generator }
 
     /// <summary>The host's COM interface of a media file.</summary>

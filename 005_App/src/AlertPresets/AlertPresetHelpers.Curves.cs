@@ -28,14 +28,15 @@ namespace AlertPresets
 			return DrawCurves(false, fadeIn, fadeOut);
 		}
 
-		private static Image DrawCurves(bool dark, CurveType fadeIn, CurveType? fadeOut)
+		private static Image DrawCurves(bool dark, CurveType? fadeIn, CurveType? fadeOut)
 		{
 			Bitmap image = new Bitmap(CurveImageSize, CurveImageSize);
 			using (Graphics graphics = Graphics.FromImage(image))
 			{
 				graphics.SmoothingMode = SmoothingMode.AntiAlias;
 				graphics.Clear(dark ? Color.FromArgb(45, 45, 48) : Color.White);
-				DrawCurve(graphics, dark ? Color.LightGray : Color.Black, fadeIn, false);
+				if (fadeIn.HasValue)
+					DrawCurve(graphics, dark ? Color.LightGray : Color.Black, fadeIn.Value, false);
 				if (fadeOut.HasValue)
 					DrawCurve(graphics, Color.SteelBlue, fadeOut.Value, true);
 			}

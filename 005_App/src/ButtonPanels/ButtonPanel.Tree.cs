@@ -27,7 +27,7 @@ namespace ButtonPanels {
         /// <summary>
         /// Shows the version in the popup edit until a node is chosen.
         /// </summary>
-        private void eid() {
+        internal void eid() {
             this.updating = true;
             this.popupEdit.Text = this.Version;
             this.updating = false;

@@ -27,6 +27,7 @@ using VegasHost;
 using EventAdapters;
 using TrackSearch;
 using Events;
+using EventMarkers;
 
 namespace FadesUi
 {
@@ -237,8 +238,8 @@ namespace FadesUi
 
             // Shared option objects come from the extension host; the panel reads them here and
             // drops its references in Dispose.
-            globalPresets = ExtensionMain.cjj<GlobalPresets>();
-            fadesOptions = ExtensionMain.cjj<FadesTransitionsOptions>();
+            globalPresets = ExtensionMain.GetOptions<GlobalPresets>();
+            fadesOptions = ExtensionMain.GetOptions<FadesTransitionsOptions>();
 
             barButtonItem1.ImageIndex = ImageIndex.ckh;
             barButtonItem3.ImageIndex = ImageIndex.cns;
@@ -252,7 +253,7 @@ namespace FadesUi
 
             // Fill each combo before any stored value is pushed into it, so the value has a
             // matching item.
-            AlertPresetHelpers.dic(resampleModeComboBox, VideoResampleMode.Smart);
+            AlertPresetHelpers.FillResampleModes(resampleModeComboBox, VideoResampleMode.Smart);
 
             AlertPresetHelpers.dhn(compareModeComboBox, Helpers.StringCompareMode.Contains);
             AlertPresetHelpers.dhn(nameSourceComboBox, NameSource.UserDefined);
@@ -260,17 +261,17 @@ namespace FadesUi
 
             // Without this license state the option is forced off regardless of its designer
             // default.
-            if (!aac.LicenseState.cur)
+            if (!aac.LicenseState.IsRegistered)
             {
                 checkEdit55.Checked = false;
             }
 
-            AlertPresetHelpers.die(channelRemappingComboBox, DefaultChannelRemapping);
-            AlertPresetHelpers.did(curveTypeComboBox, true, CurveType.Sharp);
-            AlertPresetHelpers.dhn(trimEdgeComboBox, TrimEdge.End);
+            AlertPresetHelpers.FillChannelRemapping(channelRemappingComboBox, DefaultChannelRemapping);
+            AlertPresetHelpers.FillCurveTypes(curveTypeComboBox, true, CurveType.Sharp);
+            AlertPresetHelpers.dhn(trimEdgeComboBox, TrimEdge.RightEdge);
             AlertPresetHelpers.dhn(extendDirectionComboBox, ExtendDirection.ExtendToRight);
             AlertPresetHelpers.dhn(lengthModeComboBox, ExtendMode.SetLength);
-            AlertPresetHelpers.dhn(trimModeComboBox, TrimMode.Region);
+            AlertPresetHelpers.dhn(trimModeComboBox, TrimMode.Default);
 
             // Fade-in and fade-out are loaded in the same order: use flag, curve, length flag,
             // length, transition state, transition.
@@ -298,15 +299,15 @@ namespace FadesUi
             fadeOutTransitionEditor.yiw = fadesOptions.FadeOutTransition;
             if (fadesOptions.FadeOutRandomTransition) fadeOutTransitionEditor.yix = true;
 
-            AlertPresetHelpers.dhn(colorSpaceModeComboBox, aaj.ColorSpaceMode.NoOperation);
-            AlertPresetHelpers.dhn(extendModeComboBox, App.Extending.ExtendMode.ExtendContractToFitExpression);
+            AlertPresetHelpers.dhn(colorSpaceModeComboBox, aaj.ColorSpaceMode.CenteredOnCut);
+            AlertPresetHelpers.dhn(extendModeComboBox, App.Extending.ExtendMode.DoNothing);
             // Descending is filled first, then Ascending is applied as a second call on the same
             // combo.
-            AlertPresetHelpers.dhn(sortOrderComboBox, SortOrder2.Descending);
-            AlertPresetHelpers.dhk(sortOrderComboBox, SortOrder2.Ascending);
+            AlertPresetHelpers.dhn(sortOrderComboBox, SortOrder2.Reverse);
+            AlertPresetHelpers.SelectEnum(sortOrderComboBox, SortOrder2.DoNotChange);
             AlertPresetHelpers.dhn(regionScopeComboBox, RegionScope.LoopRegion);
-            AlertPresetHelpers.dhn(streamTypeComboBox, StreamType.Video);
-            AlertPresetHelpers.dhn(dateSourceComboBox, act.DateSource.FileModified);
+            AlertPresetHelpers.dhn(streamTypeComboBox, StreamType.VideoOnly);
+            AlertPresetHelpers.dhn(dateSourceComboBox, act.DateSource.FileModifiedDate);
 
             // Example: both editors start at 5 seconds; 4, 3 and 6 start at 1 second.
             timecodeEditor1.yim = timecodeEditor2.yim = Timecode.FromSeconds(5f);
@@ -316,7 +317,7 @@ namespace FadesUi
             // Step size for editor 6 is 10 ms, so one nudge moves 0.01 s.
             timecodeEditor6.yil.yii = Timecode.FromMilliseconds(10f);
 
-            buttonPanel.ehu();
+            buttonPanel.eid();
 
             // Both calls run after every control is filled so they see final values, and before
             // subscribing to media pool changes.
@@ -341,6 +342,287 @@ namespace FadesUi
                 }
             }
             base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Each editor of the fades page is enabled only while its use box is checked; the
+        /// multiplier only for the multiplier modes, the length only for the others that use it.
+        /// </summary>
+        void ndw()
+        {
+            fadeInLengthEditor.Enabled = useFadeInLengthCheckEdit.Checked;
+            fadeOutLengthEditor.Enabled = useFadeOutLengthCheckEdit.Checked;
+            fadeInCurvePictureEdit.Enabled = useFadeInCurveCheckEdit.Checked;
+            fadeOutCurvePictureEdit.Enabled = useFadeOutCurveCheckEdit.Checked;
+            fadeInTransitionEditor.Enabled = fadeInTransitionCheckEdit.CheckState == CheckState.Checked;
+            fadeOutTransitionEditor.Enabled = fadeOutTransitionCheckEdit.CheckState == CheckState.Checked;
+            ExtendMode mode = lengthModeComboBox.EditValue is ExtendMode ? (ExtendMode)lengthModeComboBox.EditValue : ExtendMode.SetLength;
+            spinEdit1.Enabled = mode == ExtendMode.Multiplier || mode == ExtendMode.InverseMultiplier;
+            timecodeEditor1.Enabled = mode == ExtendMode.SetLength || mode == ExtendMode.ExtendEvent;
+            extendDirectionComboBox.Enabled = mode != ExtendMode.SetLength;
+        }
+
+        /// <summary>
+        /// The take number to rename runs up to the highest take index of the project's events.
+        /// </summary>
+        void ndx()
+        {
+            TakeIndexTracker tracker = new TakeIndexTracker();
+            foreach (TrackEvent trackEvent in EventMarkerHelper.GetSelectedEvents<TrackEvent>(false))
+            {
+                tracker.UpdateLastTakeIndex(trackEvent);
+            }
+            spinEdit7.Properties.MinValue = 0;
+            spinEdit7.Properties.MaxValue = Math.Max(0, tracker.lastTakeIndex);
+        }
+
+        void ndu(object sender, EventArgs e)
+        {
+            ndx();
+        }
+
+        void OnOptionChanged(object sender, EventArgs e)
+        {
+            if (!updating) ndw();
+        }
+
+        void OnFadeInCurveClick(object sender, EventArgs e)
+        {
+            using (CurveDialogs.CurveForm form = new CurveDialogs.CurveForm(fadesOptions.FadeInCurve, false, false))
+            {
+                if (form.ShowDialog(this) != DialogResult.OK) return;
+                fadesOptions.FadeInCurve = form.CurveType;
+                AlertPresetHelpers.dht(fadeInCurvePictureEdit, true, form.CurveType);
+            }
+        }
+
+        void OnFadeOutCurveClick(object sender, EventArgs e)
+        {
+            using (CurveDialogs.CurveForm form = new CurveDialogs.CurveForm(fadesOptions.FadeOutCurve, false, false))
+            {
+                if (form.ShowDialog(this) != DialogResult.OK) return;
+                fadesOptions.FadeOutCurve = form.CurveType;
+                AlertPresetHelpers.dht(fadeOutCurvePictureEdit, false, form.CurveType);
+            }
+        }
+
+        void OnCrossFadeCurveClick(object sender, EventArgs e)
+        {
+            using (CurveSelectorDialogs.CurveSelectorForm form = new CurveSelectorDialogs.CurveSelectorForm(fadesOptions.CrossFadeCurve, fadesOptions.CrossFadeReciprocalCurve))
+            {
+                if (form.ShowDialog(this) != DialogResult.OK) return;
+                fadesOptions.CrossFadeCurve = form.FadeInType;
+                fadesOptions.CrossFadeReciprocalCurve = form.FadeOutType;
+                AlertPresetHelpers.dhw(crossFadeCurvePictureEdit, form.FadeInType, form.FadeOutType);
+            }
+        }
+
+        /// <summary>
+        /// Stores the fades page in the options, then gives each selected event the fade lengths,
+        /// curves and transitions whose use box is on (an indeterminate transition box leaves the
+        /// transition as it is, an unchecked one removes it).
+        /// </summary>
+        void OnApplyFades(object sender, EventArgs e)
+        {
+            fadesOptions.UseFadeInLength = useFadeInLengthCheckEdit.Checked;
+            fadesOptions.FadeInLength = fadeInLengthEditor.yim;
+            fadesOptions.UseFadeInCurve = useFadeInCurveCheckEdit.Checked;
+            fadesOptions.UseFadeInTransition = fadeInTransitionCheckEdit.CheckState;
+            fadesOptions.FadeInTransition = fadeInTransitionEditor.yiw;
+            fadesOptions.FadeInRandomTransition = fadeInTransitionEditor.yix;
+            fadesOptions.UseFadeOutLength = useFadeOutLengthCheckEdit.Checked;
+            fadesOptions.FadeOutLength = fadeOutLengthEditor.yim;
+            fadesOptions.UseFadeOutCurve = useFadeOutCurveCheckEdit.Checked;
+            fadesOptions.UseFadeOutTransition = fadeOutTransitionCheckEdit.CheckState;
+            fadesOptions.FadeOutTransition = fadeOutTransitionEditor.yiw;
+            fadesOptions.FadeOutRandomTransition = fadeOutTransitionEditor.yix;
+            fadesOptions.SaveToOwner();
+
+            Random random = new Random();
+            foreach (TrackEvent trackEvent in EventMarkerHelper.GetSelectedEvents<TrackEvent>(true))
+            {
+                ApplyFade(trackEvent.FadeIn, fadesOptions.UseFadeInLength, fadesOptions.FadeInLength, fadesOptions.UseFadeInCurve, fadesOptions.FadeInCurve,
+                    fadesOptions.UseFadeInTransition, fadesOptions.FadeInRandomTransition, fadesOptions.FadeInTransition, random);
+                ApplyFade(trackEvent.FadeOut, fadesOptions.UseFadeOutLength, fadesOptions.FadeOutLength, fadesOptions.UseFadeOutCurve, fadesOptions.FadeOutCurve,
+                    fadesOptions.UseFadeOutTransition, fadesOptions.FadeOutRandomTransition, fadesOptions.FadeOutTransition, random);
+                // The cross-fade pair is the curve each fade takes where it meets another event.
+                trackEvent.FadeIn.ReciprocalCurve = fadesOptions.CrossFadeCurve;
+                trackEvent.FadeOut.ReciprocalCurve = fadesOptions.CrossFadeReciprocalCurve;
+            }
+        }
+
+        static void ApplyFade(Fade fade, bool useLength, Timecode length, bool useCurve, CurveType curve, CheckState useTransition, bool randomTransition, VegasAPI.PlugInPreset transition, Random random)
+        {
+            if (useLength) fade.Length = length;
+            if (useCurve) fade.Curve = curve;
+            if (useTransition == CheckState.Unchecked)
+            {
+                fade.Transition = null;
+            }
+            else if (useTransition == CheckState.Checked)
+            {
+                PlugInNode transitions = VegasState.Vegas.Transitions;
+                if (randomTransition && transitions.Count > 0)
+                {
+                    fade.Transition = new Effect(transitions[random.Next(transitions.Count)]);
+                }
+                else if (transition != null && transition.FindPlugInNode(PlugInKind.Transition) != null)
+                {
+                    fade.Transition = new Effect(transition.FindPlugInNode(PlugInKind.Transition)) { Preset = transition.Preset };
+                }
+            }
+        }
+
+        /// <summary>
+        /// Gives the selected video events the resample mode and the selected audio events the
+        /// channel remapping, when one is chosen.
+        /// </summary>
+        void OnApplyEventProperties(object sender, EventArgs e)
+        {
+            foreach (TrackEvent trackEvent in EventMarkerHelper.GetSelectedEvents<TrackEvent>(true))
+            {
+                if (trackEvent is VideoEvent)
+                {
+                    ((VideoEvent)trackEvent).ResampleMode = (VideoResampleMode)resampleModeComboBox.EditValue;
+                }
+                else if (channelRemappingComboBox.EditValue is ChannelRemapping)
+                {
+                    ((AudioEvent)trackEvent).Channels = (ChannelRemapping)channelRemappingComboBox.EditValue;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets or extends the length of each selected event: to the given length, by it, to the
+        /// next marker, the cursor or the adjacent event of its track, or by the multiplier.
+        /// Extending to the left keeps the event's end and moves its start.
+        /// </summary>
+        void OnApplyLength(object sender, EventArgs e)
+        {
+            ExtendMode mode = (ExtendMode)lengthModeComboBox.EditValue;
+            bool left = (ExtendDirection)extendDirectionComboBox.EditValue == ExtendDirection.ExtendToLeft;
+            double multiplier = (double)spinEdit1.Value;
+            Project project = VegasState.Vegas.Project;
+            foreach (TrackEvent trackEvent in EventMarkerHelper.GetSelectedEvents<TrackEvent>(true))
+            {
+                Timecode start = trackEvent.Start, end = trackEvent.End, target = null;
+                switch (mode)
+                {
+                    case ExtendMode.SetLength:
+                        target = left ? end - timecodeEditor1.yim : start + timecodeEditor1.yim;
+                        break;
+                    case ExtendMode.ExtendEvent:
+                        target = left ? start - timecodeEditor1.yim : end + timecodeEditor1.yim;
+                        break;
+                    case ExtendMode.ExtendToMarker:
+                        foreach (Marker marker in project.Markers)
+                        {
+                            if (left ? marker.Position < start && (target == null || marker.Position > target) : marker.Position > end && (target == null || marker.Position < target)) target = marker.Position;
+                        }
+                        break;
+                    case ExtendMode.ExtendToCursor:
+                        target = VegasState.Vegas.Transport.CursorPosition;
+                        break;
+                    case ExtendMode.ExtendToAdjacentEvent:
+                        foreach (TrackEvent other in trackEvent.Track.Events)
+                        {
+                            if (left ? other.End <= start && (target == null || other.End > target) : other.Start >= end && (target == null || other.Start < target)) target = left ? other.End : other.Start;
+                        }
+                        break;
+                    case ExtendMode.Multiplier:
+                    case ExtendMode.InverseMultiplier:
+                        if (multiplier <= 0) continue;
+                        Timecode length = mode == ExtendMode.Multiplier ? trackEvent.Length * multiplier : trackEvent.Length / multiplier;
+                        target = left ? end - length : start + length;
+                        break;
+                }
+                // A target on the wrong side of the event would leave it no length.
+                if (target == null || (left ? target >= end : target <= start)) continue;
+                if (left)
+                {
+                    trackEvent.Start = target;
+                    trackEvent.Length = end - target;
+                }
+                else
+                {
+                    trackEvent.Length = target - start;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Trims the chosen edge of each selected event to the loop region, the region at the
+        /// cursor or the region that holds the event's start; its takes keep their media in place.
+        /// </summary>
+        void OnApplyTrim(object sender, EventArgs e)
+        {
+            Project project = VegasState.Vegas.Project;
+            RegionScope scope = (RegionScope)regionScopeComboBox.EditValue;
+            bool leftEdge = (TrimEdge)trimEdgeComboBox.EditValue == TrimEdge.LeftEdge;
+            foreach (TrackEvent trackEvent in EventMarkerHelper.GetSelectedEvents<TrackEvent>(true))
+            {
+                Timecode rangeStart = VegasState.Vegas.Transport.SelectionStart, rangeEnd = VegasState.Vegas.Transport.SelectionStart + VegasState.Vegas.Transport.SelectionLength;
+                if (scope != RegionScope.LoopRegion)
+                {
+                    Timecode at = scope == RegionScope.Region ? VegasState.Vegas.Transport.CursorPosition : trackEvent.Start;
+                    Region region = project.Regions.Find(r => r.Position <= at && at < r.End);
+                    if (region == null) continue;
+                    rangeStart = region.Position;
+                    rangeEnd = region.End;
+                }
+                if (rangeEnd <= trackEvent.Start || trackEvent.End <= rangeStart) continue;
+                if (leftEdge && trackEvent.Start < rangeStart)
+                {
+                    Timecode cut = rangeStart - trackEvent.Start;
+                    foreach (Take take in trackEvent.Takes) take.Offset = take.Offset + cut;
+                    trackEvent.Start = rangeStart;
+                    trackEvent.Length = trackEvent.Length - cut;
+                }
+                else if (!leftEdge && rangeEnd < trackEvent.End)
+                {
+                    trackEvent.Length = rangeEnd - trackEvent.Start;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Names each selected event from the chosen source: the given text, the media's file name,
+        /// or its file's dates in the chosen pattern; with the take option on (registered copies
+        /// only), the take of the chosen number is named too.
+        /// </summary>
+        void OnApplyNames(object sender, EventArgs e)
+        {
+            NameSource source = (NameSource)nameSourceComboBox.EditValue;
+            foreach (TrackEvent trackEvent in EventMarkerHelper.GetSelectedEvents<TrackEvent>(true))
+            {
+                string path = trackEvent.ActiveTake != null ? trackEvent.ActiveTake.Media.FilePath : null;
+                string name;
+                switch (source)
+                {
+                    case NameSource.UserDefined:
+                        name = textEdit1.Text;
+                        break;
+                    case NameSource.MediaFileName:
+                        name = path != null ? System.IO.Path.GetFileNameWithoutExtension(path) : null;
+                        break;
+                    case NameSource.FileCreatedDate:
+                    case NameSource.FileModifiedDate:
+                        if (path == null || !System.IO.File.Exists(path)) continue;
+                        DateTime date = source == NameSource.FileCreatedDate ? System.IO.File.GetCreationTime(path) : System.IO.File.GetLastWriteTime(path);
+                        name = date.ToString((string)comboBoxEdit1.EditValue);
+                        break;
+                    default:
+                        // The host gives no comment, tape name or recorded date of a media file.
+                        continue;
+                }
+                if (name == null) continue;
+                trackEvent.Name = name;
+                int takeIndex = (int)spinEdit7.Value;
+                if (checkEdit55.Checked && takeIndex < trackEvent.Takes.Count)
+                {
+                    trackEvent.Takes[takeIndex].Name = name;
+                }
+            }
         }
 
         /// <summary>
@@ -458,6 +740,21 @@ namespace MultichannelUi
     /// </summary>
     public class MultichannelMappingCommand : PluginEntry
     {
+        /// <summary>
+        /// Two commands: the host's multichannel dialog, and the custom mapping of the project's
+        /// audio tracks.
+        /// </summary>
+        public MultichannelMappingCommand()
+        {
+            DockCommand hostMapping = new DockCommand(agt.CommandOwner.Owner0, du.StringTable.MultichannelCommandName(), App.Images.ImageIndex.Audio16);
+            hostMapping.Invoked += MultichannelSaveHandler.Instance.OnMultichannelDialog;
+            Items.Add(hostMapping);
+            AudioTrackFilterHandler handler = new AudioTrackFilterHandler();
+            handler.addInCommand = new DockCommand(agt.CommandOwner.Owner0, du.StringTable.MultichannelMappingCommandName(), App.Images.ImageIndex.Audio16);
+            handler.addInCommand.Invoked += handler.RunMultichannelMapping;
+            Items.Add(handler.addInCommand);
+        }
+
         [Serializable]
         private sealed class MultichannelSaveHandler
         {
@@ -483,7 +780,7 @@ namespace MultichannelUi
             {
                 // Walking backward lets RemoveAt drop invalid or empty tracks without skipping the
                 // next item.
-                List<AudioTrack> tracks = TrackFilters.onm<AudioTrack>(false);
+                List<AudioTrack> tracks = new List<AudioTrack>(System.Linq.Enumerable.OfType<AudioTrack>(TrackFilters.GetTracks(App.Audio.Filters.AudioFilter.Audio, false)));
                 for (int i = tracks.Count - 1; 0 <= i; i--)
                 {
                     if (!tracks[i].IsValid() || tracks[i].Events.Count == 0)
@@ -500,7 +797,7 @@ namespace MultichannelUi
                 }
                 else
                 {
-                    DisplayEvents.qvp(VegasState.Vegas.MainWindow, (string)du.StringTable.aays(), new object[0]);
+                    DisplayEvents.ShowMessage(VegasState.Vegas.MainWindow, (string)du.StringTable.aays(), new object[0]);
                 }
             }
         }

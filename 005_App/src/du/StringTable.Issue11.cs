@@ -12,5 +12,30 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1018982, 16);
         }
+
+        internal static string ScriptModuleTitle()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1018998, 16);
+        }
+
+        internal static string ScriptModuleName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1019014, 16);
+        }
+
+        internal static string aays()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1019030, 16);
+        }
+
+        internal static string MultichannelCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1019046, 16);
+        }
+
+        internal static string MultichannelMappingCommandName()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1019062, 16);
+        }
     }
 }

@@ -52,6 +52,7 @@ namespace du
             (1037678, 16, 'n'), (1037710, 16, 'n'), (1037726, 16, 'n'), (1037742, 16, 'n'), (1037758, 16, 'n'), (1037790, 16, 'n'), (1037806, 16, 'n'), // issue 20: replace-media XML names and override keys, proxy folder and channel, file name tag
             (1037870, 72, 'g'), (1037942, 72, 'g'), // issue 20: replace-media project store keys
             (1038014, 16, 'n'), (1038046, 16, 'n'), // issue 20: proxy file extension and file name tag
+            (1018998, 16, 'n'), (1019014, 16, 'n'), (1019046, 16, 'n'), (1019062, 16, 'n'), // issue 11: event tools dock view title and name, multichannel command names
         };
 
         private static readonly object ycb = BuildTable();

@@ -10,5 +10,7 @@ namespace App.Images
         public static int PasteAttributes { get { return Regions; } }
         public static int cpd { get { return Layout; } }
         public static int cnv { get { return FixLayout; } }
+        public static int Fade16 { get { return Events; } }
+        public static int Audio16 { get { return AudioFile; } }
     }
 }

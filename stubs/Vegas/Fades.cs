@@ -1,0 +1,50 @@
+// Stand-in for the host API (ScriptPortal.Vegas): an event's fade-in and fade-out (length, curves,
+// transition), an audio event's channel remapping, a video event's resample mode, whether the
+// project is untitled, and the host's multichannel mapping dialog (a plain OK/Cancel window).
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ScriptPortal.Vegas
+{
+    public partial class Fade
+    {
+        public Timecode Length { get; set; } = new Timecode();
+        public CurveType Curve { get; set; } = CurveType.Smooth;
+        public CurveType ReciprocalCurve { get; set; } = CurveType.Smooth;
+        public Effect Transition { get; set; }
+    }
+
+    public abstract partial class TrackEvent
+    {
+        public Fade FadeIn { get; } = new Fade();
+        public Fade FadeOut { get; } = new Fade();
+    }
+
+    public partial class AudioEvent
+    {
+        public ChannelRemapping Channels { get; set; }
+    }
+
+    public partial class VideoEvent
+    {
+        public VideoResampleMode ResampleMode { get; set; }
+    }
+
+    public partial class Project
+    {
+        public bool IsUntitled { get { return string.IsNullOrEmpty(FilePath); } }
+
+        public DialogResult ShowMultichannelMappingDialog(IWin32Window owner)
+        {
+            using (Form form = new Form { Text = "Multichannel Mapping", ClientSize = new Size(240, 60) })
+            {
+                Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(70, 20) };
+                Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(155, 20) };
+                form.Controls.AddRange(new Control[] { ok, cancel });
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                return form.ShowDialog(owner);
+            }
+        }
+    }
+}
