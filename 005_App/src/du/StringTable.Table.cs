@@ -53,6 +53,9 @@ namespace du
             (1037870, 72, 'g'), (1037942, 72, 'g'), // issue 20: replace-media project store keys
             (1038014, 16, 'n'), (1038046, 16, 'n'), // issue 20: proxy file extension and file name tag
             (1018998, 16, 'n'), (1019014, 16, 'n'), (1019046, 16, 'n'), (1019062, 16, 'n'), // issue 11: event tools dock view title and name, multichannel command names
+            (1023590, 16, 'n'), // issue 13: the Render Assistant options command name
+            (1028902, 72, 'g'), (1028974, 72, 'g'), (1029046, 72, 'g'), (1029118, 16, 'n'), (1029134, 16, 'n'), (1029150, 16, 'n'), (1029166, 16, 'n'), // issue 15: blur parameter and default preset GUIDs, tool panel ids
+            (1035622, 72, 'g'), (1035694, 16, 'n'), // issue 19: project properties id and storage file name
         };
 
         private static readonly object ycb = BuildTable();
@@ -61,7 +64,7 @@ namespace du
         /// Accessors added after the first commit read slices past its end (1010790), each area
         /// of the program in its own block of 2048 bytes (see the partial files beside this one).
         /// </summary>
-        private const int TableLength = 1010790 + 17 * 2048;
+        private const int TableLength = 1010790 + 18 * 2048;
 
         private static byte[] BuildTable()
         {
