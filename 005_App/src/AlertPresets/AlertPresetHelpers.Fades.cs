@@ -24,20 +24,6 @@ namespace AlertPresets
 		}
 
 		/// <summary>
-		/// Fills the combo with the fade curve types, None and Hold too when all is set, and selects
-		/// one.
-		/// </summary>
-		internal static void FillCurveTypes(ComboBoxEdit comboBox, bool all, CurveType selected)
-		{
-			FillEnumCombo(comboBox, selected);
-			if (!all)
-			{
-				comboBox.Properties.Items.Remove(CurveType.None);
-				comboBox.Properties.Items.Remove(CurveType.Hold);
-			}
-		}
-
-		/// <summary>
 		/// Shows the curve in the picture, rising for a fade-in, falling for a fade-out, and keeps it
 		/// in the picture's tag.
 		/// </summary>
