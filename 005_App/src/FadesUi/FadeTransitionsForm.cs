@@ -420,7 +420,7 @@ namespace FadesUi
         /// <summary>
         /// Stores the fades page in the options, then gives each selected event the fade lengths,
         /// curves and transitions whose use box is on (an indeterminate transition box leaves the
-        /// transition as it is, an unchecked one removes it).
+        /// transition as it is, an unchecked one removes it), and makes the cross-fades at cuts.
         /// </summary>
         void OnApplyFades(object sender, EventArgs e)
         {
@@ -449,6 +449,7 @@ namespace FadesUi
                 trackEvent.FadeIn.ReciprocalCurve = fadesOptions.CrossFadeCurve;
                 trackEvent.FadeOut.ReciprocalCurve = fadesOptions.CrossFadeReciprocalCurve;
             }
+            ApplyTransitions();
         }
 
         static void ApplyFade(Fade fade, bool useLength, Timecode length, bool useCurve, CurveType curve, CheckState useTransition, bool randomTransition, VegasAPI.PlugInPreset transition, Random random)
@@ -588,7 +589,7 @@ namespace FadesUi
         /// <summary>
         /// Names each selected event from the chosen source: the given text, the media's file name,
         /// or its file's dates in the chosen pattern; with the take option on (registered copies
-        /// only), the take of the chosen number is named too.
+        /// only), the take of the chosen number is named too. Then the chosen order is applied.
         /// </summary>
         void OnApplyNames(object sender, EventArgs e)
         {
@@ -600,16 +601,16 @@ namespace FadesUi
                 switch (source)
                 {
                     case NameSource.UserDefined:
-                        name = textEdit1.Text;
+                        // No text given: the names stay, only the order is applied.
+                        name = textEdit1.Text.Length > 0 ? textEdit1.Text : null;
                         break;
                     case NameSource.MediaFileName:
                         name = path != null ? System.IO.Path.GetFileNameWithoutExtension(path) : null;
                         break;
                     case NameSource.FileCreatedDate:
                     case NameSource.FileModifiedDate:
-                        if (path == null || !System.IO.File.Exists(path)) continue;
-                        DateTime date = source == NameSource.FileCreatedDate ? System.IO.File.GetCreationTime(path) : System.IO.File.GetLastWriteTime(path);
-                        name = date.ToString((string)comboBoxEdit1.EditValue);
+                        DateTime date = FileDate(trackEvent, source == NameSource.FileCreatedDate);
+                        name = date != DateTime.MinValue ? date.ToString((string)comboBoxEdit1.EditValue) : null;
                         break;
                     default:
                         // The host gives no comment, tape name or recorded date of a media file.
@@ -618,11 +619,122 @@ namespace FadesUi
                 if (name == null) continue;
                 trackEvent.Name = name;
                 int takeIndex = (int)spinEdit7.Value;
-                if (checkEdit55.Checked && takeIndex < trackEvent.Takes.Count)
+                // The take option is a registered copy's: checked by hand, it still stays off.
+                if (checkEdit55.Checked && aac.LicenseState.IsRegistered && takeIndex < trackEvent.Takes.Count)
                 {
                     trackEvent.Takes[takeIndex].Name = name;
                 }
             }
+            ApplySort();
+        }
+
+        /// <summary>
+        /// Makes a cross-fade at each cut between two selected events of a track: the events are
+        /// extended over each other by the overlap length, before, centred on or after the cut
+        /// (never, anyway, or only as far as the incoming take has media before its start), and
+        /// the overlap gets the cross-fade curves and the fade-in transition, fixed or random.
+        /// </summary>
+        void ApplyTransitions()
+        {
+            aaj.ColorSpaceMode position = (aaj.ColorSpaceMode)colorSpaceModeComboBox.EditValue;
+            App.Extending.ExtendMode extend = (App.Extending.ExtendMode)extendModeComboBox.EditValue;
+            Random random = new Random();
+            foreach (Track track in VegasState.Vegas.Project.Tracks)
+            {
+                List<TrackEvent> events = track.Events.FindAll(trackEvent => trackEvent.Selected);
+                events.Sort((a, b) => a.Start.CompareTo(b.Start));
+                for (int i = 1; i < events.Count; i++)
+                {
+                    TrackEvent outgoing = events[i - 1], incoming = events[i];
+                    if (outgoing.End == incoming.Start && extend != App.Extending.ExtendMode.DoNothing)
+                    {
+                        Timecode overlap = timecodeEditor3.yim;
+                        Timecode before = position == aaj.ColorSpaceMode.BeforeCut ? overlap : position == aaj.ColorSpaceMode.CenteredOnCut ? overlap / 2 : new Timecode();
+                        if (extend == App.Extending.ExtendMode.ExtendForAvailableMedia && incoming.ActiveTake != null && incoming.ActiveTake.Offset < before)
+                        {
+                            before = incoming.ActiveTake.Offset;
+                        }
+                        Timecode after = position == aaj.ColorSpaceMode.BeforeCut ? new Timecode() : overlap - (position == aaj.ColorSpaceMode.CenteredOnCut ? overlap / 2 : new Timecode());
+                        outgoing.Length = outgoing.Length + after;
+                        incoming.Start = incoming.Start - before;
+                        incoming.Length = incoming.Length + before;
+                        if (incoming.ActiveTake != null) incoming.ActiveTake.Offset = incoming.ActiveTake.Offset - before;
+                    }
+                    if (incoming.Start >= outgoing.End) continue;
+                    outgoing.FadeOut.Length = incoming.FadeIn.Length = outgoing.End - incoming.Start;
+                    outgoing.FadeOut.Curve = fadesOptions.CrossFadeReciprocalCurve;
+                    incoming.FadeIn.Curve = fadesOptions.CrossFadeCurve;
+                    ApplyFade(incoming.FadeIn, false, null, false, CurveType.None, fadeInTransitionCheckEdit.CheckState, fadeInTransitionEditor.yix, fadeInTransitionEditor.yiw, random);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Puts the selected events of each track in the chosen order, one after another from the
+        /// first one's start. Orders the host gives no data for (timecode, recorded date, counters
+        /// in file names) leave the events as they are.
+        /// </summary>
+        void ApplySort()
+        {
+            SortOrder2 order = (SortOrder2)sortOrderComboBox.EditValue;
+            act.DateSource dateSource = (act.DateSource)dateSourceComboBox.EditValue;
+            Random random = new Random();
+            foreach (Track track in VegasState.Vegas.Project.Tracks)
+            {
+                List<TrackEvent> events = track.Events.FindAll(trackEvent => trackEvent.Selected);
+                if (events.Count < 2) continue;
+                events.Sort((a, b) => a.Start.CompareTo(b.Start));
+                Timecode start = events[0].Start;
+                switch (order)
+                {
+                    case SortOrder2.Random:
+                        for (int i = events.Count - 1; 0 < i; i--)
+                        {
+                            int j = random.Next(i + 1);
+                            TrackEvent swap = events[i];
+                            events[i] = events[j];
+                            events[j] = swap;
+                        }
+                        break;
+                    case SortOrder2.Reverse:
+                        events.Reverse();
+                        break;
+                    case SortOrder2.Position:
+                        break;
+                    case SortOrder2.Length:
+                        events.Sort((a, b) => a.Length.CompareTo(b.Length));
+                        break;
+                    case SortOrder2.FileModifiedDate:
+                    case SortOrder2.FileCreatedDate:
+                    case SortOrder2.Chronologically:
+                        // The date sources share their numbers with the sort orders.
+                        int source = order == SortOrder2.Chronologically ? (int)dateSource : (int)order;
+                        if (source != (int)SortOrder2.FileModifiedDate && source != (int)SortOrder2.FileCreatedDate) continue;
+                        bool created = source == (int)SortOrder2.FileCreatedDate;
+                        events.Sort((a, b) => FileDate(a, created).CompareTo(FileDate(b, created)));
+                        break;
+                    case SortOrder2.ActiveTakeName:
+                        events.Sort((a, b) => string.Compare(a.ActiveTake != null ? a.ActiveTake.Name : null, b.ActiveTake != null ? b.ActiveTake.Name : null, StringComparison.CurrentCultureIgnoreCase));
+                        break;
+                    case SortOrder2.FileNameAlphabetically:
+                        events.Sort((a, b) => string.Compare(a.ActiveTake != null ? System.IO.Path.GetFileName(a.ActiveTake.Media.FilePath) : null, b.ActiveTake != null ? System.IO.Path.GetFileName(b.ActiveTake.Media.FilePath) : null, StringComparison.CurrentCultureIgnoreCase));
+                        break;
+                    default:
+                        continue;
+                }
+                foreach (TrackEvent trackEvent in events)
+                {
+                    trackEvent.Start = start;
+                    start = start + trackEvent.Length;
+                }
+            }
+        }
+
+        static DateTime FileDate(TrackEvent trackEvent, bool created)
+        {
+            string path = trackEvent.ActiveTake != null ? trackEvent.ActiveTake.Media.FilePath : null;
+            if (path == null || !System.IO.File.Exists(path)) return DateTime.MinValue;
+            return created ? System.IO.File.GetCreationTime(path) : System.IO.File.GetLastWriteTime(path);
         }
 
         /// <summary>

@@ -265,6 +265,14 @@ namespace App.Extension
             DockCommand assistant = new DockCommand(CommandOwner.Owner0, StringTable.RenderAssistantCommandName(), ImageIndex.cos);
             assistant.OpenDialog<OptionsDialog.RenderAssistantOptionsDialog>(new object[] { assistantOptions }, assistantOptions.SaveToOwner, null);
             modules.Add(assistant);
+            // Event tools (issue 11): the fades, length, trim and names window opens in a dock
+            // view; the multichannel mapping commands.
+            DockCommand eventTools = new DockCommand(CommandOwner.Owner0, StringTable.ScriptModuleName(), ImageIndex.Fade16);
+            eventTools.OpenView<App.ScriptModule.ScriptModuleEntry>(new object[0]);
+            modules.Add(eventTools);
+            MultichannelUi.MultichannelMappingCommand multichannel = new MultichannelUi.MultichannelMappingCommand();
+            modules.Add(multichannel);
+            modules.AddRange(multichannel.GetItems());
             return modules;
         }
     }
