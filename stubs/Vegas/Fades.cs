@@ -1,6 +1,7 @@
 // Stand-in for the host API (ScriptPortal.Vegas): an event's fade-in and fade-out (length, curves,
 // transition), an audio event's channel remapping, a video event's resample mode, whether the
-// project is untitled, and the host's multichannel mapping dialog (a plain OK/Cancel window).
+// project is untitled, the host's multichannel mapping dialog (a plain OK/Cancel window), and a media
+// file's comment and tape name.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -28,6 +29,12 @@ namespace ScriptPortal.Vegas
     public partial class VideoEvent
     {
         public VideoResampleMode ResampleMode { get; set; }
+    }
+
+    public partial class Media
+    {
+        public string Comment { get; set; }
+        public string TapeName { get; set; }
     }
 
     public partial class Project

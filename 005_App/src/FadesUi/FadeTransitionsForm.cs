@@ -588,8 +588,9 @@ namespace FadesUi
 
         /// <summary>
         /// Names each selected event from the chosen source: the given text, the media's file name,
-        /// or its file's dates in the chosen pattern; with the take option on (registered copies
-        /// only), the take of the chosen number is named too. Then the chosen order is applied.
+        /// comment or tape name, or its file's dates in the chosen pattern; with the take option on
+        /// (registered copies only), the take of the chosen number is named too. Then the chosen
+        /// order is applied.
         /// </summary>
         void OnApplyNames(object sender, EventArgs e)
         {
@@ -601,11 +602,16 @@ namespace FadesUi
                 switch (source)
                 {
                     case NameSource.UserDefined:
-                        // No text given: the names stay, only the order is applied.
-                        name = textEdit1.Text.Length > 0 ? textEdit1.Text : null;
+                        name = textEdit1.Text;
                         break;
                     case NameSource.MediaFileName:
                         name = path != null ? System.IO.Path.GetFileNameWithoutExtension(path) : null;
+                        break;
+                    case NameSource.MediaComment:
+                        name = trackEvent.ActiveTake != null ? trackEvent.ActiveTake.Media.Comment : null;
+                        break;
+                    case NameSource.TapeCameraName:
+                        name = trackEvent.ActiveTake != null ? trackEvent.ActiveTake.Media.TapeName : null;
                         break;
                     case NameSource.FileCreatedDate:
                     case NameSource.FileModifiedDate:
@@ -613,10 +619,11 @@ namespace FadesUi
                         name = date != DateTime.MinValue ? date.ToString((string)comboBoxEdit1.EditValue) : null;
                         break;
                     default:
-                        // The host gives no comment, tape name or recorded date of a media file.
+                        // No capture comment or recorded date of a media file is read here.
                         continue;
                 }
-                if (name == null) continue;
+                // No name found (or no text given): the name stays, only the order is applied.
+                if (string.IsNullOrEmpty(name)) continue;
                 trackEvent.Name = name;
                 int takeIndex = (int)spinEdit7.Value;
                 // The take option is a registered copy's: checked by hand, it still stays off.
