@@ -534,6 +534,7 @@ namespace RenderJobDialogs {
             this.bbiEvents.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddEvents);
             this.bbiRegions.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddRegions);
             this.bbiMarkers.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnAddMarkers);
+            this.bbiProperties.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnSourceItemProperties);
             this.bbiRemove.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnRemoveSource);
             this.bbiClear.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnClearSources);
             this.bbiMoveUp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.OnMoveUp);
@@ -543,6 +544,7 @@ namespace RenderJobDialogs {
             this.dropDownButton1.Click += new System.EventHandler(this.OnBrowseRenderers);
             this.popupRenderer.Opening += new System.ComponentModel.CancelEventHandler(this.OnRendererMenuOpening);
             this.btnBrowseOutFolder.Click += new System.EventHandler(this.OnBrowseOutFolder);
+            this.btnSourceProperties.Click += new System.EventHandler(this.OnSourceProperties);
             this.addVideoFxTemplateButton.Click += new System.EventHandler(this.OnEditVideoTemplate);
             this.btnOverlayMedia.Click += new System.EventHandler(this.OnPickMedia);
             this.btnBackgroundMedia.Click += new System.EventHandler(this.OnPickMedia);
