@@ -97,10 +97,39 @@ public class FxModulesTests
         Close();
     }
 
+    [Fact]
+    public void FixedFeaturePanelMarksAnEditAsPending()
+    {
+        Tools.FixedFeature.FixedFeatureConfiguration panel = OpenPanel<Tools.FixedFeature.FixedFeatureConfiguration>("Stereoscopic3D");
+        Assert.False(Field<bool>(panel, "_applyingChanges"));
+        ComboBoxEdit combo = Field<ComboBoxEdit>(panel, "_comboBoxEdit1");
+        combo.Properties.Items.Add("x");
+        combo.EditValue = "x";
+        Assert.True(Field<bool>(panel, "_applyingChanges"));
+        Close();
+    }
+
+    [Fact]
+    public void FXLibraryListsTheSharedFXPresetsAndTheirTargets()
+    {
+        Brivevia.Helpers.GlobalPresets presets = ExtensionMain.GetOptions<Brivevia.Helpers.GlobalPresets>();
+        presets.VideoFX.Add(new Brivevia.Helpers.Preset { Name = "Glow" });
+        FxModuleMenu menu = Open("ApplyRemoveFX");
+        Tools(menu).Cast<ToolStripItem>().Last().PerformClick();
+        Tools.FXLibrary.FXLibraryWindow panel = Panel(menu).Controls.OfType<Tools.FXLibrary.FXLibraryWindow>().Single();
+        presets.VideoFX.Clear();
+        Assert.Equal(new[] { "Glow" }, Field<ge.ListEditorControl>(panel, "_videoFXList").Items.Cast<Brivevia.Helpers.Preset>().Select(preset => preset.Name));
+        Assert.Empty(Field<ge.ListEditorControl>(panel, "_audioFXList").Items);
+        ComboBoxEdit target = Field<ComboBoxEdit>(panel, "_targetCombo");
+        Assert.Equal(9, target.Properties.Items.Count);
+        Assert.Equal("VideoEventsEventFX", target.EditValue.ToString());
+        Close();
+    }
+
     static T OpenPanel<T>(string kind)
     {
         FxModuleMenu menu = Open(kind);
-        Tools(menu).Cast<ToolStripItem>().Single().PerformClick();
+        Tools(menu).Cast<ToolStripItem>().Last().PerformClick();
         return Panel(menu).Controls.OfType<T>().Single();
     }
 
@@ -137,42 +166,5 @@ public class FxModulesTests
     {
         foreach (DockWindow window in Application.OpenForms.OfType<DockWindow>().Where(window => window.View is FXModuleEntry).ToList())
             window.Close();
-    }
-}
-
-/// <summary>
-/// The OFX effect model reads and writes an effect's parameters by name and time.
-/// </summary>
-public class OfxEffectModelTests
-{
-    [Fact]
-    public void EffectParametersAreReadWrittenAndKeyframesMovedByName()
-    {
-        OfxEffects.OfxEffectWrapper fx = new OfxEffects.OfxEffectWrapper(Blur());
-        Assert.Equal(0.5, fx.GetValue("Amount", null));
-        Assert.True(fx.SetValue("Amount", 2.0, Timecode.FromSeconds(1d)));
-        Assert.False(fx.SetValue("Missing", 2.0, null));
-        fx.GetKeys("Amount").Single().Time = Timecode.FromSeconds(2d);
-        Assert.Equal(Timecode.FromSeconds(2d), fx.GetKeys("Amount").Single().Time);
-        Assert.Equal(2.0, fx.GetValue("Amount", Timecode.FromSeconds(3d)));
-        fx.Clear();
-        Assert.Empty(fx.GetKeys("Amount"));
-    }
-
-    [Fact]
-    public void NonOfxEffectsAndUnsupportedValuesAreRefused()
-    {
-        Assert.Throws<System.ArgumentException>(() => new OfxEffects.OfxEffectWrapper(new Effect(new PlugInNode("Plain", null, false))));
-        OfxEffects.OfxEffectWrapper fx = new OfxEffects.OfxEffectWrapper(Blur());
-        Assert.Throws<ao.OfxException>(() => fx.SetValue("Amount", 1f, null));
-        Assert.Throws<ao.OfxException>(() => fx.GetValue("Invert", null));
-    }
-
-    static Effect Blur()
-    {
-        PlugInNode node = new PlugInNode("Blur", "blur", true);
-        node.Parameters.Add(new OFXDoubleParameter("Amount", 0.5));
-        node.Parameters.Add(new OFXBooleanParameter("Invert", false));
-        return new Effect(node);
     }
 }

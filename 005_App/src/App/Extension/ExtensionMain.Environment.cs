@@ -196,6 +196,10 @@ namespace App.Extension
             DockCommand archive = new DockCommand(CommandOwner.Owner0, StringTable.ArchiveCommandName(), ImageIndex.ProjectArchivingIcon);
             archive.OpenDialog<ArchiveDialogs.ArchiveOptionsForm>(new object[0], null, null);
             modules.Add(archive);
+            // Project properties (issue 19): the project's summary beside the summary presets.
+            DockCommand projectProperties = new DockCommand(CommandOwner.Owner0, StringTable.PropertiesCommandName(), ImageIndex.Properties16);
+            projectProperties.OpenDialog<ProjectPropertiesUI.ProjectPropertiesDialog>(new object[0], null, null);
+            modules.Add(projectProperties);
             // Render tools (issue 21): quick render of the selected events, loop region or regions.
             DockCommand quickRender = new DockCommand(CommandOwner.Owner0, StringTable.QuickRenderCommandName(), ImageIndex.QuickRender);
             quickRender.OpenDialog<QuickRenderUi.QuickRenderForm>(new object[0], null, null);
@@ -232,6 +236,10 @@ namespace App.Extension
             DockCommand trackEventOptions = new DockCommand(CommandOwner.Owner0, StringTable.TrackEventOptionsCommandName(), ImageIndex.ctj);
             trackEventOptions.OpenDialog<TrackEventTools.TrackEventOptionsForm>(new object[0], null, null);
             modules.Add(trackEventOptions);
+            // Issue 17: the voice-over silence split, with its stored levels and lengths.
+            DockCommand voiceOver = new DockCommand(CommandOwner.Owner0, StringTable.VoiceOverCommandName(), ImageIndex.css);
+            voiceOver.OpenDialog<VoiceOverTools.VoiceOverForm>(new object[0], null, null);
+            modules.Add(voiceOver);
             // Media tools (issue 20): the bin picker shows the project's media bins.
             DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
             mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);
@@ -265,6 +273,14 @@ namespace App.Extension
             DockCommand assistant = new DockCommand(CommandOwner.Owner0, StringTable.RenderAssistantCommandName(), ImageIndex.cos);
             assistant.OpenDialog<OptionsDialog.RenderAssistantOptionsDialog>(new object[] { assistantOptions }, assistantOptions.SaveToOwner, null);
             modules.Add(assistant);
+            // Event tools (issue 11): the fades, length, trim and names window opens in a dock
+            // view; the multichannel mapping commands.
+            DockCommand eventTools = new DockCommand(CommandOwner.Owner0, StringTable.ScriptModuleName(), ImageIndex.Fade16);
+            eventTools.OpenView<App.ScriptModule.ScriptModuleEntry>(new object[0]);
+            modules.Add(eventTools);
+            MultichannelUi.MultichannelMappingCommand multichannel = new MultichannelUi.MultichannelMappingCommand();
+            modules.Add(multichannel);
+            modules.AddRange(multichannel.GetItems());
             return modules;
         }
     }
