@@ -131,6 +131,28 @@ public class RenderToolsTests
     }
 
     [Fact]
+    public void SmartTrimJoinsOverlappingPartsWidenedByHeadAndTailFramesWithinTheMedia()
+    {
+        string folder = SmartTrimProject("<Media Path=\"{0}/a.avi\" Length=\"3600\"/><Track Type=\"Video\" Name=\"V\"><Event Start=\"0\" Length=\"1000\" Offset=\"500\" Media=\"{0}/a.avi\"/>"
+            + "<Event Start=\"1000\" Length=\"1000\" Offset=\"1200\" Media=\"{0}/a.avi\"/><Event Start=\"2000\" Length=\"500\" Offset=\"3000\" Media=\"{0}/a.avi\"/></Track>"
+            + "<Renderer Name=\"R21\" Extension=\".mp4\" ClassID=\"00000000-0000-0000-0000-000001039894\"><Template Name=\"T\" Guid=\"00000000-0000-0000-0000-000001040398\"/></Renderer>");
+        SmartTrimOptions options = ExtensionMain.GetOptions<SmartTrimOptions>();
+        int[] frames = { options.HeadFrames, options.TailFrames };
+        options.HeadFrames = 1;
+        options.TailFrames = 10;
+        RunSmartTrim(null, "Add head frames", "Add tail frames", "Add takes");
+        options.HeadFrames = frames[0];
+        options.TailFrames = frames[1];
+        options.SaveToOwner();
+
+        Timecode head = Timecode.FromMilliseconds(500) - Timecode.FromFrames(1), second = Timecode.FromMilliseconds(3000) - Timecode.FromFrames(1);
+        Assert.Equal("R21/T " + head + " " + (Timecode.FromMilliseconds(2200) + Timecode.FromFrames(10) - head), File.ReadAllText(Path.Combine(folder, "SmartTrim", "a.mp4")));
+        Assert.Equal("R21/T " + second + " " + (Timecode.FromMilliseconds(3600) - second), File.ReadAllText(Path.Combine(folder, "SmartTrim", "a (1).mp4")));
+        Assert.Equal(new[] { "a.mp4", "a.mp4", "a (1).mp4" }, VegasState.Project.Tracks[0].Events.Select(e => Path.GetFileName(e.ActiveTake.Media.FilePath)));
+        Assert.Equal(Timecode.FromMilliseconds(1200) - head, VegasState.Project.Tracks[0].Events[1].ActiveTake.Offset);
+    }
+
+    [Fact]
     public void SmartTrimShowsAFailingProgramAndLeavesTheProjectAsItWas()
     {
         string folder = SmartTrimProject("<Media Path=\"{0}/a.avi\" Length=\"10000\"/><Track Type=\"Video\" Name=\"V\"><Event Start=\"0\" Length=\"2000\" Media=\"{0}/a.avi\"/></Track>");
