@@ -7,6 +7,9 @@ using App.ExternalEditors2;
 using Brivevia.Tools;
 using DevExpress.XtraBars;
 using Xunit;
+using System.IO;
+using System.Linq;
+using ScriptPortal.Vegas;
 
 /// <summary>
 /// Managing the external editors and the choice made after an external edit.
@@ -77,5 +80,181 @@ public class ExternalEditorTests
             Click(form, "closeButton_Click");
         }
         Assert.Equal(ExternalEditorAfterAction.ProjectMedia, ExtensionMain.GetOptions<ExternalEditorsOptions>().AfterAction);
+    }
+
+    static ExternalEditors.ExternalEditorMenu Module(out List<CustomCommand> commands)
+    {
+        var module = ExtensionMain.CreateModules().OfType<ExternalEditors.ExternalEditorMenu>().Single();
+        commands = ((CustomCommand)module.GetItems().Cast<object>().Single()).Children.ToList();
+        return module;
+    }
+
+    internal static string OpenProjectWithSelectedEvent(string extension)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "t18" + Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        string media = Path.Combine(folder, "clip" + extension);
+        File.WriteAllText(media, "t18");
+        File.WriteAllText(Path.Combine(folder, "p.xml"), "<Project><Track Type=\"Audio\" Name=\"A\"><Event Start=\"1000\" Length=\"2000\" Media=\"" + media + "\" Selected=\"true\"/></Track></Project>");
+        StartTests.Host.OpenProject(Path.Combine(folder, "p.xml"));
+        return media;
+    }
+
+    [Fact]
+    public void EditCommandLaunchesTheOneEditorOfTheSelectedEventsFileType()
+    {
+        Assert.NotNull(StartTests.Host);
+        string media = OpenProjectWithSelectedEvent(".t18");
+        var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
+        options.ExternalEditors.Clear();
+        options.ExternalEditors.Add(new ExternalEditor("Other t18", "/bin/false", "wav", false));
+        options.ExternalEditors.Add(new ExternalEditor("True t18", "/bin/true", " .t18; mp3", false));
+        List<CustomCommand> commands;
+        var module = Module(out commands);
+
+        commands[0].InvokeCommand();
+
+        Assert.Equal(media, Field<string>(module, "editedFilePath"));
+        Assert.True(Field<bool>(module, "editing"));
+    }
+
+    [Fact]
+    public void MediaInfoTextGoesToAFileThatTheTextGeneratorTurnsIntoTextEvents()
+    {
+        Assert.NotNull(StartTests.Host);
+        OpenProjectWithSelectedEvent(".t18");
+        TextGeneratorTests.AddGenerators();
+        List<CustomCommand> commands;
+        Module(out commands);
+        commands[4].InvokeCommand();
+        var form = Application.OpenForms.OfType<App.ProjectSettings.ProjectSettingsForm>().Single();
+        Field<DevExpress.XtraEditors.MemoEdit>(form, "memoEdit1").Text = "{0}|{2}";
+        Field<CheckBox>(form, "chkTimeline").Checked = true;
+        Field<CheckBox>(form, "chkSaved").Checked = true;
+        string file = null;
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            var dialog = Application.OpenForms.OfType<TextGenerators.TextGeneratorDialog>().FirstOrDefault();
+            if (dialog == null || !dialog.Visible) return;
+            timer.Dispose();
+            file = Field<DevExpress.XtraEditors.TextEdit>(dialog, "fileNameEdit").Text;
+            Click(dialog, "OnGenerate");
+        };
+        timer.Start();
+
+        Click(form, "btnOk_Click");
+
+        Assert.Equal(new[] { "clip.t18|t18" }, File.ReadAllLines(file));
+        TrackEvent textEvent = StartTests.Host.Project.Tracks.Last().Events.Single();
+        Assert.Equal("clip.t18|t18", textEvent.Name);
+        Assert.True(textEvent.ActiveTake.Media.IsGenerated());
+    }
+
+    [Fact]
+    public void SeveralMatchingEditorsOpenTheChooserAndNoneTheEditorsList()
+    {
+        Assert.NotNull(StartTests.Host);
+        OpenProjectWithSelectedEvent(".t18");
+        var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
+        options.ExternalEditors.Clear();
+        options.ExternalEditors.Add(new ExternalEditor("One t18", "/bin/true", "t18", false));
+        options.ExternalEditors.Add(new ExternalEditor("Two t18", "/bin/true", "*;t18", false));
+        List<CustomCommand> commands;
+        var module = Module(out commands);
+        var shown = new List<Form>();
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                if (form.Modal && form.Visible && !shown.Contains(form))
+                {
+                    shown.Add(form);
+                    form.DialogResult = DialogResult.Cancel;
+                }
+        };
+        timer.Start();
+
+        commands[0].InvokeCommand();
+        options.ExternalEditors.RemoveAt(0);
+        options.ExternalEditors[0].FileExtensions = "wav";
+        commands[0].InvokeCommand();
+        timer.Dispose();
+
+        Assert.IsType<App.EditorChooser.EditorListForm>(shown[0]);
+        Assert.IsType<ExternalEditorsForm>(shown[1]);
+        Assert.Null(Field<string>(module, "editedFilePath"));
+    }
+
+    [Fact]
+    public void FileMenuTellsWhenNoEventIsSelectedAndHookToggleIsKept()
+    {
+        Assert.NotNull(StartTests.Host);
+        StartTests.Host.Project.Tracks.Clear();
+        List<CustomCommand> commands;
+        var module = Module(out commands);
+        var messages = new List<string>();
+        App.Dialogs.Handlers.DialogHandler handler = delegate(Dialogs.MessageBoxArgs e) { messages.Add(e.Text); return DialogResult.OK; };
+        Events.DisplayEvents.OnShow += handler;
+        try
+        {
+            commands[2].InvokeCommand();
+        }
+        finally
+        {
+            Events.DisplayEvents.OnShow -= handler;
+        }
+        Assert.Single(messages);
+
+        bool before = ExtensionMain.Settings.Get(du.StringTable.abau(), false);
+        commands[5].InvokeCommand();
+        commands[5].RaiseMenuPopup();
+        Assert.Equal(!before, commands[5].Checked);
+        commands[5].InvokeCommand();
+        Assert.Equal(before, ExtensionMain.Settings.Get(du.StringTable.abau(), false));
+    }
+
+    [Fact]
+    public void MediaInfoDatesAreUtcWithTheSignedOffset()
+    {
+        Assert.NotNull(StartTests.Host);
+        string media = OpenProjectWithSelectedEvent(".t18");
+        System.DateTime utc = File.GetLastWriteTimeUtc(media);
+        using (var form = new App.ProjectSettings.ProjectSettingsForm())
+        {
+            Field<DevExpress.XtraEditors.MemoEdit>(form, "memoEdit1").Text = "{1:yyyy-MM-dd HH:mm}";
+            Field<CheckBox>(form, "checkEdit3").Checked = true;
+            Field<ComboBox>(form, "cmbOffsetSign").SelectedIndex = 1;
+            Field<DevExpress.XtraEditors.TimeSpanEdit>(form, "teOffset").EditValue = System.TimeSpan.FromHours(2);
+            Assert.Equal(utc.AddHours(-2).ToString("yyyy-MM-dd HH:mm"), form.BuildText().Trim());
+        }
+    }
+
+    [Fact]
+    public void FirstEditSeedsThePredefinedEditorsButNotTheGeneratedOne()
+    {
+        Assert.NotNull(StartTests.Host);
+        StartTests.Host.Project.Tracks.Clear();
+        var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
+        options.ExternalEditors.Clear();
+        List<CustomCommand> commands;
+        Module(out commands);
+        Form shown = null;
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Modal && form.Visible);
+            if (open == null) return;
+            shown = open;
+            open.DialogResult = DialogResult.Cancel;
+        };
+        timer.Start();
+
+        commands[0].InvokeCommand();
+        timer.Dispose();
+
+        Assert.IsType<ExternalEditorsForm>(shown);
+        Assert.Equal(2, options.ExternalEditors.Count);
+        Assert.All(options.ExternalEditors, editor => Assert.False(editor.IconGenerated));
     }
 }

@@ -266,6 +266,11 @@ namespace App.Extension
                     fxModule.OpenView<App.EffectsModule.FXModuleEntry>(new object[] { kind });
                     modules.Add(fxModule);
                 }
+            // External editors (issue 18): the editors command and its submenu of the module's
+            // commands.
+            global::ExternalEditors.ExternalEditorMenu externalEditors = new global::ExternalEditors.ExternalEditorMenu();
+            modules.Add(externalEditors);
+            modules.AddRange(externalEditors.GetItems());
             // Render Assistant (issue 13): the module follows host renders; its command opens the
             // options, which OK saves.
             modules.Add(new RenderAssistantModule.RenderAssistantModule2());
