@@ -273,4 +273,25 @@ public class AppDialogsTests
             Assert.True(Field<SimpleButton>(preview, "btOptions").Visible);
         }
     }
+
+    [Fact]
+    public void HostPresetsReadBackWithTheirOwnTypesAndWithoutEmptyLists()
+    {
+        Assert.NotNull(StartTests.Host);
+        var presets = new Brivevia.Tools.VegasPresets();
+        var plugIn = new Brivevia.Tools.VegasPlugIn { Name = "fx", ID = "{AB}" };
+        plugIn.Presets.Add(new Brivevia.Tools.VegasPresetData { Name = "one", DataString = Convert.ToBase64String(new byte[] { 1, 2 }) });
+        plugIn.Presets.Add(new Brivevia.Tools.VegasPackageData { Name = "two", Flags = 3 });
+        presets.PlugIns.Add(plugIn);
+        var serializer = new System.Xml.Serialization.XmlSerializer(typeof(Brivevia.Tools.VegasPresets));
+        var xml = new System.IO.StringWriter();
+        serializer.Serialize(xml, presets);
+        Assert.DoesNotContain("RenderTemplates", xml.ToString());
+        var back = (Brivevia.Tools.VegasPresets)serializer.Deserialize(new System.IO.StringReader(xml.ToString()));
+        List<Brivevia.Tools.VegasPresetData> read = back.PlugIns.Single().Presets;
+        Assert.Equal("{AB}", back.PlugIns.Single().ID);
+        Assert.Equal("one", read[0].Name);
+        Assert.Equal(3, Assert.IsType<Brivevia.Tools.VegasPackageData>(read[1]).Flags);
+        Assert.Equal(presets.VersionString, back.VersionString);
+    }
 }

@@ -227,5 +227,10 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1042198, 16);
         }
+
+        internal static string aaql()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042214, 16);
+        }
     }
 }

@@ -6,6 +6,7 @@ using Brivevia;
 using VegasAPI;
 using ScriptPortal.Vegas;
 using Attributes;
+using PlugInKind = VegasAPI.PlugInKind;
 using Markers;
 using Versioning;
 using VegasHost;
@@ -150,7 +151,7 @@ namespace Brivevia.Tools
 					}
 					foreach (VegasRenderer ren in this.RenderTemplates)
 					{
-						ScriptPortal.Vegas.Renderer rend = PluginGuids.FindRenderer(ren.ClassGuid);
+						ScriptPortal.Vegas.Renderer rend = PluginGuids.LoadRenderer(ren.ClassGuid);
 						if (rend != null)
 							ren.Name = rend.Name;
 					}

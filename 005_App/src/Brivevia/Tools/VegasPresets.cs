@@ -5,6 +5,7 @@ using System.Xml.Serialization;
 using ScriptPortal.Vegas;
 using VegasAPI;
 using Attributes;
+using PlugInKind = VegasAPI.PlugInKind;
 
 namespace Brivevia.Tools
 {
@@ -54,8 +55,8 @@ namespace Brivevia.Tools
 		/// </summary>
 		internal byte[] DataBytes
 		{
-			get { return ado.StringHelper.qri(DataString); }
-			set { DataString = value != null ? ado.StringHelper.qrh(value) : null; }
+			get { return ado.StringHelper.Base64ToBytes(DataString); }
+			set { DataString = value != null ? ado.StringHelper.ToBase64String(value) : null; }
 		}
 	}
 
@@ -76,9 +77,9 @@ namespace Brivevia.Tools
 		internal VegasCommandMarkerData(string menu, string type, string args, string comment)
 		{
 			Name = menu;
-			Type = ado.StringHelper.qqg(type);
-			Parameter = ado.StringHelper.qqg(args);
-			Comment = ado.StringHelper.qqg(comment);
+			Type = ado.StringHelper.NullIfEmpty(type);
+			Parameter = ado.StringHelper.NullIfEmpty(args);
+			Comment = ado.StringHelper.NullIfEmpty(comment);
 		}
 	}
 
@@ -188,7 +189,7 @@ namespace Brivevia.Tools
 		internal Guid ClassGuid
 		{
 			// An empty ID gives Guid.Empty. An ID that is set but is not a valid GUID throws.
-			get { return (!ado.StringHelper.qqa(ID) ? new Guid(ID) : Guid.Empty); }
+			get { return (!ado.StringHelper.IsNullOrEmpty(ID) ? new Guid(ID) : Guid.Empty); }
 			// The GUID is stored in upper case in the format given by aaql.
 			set { ID = value.ToString(du.StringTable.aaql()).ToUpperInvariant(); }
 		}
