@@ -294,4 +294,24 @@ public class AppDialogsTests
         Assert.Equal(3, Assert.IsType<Brivevia.Tools.VegasPackageData>(read[1]).Flags);
         Assert.Equal(presets.VersionString, back.VersionString);
     }
+
+    [Fact]
+    public void HostPresetsTreeChecksEnabledPresetsAndSortsByGroup()
+    {
+        Assert.NotNull(StartTests.Host);
+        var presets = new Brivevia.Tools.VegasPresets();
+        var video = new Brivevia.Tools.VegasPlugIn { Name = "b video", Kind = VegasAPI.PlugInKind.Video };
+        video.Presets.Add(new Brivevia.Tools.VegasPresetData { Name = "off" });
+        video.Presets[0].GetType().GetField("Enabled", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(video.Presets[0], false);
+        var audio = new Brivevia.Tools.VegasPlugIn { Name = "a audio", Kind = VegasAPI.PlugInKind.Audio };
+        audio.Presets.Add(new Brivevia.Tools.VegasPresetData { Name = "on" });
+        presets.PlugIns.AddRange(new[] { video, audio, new Brivevia.Tools.VegasPlugIn { Name = "no presets" } });
+        using (var dialog = new PresetTrees.PresetTreeDialog(presets, qg.ExportFormat2.PlugIns))
+        {
+            var nodes = Field<Brivevia.Controls.CheckedTree>(dialog, "presetsTree").Nodes.Cast<TreeNode>().ToList();
+            Assert.Equal(new[] { "a audio", "b video" }, nodes.Select(n => n.Text));
+            Assert.True(((CheckTreeNodes.CheckTreeNode)nodes[0].Nodes[0]).Checked);
+            Assert.False(((CheckTreeNodes.CheckTreeNode)nodes[1].Nodes[0]).Checked);
+        }
+    }
 }

@@ -47,11 +47,11 @@ namespace qg
 {
     internal enum ExportFormat2 : int
     {
-        Format0 = 0,
-        Format1 = 1,
-        Format2 = 2,
-        Format3 = 3,
-        Format4 = 4
+        PlugIns = 0,
+        Packages = 1,
+        Render = 2,
+        Titler = 3,
+        Application = 4
     }
 }
 

@@ -232,5 +232,30 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1042214, 16);
         }
+
+        internal static string ajwh()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042230, 16);
+        }
+
+        internal static string ajwe()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042246, 16);
+        }
+
+        internal static string akan()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042262, 16);
+        }
+
+        internal static string ajvw()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042278, 16);
+        }
+
+        internal static string ajvz()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042294, 16);
+        }
     }
 }
