@@ -19,14 +19,5 @@ namespace PlugInNodes
 				default: return null;
 			}
 		}
-
-		/// <summary>
-		/// The plug-in of the kind with the unique ID, or null.
-		/// </summary>
-		internal static PlugInNode FindPlugIn(string uniqueID, VegasAPI.PlugInKind kind)
-		{
-			PlugInNode root = GetRoot(kind);
-			return root != null ? root.GetChildByUniqueID(uniqueID) : null;
-		}
 	}
 }
