@@ -85,6 +85,7 @@ namespace ScriptPortal.Vegas
                     case "Media":
                         project.MediaPool.Add(new Media(e.GetAttribute("Path")) { FieldOrder = Parse(e, "FieldOrder", VideoFieldOrder.ProgressiveScan) });
                         VideoStream.ReadSize(project.MediaPool[project.MediaPool.Count - 1], e);
+                        project.MediaPool[project.MediaPool.Count - 1].Length = Tc(e, "Length");
                         break;
                     case "Track":
                         Track track = e.GetAttribute("Type") == "Audio" ? (Track)new AudioTrack(project.Tracks.Count, e.GetAttribute("Name")) : new VideoTrack(project.Tracks.Count, e.GetAttribute("Name"));
@@ -100,7 +101,7 @@ namespace ScriptPortal.Vegas
                             if (path.Length > 0)
                             {
                                 Media media = project.MediaPool.Find(path) ?? project.MediaPool.Add(new Media(path));
-                                ev.AddTake(media.GetStream(track.IsVideo() ? MediaType.Video : MediaType.Audio));
+                                ev.AddTake(media.GetStream(track.IsVideo() ? MediaType.Video : MediaType.Audio)).Offset = Tc(ee, "Offset");
                             }
                         }
                         break;
@@ -136,6 +137,7 @@ namespace ScriptPortal.Vegas
             {
                 XmlElement e = doc.CreateElement("Media");
                 e.SetAttribute("Path", media.FilePath);
+                e.SetAttribute("Length", Ms(media.Length));
                 e.SetAttribute("FieldOrder", media.FieldOrder.ToString());
                 root.AppendChild(e);
             }
@@ -150,7 +152,7 @@ namespace ScriptPortal.Vegas
                     ee.SetAttribute("Start", Ms(ev.Start));
                     ee.SetAttribute("Length", Ms(ev.Length));
                     ee.SetAttribute("Name", ev.Name ?? "");
-                    if (ev.ActiveTake != null && ev.ActiveTake.Media != null) ee.SetAttribute("Media", ev.ActiveTake.Media.FilePath);
+                    if (ev.ActiveTake != null && ev.ActiveTake.Media != null) { ee.SetAttribute("Media", ev.ActiveTake.Media.FilePath); ee.SetAttribute("Offset", Ms(ev.ActiveTake.Offset)); }
                     VideoMotion.Write(ev as VideoEvent, ee);
                     e.AppendChild(ee);
                 }
@@ -284,7 +286,8 @@ namespace ScriptPortal.Vegas
         public MediaStream MediaStream { get; internal set; }
         public Media Media { get { return MediaStream.Parent; } }
         public Timecode Offset { get; set; }
-        public string Name { get { return System.IO.Path.GetFileName(Media.FilePath); } }
+        private string name;
+        public string Name { get { return name ?? System.IO.Path.GetFileName(Media.FilePath); } set { name = value; } }
     }
 
     public partial class Media
