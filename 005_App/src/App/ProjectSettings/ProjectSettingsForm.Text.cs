@@ -49,8 +49,8 @@ namespace App.ProjectSettings
 
         /// <summary>
         /// One line per media: the template with {0} the file name, {1} the file's date (UTC plus
-        /// the offset), {2} its type and {3} its length; the selected events' media when the
-        /// timeline option is on, else every media of the project.
+        /// the offset), {2} its type and {3} its length (the event's, or the media's own); the
+        /// selected events' media when the timeline option is on, else every media of the project.
         /// </summary>
         internal string BuildText()
         {
@@ -77,7 +77,7 @@ namespace App.ProjectSettings
             }
             else
                 foreach (Media item in VegasState.Vegas.Project.MediaPool)
-                    media.Add(new KeyValuePair<Media, Timecode>(item, null));
+                    media.Add(new KeyValuePair<Media, Timecode>(item, item.Length));
             return media;
         }
 
@@ -121,7 +121,7 @@ namespace App.ProjectSettings
                 _fileName = Path.GetFileName(media.FilePath);
                 _type = Path.GetExtension(media.FilePath).TrimStart('.');
                 _dateModified = File.Exists(media.FilePath) ? File.GetLastWriteTimeUtc(media.FilePath) + offset : DateTime.MinValue;
-                _length = length != null ? length.ToString() : string.Empty;
+                _length = length.ToString();
                 _dimensions = _fps = _audio = string.Empty;
             }
 
