@@ -314,4 +314,32 @@ public class AppDialogsTests
             Assert.False(((CheckTreeNodes.CheckTreeNode)nodes[1].Nodes[0]).Checked);
         }
     }
+
+    [Fact]
+    public void RenderPresetsCollectorLoadsInTheBackgroundAndKeepsNothingWhileItsGuidFormatIsBlank()
+    {
+        var renderer = new Renderer("i22 audio") { SupportsVideo = false, ClassID = Guid.NewGuid() };
+        renderer.Templates.Add(new RenderTemplate(renderer, "kept") { TemplateGuid = Guid.NewGuid() });
+        StartTests.Host.Renderers.Add(renderer);
+        try
+        {
+            using (var dialog = new RenderDialogs.RenderPresetsDialog())
+            {
+                var worker = Field<System.ComponentModel.BackgroundWorker>(dialog, "loadWorker");
+                for (int i = 0; i < 100 && worker.IsBusy; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+                Assert.False(worker.IsBusy);
+                // The saved renderer's GUID is written with a hidden format text (blank), which
+                // fails; the failure is logged and the next renderer is read.
+                Assert.Empty(Field<Dictionary<Guid, Brivevia.Tools.VegasRenderer>>(dialog, "templates"));
+            }
+        }
+        finally
+        {
+            StartTests.Host.Renderers.Remove(renderer);
+        }
+    }
 }

@@ -81,7 +81,7 @@ namespace ScriptPortal.Vegas
                 renderer.FileExtension = e.GetAttribute("Extension");
                 if (e.HasAttribute("ClassID")) renderer.ClassID = new System.Guid(e.GetAttribute("ClassID"));
                 foreach (System.Xml.XmlElement t in e.SelectNodes("Template"))
-                    renderer.Templates.Add(new RenderTemplate(renderer, t.GetAttribute("Name")) { TemplateGUID = t.HasAttribute("Guid") ? new System.Guid(t.GetAttribute("Guid")) : System.Guid.Empty });
+                    renderer.Templates.Add(new RenderTemplate(renderer, t.GetAttribute("Name")) { TemplateGuid = t.HasAttribute("Guid") ? new System.Guid(t.GetAttribute("Guid")) : System.Guid.Empty });
                 renderers.RemoveAll(delegate(Renderer r) { return r.Name == renderer.Name; });
                 renderers.Add(renderer);
             }

@@ -25,6 +25,6 @@ namespace ScriptPortal.Vegas
 
     public partial class RenderTemplate
     {
-        public System.Guid TemplateGUID { get; set; }
+        public System.Guid TemplateGuid { get; set; }
     }
 }

@@ -15,7 +15,7 @@ namespace PresetIds {
         /// The renderer's template with this GUID, or null.
         /// </summary>
         public static RenderTemplate FindTemplate(Renderer renderer, Guid templateGuid) {
-            return renderer.Templates.Find(t => t.TemplateGUID == templateGuid);
+            return renderer.Templates.Find(t => t.TemplateGuid == templateGuid);
         }
     }
 }

@@ -17,6 +17,7 @@ using Base;
 using VegasHost;
 using AlertPresets;
 using PlugInNodes;
+using PlugInKind = VegasAPI.PlugInKind;
 
 namespace RenderDialogs
 {
@@ -30,8 +31,8 @@ namespace RenderDialogs
 		private OverwriteMode overwriteMode;
 		private string folderPath;
 		private bool cancelled;
-		private Dictionary<Guid, VegasRenderer> templates;
-		private readonly Dictionary<string, wv.bfd<string, PlugInKind, List<string>>> plugInPresets;
+		private Dictionary<Guid, VegasRenderer> templates = new Dictionary<Guid, VegasRenderer>();
+		private readonly Dictionary<string, Triples.Triple<string, PlugInKind, List<string>>> plugInPresets;
 
 		private readonly System.ComponentModel.Container
 			components; // Required designer variable.
@@ -72,7 +73,7 @@ namespace RenderDialogs
 			AlertPresetHelpers.dhn(overwriteCombo, ExtensionMain.ydd.cty<OverwriteMode>(du.StringTable.ajxl(), OverwriteMode.Rename));
 			nameEdit.Text = ExtensionMain.ydd.cty<string>(du.StringTable.ajxm(), du.StringTable.agts());
 
-			plugInPresets = new Dictionary<string, wv.bfd<string, PlugInKind, List<string>>>();
+			plugInPresets = new Dictionary<string, Triples.Triple<string, PlugInKind, List<string>>>();
 			// The load starts on a worker thread as soon as the dialog is built, so it runs while
 			// the dialog is still being set up.
 			loadWorker.RunWorkerAsync();
@@ -115,13 +116,13 @@ namespace RenderDialogs
 					}
 					catch (Exception e)
 					{
-						hk.ErrorLogger.rko(e, du.StringTable.ajva());
+						hk.ErrorLogger.Log(e, du.StringTable.ajva());
 					}
 				}
 			}
 			catch (Exception e)
 			{
-				hk.ErrorLogger.rko(e, du.StringTable.ajvb());
+				hk.ErrorLogger.Log(e, du.StringTable.ajvb());
 			}
 		}
 
@@ -151,10 +152,10 @@ namespace RenderDialogs
 			// ***********************************************************************
 			public void Load()
 			{
-				var getPlugInNode = PlugInNodeHelpers.nnh(PlugInName, false, ref PlugInKind);
+				var getPlugInNode = PlugInNodeHelpers.FindNode(PlugInName, false, ref PlugInKind);
 				// Name and presets are taken only when the node's UniqueID matches PlugInName
 				// under qqe. Otherwise DisplayName and PresetNames are left as they were.
-				if (getPlugInNode != null && ado.StringHelper.qqe(getPlugInNode.UniqueID, PlugInName))
+				if (getPlugInNode != null && ado.StringHelper.AreEqual(getPlugInNode.UniqueID, PlugInName))
 				{
 					DisplayName = getPlugInNode.Name;
 					foreach (EffectPreset preset in getPlugInNode.Presets)
@@ -172,7 +173,7 @@ namespace RenderDialogs
 			// ***********************************************************************
 			public void Load()
 			{
-				var getPlugInNode = PlugInNodeHelpers.nnh(PackageId);
+				var getPlugInNode = PlugInNodeHelpers.FindNode(PackageId);
 				// A node that is not a package leaves PackageName and IsAudio unchanged.
 				if (getPlugInNode != null && getPlugInNode.IsPackage)
 				{

@@ -9,7 +9,9 @@ namespace VegasAPI {
     VideoComposite = 15,
     Generator = 13,
     Transition = 11,
-    Audio = 2
+    Audio = 2,
+    VideoFileFormat = 16,
+    AudioFileFormat = 17
   }
 
 }

@@ -257,5 +257,30 @@ namespace du
         {
             return ((Encoding) ycc).GetString((byte[]) ycb, 1042294, 16);
         }
+
+        internal static string ajva()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042310, 16);
+        }
+
+        internal static string ajvb()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042326, 16);
+        }
+
+        internal static string ajxl()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042342, 16);
+        }
+
+        internal static string ajxm()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042358, 16);
+        }
+
+        internal static string agts()
+        {
+            return ((Encoding) ycc).GetString((byte[]) ycb, 1042374, 16);
+        }
     }
 }

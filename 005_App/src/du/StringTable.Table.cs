@@ -55,6 +55,7 @@ namespace du
             (1023590, 16, 'n'), // issue 13: the Render Assistant options command name
             (1028902, 72, 'g'), (1028974, 72, 'g'), (1029046, 72, 'g'), (1029118, 16, 'n'), (1029134, 16, 'n'), (1029150, 16, 'n'), (1029166, 16, 'n'), // issue 15: blur parameter and default preset GUIDs, tool panel ids
             (1035622, 72, 'g'), (1035694, 16, 'n'), // issue 19: project properties id and storage file name
+            (1042342, 16, 'n'), (1042358, 16, 'n'), // issue 22: render presets collector's overwrite mode and name setting names
         };
 
         private static readonly object ycb = BuildTable();
