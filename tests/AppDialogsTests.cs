@@ -19,7 +19,10 @@ public class AppDialogsTests
 {
     static T Field<T>(object owner, string name)
     {
-        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        Type type = owner.GetType();
+        while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+            type = type.BaseType;
+        return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }
 
     static InputDialogs.InputForm NewInput(params object[] args)
@@ -341,5 +344,25 @@ public class AppDialogsTests
         {
             StartTests.Host.Renderers.Remove(renderer);
         }
+    }
+
+    [Fact]
+    public void PresetDialogWritesNameAndVisibilityOnOkAndNeedsAName()
+    {
+        var preset = new Brivevia.Transcoder.NamePatternPreset { Name = "old", Visible = true };
+        using (var dialog = new App.Presets2.PresetDialog(preset, true))
+        {
+            dialog.Show();
+            var ok = Field<SimpleButton>(dialog, "okButton");
+            Field<TextEdit>(dialog, "nameEdit").Text = " ";
+            Assert.False(ok.Enabled);
+            Field<TextEdit>(dialog, "nameEdit").Text = "new ";
+            Field<CheckEdit>(dialog, "visibleCheck").Checked = false;
+            ok.PerformClick();
+        }
+        Assert.Equal("new", preset.Name);
+        Assert.False(preset.Visible);
+        using (var dialog = new App.Presets2.PresetDialog(preset, false))
+            Assert.True(Field<TextEdit>(dialog, "nameEdit").ReadOnly);
     }
 }

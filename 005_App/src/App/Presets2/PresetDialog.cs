@@ -1,6 +1,5 @@
 using ScriptPortal.Vegas;
 using System.Windows.Forms;
-using Brivevia.Extensions.Vegas;
 
 namespace App.Presets2 {
 	class PresetDialog : App.Dialogs.PresetDialogBase {
