@@ -1,7 +1,6 @@
 // Stand-in for the host API (ScriptPortal.Vegas): what the render template and preset collector
 // reads of renderers, templates and plug-ins. Called members only.
 using System;
-using System.Collections.Generic;
 
 namespace ScriptPortal.Vegas
 {
@@ -21,6 +20,5 @@ namespace ScriptPortal.Vegas
         public Guid ClassID { get; set; }
         public bool IsPackage { get; set; }
         public bool IsAudio { get; set; }
-        public List<EffectPreset> Presets { get; } = new List<EffectPreset>();
     }
 }

@@ -385,6 +385,27 @@ namespace RenderJobDialogs {
         }
 
         /// <summary>
+        /// Edits the job's default source properties; the button shows whether they are off the
+        /// defaults.
+        /// </summary>
+        void OnSourceProperties(object sender, EventArgs e) {
+            using (Brivevia.Dialogs.SourcePropertiesDialog dialog = new Brivevia.Dialogs.SourcePropertiesDialog(m_Properties, null, null))
+                dialog.ShowDialog(this);
+            AlertPresetHelpers.ShowOverrideState(btnSourceProperties, m_Properties.HasOverrides);
+        }
+
+        /// <summary>
+        /// Edits the focused source's own properties.
+        /// </summary>
+        void OnSourceItemProperties(object sender, ItemClickEventArgs e) {
+            Source source = TreeHelper.GetTag<Source>(grfileTree);
+            if (source == null)
+                return;
+            using (Brivevia.Dialogs.SourcePropertiesDialog dialog = new Brivevia.Dialogs.SourcePropertiesDialog(null, source, null))
+                dialog.ShowDialog(this);
+        }
+
+        /// <summary>
         /// Edits the chosen video template, or a new one made from the open project; the edited
         /// template joins the saved templates and is chosen for the job.
         /// </summary>

@@ -52,10 +52,18 @@ namespace du
             (1037678, 16, 'n'), (1037710, 16, 'n'), (1037726, 16, 'n'), (1037742, 16, 'n'), (1037758, 16, 'n'), (1037790, 16, 'n'), (1037806, 16, 'n'), // issue 20: replace-media XML names and override keys, proxy folder and channel, file name tag
             (1037870, 72, 'g'), (1037942, 72, 'g'), // issue 20: replace-media project store keys
             (1038014, 16, 'n'), (1038046, 16, 'n'), // issue 20: proxy file extension and file name tag
+            (1018998, 16, 'n'), (1019014, 16, 'n'), (1019046, 16, 'n'), (1019062, 16, 'n'), // issue 11: event tools dock view title and name, multichannel command names
+            (1033542, 16, 'n'), (1033766, 16, 'n'), (1033782, 16, 'n'), (1033798, 16, 'n'), (1033814, 16, 'n'), (1033830, 16, 'n'), (1033846, 16, 'n'), (1033862, 16, 'n'), (1033974, 16, 'n'), (1033990, 16, 'n'), (1034006, 16, 'n'), (1034022, 16, 'n'), (1034038, 16, 'n'), (1034054, 16, 'n'), // issue 18: hook setting name, external editor command names, media-info and text generator setting names and file name
+            (1025590, 16, 'n'), (1025622, 16, 'n'), (1025638, 16, 'n'), // issue 18: the text generator plug-ins' names
+            (1034198, 16, 'n'), // issue 18: the text clip's default preset setting name
+            (1027254, 16, 'n'), (1027270, 16, 'n'), (1027286, 16, 'n'), (1027302, 16, 'n'), (1027318, 16, 'n'), (1027334, 16, 'n'), (1027350, 16, 'n'), (1027366, 16, 'n'), // issue 15: curve tool setting names
+            (1027398, 16, 'n'), (1027430, 16, 'n'), (1027462, 16, 'n'), (1027494, 16, 'n'), // issue 15: media FX, curve, stabilizer and timecode preset tool ids
+            (1025446, 16, 'n'), (1025462, 16, 'n'), (1025478, 16, 'n'), (1025494, 16, 'n'), (1025510, 16, 'n'), (1025526, 16, 'n'), // issue 15: the stabilizer plug-ins' unique IDs (ResourceText09 to 14), which must differ
             (1023590, 16, 'n'), // issue 13: the Render Assistant options command name
             (1028902, 72, 'g'), (1028974, 72, 'g'), (1029046, 72, 'g'), (1029118, 16, 'n'), (1029134, 16, 'n'), (1029150, 16, 'n'), (1029166, 16, 'n'), // issue 15: blur parameter and default preset GUIDs, tool panel ids
             (1035622, 72, 'g'), (1035694, 16, 'n'), // issue 19: project properties id and storage file name
             (1042342, 16, 'n'), (1042358, 16, 'n'), // issue 22: render presets collector's overwrite mode and name setting names
+            (1031462, 16, 'n'), (1031478, 16, 'n'), (1031494, 16, 'n'), (1031510, 16, 'n'), (1031526, 16, 'n'), (1031542, 16, 'n'), // issue 17: voice-over setting names and command name
         };
 
         private static readonly object ycb = BuildTable();

@@ -66,6 +66,14 @@ namespace yj
             return timecode.ToMilliseconds() / 1000d;
         }
 
+        /// <summary>
+        /// True when the two timecodes are no further apart than the limit.
+        /// </summary>
+        public static bool InRange(Timecode value, Timecode other, Timecode limit)
+        {
+            return System.Math.Abs(value.Nanos - other.Nanos) <= limit.Nanos;
+        }
+
         public static Timecode OneFrame
         {
             get { return Timecode.FromFrames(1); }
@@ -77,6 +85,14 @@ namespace yj
         public static Timecode MinimumTime
         {
             get { return OneFrame; }
+        }
+
+        /// <summary>
+        /// The length a tool's time setting starts at where it is not the shortest: one second.
+        /// </summary>
+        public static Timecode DefaultTime
+        {
+            get { return Timecode.FromSeconds(1d); }
         }
     }
 }

@@ -208,6 +208,10 @@ namespace App.Extension
             DockCommand instantDvd = new DockCommand(CommandOwner.Owner0, StringTable.InstantDvdCommandName(), ImageIndex.InstantDvd);
             instantDvd.OpenDialog<App.DvdExport.DvdExportForm>(new object[0], null, null);
             modules.Add(instantDvd);
+            // Render tools (issue 21): smart trim, the project's media trimmed to their used parts.
+            DockCommand smartTrim = new DockCommand(CommandOwner.Owner0, StringTable.SmartTrimCommandName(), ImageIndex.SmartTrim);
+            smartTrim.OpenDialog<App.SmartTrimDialogs.SmartTrimForm>(new object[0], null, null);
+            modules.Add(smartTrim);
             // Toolbar menus (issue 16): the quick-select, Windows, help and timeline commands.
             DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
             modules.Add(toolbarMenus);
@@ -232,6 +236,10 @@ namespace App.Extension
             DockCommand trackEventOptions = new DockCommand(CommandOwner.Owner0, StringTable.TrackEventOptionsCommandName(), ImageIndex.ctj);
             trackEventOptions.OpenDialog<TrackEventTools.TrackEventOptionsForm>(new object[0], null, null);
             modules.Add(trackEventOptions);
+            // Issue 17: the voice-over silence split, with its stored levels and lengths.
+            DockCommand voiceOver = new DockCommand(CommandOwner.Owner0, StringTable.VoiceOverCommandName(), ImageIndex.css);
+            voiceOver.OpenDialog<VoiceOverTools.VoiceOverForm>(new object[0], null, null);
+            modules.Add(voiceOver);
             // Media tools (issue 20): the bin picker shows the project's media bins.
             DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
             mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);
@@ -258,6 +266,11 @@ namespace App.Extension
                     fxModule.OpenView<App.EffectsModule.FXModuleEntry>(new object[] { kind });
                     modules.Add(fxModule);
                 }
+            // External editors (issue 18): the editors command and its submenu of the module's
+            // commands.
+            global::ExternalEditors.ExternalEditorMenu externalEditors = new global::ExternalEditors.ExternalEditorMenu();
+            modules.Add(externalEditors);
+            modules.AddRange(externalEditors.GetItems());
             // Render Assistant (issue 13): the module follows host renders; its command opens the
             // options, which OK saves.
             modules.Add(new RenderAssistantModule.RenderAssistantModule2());
@@ -265,6 +278,14 @@ namespace App.Extension
             DockCommand assistant = new DockCommand(CommandOwner.Owner0, StringTable.RenderAssistantCommandName(), ImageIndex.cos);
             assistant.OpenDialog<OptionsDialog.RenderAssistantOptionsDialog>(new object[] { assistantOptions }, assistantOptions.SaveToOwner, null);
             modules.Add(assistant);
+            // Event tools (issue 11): the fades, length, trim and names window opens in a dock
+            // view; the multichannel mapping commands.
+            DockCommand eventTools = new DockCommand(CommandOwner.Owner0, StringTable.ScriptModuleName(), ImageIndex.Fade16);
+            eventTools.OpenView<App.ScriptModule.ScriptModuleEntry>(new object[0]);
+            modules.Add(eventTools);
+            MultichannelUi.MultichannelMappingCommand multichannel = new MultichannelUi.MultichannelMappingCommand();
+            modules.Add(multichannel);
+            modules.AddRange(multichannel.GetItems());
             return modules;
         }
     }
