@@ -4,6 +4,8 @@ namespace PlugInNodes
 {
 	internal static partial class PlugInNodeHelpers
 	{
+		private static readonly VegasAPI.PlugInKind[] TreeKinds = new[] { VegasAPI.PlugInKind.Video, VegasAPI.PlugInKind.Audio, VegasAPI.PlugInKind.Transition, VegasAPI.PlugInKind.Generator };
+
 		/// <summary>
 		/// The plug-in with this unique ID in the host's tree of the kind; Unknown looks in every
 		/// tree. Null when there is none.
@@ -15,7 +17,7 @@ namespace PlugInNodes
 				PlugInNode root = GetRoot(kind);
 				return root != null ? root.GetChildByUniqueID(id) : null;
 			}
-			foreach (VegasAPI.PlugInKind each in new[] { VegasAPI.PlugInKind.Video, VegasAPI.PlugInKind.Audio, VegasAPI.PlugInKind.Transition, VegasAPI.PlugInKind.Generator })
+			foreach (VegasAPI.PlugInKind each in TreeKinds)
 			{
 				PlugInNode found = FindPlugIn(id, each);
 				if (found != null)
@@ -39,7 +41,7 @@ namespace PlugInNodes
 		/// </summary>
 		internal static PlugInNode FindNode(System.Guid classId)
 		{
-			foreach (VegasAPI.PlugInKind kind in new[] { VegasAPI.PlugInKind.Video, VegasAPI.PlugInKind.Audio, VegasAPI.PlugInKind.Transition, VegasAPI.PlugInKind.Generator })
+			foreach (VegasAPI.PlugInKind kind in TreeKinds)
 				foreach (PlugInNode node in GetRoot(kind))
 					if (node.ClassID == classId)
 						return node;
