@@ -19,7 +19,10 @@ public class AppDialogsTests
 {
     static T Field<T>(object owner, string name)
     {
-        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        Type type = owner.GetType();
+        while (type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic) == null)
+            type = type.BaseType;
+        return (T)type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }
 
     static InputDialogs.InputForm NewInput(params object[] args)
@@ -313,5 +316,53 @@ public class AppDialogsTests
             Assert.True(((CheckTreeNodes.CheckTreeNode)nodes[0].Nodes[0]).Checked);
             Assert.False(((CheckTreeNodes.CheckTreeNode)nodes[1].Nodes[0]).Checked);
         }
+    }
+
+    [Fact]
+    public void RenderPresetsCollectorLoadsInTheBackgroundAndKeepsNothingWhileItsGuidFormatIsBlank()
+    {
+        var renderer = new Renderer("i22 audio") { SupportsVideo = false, ClassID = Guid.NewGuid() };
+        renderer.Templates.Add(new RenderTemplate(renderer, "kept") { TemplateGuid = Guid.NewGuid() });
+        StartTests.Host.Renderers.Add(renderer);
+        try
+        {
+            using (var dialog = new RenderDialogs.RenderPresetsDialog())
+            {
+                var worker = Field<System.ComponentModel.BackgroundWorker>(dialog, "loadWorker");
+                for (int i = 0; i < 100 && worker.IsBusy; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+                Assert.False(worker.IsBusy);
+                // The saved renderer's GUID is written with a hidden format text (blank), which
+                // fails; the failure is logged and the next renderer is read.
+                Assert.Empty(Field<Dictionary<Guid, Brivevia.Tools.VegasRenderer>>(dialog, "templates"));
+            }
+        }
+        finally
+        {
+            StartTests.Host.Renderers.Remove(renderer);
+        }
+    }
+
+    [Fact]
+    public void PresetDialogWritesNameAndVisibilityOnOkAndNeedsAName()
+    {
+        var preset = new Brivevia.Transcoder.NamePatternPreset { Name = "old", Visible = true };
+        using (var dialog = new App.Presets2.PresetDialog(preset, true))
+        {
+            dialog.Show();
+            var ok = Field<SimpleButton>(dialog, "okButton");
+            Field<TextEdit>(dialog, "nameEdit").Text = " ";
+            Assert.False(ok.Enabled);
+            Field<TextEdit>(dialog, "nameEdit").Text = "new ";
+            Field<CheckEdit>(dialog, "visibleCheck").Checked = false;
+            ok.PerformClick();
+        }
+        Assert.Equal("new", preset.Name);
+        Assert.False(preset.Visible);
+        using (var dialog = new App.Presets2.PresetDialog(preset, false))
+            Assert.True(Field<TextEdit>(dialog, "nameEdit").ReadOnly);
     }
 }
