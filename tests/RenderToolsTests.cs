@@ -210,8 +210,11 @@ public class RenderToolsTests
                     edits.Single(edit => edit.Text == check).Checked = true;
                 if (commandLine != null)
                 {
+                    // This timer waits while the editor is up, so it does not close the dialog then.
+                    timer.Stop();
                     editorTimer.Start();
                     Controls(form).OfType<SimpleButton>().Single(button => button.Text == "Edit...").PerformClick();
+                    timer.Start();
                 }
                 commandLineOn = edits.Single(edit => edit.Text == "Trim with a command-line program").Checked;
                 Controls(form).OfType<SimpleButton>().Single(button => button.Text == "Trim").PerformClick();
