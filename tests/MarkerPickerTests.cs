@@ -29,7 +29,7 @@ public class MarkerPickerTests
         timer.Tick += delegate
         {
             MarkerPickerForm picker = Application.OpenForms.OfType<MarkerPickerForm>().FirstOrDefault();
-            if (picker == null) return;
+            if (picker == null || !picker.Visible) return;
             timer.Stop();
             TreeView tree = All(picker).OfType<TreeView>().Single();
             rows.Add(tree.Nodes.Count);

@@ -37,7 +37,7 @@ public class MediaToolsTests
         timer.Tick += delegate
         {
             MediaBrowserDialog dialog = Application.OpenForms.OfType<MediaBrowserDialog>().FirstOrDefault();
-            if (dialog == null) return;
+            if (dialog == null || !dialog.Visible) return;
             timer.Stop();
             TreeView tree = dialog.Controls.OfType<TreeView>().Single();
             rows = tree.Nodes.Cast<TreeNode>().Select(node => node.Text).ToList();
@@ -64,7 +64,7 @@ public class MediaToolsTests
         timer.Tick += delegate
         {
             MediaBinForm form = Application.OpenForms.OfType<MediaBinForm>().FirstOrDefault();
-            if (form == null) return;
+            if (form == null || !form.Visible) return;
             timer.Stop();
             TreeView tree = form.Controls.OfType<TreeListPanels.TreeListPanel>().Single().yhb;
             rows = tree.Nodes.Cast<TreeNode>().Select(node => node.Text + "/" + string.Join(",", node.Nodes.Cast<TreeNode>().Select(child => child.Text))).ToList();
@@ -212,7 +212,7 @@ public class MediaToolsTests
         timer.Tick += delegate
         {
             BatchImportDialog dialog = Application.OpenForms.OfType<BatchImportDialog>().FirstOrDefault();
-            if (dialog == null) return;
+            if (dialog == null || !dialog.Visible) return;
             timer.Stop();
             dialog.Controls["edFolder"].Text = folder;
             dialog.Controls["tbIncludes"].Text = includes;

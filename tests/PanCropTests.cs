@@ -62,7 +62,7 @@ public class PanCropTests
         fillDialog.Tick += delegate
         {
             PanCropEffectForm dialog = Application.OpenForms.OfType<PanCropEffectForm>().FirstOrDefault();
-            if (dialog == null) return;
+            if (dialog == null || !dialog.Visible) return;
             fillDialog.Stop();
             Find<TextEdit>(dialog, "textEditName").Text = name;
             Find<MemoEdit>(dialog, "memoEditDescription").Text = "a quarter turn";

@@ -32,7 +32,7 @@ public class ProjectToolsTests
         timer.Tick += delegate
         {
             NotesDialog dialog = Application.OpenForms.OfType<NotesDialog>().FirstOrDefault();
-            if (dialog == null) return;
+            if (dialog == null || !dialog.Visible) return;
             timer.Stop();
             text = Field<MemoEdit>(dialog, "memo").Text;
             dialog.Close();
@@ -70,7 +70,7 @@ public class ProjectToolsTests
         timer.Tick += delegate
         {
             ProjectSweeperDialog dialog = Application.OpenForms.OfType<ProjectSweeperDialog>().FirstOrDefault();
-            if (dialog == null) return;
+            if (dialog == null || !dialog.Visible) return;
             timer.Stop();
             files = Field<Brivevia.Controls.CheckedTree>(dialog, "checkedTree1").Nodes.Cast<TreeNode>().Select(node => node.Text.Substring(folder.Length + 1)).ToArray();
             dialog.Close();
@@ -112,7 +112,7 @@ public class ProjectToolsTests
         timer.Tick += delegate
         {
             ProjectHistoryForm form = Application.OpenForms.OfType<ProjectHistoryForm>().FirstOrDefault();
-            if (form == null) return;
+            if (form == null || !form.Visible) return;
             timer.Stop();
             Brivevia.Controls.WheelTree tree = Field<Brivevia.Controls.WheelTree>(form, "m_wtHistory");
             tree.FocusedNode = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(node => node.Text == first);
@@ -155,7 +155,7 @@ public class ProjectToolsTests
         timer.Tick += delegate
         {
             ArchiveDialogs.ArchiveOptionsForm form = Application.OpenForms.OfType<ArchiveDialogs.ArchiveOptionsForm>().FirstOrDefault();
-            if (form == null) return;
+            if (form == null || !form.Visible) return;
             timer.Stop();
             Field<ButtonEdit>(form, "m_tbFolder").Text = Path.Combine(source, "archive");
             form.DialogResult = DialogResult.OK;
@@ -189,7 +189,7 @@ public class ProjectToolsTests
         timer.Tick += delegate
         {
             var dialog = Application.OpenForms.OfType<ProjectPropertiesUI.ProjectPropertiesDialog>().FirstOrDefault();
-            if (dialog == null) return;
+            if (dialog == null || !dialog.Visible) return;
             timer.Stop();
             result = read(dialog);
             dialog.Close();

@@ -84,7 +84,7 @@ public class RenderQueueTests
         timer.Tick += delegate
         {
             T dialog = Application.OpenForms.OfType<T>().SingleOrDefault();
-            if (dialog == null)
+            if (dialog == null || !dialog.Visible)
                 return;
             timer.Stop();
             steps(dialog);

@@ -128,7 +128,7 @@ public class SnapshotExportTests
         timer.Tick += delegate
         {
             SnapshotExportForms.SnapshotExportForm export = Application.OpenForms.OfType<SnapshotExportForms.SnapshotExportForm>().FirstOrDefault();
-            if (export == null) return;
+            if (export == null || !export.Visible) return;
             timer.Stop();
             List<ComboBoxEdit> combos = SnapshotsTests.All(export).OfType<ComboBoxEdit>().ToList();
             combos.Single(c => c.Items.Contains(Helpers.FileSystem.DestinationFolder.SameFolder)).EditValue = folder;

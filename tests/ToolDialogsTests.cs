@@ -182,7 +182,7 @@ public class ToolDialogsTests
         timer.Tick += delegate
         {
             T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-            if (dialog == null)
+            if (dialog == null || !dialog.Visible)
                 return;
             timer.Stop();
             owner = dialog.Owner;
