@@ -6,8 +6,6 @@ namespace DevExpress.XtraEditors
 {
     public partial class PopupContainerEdit
     {
-        private System.Windows.Forms.ToolTip toolTip;
-
         public event QueryDisplayTextEventHandler QueryDisplayText;
 
         protected override string DisplayTextOf(object value)
@@ -20,12 +18,8 @@ namespace DevExpress.XtraEditors
         /// <summary>The text shown while the mouse rests on the editor.</summary>
         public string ToolTip
         {
-            get { return toolTip != null ? toolTip.GetToolTip(this) : null; }
-            set
-            {
-                if (toolTip == null) toolTip = new System.Windows.Forms.ToolTip();
-                toolTip.SetToolTip(this, value);
-            }
+            get { return EditorToolTip.Get(this); }
+            set { EditorToolTip.Set(this, value); }
         }
     }
 }
