@@ -1,4 +1,6 @@
 using App.Images;
+using DevExpress.XtraEditors;
+using ScriptPortal.Vegas;
 
 namespace AlertPresets
 {
@@ -15,6 +17,23 @@ namespace AlertPresets
 				case VegasAPI.PlugInKind.Generator: return ImageIndex.GeneratedMedia;
 				case VegasAPI.PlugInKind.Transition: return ImageIndex.Template;
 				default: return ImageIndex.VideoFile;
+			}
+		}
+
+		/// <summary>
+		/// Lists the presets of the plug-in in the combo by name; the list stays empty without a
+		/// plug-in.
+		/// </summary>
+		internal static void FillPresets(ComboBoxEdit combo, PlugInNode plugIn)
+		{
+			combo.Properties.Items.Clear();
+			if (plugIn == null)
+			{
+				return;
+			}
+			foreach (EffectPreset preset in plugIn.Presets)
+			{
+				combo.Properties.Items.Add(preset.Name);
 			}
 		}
 	}

@@ -89,15 +89,7 @@ namespace Ui.MediaFxSettings
         /// </summary>
         private void LoadPresets()
         {
-            cboPreset.Properties.Items.Clear();
-            if (plugIn == null)
-            {
-                return;
-            }
-            foreach (EffectPreset preset in plugIn.Presets)
-            {
-                cboPreset.Properties.Items.Add(preset.Name);
-            }
+            AlertPresetHelpers.FillPresets(cboPreset, plugIn);
             if (cboPreset.Properties.Items.Count > 0)
             {
                 cboPreset.SelectedIndex = 0;

@@ -261,16 +261,7 @@ namespace Ui.StabilizerSettings
         /// </summary>
         private void LoadCmosFixrPresets(ComboBoxEdit combo)
         {
-            LoadPresets(combo, cmosFixrPlugIn);
-        }
-
-        private static void LoadPresets(ComboBoxEdit combo, PlugInNode plugIn)
-        {
-            combo.Properties.Items.Clear();
-            foreach (EffectPreset preset in plugIn.Presets)
-            {
-                combo.Properties.Items.Add(preset.Name);
-            }
+            AlertPresetHelpers.FillPresets(combo, cmosFixrPlugIn);
         }
 
         /// <summary>
@@ -305,7 +296,7 @@ namespace Ui.StabilizerSettings
             StabilizerChoice choice = ((NamedPair<string, StabilizerChoice>)cboPlugin.SelectedItem).Second;
             stabilizerType = choice.Stabilizer;
             selectedPlugIn = choice.Plugin;
-            LoadPresets(cboPreset, selectedPlugIn);
+            AlertPresetHelpers.FillPresets(cboPreset, selectedPlugIn);
             SelectPreset(cboPreset, null);
         }
 
