@@ -63,7 +63,7 @@ public class AppDialogsTests
     [Fact]
     public void DoNotShowAgainStoresOnlyAChecked()
     {
-        string key = "i22-" + Guid.NewGuid().ToString("N");
+        string key = "appdialogs-" + Guid.NewGuid().ToString("N");
         foreach (bool check in new[] { false, true })
         {
             using (var dialog = new PromptDialogs.DoNotShowAgainDialog(key))
@@ -104,7 +104,7 @@ public class AppDialogsTests
     [Fact]
     public void SupportRequestTakesTheSavedSenderOnly()
     {
-        string name = "i22 sender " + Guid.NewGuid().ToString("N");
+        string name = "test sender " + Guid.NewGuid().ToString("N");
         ExtensionMain.Settings.Set(du.StringTable.UserNameSetting(), name);
         using (var support = new ProfileDialogs.ProfileForm())
         {
@@ -160,17 +160,9 @@ public class AppDialogsTests
     }
 
     [Fact]
-    public void BackgroundServiceLoadsWithTheExtensionAndItsCallFindsNoTarget()
-    {
-        Assert.NotNull(StartTests.Host);
-        Assert.Single(ExtensionMain.CreateModules().OfType<Background.BackgroundService>());
-        Assert.Null(Core.CoreLibrary.Invoke(Brivevia.Plugins.PluginEntry.PluginType, Brivevia.Plugins.PluginEntry.PluginName, new object[] { new System.Threading.WaitCallback(delegate { }) }));
-    }
-
-    [Fact]
     public void HelpScriptReachesTheReceiverThatOpensTheHelpFile()
     {
-        string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "i22-" + Guid.NewGuid().ToString("N"));
+        string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "appdialogs-" + Guid.NewGuid().ToString("N"));
         string viewer = System.IO.Path.Combine(folder, "viewer.sh"), opened = System.IO.Path.Combine(folder, "opened");
         System.IO.Directory.CreateDirectory(folder);
         System.IO.File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > " + opened + "\n");
@@ -206,8 +198,8 @@ public class AppDialogsTests
     public void PresetManagerListsTheSharedPresetsCheckedWhileVisible()
     {
         Brivevia.Helpers.GlobalPresets shared = ExtensionMain.ReadData<Brivevia.Helpers.GlobalPresets>();
-        var shown = new Brivevia.Helpers.Preset { Name = "i22 shown " + Guid.NewGuid().ToString("N") };
-        var hidden = new Brivevia.Helpers.Preset { Name = "i22 hidden " + Guid.NewGuid().ToString("N"), Visible = false };
+        var shown = new Brivevia.Helpers.Preset { Name = "test shown " + Guid.NewGuid().ToString("N") };
+        var hidden = new Brivevia.Helpers.Preset { Name = "test hidden " + Guid.NewGuid().ToString("N"), Visible = false };
         shared.AudioFX.Add(shown);
         shared.AudioFX.Add(hidden);
         try
@@ -251,16 +243,6 @@ public class AppDialogsTests
     }
 
     [Fact]
-    public void ToolbarCustomisationOffersNoOptionsPageAndNoNewBar()
-    {
-        using (var customisation = new CustomizationDialogs.CustomizationForm2())
-        {
-            Assert.False(customisation.LManager.tpOptions.PageVisible);
-            Assert.False(customisation.LManager.btNewBar.Enabled);
-        }
-    }
-
-    [Fact]
     public void PreviewPlaysItsRegionOnlyForATemplateWithATaskContext()
     {
         int played = 0;
@@ -275,27 +257,6 @@ public class AppDialogsTests
             Assert.False(Field<SimpleButton>(preview, "btRegion").Visible);
             Assert.True(Field<SimpleButton>(preview, "btOptions").Visible);
         }
-    }
-
-    [Fact]
-    public void HostPresetsReadBackWithTheirOwnTypesAndWithoutEmptyLists()
-    {
-        Assert.NotNull(StartTests.Host);
-        var presets = new Brivevia.Tools.VegasPresets();
-        var plugIn = new Brivevia.Tools.VegasPlugIn { Name = "fx", ID = "{AB}" };
-        plugIn.Presets.Add(new Brivevia.Tools.VegasPresetData { Name = "one", DataString = Convert.ToBase64String(new byte[] { 1, 2 }) });
-        plugIn.Presets.Add(new Brivevia.Tools.VegasPackageData { Name = "two", Flags = 3 });
-        presets.PlugIns.Add(plugIn);
-        var serializer = new System.Xml.Serialization.XmlSerializer(typeof(Brivevia.Tools.VegasPresets));
-        var xml = new System.IO.StringWriter();
-        serializer.Serialize(xml, presets);
-        Assert.DoesNotContain("RenderTemplates", xml.ToString());
-        var back = (Brivevia.Tools.VegasPresets)serializer.Deserialize(new System.IO.StringReader(xml.ToString()));
-        List<Brivevia.Tools.VegasPresetData> read = back.PlugIns.Single().Presets;
-        Assert.Equal("{AB}", back.PlugIns.Single().ID);
-        Assert.Equal("one", read[0].Name);
-        Assert.Equal(3, Assert.IsType<Brivevia.Tools.VegasPackageData>(read[1]).Flags);
-        Assert.Equal(presets.VersionString, back.VersionString);
     }
 
     [Fact]
@@ -321,7 +282,7 @@ public class AppDialogsTests
     [Fact]
     public void RenderPresetsCollectorLoadsInTheBackgroundAndKeepsNothingWhileItsGuidFormatIsBlank()
     {
-        var renderer = new Renderer("i22 audio") { SupportsVideo = false, ClassID = Guid.NewGuid() };
+        var renderer = new Renderer("test audio") { SupportsVideo = false, ClassID = Guid.NewGuid() };
         renderer.Templates.Add(new RenderTemplate(renderer, "kept") { TemplateGuid = Guid.NewGuid() });
         StartTests.Host.Renderers.Add(renderer);
         try

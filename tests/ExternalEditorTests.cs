@@ -53,7 +53,7 @@ public class ExternalEditorTests
     {
         Assert.NotNull(StartTests.Host);
         var editors = new List<ExternalEditor> { new ExternalEditor("Shell t18", "/bin/sh", "wav", false), new ExternalEditor("", "/bin/ls", "wav", true) };
-        using (var form = new App.EditorChooser.EditorListForm("/tmp/t18.wav", editors))
+        using (var form = new App.EditorChooser.EditorListForm("/tmp/editors.wav", editors))
         {
             var buttons = new List<Button>();
             foreach (Control control in form.Controls)
@@ -71,10 +71,10 @@ public class ExternalEditorTests
     {
         var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
         options.AfterAction = ExternalEditorAfterAction.SingleTake;
-        using (var form = new ExternalEditorForm("/tmp/t18/clip.wav", true))
+        using (var form = new ExternalEditorForm("/tmp/editors/clip.wav", true))
         {
             Assert.True(Field<CheckBox>(form, "newTrackCheck").Checked);
-            Assert.Equal("/tmp/t18/clip.wav", form.FileName);
+            Assert.Equal("/tmp/editors/clip.wav", form.FileName);
             Field<CheckBox>(form, "newTrackCheck").Checked = false;
             Field<CheckBox>(form, "projectMediaCheck").Checked = true;
             Click(form, "closeButton_Click");

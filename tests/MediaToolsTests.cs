@@ -30,8 +30,8 @@ public class MediaToolsTests
     {
         Vegas host = StartTests.Host;
         host.NewProject();
-        host.Project.MediaPool.Add(new Media("/tmp/i20-media/clip one.mp4"));
-        host.Project.MediaPool.Add(new Media("/tmp/i20-media/voice.wav"));
+        host.Project.MediaPool.Add(new Media("/tmp/media-tools/clip one.mp4"));
+        host.Project.MediaPool.Add(new Media("/tmp/media-tools/voice.wav"));
         List<string> rows = null;
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += delegate
@@ -193,7 +193,7 @@ public class MediaToolsTests
 
     static string NewFolder(params string[] files)
     {
-        string folder = Path.Combine(Path.GetTempPath(), "i20-import-" + Guid.NewGuid().ToString("N"));
+        string folder = Path.Combine(Path.GetTempPath(), "media-import-" + Guid.NewGuid().ToString("N"));
         foreach (string file in files)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(folder, file)));

@@ -57,7 +57,7 @@ public class ProjectToolsTests
 
     static string[] Swept(bool onlyLost, bool subfolders)
     {
-        string folder = Path.Combine(Path.GetTempPath(), "i19-sweep-" + System.Guid.NewGuid().ToString("N"));
+        string folder = Path.Combine(Path.GetTempPath(), "project-sweep-" + System.Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(folder, "sub"));
         foreach (string name in new[] { "a.mp4", "a.mp4.sfk", "b.wav.sfap0", "c.veg.bak", "d.txt", "sub/e.mp4.sfl" })
             File.WriteAllText(Path.Combine(folder, name), "");
@@ -97,7 +97,7 @@ public class ProjectToolsTests
     static string SaveNewProject(Vegas host)
     {
         host.NewProject();
-        string file = Path.Combine(Path.GetTempPath(), "i19-history-" + System.Guid.NewGuid().ToString("N") + ".xml");
+        string file = Path.Combine(Path.GetTempPath(), "project-history-" + System.Guid.NewGuid().ToString("N") + ".xml");
         host.SaveProject(file);
         return file;
     }
@@ -144,7 +144,7 @@ public class ProjectToolsTests
     public void ArchiveCopiesTheProjectAndTheMediaItsEventsUse()
     {
         Vegas host = StartTests.Host;
-        string source = Path.Combine(Path.GetTempPath(), "i19-archive-" + System.Guid.NewGuid().ToString("N"));
+        string source = Path.Combine(Path.GetTempPath(), "project-archive-" + System.Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(Path.Combine(source, "clips"));
         File.WriteAllText(Path.Combine(source, "clips", "used.mp4"), "u");
         File.WriteAllText(Path.Combine(source, "clips", "unused.mp4"), "n");

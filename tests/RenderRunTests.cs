@@ -76,6 +76,7 @@ public class RenderRunTests
         RenderAssistantPreset preset = new RenderAssistantPreset { Name = "run-" + Guid.NewGuid().ToString("N"), ShutdownMode = ShutdownMode.Sleep, WaitSeconds = 10 };
         assistant.Presets.Add(preset);
         string countdown = null;
+        int logged = File.ReadAllLines(hk.ErrorLogger.LogFile).Length;
         try
         {
             RenderQueueTests.InDialog(delegate(Timers.TimeoutForm form)
@@ -94,7 +95,7 @@ public class RenderRunTests
 
         // The wait is at least 30 seconds; the mode picked in the countdown is the one done.
         Assert.Equal("0:30", countdown);
-        Assert.Equal(ShutdownMode.Hibernate, ShutdownActions.Last);
+        Assert.Contains(File.ReadAllLines(hk.ErrorLogger.LogFile).Skip(logged), line => line.EndsWith(" " + ShutdownMode.Hibernate));
     }
 
     [Fact]

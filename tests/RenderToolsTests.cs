@@ -14,7 +14,7 @@ using VegasHost;
 using Xunit;
 
 /// <summary>
-/// The render tools (issue 21): quick render, instant DVD and smart trim through their View commands.
+/// The render tools: quick render, instant DVD and smart trim through their View commands.
 /// </summary>
 public class RenderToolsTests
 {

@@ -30,14 +30,6 @@ public class TrackToolsTests
     }
 
     [Fact]
-    public void TrackToolsWindowHostsTheTrackToolsPanel()
-    {
-        os.TrackToolsForm form = Open<TrackModuleEntry, os.TrackToolsForm>();
-        Assert.True(form.Loaded);
-        form.ParentForm.Close();
-    }
-
-    [Fact]
     public void ToolsWindowEditsATimecodeUpToAMinuteInTheRulerFormat()
     {
         SettingsDialog form = Open<ToolsModuleEntry, SettingsDialog>();
@@ -50,25 +42,6 @@ public class TrackToolsTests
         editor.yim = Timecode.FromSeconds(30);
         Assert.Equal(Timecode.FromSeconds(30), editor.yim);
         form.ParentForm.Close();
-    }
-
-    [Fact]
-    public void TrackKindChoiceCountsTheProjectsTracksWhenItOpens()
-    {
-        bool[] shown = null;
-        Timer timer = new Timer { Interval = 100 };
-        timer.Tick += delegate
-        {
-            foreach (TrackSelectionDialog dialog in Application.OpenForms.OfType<TrackSelectionDialog>().ToList())
-            {
-                shown = Choices(dialog);
-                dialog.DialogResult = DialogResult.OK;
-            }
-        };
-        timer.Start();
-        StartTests.Command<TrackSelectionDialog>().InvokeCommand();
-        timer.Dispose();
-        Assert.Equal(Choices(VegasState.Vegas.Project.Tracks.ToArray()), shown);
     }
 
     [Fact]

@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the items an audit message points at (issue 23): block 1045606..1047654.
+    /// Texts of the items an audit message points at: block 1045606..1047654.
     /// </summary>
     internal sealed partial class StringTable
     {

@@ -18,52 +18,52 @@ namespace du
         private static readonly (int Offset, int Count, char Form)[] Placeholders =
         {
             (1010342, 16, 'n'), // the options' registry key
-            (1016934, 72, 'g'), // issue 10: MarkersInfo format id, markers window and picker command names
+            (1016934, 72, 'g'), // markers: MarkersInfo format id, markers window and picker command names
             (1017022, 16, 'n'),
             (1017358, 16, 'n'),
-            (1012838, 72, 'g'), // ProjectBookmarks storage key (issue 8)
-            (1014886, 72, 'g'), // MediaHelper interface id (issue 9)
-            (1009494, 16, 'n'), // time_snapshots image format argument (issue 9)
-            (1009334, 16, 'n'), // time_snapshots deinterlace argument (issue 9)
-            (1012926, 16, 'n'), // bookmarks dock view instance name (issue 8)
-            (1014974, 16, 'n'), (1014990, 16, 'n'), (1015134, 16, 'n'), (1009766, 16, 'n'), // issue 9: snapshot browser view, message channel, index file and folder names
-            (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // issue 22: setting, registry and value names
-            (1041878, 16, 'n'), (1041894, 16, 'n'), (1041910, 16, 'n'), (1041926, 16, 'n'), (1041942, 16, 'n'), (1041958, 16, 'n'), (1041974, 16, 'n'), // issue 22: start-up notice option and host value names
-            (1042134, 16, 'n'), (1042150, 16, 'n'), (1042166, 16, 'n'), (1042182, 16, 'n'), // issue 22: appearance option, effects key and value names
-            (1021030, 16, 'n'), (1021062, 16, 'n'), (1021078, 16, 'n'), (1021094, 16, 'n'), (1021110, 16, 'n'), // issue 12: dock instance, file, channel and mutex names
+            (1012838, 72, 'g'), // ProjectBookmarks storage key
+            (1014886, 72, 'g'), // MediaHelper interface id
+            (1009494, 16, 'n'), // time_snapshots image format argument
+            (1009334, 16, 'n'), // time_snapshots deinterlace argument
+            (1012926, 16, 'n'), // bookmarks dock view instance name
+            (1014974, 16, 'n'), (1014990, 16, 'n'), (1015134, 16, 'n'), (1009766, 16, 'n'), // snapshots: snapshot browser view, message channel, index file and folder names
+            (1041510, 16, 'n'), (1041686, 16, 'n'), (1041702, 16, 'n'), (1041750, 16, 'n'), (1041766, 16, 'n'), (1041814, 16, 'n'), // app dialogs: setting, registry and value names
+            (1041878, 16, 'n'), (1041894, 16, 'n'), (1041910, 16, 'n'), (1041926, 16, 'n'), (1041942, 16, 'n'), (1041958, 16, 'n'), (1041974, 16, 'n'), // app dialogs: start-up notice option and host value names
+            (1042134, 16, 'n'), (1042150, 16, 'n'), (1042166, 16, 'n'), (1042182, 16, 'n'), // app dialogs: appearance option, effects key and value names
+            (1021030, 16, 'n'), (1021062, 16, 'n'), (1021078, 16, 'n'), (1021094, 16, 'n'), (1021110, 16, 'n'), // render queue: dock instance, file, channel and mutex names
             (1010790, 16, 'n'),
             (1010822, 16, 'n'),
             (1010870, 16, 'n'),
             (1010886, 16, 'n'),
             (1025126, 16, 'n'), // CoreModuleTitle: the pan/crop dock view's instance name
-            (1023110, 16, 'n'), (1023126, 16, 'n'), (1023142, 16, 'n'), (1023222, 16, 'n'), (1023254, 16, 'n'), (1023270, 16, 'n'), (1023286, 16, 'n'), // issue 13: message tokens, header and parameter names
-            (1023526, 16, 'n'), // issue 13: the render run's control channel
-            (1035382, 16, 'n'), (1035430, 16, 'n'), // issue 19: notes comment option name, host settings registry key
-            (1037502, 16, 'n'), (1037518, 16, 'n'), (1037534, 16, 'n'), (1037550, 16, 'n'), (1037566, 16, 'n'), // issue 20: batch import bin names
-            (1039462, 72, 'g'), (1039534, 72, 'g'), (1039606, 72, 'g'), (1039678, 72, 'g'), (1039750, 72, 'g'), (1039822, 72, 'g'), (1039894, 72, 'g'), (1039966, 72, 'g'), // issue 21: renderer GUIDs
-            (1040038, 72, 'g'), (1040110, 72, 'g'), (1040182, 72, 'g'), (1040254, 72, 'g'), (1040326, 72, 'g'), (1040398, 72, 'g'), (1040470, 72, 'g'), (1040542, 72, 'g'), // issue 21: template GUIDs
-            (1040614, 16, 'n'), (1040630, 16, 'n'), (1040678, 16, 'n'), // issue 21: quick render subfolder and bin names, burning program's file name
-            (1009718, 16, 'n'), // issue 18: icon folder name
-            (1028342, 16, 'n'), (1028358, 16, 'n'), (1028374, 16, 'n'), (1028406, 16, 'n'), // issue 15: FX module view, channel and task names, tool id
-            (1028422, 16, 'n'), (1028438, 16, 'n'), (1028454, 16, 'n'), (1028470, 16, 'n'), (1028486, 16, 'n'), (1028502, 16, 'n'), (1028534, 16, 'n'), (1028566, 16, 'n'), // issue 15: event range setting names, ruler and event range tool ids
-            (1029222, 16, 'n'), (1029302, 16, 'n'), // issue 16: quick-select dock view's instance name, the dock view name the toolbar looks for
-            (1031270, 16, 'n'), (1031286, 16, 'n'), (1031302, 16, 'n'), (1031318, 16, 'n'), (1031334, 16, 'n'), (1031350, 16, 'n'), (1031366, 16, 'n'), (1031430, 16, 'n'), (1031446, 16, 'n'), // issue 17: track tools and tools dock view and command names, tools ruler format setting name, track kind and subtitles style command names, track/event options folder and command names
-            (1037646, 16, 'n'), // issue 20: the bin picker's tag column field name
-            (1037678, 16, 'n'), (1037710, 16, 'n'), (1037726, 16, 'n'), (1037742, 16, 'n'), (1037758, 16, 'n'), (1037790, 16, 'n'), (1037806, 16, 'n'), // issue 20: replace-media XML names and override keys, proxy folder and channel, file name tag
-            (1037870, 72, 'g'), (1037942, 72, 'g'), // issue 20: replace-media project store keys
-            (1038014, 16, 'n'), (1038046, 16, 'n'), // issue 20: proxy file extension and file name tag
-            (1018998, 16, 'n'), (1019014, 16, 'n'), (1019046, 16, 'n'), (1019062, 16, 'n'), // issue 11: event tools dock view title and name, multichannel command names
-            (1033542, 16, 'n'), (1033766, 16, 'n'), (1033782, 16, 'n'), (1033798, 16, 'n'), (1033814, 16, 'n'), (1033830, 16, 'n'), (1033846, 16, 'n'), (1033862, 16, 'n'), (1033974, 16, 'n'), (1033990, 16, 'n'), (1034006, 16, 'n'), (1034022, 16, 'n'), (1034038, 16, 'n'), (1034054, 16, 'n'), // issue 18: hook setting name, external editor command names, media-info and text generator setting names and file name
-            (1025590, 16, 'n'), (1025622, 16, 'n'), (1025638, 16, 'n'), // issue 18: the text generator plug-ins' names
-            (1034198, 16, 'n'), // issue 18: the text clip's default preset setting name
-            (1027254, 16, 'n'), (1027270, 16, 'n'), (1027286, 16, 'n'), (1027302, 16, 'n'), (1027318, 16, 'n'), (1027334, 16, 'n'), (1027350, 16, 'n'), (1027366, 16, 'n'), // issue 15: curve tool setting names
-            (1027398, 16, 'n'), (1027430, 16, 'n'), (1027462, 16, 'n'), (1027494, 16, 'n'), // issue 15: media FX, curve, stabilizer and timecode preset tool ids
-            (1025446, 16, 'n'), (1025462, 16, 'n'), (1025478, 16, 'n'), (1025494, 16, 'n'), (1025510, 16, 'n'), (1025526, 16, 'n'), // issue 15: the stabilizer plug-ins' unique IDs (ResourceText09 to 14), which must differ
-            (1023590, 16, 'n'), // issue 13: the Render Assistant options command name
-            (1028902, 72, 'g'), (1028974, 72, 'g'), (1029046, 72, 'g'), (1029118, 16, 'n'), (1029134, 16, 'n'), (1029150, 16, 'n'), (1029166, 16, 'n'), // issue 15: blur parameter and default preset GUIDs, tool panel ids
-            (1035622, 72, 'g'), (1035694, 16, 'n'), // issue 19: project properties id and storage file name
-            (1042342, 16, 'n'), (1042358, 16, 'n'), // issue 22: render presets collector's overwrite mode and name setting names
-            (1031462, 16, 'n'), (1031478, 16, 'n'), (1031494, 16, 'n'), (1031510, 16, 'n'), (1031526, 16, 'n'), (1031542, 16, 'n'), // issue 17: voice-over setting names and command name
+            (1023110, 16, 'n'), (1023126, 16, 'n'), (1023142, 16, 'n'), (1023222, 16, 'n'), (1023254, 16, 'n'), (1023270, 16, 'n'), (1023286, 16, 'n'), // render assistant: message tokens, header and parameter names
+            (1023526, 16, 'n'), // render assistant: the render run's control channel
+            (1035382, 16, 'n'), (1035430, 16, 'n'), // project tools: notes comment option name, host settings registry key
+            (1037502, 16, 'n'), (1037518, 16, 'n'), (1037534, 16, 'n'), (1037550, 16, 'n'), (1037566, 16, 'n'), // media tools: batch import bin names
+            (1039462, 72, 'g'), (1039534, 72, 'g'), (1039606, 72, 'g'), (1039678, 72, 'g'), (1039750, 72, 'g'), (1039822, 72, 'g'), (1039894, 72, 'g'), (1039966, 72, 'g'), // render tools: renderer GUIDs
+            (1040038, 72, 'g'), (1040110, 72, 'g'), (1040182, 72, 'g'), (1040254, 72, 'g'), (1040326, 72, 'g'), (1040398, 72, 'g'), (1040470, 72, 'g'), (1040542, 72, 'g'), // render tools: template GUIDs
+            (1040614, 16, 'n'), (1040630, 16, 'n'), (1040678, 16, 'n'), // render tools: quick render subfolder and bin names, burning program's file name
+            (1009718, 16, 'n'), // editors and text tools: icon folder name
+            (1028342, 16, 'n'), (1028358, 16, 'n'), (1028374, 16, 'n'), (1028406, 16, 'n'), // FX tools: FX module view, channel and task names, tool id
+            (1028422, 16, 'n'), (1028438, 16, 'n'), (1028454, 16, 'n'), (1028470, 16, 'n'), (1028486, 16, 'n'), (1028502, 16, 'n'), (1028534, 16, 'n'), (1028566, 16, 'n'), // FX tools: event range setting names, ruler and event range tool ids
+            (1029222, 16, 'n'), (1029302, 16, 'n'), // quick select: quick-select dock view's instance name, the dock view name the toolbar looks for
+            (1031270, 16, 'n'), (1031286, 16, 'n'), (1031302, 16, 'n'), (1031318, 16, 'n'), (1031334, 16, 'n'), (1031350, 16, 'n'), (1031366, 16, 'n'), (1031430, 16, 'n'), (1031446, 16, 'n'), // track tools: track tools and tools dock view and command names, tools ruler format setting name, track kind and subtitles style command names, track/event options folder and command names
+            (1037646, 16, 'n'), // media tools: the bin picker's tag column field name
+            (1037678, 16, 'n'), (1037710, 16, 'n'), (1037726, 16, 'n'), (1037742, 16, 'n'), (1037758, 16, 'n'), (1037790, 16, 'n'), (1037806, 16, 'n'), // media tools: replace-media XML names and override keys, proxy folder and channel, file name tag
+            (1037870, 72, 'g'), (1037942, 72, 'g'), // media tools: replace-media project store keys
+            (1038014, 16, 'n'), (1038046, 16, 'n'), // media tools: proxy file extension and file name tag
+            (1018998, 16, 'n'), (1019014, 16, 'n'), (1019046, 16, 'n'), (1019062, 16, 'n'), // event tools: event tools dock view title and name, multichannel command names
+            (1033542, 16, 'n'), (1033766, 16, 'n'), (1033782, 16, 'n'), (1033798, 16, 'n'), (1033814, 16, 'n'), (1033830, 16, 'n'), (1033846, 16, 'n'), (1033862, 16, 'n'), (1033974, 16, 'n'), (1033990, 16, 'n'), (1034006, 16, 'n'), (1034022, 16, 'n'), (1034038, 16, 'n'), (1034054, 16, 'n'), // editors and text tools: hook setting name, external editor command names, media-info and text generator setting names and file name
+            (1025590, 16, 'n'), (1025622, 16, 'n'), (1025638, 16, 'n'), // editors and text tools: the text generator plug-ins' names
+            (1034198, 16, 'n'), // editors and text tools: the text clip's default preset setting name
+            (1027254, 16, 'n'), (1027270, 16, 'n'), (1027286, 16, 'n'), (1027302, 16, 'n'), (1027318, 16, 'n'), (1027334, 16, 'n'), (1027350, 16, 'n'), (1027366, 16, 'n'), // FX tools: curve tool setting names
+            (1027398, 16, 'n'), (1027430, 16, 'n'), (1027462, 16, 'n'), (1027494, 16, 'n'), // FX tools: media FX, curve, stabilizer and timecode preset tool ids
+            (1025446, 16, 'n'), (1025462, 16, 'n'), (1025478, 16, 'n'), (1025494, 16, 'n'), (1025510, 16, 'n'), (1025526, 16, 'n'), // FX tools: the stabilizer plug-ins' unique IDs (ResourceText09 to 14), which must differ
+            (1023590, 16, 'n'), // render assistant: the Render Assistant options command name
+            (1028902, 72, 'g'), (1028974, 72, 'g'), (1029046, 72, 'g'), (1029118, 16, 'n'), (1029134, 16, 'n'), (1029150, 16, 'n'), (1029166, 16, 'n'), // FX tools: blur parameter and default preset GUIDs, tool panel ids
+            (1035622, 72, 'g'), (1035694, 16, 'n'), // project tools: project properties id and storage file name
+            (1042342, 16, 'n'), (1042358, 16, 'n'), // app dialogs: render presets collector's overwrite mode and name setting names
+            (1031462, 16, 'n'), (1031478, 16, 'n'), (1031494, 16, 'n'), (1031510, 16, 'n'), (1031526, 16, 'n'), (1031542, 16, 'n'), // track tools: voice-over setting names and command name
         };
 
         private static readonly object ycb = BuildTable();

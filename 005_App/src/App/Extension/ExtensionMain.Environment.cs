@@ -89,16 +89,16 @@ namespace App.Extension
             matcher.OpenView<ViewModuleEntry>(new object[0]);
             modules.Add(matcher);
 
-            // Issue 10: the markers and regions tools (export, import, move, keep/delete, from
+            // The markers and regions tools (export, import, move, keep/delete, from
             // events) open in a dock view.
             DockCommand markers = new DockCommand(CommandOwner.Owner0, StringTable.RenderModuleName(), ImageIndex.Marker);
             markers.OpenView<App.RenderModule.RenderModuleEntry>(new object[0]);
             modules.Add(markers);
-            // Issue 10: the marker picker, a checked list of the project's markers with filter.
+            // The marker picker, a checked list of the project's markers with filter.
             DockCommand picker = new DockCommand(CommandOwner.Owner0, StringTable.PickerCommandName(), ImageIndex.Marker);
             picker.OpenDialog<Picker.MarkerPickerForm>(new object[] { App.Media.Formats.MediaFormat.aMarkers, true, null, null }, null, null);
             modules.Add(picker);
-            // App dialogs (issue 22): about with the licence state, what's new in this version,
+            // App dialogs: about with the licence state, what's new in this version,
             // and the support request.
             DockCommand about = new DockCommand(CommandOwner.Owner0, StringTable.AboutCommandName(), ImageIndex.About);
             about.OpenDialog<AboutDialogs.AboutForm>(new object[0], null, null);
@@ -115,21 +115,21 @@ namespace App.Extension
             DockCommand pasteAttributes = new DockCommand(CommandOwner.Owner0, StringTable.PasteAttributesCommandName(), ImageIndex.PasteAttributes);
             pasteAttributes.OpenDialog<PasteEventAttributesForm>(new object[] { pasteOptions, 13 <= HostVersion.Major }, pasteOptions.SaveToOwner, null);
             modules.Add(pasteAttributes);
-            // Render queue (issue 12): the render jobs window opens in a dock view.
+            // Render queue: the render jobs window opens in a dock view.
             DockCommand renderQueue = new DockCommand(CommandOwner.Owner0, StringTable.SettingsModuleName(), ImageIndex.RenderQueue);
             renderQueue.OpenView<App.SettingsModule.SettingsModuleEntry>(new object[0]);
             modules.Add(renderQueue);
 
-            // Project backups (issue 7): the backup manager opens in a dock view.
+            // Project backups: the backup manager opens in a dock view.
             DockCommand backups = new DockCommand(CommandOwner.Owner0, StringTable.HelpModuleName(), ImageIndex.Backup);
             backups.OpenView<HelpModuleEntry>(new object[0]);
             modules.Add(backups);
-            // Pan/crop and picture-in-picture tools (issue 14) open in a dock view.
+            // Pan/crop and picture-in-picture tools open in a dock view.
             DockCommand panCrop = new DockCommand(CommandOwner.Owner0, StringTable.CoreModuleName(), ImageIndex.RotateCW);
             panCrop.OpenView<App.CoreModule.CoreModuleEntry>(new object[0]);
             modules.Add(panCrop);
 
-            // Start-up notice (issue 22): the module and its checkbox command; the modules marked
+            // Start-up notice: the module and its checkbox command; the modules marked
             // to load on their own, such as the background service, are made here too.
             UpdateCheck.UpdatePrompt prompt = new UpdateCheck.UpdatePrompt();
             modules.Add(prompt);
@@ -138,127 +138,127 @@ namespace App.Extension
                 if (Attribute.IsDefined(type, typeof(xv.AutoLoadAttribute)))
                     modules.Add(Core.CoreLibrary.CreateInstance(type, new object[0]));
 
-            // Presets (issue 22): the manager of the shared presets.
+            // Presets: the manager of the shared presets.
             DockCommand presets = new DockCommand(CommandOwner.Owner0, StringTable.PresetManagerCommandName(), ImageIndex.Presets);
             presets.OpenDialog<App.Presets.PresetManagerForm>(new object[0], null, null);
             modules.Add(presets);
 
-            // Appearance (issue 22): the options of the look of the extension's windows and bars.
+            // Appearance: the options of the look of the extension's windows and bars.
             DockCommand appearance = new DockCommand(CommandOwner.Owner0, StringTable.OptionsCommandName(), ImageIndex.OptionsIcon);
             appearance.OpenDialog<Options.OptionsForm>(new object[0], null, null);
             modules.Add(appearance);
 
-            // Help (issue 22): the receiver of the help domain opens the help file.
+            // Help: the receiver of the help domain opens the help file.
             Messenger.Unsubscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
             Messenger.Subscribe(OnHelpMessage, new[] { MessagesDomains.D_HELP_HTML });
 
-            // Bookmarks panel (issue 8): coloured bookmarks kept with the project.
+            // Bookmarks panel: coloured bookmarks kept with the project.
             DockCommand bookmarksPanel = new DockCommand(CommandOwner.Owner0, StringTable.MediaModuleName(), ImageIndex.BookmarkRed);
             bookmarksPanel.OpenView<App.MediaModule.MediaModuleEntry>(new object[0]);
             modules.Add(bookmarksPanel);
 
-            // Snapshot browser (issue 9): the frame snapshots taken in this process.
+            // Snapshot browser: the frame snapshots taken in this process.
             DockCommand snapshotBrowser = new DockCommand(CommandOwner.Owner0, StringTable.PluginModuleName(), ImageIndex.Generate);
             snapshotBrowser.OpenView<App.PluginModule.PluginModuleEntry>(new object[0]);
             modules.Add(snapshotBrowser);
-            // Quick select (issue 16): the quick-select window opens in a dock view.
+            // Quick select: the quick-select window opens in a dock view.
             DockCommand quickSelect = new DockCommand(CommandOwner.Owner0, StringTable.TransitionModuleName(), ImageIndex.Tracks);
             quickSelect.OpenView<App.TransitionModule.TransitionModuleEntry>(new object[0]);
             modules.Add(quickSelect);
-            // Media tools (issue 20): the relink browser lists the project's media files.
+            // Media tools: the relink browser lists the project's media files.
             DockCommand relink = new DockCommand(CommandOwner.Owner0, StringTable.MediaBrowserCommandName(), ImageIndex.MediaIcon);
             relink.OpenDialog<MediaBrowsing.MediaBrowserDialog>(new object[0], null, null);
             modules.Add(relink);
-            // Media tools (issue 20): batch import of a folder's media into bins.
+            // Media tools: batch import of a folder's media into bins.
             DockCommand batchImport = new DockCommand(CommandOwner.Owner0, StringTable.BatchImportCommandName(), ImageIndex.BatchImportIcon);
             batchImport.OpenDialog<BatchImport.BatchImportDialog>(new object[0], null, null);
             modules.Add(batchImport);
-            // Media tools (issue 20): media files the host holds open that are not in the project.
+            // Media tools: media files the host holds open that are not in the project.
             DockCommand openFiles = new DockCommand(CommandOwner.Owner0, StringTable.ProcessFilesCommandName(), ImageIndex.OpenedFiles);
             openFiles.OpenDialog<App.ItemBrowser.ProcessFilesForm>(new object[0], null, null);
             modules.Add(openFiles);
-            // Notes (issue 19): the comment dialog with the saved user comment.
+            // Notes: the comment dialog with the saved user comment.
             DockCommand notes = new DockCommand(CommandOwner.Owner0, StringTable.NotesCommandName(), ImageIndex.NotesIcon);
             notes.OpenDialog<NotesDialogs.NotesDialog>(new object[0], null, null);
             modules.Add(notes);
-            // Project sweeper (issue 19): lists the leftover files of the kinds its options name.
+            // Project sweeper: lists the leftover files of the kinds its options name.
             DockCommand sweeper = new DockCommand(CommandOwner.Owner0, StringTable.SweeperCommandName(), ImageIndex.Options16);
             sweeper.OpenDialog<ProjectSweeperUI.ProjectSweeperDialog>(new object[0], null, null);
             modules.Add(sweeper);
-            // Project history (issue 19): the module tracks the projects used; its command shows
+            // Project history: the module tracks the projects used; its command shows
             // the recent projects (the menu or the history window, as its options say).
             ProjectHistoryManagement.ProjectHistoryManager history = new ProjectHistoryManagement.ProjectHistoryManager();
             modules.Add(history);
             DockCommand historyMenu = new DockCommand(CommandOwner.Owner0, StringTable.HistoryCommandName(), ImageIndex.ProjectsHistoryIcon);
             historyMenu.SetCallback(StringTable.HistoryCommandName(), history.ShowHistoryMenu, new object[0]);
             modules.Add(historyMenu);
-            // Project archive (issue 19): its options; OK copies the project and its media there.
+            // Project archive: its options; OK copies the project and its media there.
             DockCommand archive = new DockCommand(CommandOwner.Owner0, StringTable.ArchiveCommandName(), ImageIndex.ProjectArchivingIcon);
             archive.OpenDialog<ArchiveDialogs.ArchiveOptionsForm>(new object[0], null, null);
             modules.Add(archive);
-            // Project properties (issue 19): the project's summary beside the summary presets.
+            // Project properties: the project's summary beside the summary presets.
             DockCommand projectProperties = new DockCommand(CommandOwner.Owner0, StringTable.PropertiesCommandName(), ImageIndex.Properties16);
             projectProperties.OpenDialog<ProjectPropertiesUI.ProjectPropertiesDialog>(new object[0], null, null);
             modules.Add(projectProperties);
-            // Render tools (issue 21): quick render of the selected events, loop region or regions.
+            // Render tools: quick render of the selected events, loop region or regions.
             DockCommand quickRender = new DockCommand(CommandOwner.Owner0, StringTable.QuickRenderCommandName(), ImageIndex.QuickRender);
             quickRender.OpenDialog<QuickRenderUi.QuickRenderForm>(new object[0], null, null);
             modules.Add(quickRender);
-            // Render tools (issue 21): instant DVD, the timeline rendered and authored to a DVD.
+            // Render tools: instant DVD, the timeline rendered and authored to a DVD.
             DockCommand instantDvd = new DockCommand(CommandOwner.Owner0, StringTable.InstantDvdCommandName(), ImageIndex.InstantDvd);
             instantDvd.OpenDialog<App.DvdExport.DvdExportForm>(new object[0], null, null);
             modules.Add(instantDvd);
-            // Render tools (issue 21): smart trim, the project's media trimmed to their used parts.
+            // Render tools: smart trim, the project's media trimmed to their used parts.
             DockCommand smartTrim = new DockCommand(CommandOwner.Owner0, StringTable.SmartTrimCommandName(), ImageIndex.SmartTrim);
             smartTrim.OpenDialog<App.SmartTrimDialogs.SmartTrimForm>(new object[0], null, null);
             modules.Add(smartTrim);
-            // Toolbar menus (issue 16): the quick-select, Windows, help and timeline commands.
+            // Toolbar menus: the quick-select, Windows, help and timeline commands.
             DockMenus.ToolbarMenus toolbarMenus = new DockMenus.ToolbarMenus();
             modules.Add(toolbarMenus);
             modules.AddRange(toolbarMenus.GetItems());
-            // Issue 17: the track tools and the tools windows open in dock views.
+            // The track tools and the tools windows open in dock views.
             DockCommand trackTools = new DockCommand(CommandOwner.Owner0, StringTable.TrackModuleName(), ImageIndex.Tracks);
             trackTools.OpenView<App.TrackModule.TrackModuleEntry>(new object[0]);
             modules.Add(trackTools);
             DockCommand tools = new DockCommand(CommandOwner.Owner0, StringTable.ToolsModuleName(), ImageIndex.Settings);
             tools.OpenView<App.ToolsModule.ToolsModuleEntry>(new object[0]);
             modules.Add(tools);
-            // Issue 17: the track kind choice counts the project's tracks when it opens.
+            // The track kind choice counts the project's tracks when it opens.
             object[] trackKinds = new object[1];
             DockCommand trackSelection = new DockCommand(CommandOwner.Owner0, StringTable.TrackSelectionCommandName(), ImageIndex.csd);
             trackSelection.OpenDialog<TrackSelection.TrackSelectionDialog>(trackKinds, null, delegate { trackKinds[0] = VegasHost.VegasState.Vegas.Project.Tracks; });
             modules.Add(trackSelection);
-            // Issue 17: the style of classic subtitles.
+            // The style of classic subtitles.
             DockCommand subtitlesStyle = new DockCommand(CommandOwner.Owner0, StringTable.ClassicSubtitlesCommandName(), ImageIndex.Subtitles);
             subtitlesStyle.OpenDialog<Brivevia.Dialogs.Subtitles.ClassicSubtitlesDialog>(new object[0], null, null);
             modules.Add(subtitlesStyle);
-            // Issue 17: the track and event scope options.
+            // The track and event scope options.
             DockCommand trackEventOptions = new DockCommand(CommandOwner.Owner0, StringTable.TrackEventOptionsCommandName(), ImageIndex.ctj);
             trackEventOptions.OpenDialog<TrackEventTools.TrackEventOptionsForm>(new object[0], null, null);
             modules.Add(trackEventOptions);
-            // Issue 17: the voice-over silence split, with its stored levels and lengths.
+            // The voice-over silence split, with its stored levels and lengths.
             DockCommand voiceOver = new DockCommand(CommandOwner.Owner0, StringTable.VoiceOverCommandName(), ImageIndex.css);
             voiceOver.OpenDialog<VoiceOverTools.VoiceOverForm>(new object[0], null, null);
             modules.Add(voiceOver);
-            // Media tools (issue 20): the bin picker shows the project's media bins.
+            // Media tools: the bin picker shows the project's media bins.
             DockCommand mediaBins = new DockCommand(CommandOwner.Owner0, StringTable.MediaBinCommandName(), ImageIndex.ProjectMedia);
             mediaBins.OpenDialog<App.MediaBinViews.MediaBinForm>(new object[0], null, null);
             modules.Add(mediaBins);
-            // Media tools (issue 20): replace project media with alternates found in folders.
+            // Media tools: replace project media with alternates found in folders.
             DockCommand replaceMedia = new DockCommand(CommandOwner.Owner0, StringTable.ReplaceMediaCommandName(), ImageIndex.Replace);
             replaceMedia.OpenDialog<MediaReplacement.ReplaceMediaDialog>(new object[] { null, false }, null, null);
             modules.Add(replaceMedia);
-            // Media tools (issue 20): the proxy builder, and the module that gives finished proxy
+            // Media tools: the proxy builder, and the module that gives finished proxy
             // renders the proxy extension.
             DockCommand proxyBuilder = new DockCommand(CommandOwner.Owner0, StringTable.ProxyBuilderCommandName(), ImageIndex.ProxyBuilder);
             proxyBuilder.OpenDialog<ProxyImport.ProxyImportForm>(new object[] { GetOptions<Brivevia.ProxyMedia.ProxyBuilderOptions>(), GetOptions<Brivevia.ProjectMedia.ReplaceMediaOptions>(Brivevia.ProjectMedia.ReplaceMediaOptions.CreateSerializerOverrides()) }, null, null);
             modules.Add(proxyBuilder);
             modules.Add(new Brivevia.ProxyCommands.ProxyMediaCommand());
-            // Backup folder commands (issue 7): check or choose the backup folder, show the panel.
+            // Backup folder commands: check or choose the backup folder, show the panel.
             BackupCommands.BackupCommandHandler backupCommands = new BackupCommands.BackupCommandHandler();
             modules.Add(backupCommands);
             modules.AddRange(backupCommands.GetItems());
-            // FX modules (issue 15): one dock window per kind, listing the tools of that kind.
+            // FX modules: one dock window per kind, listing the tools of that kind.
             foreach (Brivevia.Effects.FXModuleKind kind in Enum.GetValues(typeof(Brivevia.Effects.FXModuleKind)))
                 if (kind != Brivevia.Effects.FXModuleKind.NotSpecified)
                 {
@@ -266,19 +266,19 @@ namespace App.Extension
                     fxModule.OpenView<App.EffectsModule.FXModuleEntry>(new object[] { kind });
                     modules.Add(fxModule);
                 }
-            // External editors (issue 18): the editors command and its submenu of the module's
+            // External editors: the editors command and its submenu of the module's
             // commands.
             global::ExternalEditors.ExternalEditorMenu externalEditors = new global::ExternalEditors.ExternalEditorMenu();
             modules.Add(externalEditors);
             modules.AddRange(externalEditors.GetItems());
-            // Render Assistant (issue 13): the module follows host renders; its command opens the
+            // Render Assistant: the module follows host renders; its command opens the
             // options, which OK saves.
             modules.Add(new RenderAssistantModule.RenderAssistantModule2());
             Brivevia.Transcoder.RenderAssistantOptions assistantOptions = GetOptions<Brivevia.Transcoder.RenderAssistantOptions>();
             DockCommand assistant = new DockCommand(CommandOwner.Owner0, StringTable.RenderAssistantCommandName(), ImageIndex.cos);
             assistant.OpenDialog<OptionsDialog.RenderAssistantOptionsDialog>(new object[] { assistantOptions }, assistantOptions.SaveToOwner, null);
             modules.Add(assistant);
-            // Event tools (issue 11): the fades, length, trim and names window opens in a dock
+            // Event tools: the fades, length, trim and names window opens in a dock
             // view; the multichannel mapping commands.
             DockCommand eventTools = new DockCommand(CommandOwner.Owner0, StringTable.ScriptModuleName(), ImageIndex.Fade16);
             eventTools.OpenView<App.ScriptModule.ScriptModuleEntry>(new object[0]);

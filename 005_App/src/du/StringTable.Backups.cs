@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the project backups (issue 7): slices of the block from 1010790 to 1012838.
+    /// Texts of the project backups: slices of the block from 1010790 to 1012838.
     /// </summary>
     internal sealed partial class StringTable
     {

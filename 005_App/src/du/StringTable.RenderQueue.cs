@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the render queue (issue 12), read from its own block of the table (1021030 to
+    /// Texts of the render queue, read from its own block of the table (1021030 to
     /// 1023078).
     /// </summary>
     internal sealed partial class StringTable

@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the markers and regions tools (issue 10), each reading its own slice of the block
+    /// Texts of the markers and regions tools, each reading its own slice of the block
     /// from 1016934 up to 1018982.
     /// </summary>
     internal sealed partial class StringTable

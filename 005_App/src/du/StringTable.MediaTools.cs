@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the media tools (issue 20): slices of the block from 1037414 to 1039462.
+    /// Texts of the media tools: slices of the block from 1037414 to 1039462.
     /// </summary>
     internal sealed partial class StringTable
     {

@@ -4,7 +4,7 @@ namespace du
 
     /// <summary>
     /// Texts of the FX tool panels: the upper half of block 1027174..1029222 left after
-    /// StringTable.Issue15.cs, 1028902..1029222.
+    /// StringTable.FxTools.cs, 1028902..1029222.
     /// </summary>
     internal sealed partial class StringTable
     {

@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the tools and track tools windows and the track and event dialogs (issue 17):
+    /// Texts of the tools and track tools windows and the track and event dialogs:
     /// block 1031270..1033318.
     /// </summary>
     internal sealed partial class StringTable

@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the project tools (issue 19): slices of the block from 1035366 to 1037414.
+    /// Texts of the project tools: slices of the block from 1035366 to 1037414.
     /// </summary>
     internal sealed partial class StringTable
     {

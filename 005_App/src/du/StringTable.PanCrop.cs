@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the pan/crop tools window (issue 14), each reading its own slice of block
+    /// Texts of the pan/crop tools window, each reading its own slice of block
     /// 1025126..1027173.
     /// </summary>
     internal sealed partial class StringTable

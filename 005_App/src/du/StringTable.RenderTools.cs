@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the render tools (issue 21), read from their own block of the table (1039462 to
+    /// Texts of the render tools, read from their own block of the table (1039462 to
     /// 1041510; the sixteen GUID texts are its first 1152 bytes).
     /// </summary>
     internal sealed partial class StringTable

@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the snapshots (issue 9), read from their own block of the table (1014886 to
+    /// Texts of the snapshots, read from their own block of the table (1014886 to
     /// 1016934; acee, the media interface id, is the first 72 bytes).
     /// </summary>
     internal sealed partial class StringTable

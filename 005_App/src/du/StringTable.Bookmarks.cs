@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the bookmarks panel (issue 8), read from their own block of the table
+    /// Texts of the bookmarks panel, read from their own block of the table
     /// (1012838 to 1014886; aavt, the bookmarks' storage key, is the first 72 bytes).
     /// </summary>
     internal sealed partial class StringTable

@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the app dialogs (issue 22), read from their own block of the table
+    /// Texts of the app dialogs, read from their own block of the table
     /// (1041510 to 1043558).
     /// </summary>
     internal sealed partial class StringTable

@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the shared editor controls (issue 23), each reading its own slice of the block
+    /// Texts of the shared editor controls, each reading its own slice of the block
     /// from 1043558 up to 1044582; the regular expressions of the pattern cache from 1044582.
     /// </summary>
     internal sealed partial class StringTable

@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the external editors, media-info text and text generator (issue 18), each reading
+    /// Texts of the external editors, media-info text and text generator, each reading
     /// its own slice of the block from 1033318 up to 1035366.
     /// </summary>
     internal sealed partial class StringTable

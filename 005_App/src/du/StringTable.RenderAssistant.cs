@@ -3,7 +3,7 @@ namespace du
     using System.Text;
 
     /// <summary>
-    /// Texts of the render run and the Render Assistant (issue 13), read from its own block of the
+    /// Texts of the render run and the Render Assistant, read from its own block of the
     /// table (1023078 to 1025126).
     /// </summary>
     internal sealed partial class StringTable
