@@ -19,7 +19,8 @@ using Xunit;
 /// import brings a folder's files that match the include masks and no exclude mask into bins by
 /// kind, and takes away the bins it made and left empty; replace media swaps a media for the
 /// file of its name found by the searches that are on and logs the pair; the proxy builder renders
-/// each video media of the project beside it and hands it over for the proxy extension; a
+/// each video media of the project beside it and hands it over for the proxy extension, or renders
+/// files of it that never take a source's place; a
 /// finished proxy render handed over on the Proxy channel gets the proxy extension.
 /// </summary>
 [Collection("Host project")]
@@ -142,11 +143,34 @@ public class MediaToolsTests
     [Fact]
     public void ProxyBuilderRendersEachVideoMediaAndRenamesItToTheProxyExtension()
     {
+        string folder = BuildProxies(".mxf");
+
+        Assert.False(File.Exists(Path.Combine(folder, "clip.mp4.mxf")));
+        Assert.True(File.Exists(Path.ChangeExtension(Path.Combine(folder, "clip.mp4.mxf"), du.StringTable.ProxyFileExtension())));
+    }
+
+    [Fact]
+    public void ProxyBuilderRendersFilesOfTheMediaItselfNeverOverItsSource()
+    {
+        string folder = BuildProxies(".mp4", "Render files", "Overwrite existing files");
+        string source = Path.Combine(folder, "clip.mp4");
+
+        Assert.Equal("", File.ReadAllText(source));
+        Assert.Contains(source + " " + new Timecode() + " " + Timecode.FromMilliseconds(3000), File.ReadAllText(Path.Combine(folder, "clip (1).mp4")));
+    }
+
+    /// <summary>
+    /// Runs the proxy builder from the View menu on a project holding a 3 s clip.mp4, with a
+    /// template whose renderer writes the extension and the named boxes checked; the options are
+    /// put back after. Returns the clip's folder.
+    /// </summary>
+    static string BuildProxies(string extension, params string[] checks)
+    {
         string folder = NewFolder("clip.mp4");
         Vegas host = StartTests.Host;
         host.NewProject();
-        host.Project.MediaPool.Add(new Media(Path.Combine(folder, "clip.mp4")));
-        Renderer renderer = new Renderer("Proxy " + Guid.NewGuid()) { FileExtension = ".mxf" };
+        host.Project.MediaPool.Add(new Media(Path.Combine(folder, "clip.mp4")) { Length = Timecode.FromMilliseconds(3000) });
+        Renderer renderer = new Renderer("Proxy " + Guid.NewGuid()) { FileExtension = extension };
         renderer.Templates.Add(new RenderTemplate(renderer, "Template"));
         host.Renderers.Add(renderer);
         Brivevia.ProxyMedia.ProxyBuilderOptions options = App.Extension.ExtensionMain.GetOptions<Brivevia.ProxyMedia.ProxyBuilderOptions>();
@@ -157,15 +181,18 @@ public class MediaToolsTests
             ProxyImportForm form = Application.OpenForms.OfType<ProxyImportForm>().FirstOrDefault();
             if (form == null || !form.Visible) return;
             timer.Stop();
+            foreach (CheckEdit check in All(form).OfType<CheckEdit>().Where(c => checks.Contains(c.Text)))
+                check.Checked = true;
             form.Controls.OfType<Button>().Single(b => b.Name == "btnOk").PerformClick();
         };
         timer.Start();
 
         StartTests.Command<ProxyImportForm>().InvokeCommand();
         options.RenderTemplate = null;
-
-        Assert.False(File.Exists(Path.Combine(folder, "clip.mp4.mxf")));
-        Assert.True(File.Exists(Path.ChangeExtension(Path.Combine(folder, "clip.mp4.mxf"), du.StringTable.ProxyFileExtension())));
+        options.UseProxies = true;
+        options.Overwrite = false;
+        options.SaveToOwner();
+        return folder;
     }
 
     [Fact]

@@ -146,8 +146,8 @@ public class RenderToolsTests
         options.SaveToOwner();
 
         Timecode head = Timecode.FromMilliseconds(500) - Timecode.FromFrames(1), second = Timecode.FromMilliseconds(3000) - Timecode.FromFrames(1);
-        Assert.Equal("R21/T " + head + " " + (Timecode.FromMilliseconds(2200) + Timecode.FromFrames(10) - head), File.ReadAllText(Path.Combine(folder, "SmartTrim", "a.mp4")));
-        Assert.Equal("R21/T " + second + " " + (Timecode.FromMilliseconds(3600) - second), File.ReadAllText(Path.Combine(folder, "SmartTrim", "a (1).mp4")));
+        Assert.Contains(folder + "/a.avi " + head + " " + (Timecode.FromMilliseconds(2200) + Timecode.FromFrames(10) - head), File.ReadAllText(Path.Combine(folder, "SmartTrim", "a.mp4")));
+        Assert.Contains(folder + "/a.avi " + second + " " + (Timecode.FromMilliseconds(3600) - second), File.ReadAllText(Path.Combine(folder, "SmartTrim", "a (1).mp4")));
         Assert.Equal(new[] { "a.mp4", "a.mp4", "a (1).mp4" }, VegasState.Project.Tracks[0].Events.Select(e => Path.GetFileName(e.ActiveTake.Media.FilePath)));
         Assert.Equal(Timecode.FromMilliseconds(1200) - head, VegasState.Project.Tracks[0].Events[1].ActiveTake.Offset);
     }

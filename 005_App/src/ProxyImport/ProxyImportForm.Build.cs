@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using App.Extension;
 using ComIds;
+using DevExpress.XtraEditors;
 using EventMarkers;
 using PickerModels;
 using PresetIds;
@@ -19,8 +20,9 @@ namespace ProxyImport
     internal partial class ProxyImportForm
     {
         /// <summary>
-        /// Saves the choices and renders each chosen media with the template. Proxies rendered in
-        /// the background are handed over on the Proxy channel; the others go to the tracker.
+        /// Saves the choices and renders each chosen media, its whole length, with the template.
+        /// Proxies rendered in the background are handed over on the Proxy channel; the others go
+        /// to the tracker.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -56,7 +58,7 @@ namespace ProxyImport
             {
                 var job = new RenderJob();
                 job.Sources.Add(new Source { FilePath = media.FilePath });
-                job.OutputFile = GetOutputFile(media.FilePath, renderer);
+                job.OutputFile = GetOutputFile(media.FilePath, renderer, rendered);
                 var proxyFile = cbUseProxies.Checked ? Path.ChangeExtension(job.OutputFile, du.StringTable.ProxyFileExtension()) : job.OutputFile;
                 if (File.Exists(proxyFile))
                 {
@@ -67,7 +69,7 @@ namespace ProxyImport
                     File.Delete(proxyFile);
                 }
 
-                if (VegasState.Vegas.Render(new RenderArgs { OutputFile = job.OutputFile, RenderTemplate = template, Start = new Timecode(), Length = new Timecode() }) != RenderStatus.Complete)
+                if (VegasState.RenderMedia(media, new Timecode(), media.Length, job.OutputFile, template) != RenderStatus.Complete)
                 {
                     break;
                 }
@@ -129,22 +131,43 @@ namespace ProxyImport
 
         /// <summary>
         /// Proxies sit beside their media under the media's full name; rendered files go to the
-        /// custom folder or the media's folder, tagged as the options say.
+        /// custom folder or the media's folder, tagged as the options say. An output whose name or
+        /// proxy name is a media of the project or another media's output takes a free number.
         /// </summary>
-        private string GetOutputFile(string mediaFile, Renderer renderer)
+        private string GetOutputFile(string mediaFile, Renderer renderer, Dictionary<Media, string> rendered)
         {
-            if (cbUseProxies.Checked)
+            var name = Path.GetFileName(mediaFile);
+            var folder = Path.GetDirectoryName(mediaFile);
+            if (!cbUseProxies.Checked)
             {
-                return mediaFile + renderer.FileExtension;
+                name = Path.GetFileNameWithoutExtension(mediaFile);
+                if (cbTagFilename.Checked && !ado.StringHelper.IsBlank(teTagFilename.Text))
+                {
+                    name = cbPrepend.Checked ? teTagFilename.Text + name : name + teTagFilename.Text;
+                }
+                folder = cbCreateCustomFolder.Checked && !ado.StringHelper.IsBlank(teCustomFolder.Text) ? teCustomFolder.Text : folder;
             }
 
-            var name = Path.GetFileNameWithoutExtension(mediaFile);
-            if (cbTagFilename.Checked && !ado.StringHelper.IsBlank(teTagFilename.Text))
+            var output = Path.Combine(folder, name + renderer.FileExtension);
+            for (var i = 1; IsTaken(output, rendered) || IsTaken(Path.ChangeExtension(output, du.StringTable.ProxyFileExtension()), rendered); i++)
             {
-                name = cbPrepend.Checked ? teTagFilename.Text + name : name + teTagFilename.Text;
+                output = Path.Combine(folder, name + " (" + i + ")" + renderer.FileExtension);
             }
-            var folder = cbCreateCustomFolder.Checked && !ado.StringHelper.IsBlank(teCustomFolder.Text) ? teCustomFolder.Text : Path.GetDirectoryName(mediaFile);
-            return Path.Combine(folder, name + renderer.FileExtension);
+            return output;
+        }
+
+        private static bool IsTaken(string file, Dictionary<Media, string> rendered)
+        {
+            return VegasState.Project.MediaPool.Find(file) != null || rendered.ContainsValue(file);
+        }
+
+        /// <summary>
+        /// "Use proxy files" and "Render files" are one choice: checking one clears the other.
+        /// </summary>
+        private void OnOutputKindCheckedChanged(object sender, EventArgs e)
+        {
+            var check = (CheckEdit)sender;
+            (check == cbUseProxies ? cbRenderFiles : cbUseProxies).Checked = !check.Checked;
         }
     }
 }

@@ -50,10 +50,12 @@ namespace ProxyImport
             this.cbUseProxies.Size = new System.Drawing.Size(280, 20);
             this.cbUseProxies.Name = "cbUseProxies";
             this.cbUseProxies.Properties.Caption = "Use proxy files";
+            this.cbUseProxies.CheckedChanged += new System.EventHandler(this.OnOutputKindCheckedChanged);
             this.cbRenderFiles.Location = new System.Drawing.Point(10, 86);
             this.cbRenderFiles.Size = new System.Drawing.Size(280, 20);
             this.cbRenderFiles.Name = "cbRenderFiles";
             this.cbRenderFiles.Properties.Caption = "Render files";
+            this.cbRenderFiles.CheckedChanged += new System.EventHandler(this.OnOutputKindCheckedChanged);
             this.grpMedia.Controls.Add(this.lblProxyType);
             this.grpMedia.Controls.Add(this.cbxProxyType);
             this.grpMedia.Controls.Add(this.cbUseProxies);

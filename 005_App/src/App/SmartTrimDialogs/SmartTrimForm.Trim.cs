@@ -368,10 +368,13 @@ namespace App.SmartTrimDialogs
       return false;
     }
 
+    /// <summary>
+    /// The host renders the region's own part of its media (its media times).
+    /// </summary>
     private bool RenderRegion(TrimRegion region, string file)
     {
-      RenderArgs args = new RenderArgs { OutputFile = file, RenderTemplate = template, Start = region.start, Length = region.end - region.start };
-      RenderStatus status = (RenderStatus)Invoke(new Func<RenderStatus>(delegate { return VegasState.Vegas.Render(args); }));
+      Media media = region.events[0].ActiveTake.Media;
+      RenderStatus status = (RenderStatus)Invoke(new Func<RenderStatus>(delegate { return VegasState.RenderMedia(media, region.start, region.end - region.start, file, template); }));
       if (status != RenderStatus.Complete)
       {
         log.AppendLine("The render of " + Path.GetFileName(file) + " ended with " + status + ".");
