@@ -156,6 +156,9 @@ namespace ProxyImport
             return output;
         }
 
+        /// <summary>
+        /// A file is taken when it is a media of the project or the output of a media rendered before.
+        /// </summary>
         private static bool IsTaken(string file, Dictionary<Media, string> rendered)
         {
             return VegasState.Project.MediaPool.Find(file) != null || rendered.ContainsValue(file);
