@@ -56,12 +56,7 @@ namespace App.ProjectSettings
         {
             StringBuilder text = new StringBuilder();
             foreach (KeyValuePair<Media, Timecode> item in GetMedia())
-            {
-                MediaInfoRecord record;
-                if (!_list.TryGetValue(item.Key, out record))
-                    _list[item.Key] = record = new MediaInfoRecord(item.Key, item.Value, Offset);
-                text.AppendLine(record.Format(memoEdit1.Text));
-            }
+                text.AppendLine(new MediaInfoRecord(item.Key, item.Value, Offset).Format(memoEdit1.Text));
             return text.ToString();
         }
 
