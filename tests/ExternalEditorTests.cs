@@ -298,10 +298,10 @@ public class ExternalEditorTests
     }
 
     [Fact]
-    public void BadTemplateShowsTheErrorAndWritesNoFile()
+    public void BadTemplateShowsTheErrorAndWritesNoFileAndTheNextOkTakesTheCurrentOffset()
     {
         Assert.NotNull(StartTests.Host);
-        OpenProjectWithSelectedEvent(".t18");
+        string media = OpenProjectWithSelectedEvent(".t18");
         Form error = null;
         var timer = new Timer { Interval = 100 };
         timer.Tick += delegate
@@ -320,6 +320,13 @@ public class ExternalEditorTests
             Assert.NotNull(error);
             Assert.False(form.yjp);
             Assert.Null(form.yjq);
+
+            Field<DevExpress.XtraEditors.MemoEdit>(form, "memoEdit1").Text = "{1:yyyy-MM-dd HH:mm}";
+            Field<CheckBox>(form, "checkEdit3").Checked = true;
+            Field<ComboBox>(form, "cmbOffsetSign").SelectedIndex = 0;
+            Field<DevExpress.XtraEditors.TimeSpanEdit>(form, "teOffset").EditValue = System.TimeSpan.FromHours(2);
+            Click(form, "btnOk_Click");
+            Assert.Equal(File.GetLastWriteTimeUtc(media).AddHours(2).ToString("yyyy-MM-dd HH:mm"), Field<DevExpress.XtraEditors.MemoEdit>(form, "memoEdit2").Text.Trim());
         }
     }
 }

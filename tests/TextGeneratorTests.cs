@@ -49,6 +49,34 @@ public class TextGeneratorTests
     }
 
     [Fact]
+    public void IntegerCounterRunsAtTheDialogsFirstValues()
+    {
+        Assert.NotNull(StartTests.Host);
+        AddGenerators();
+        using (var dialog = new TextGenerators.TextGeneratorDialog(null))
+            Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" }, dialog.GetValues());
+    }
+
+    [Fact]
+    public void EachFormatShowsThePageOfItsControlsBesideTheControlsEveryFormatNeeds()
+    {
+        Assert.NotNull(StartTests.Host);
+        AddGenerators();
+        using (var dialog = new TextGenerators.TextGeneratorDialog(null))
+        {
+            var tabs = Field<TabControl>(dialog, "tabControl");
+            string[] editors = { "spinEdit1", "spinEdit5", "startTimecodeEditor", "startDateEdit", "memoEdit2" };
+            for (int i = editors.Length - 1; i >= 0; i--)
+            {
+                Field<ComboBoxEdit>(dialog, "numberingFormatCombo").SelectedIndex = i;
+                Assert.True(tabs.SelectedTab.Contains(Field<Control>(dialog, editors[i])));
+            }
+            foreach (string shared in new[] { "numberingFormatCombo", "selectedEventsCheck", "importFileCheck", "exportFileNameEdit", "memoEdit1" })
+                Assert.False(tabs.Contains(Field<Control>(dialog, shared)));
+        }
+    }
+
+    [Fact]
     public void RangeWithoutValuesIsRefusedWithAWarning()
     {
         Assert.NotNull(StartTests.Host);
