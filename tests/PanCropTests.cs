@@ -46,6 +46,24 @@ public class PanCropTests
         VideoMotionKeyframe end = events[0].VideoMotion.Keyframes.Last();
         Assert.Equal(new[] { 0d, 2000d }, events[0].VideoMotion.Keyframes.Select(k => k.Position.ToMilliseconds()).ToArray());
         Assert.Equal(new[] { 0f, 0f, 1163.6f, 654.5f }, new[] { end.TopLeft.X, end.TopLeft.Y, (float)Math.Round(end.BottomRight.X, 1), (float)Math.Round(end.BottomRight.Y, 1) });
+
+        // Zoom out alone, 30 degrees counter-clockwise on every event, 500 ms delay, fast: from
+        // 10% in at the top-left and turned, held until the delay, then fast out to the whole,
+        // straight frame.
+        Find<CheckEdit>(form, "checkEdit2").Checked = false;
+        Find<CheckEdit>(form, "checkEdit3").Checked = true;
+        Find<TrackBarPanels.TrackBarPanel>(form, "trackBarPanel4").Value = 30;
+        Find<TrackBarPanels.TrackBarPanel>(form, "trackBarPanel6").Value = 100;
+        Find<CheckEdit>(form, "checkEdit7").Checked = false;
+        Find<SpinEdit>(form, "spinEdit1").Value = 500;
+        Find<ComboBoxEdit>(form, "comboBoxEdit2").EditValue = PanningSpeed.Fast;
+        Find<SimpleButton>(form, "simpleButtonApply").PerformClick();
+        List<VideoMotionKeyframe> keyframes = events[0].VideoMotion.Keyframes;
+        Assert.Equal(new[] { 0d, 500d, 2000d }, keyframes.Select(k => k.Position.ToMilliseconds()).ToArray());
+        Assert.Equal(new[] { -30d, -30d, 0d }, keyframes.Select(k => Math.Round(k.Rotation / AngleConstants.DegreesToRadians, 1)).ToArray());
+        Assert.Equal(new[] { 1163.6, 1163.6, 1280d }, keyframes.Select(k => Math.Round(AngleConstants.GetWidth(k), 1)).ToArray());
+        Assert.Equal(581.8f, keyframes[0].Center.X, 1);
+        Assert.Equal(VideoKeyframeType.Fast, keyframes[1].Type);
     }
 
     [Fact]

@@ -56,8 +56,8 @@ namespace Brivevia.PanCrop.OptionsDialogs
 
         /// <summary>
         /// The whole source shown at Scale percent of the frame, placed at Position, then flipped
-        /// and turned by Rotation degrees. The keyframe box is what fills the frame, so a smaller
-        /// picture is a larger box.
+        /// and turned by Rotation degrees (whatever turn the keyframe had is dropped). The keyframe
+        /// box is what fills the frame, so a smaller picture is a larger box.
         /// </summary>
         private static void SetPiP(VideoMotionKeyframe keyframe, PiP pip, SizeF source)
         {
@@ -66,6 +66,7 @@ namespace Brivevia.PanCrop.OptionsDialogs
             int alignment = (int)pip.Position;
             float left = (alignment & 0x111) != 0 ? 0f : (alignment & 0x444) != 0 ? source.Width - width : (source.Width - width) / 2;
             float top = alignment < 0x10 ? 0f : alignment >= 0x100 ? source.Height - height : (source.Height - height) / 2;
+            keyframe.RotateBy(-keyframe.Rotation);
             keyframe.Bounds = new VideoMotionBounds(left, top, left + width, top, left + width, top + height, left, top + height);
             keyframe.Center = new VideoMotionVertex(left + width / 2, top + height / 2);
             if (pip.Flip != FlipMode.None)
@@ -90,15 +91,40 @@ namespace Brivevia.PanCrop.OptionsDialogs
         }
 
         /// <summary>
-        /// The pan and zoom page: the event starts on the whole frame and ends zoomed in by the
-        /// zoom percent towards one of the chosen directions (picked at random when several are),
-        /// turned by the rotation.
+        /// The pan and zoom page's settings, as a preset.
+        /// </summary>
+        private PanZoomPreset PanZoomFromPage()
+        {
+            PanZoomPreset preset = new PanZoomPreset();
+            preset.Panning = directionPicker.Direction;
+            preset.ZoomPercent = trackBarPanel3.Value;
+            preset.Rotation = trackBarPanel4.Value;
+            preset.RotationProbability = trackBarPanel6.Value;
+            preset.ZoomIn = checkEdit2.Checked;
+            preset.ZoomOut = checkEdit3.Checked;
+            preset.Delay = (int)spinEdit1.Value;
+            preset.RandomValues = checkEdit4.Checked;
+            preset.PanningSpeed = comboBoxEdit2.EditValue is PanningSpeed ? (PanningSpeed)comboBoxEdit2.EditValue : PanningSpeed.Normal;
+            preset.CW = checkEdit7.Checked;
+            preset.CCW = checkEdit8.Checked;
+            return preset;
+        }
+
+        /// <summary>
+        /// The pan and zoom page: each event moves between the whole frame and a box zoomed in by
+        /// the zoom percent towards one of the chosen directions, turned by the rotation on
+        /// RotationProbability percent of the events, clockwise or counter-clockwise as allowed.
+        /// Zoom in starts on the whole frame, zoom out ends on it; where several choices are
+        /// allowed one is picked at random. With RandomValues each event takes a zoom and a
+        /// rotation between none and the set ones. The motion starts Delay milliseconds into the
+        /// event; PanningSpeed gives its start keyframe a slow, linear or fast curve.
         /// </summary>
         private void ApplyPanZoom(List<VideoEvent> affectedEvents)
         {
+            PanZoomPreset preset = PanZoomFromPage();
             List<Directions> chosen = new List<Directions>();
             foreach (Directions direction in Enum.GetValues(typeof(Directions)))
-                if (direction != Directions.None && direction != Directions.All && (directionPicker.Direction & direction) != 0)
+                if (direction != Directions.None && direction != Directions.All && (preset.Panning & direction) != 0)
                     chosen.Add(direction);
             if (chosen.Count == 0)
                 return;
@@ -106,13 +132,34 @@ namespace Brivevia.PanCrop.OptionsDialogs
             foreach (VideoEvent videoEvent in affectedEvents)
             {
                 AngleConstants.ClearKeyframes(videoEvent);
+                SizeF source = GetSourceSize(videoEvent);
+                int zoom = preset.ZoomIn || preset.ZoomOut ? preset.ZoomPercent : 0;
+                int rotation = (preset.CW || preset.CCW) && random.Next(100) < preset.RotationProbability ? preset.Rotation : 0;
+                if (preset.RandomValues)
+                {
+                    zoom = random.Next(zoom + 1);
+                    rotation = random.Next(rotation + 1);
+                }
+                PiP whole = new PiP();
+                whole.Scale = 100;
+                PiP target = new PiP();
+                target.Scale = 100 + zoom;
+                target.Rotation = preset.CW && (!preset.CCW || random.Next(2) == 0) ? rotation : -rotation;
+                target.Position = (ContentAlignment)chosen[random.Next(chosen.Count)];
+                bool zoomOut = preset.ZoomOut && (!preset.ZoomIn || random.Next(2) == 0);
+                VideoMotionKeyframe start = videoEvent.VideoMotion.Keyframes[0];
+                SetPiP(start, zoomOut ? target : whole, source);
+                Timecode delay = Timecode.FromMilliseconds(preset.Delay);
+                if (preset.Delay > 0 && delay < videoEvent.Length)
+                {
+                    start = new VideoMotionKeyframe(delay);
+                    videoEvent.VideoMotion.Keyframes.Add(start);
+                    SetPiP(start, zoomOut ? target : whole, source);
+                }
+                start.Type = preset.PanningSpeed == PanningSpeed.Slow ? VideoKeyframeType.Slow : preset.PanningSpeed == PanningSpeed.Fast ? VideoKeyframeType.Fast : VideoKeyframeType.Linear;
                 VideoMotionKeyframe end = new VideoMotionKeyframe(videoEvent.Length);
                 videoEvent.VideoMotion.Keyframes.Add(end);
-                PiP target = new PiP();
-                target.Scale = 100 + trackBarPanel3.Value;
-                target.Rotation = trackBarPanel4.Value;
-                target.Position = (ContentAlignment)chosen[random.Next(chosen.Count)];
-                SetPiP(end, target, GetSourceSize(videoEvent));
+                SetPiP(end, zoomOut ? whole : target, source);
             }
         }
 
