@@ -228,13 +228,15 @@ public class EventToolsTests
         Assert.Equal(Timecode.FromSeconds(3), project.Tracks[0].Events[1].Length);
     }
 
-    // Extending left keeps the end; a target on the wrong side of an event leaves it as it is.
+    // Extending left keeps the end and the media under the event; a target on the wrong side of
+    // an event leaves it as it is.
     [Fact]
-    public void LengthToTheLeftMovesTheStartAndSkipsTargetsPastTheEvent()
+    public void LengthToTheLeftMovesTheStartWithItsMediaAndSkipsTargetsPastTheEvent()
     {
         Project project = OpenProject();
         TrackEvent two = project.Tracks[0].Events[1];
         two.Selected = true;
+        two.ActiveTake.Offset = Timecode.FromSeconds(3);
         FadeTransitionsForm form = OpenWindow();
         Control page = Page(form, "Length");
         Combo(page, 0).SelectedIndex = 4;
@@ -242,6 +244,7 @@ public class EventToolsTests
         Button(page, "Apply length").PerformClick();
         Assert.Equal(Timecode.FromSeconds(4), two.Start);
         Assert.Equal(Timecode.FromSeconds(5), two.Length);
+        Assert.Equal(Timecode.FromSeconds(1), two.ActiveTake.Offset);
         Assert.Equal(new Timecode(), project.Tracks[0].Events[0].Start);
 
         Combo(page, 0).SelectedIndex = 3;

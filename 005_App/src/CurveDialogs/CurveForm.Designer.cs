@@ -27,6 +27,9 @@ namespace CurveDialogs {
             this.btCancel.Location = new System.Drawing.Point(169, 52);
             this.btCancel.Size = new System.Drawing.Size(75, 23);
             this.btCancel.Text = "Cancel";
+            // The buttons keep to the right edge, so they stay in view when the form narrows.
+            this.btOk.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+            this.btCancel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.Controls.Add(this.btOk);
             this.Controls.Add(this.btCancel);
             this.AcceptButton = this.btOk;

@@ -496,7 +496,8 @@ namespace FadesUi
         /// <summary>
         /// Sets or extends the length of each selected event: to the given length, by it, to the
         /// next marker, the cursor or the adjacent event of its track, or by the multiplier.
-        /// Extending to the left keeps the event's end and moves its start.
+        /// Extending to the left keeps the event's end and moves its start; its takes keep their
+        /// media in place.
         /// </summary>
         void OnApplyLength(object sender, EventArgs e)
         {
@@ -541,6 +542,7 @@ namespace FadesUi
                 if (target == null || (left ? target >= end : target <= start)) continue;
                 if (left)
                 {
+                    foreach (Take take in trackEvent.Takes) take.Offset = take.Offset + (target - start);
                     trackEvent.Start = target;
                     trackEvent.Length = end - target;
                 }
