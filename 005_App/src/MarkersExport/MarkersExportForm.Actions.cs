@@ -292,15 +292,6 @@ namespace MarkersExport
 					using (StringWriter writer = new EncodedWriter(text, encoding))
 						new XmlSerializer(typeof(MatroskaChapters)).Serialize(writer, chapters);
 					break;
-				case agk.SubtitleFormat.Mp4Chapters:
-					// The chapter list MP4 muxers read: a time line and a name line per chapter.
-					for (int i = 0; i < markers.Count; i++)
-					{
-						string number = (i + 1).ToString("00", CultureInfo.InvariantCulture);
-						text.Append("CHAPTER").Append(number).Append('=').AppendLine(Clock(markers[i].Position, '.', true));
-						text.Append("CHAPTER").Append(number).Append("NAME=").AppendLine(markers[i].Label);
-					}
-					break;
 				case agk.SubtitleFormat.Csv:
 				case agk.SubtitleFormat.Tsv:
 					string separator = (agk.SubtitleFormat)comboBoxEdit3.EditValue == agk.SubtitleFormat.Csv ? "," : "\t";
@@ -313,7 +304,7 @@ namespace MarkersExport
 						text.AppendLine(ApplyPattern(memoEdit1.Text, markers, i, timeFormat));
 					break;
 				default:
-					throw new NotSupportedException(Core.CoreLibrary.ToDisplayString((agk.SubtitleFormat)comboBoxEdit3.EditValue) + ": tags are written into a video file, which this window does not do.");
+					throw new NotSupportedException(Core.CoreLibrary.ToDisplayString((agk.SubtitleFormat)comboBoxEdit3.EditValue) + ": it goes into a video file, which this window does not write.");
 			}
 			if (checkEdit2.Checked)
 				File.AppendAllText(fileName, text.ToString(), encoding);

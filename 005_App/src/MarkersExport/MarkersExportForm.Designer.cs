@@ -300,7 +300,7 @@ namespace MarkersExport
 			this.xtraTabControl2.TabPages.Add(this.xtraTabPage7);
 			this.labelControl7.Location = new System.Drawing.Point(112, 344);
 			this.labelControl7.Name = "labelControl7";
-			this.labelControl7.Size = new System.Drawing.Size(344, 18);
+			this.labelControl7.Size = new System.Drawing.Size(520, 18);
 			this.labelControl7.Text = "";
 			this.ScrollPanel.Controls.Add(this.labelControl7);
 			this.xtraTabPage8.Text = "";
