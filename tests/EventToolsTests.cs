@@ -194,6 +194,37 @@ public class EventToolsTests
         }
     }
 
+    // The host's transitions come from the project file; the cut's cross-fade gets the chosen one.
+    [Fact]
+    public void EventToolsWindowGivesACutTheTransitionTheProjectFileNames()
+    {
+        Project project = OpenProject(@"<Transition Name=""Iris"" UniqueID=""{iris}""><Preset Name=""Soft""/></Transition>");
+        project.Tracks[0].Events[1].Start = Timecode.FromSeconds(4);
+        project.Tracks[0].Events[1].Selected = true;
+        FadesTransitionsOptions options = ExtensionMain.GetOptions<FadesTransitionsOptions>();
+        bool saving = ExtensionMain.SaveOptions;
+        ExtensionMain.SaveOptions = false;
+        FadeTransitionsForm form = OpenWindow();
+        try
+        {
+            Control page = Page(form, "Fades");
+            Combo(page, 1).EditValue = App.Extending.ExtendMode.ExtendEventsAnyway;
+            Edit(page, "Fade in transition").CheckState = CheckState.Checked;
+            page.Controls.OfType<aft.TransitionCurveEditor>().First().yiw = new VegasAPI.PlugInPreset("{iris}", "Iris", "Soft");
+            Button(page, "Apply fades").PerformClick();
+            StartTests.Host.SaveProject();
+            Assert.Contains(@"<FadeIn Length=""1000"" Transition=""Iris"" Preset=""Soft"" />", File.ReadAllText(project.FilePath));
+        }
+        finally
+        {
+            form.ParentForm.Close();
+            StartTests.Host.Transitions.RemoveAll(plugIn => plugIn.Name == "Iris");
+            options.UseFadeInTransition = CheckState.Indeterminate;
+            options.FadeInTransition = null;
+            ExtensionMain.SaveOptions = saving;
+        }
+    }
+
     [Fact]
     public void EventToolsWindowSetsResampleModeAndChannelsOfTheSelectedEvents()
     {
@@ -414,7 +445,7 @@ public class EventToolsTests
         }
     }
 
-    static Project OpenProject()
+    static Project OpenProject(string plugIns = "")
     {
         string folder = Path.Combine(Path.GetTempPath(), "EventToolsTests");
         Directory.CreateDirectory(folder);
@@ -424,7 +455,7 @@ public class EventToolsTests
   <Track Type=""Audio"" Name=""A1""><Event Start=""0"" Length=""4000"" Media=""clip1.mp4"" Name=""one"" Selected=""true""/></Track>
   <Track Type=""Audio"" Name=""A2""><Event Start=""0"" Length=""2000"" Media=""clip2.mp4"" Name=""a2""/></Track>
   <Marker Position=""5000"" Label=""m""/>
-</Project>");
+</Project>".Replace("</Project>", plugIns + "</Project>"));
         StartTests.Host.OpenProject(file);
         return StartTests.Host.Project;
     }

@@ -85,10 +85,10 @@ public class ToolDialogsTests
     [Fact]
     public void MediaFxToolListsThePresetsOfItsPlugInAndStartsOnEventFx()
     {
-        PlugInNode plugIn = new PlugInNode("Media FX", Strings.ResourceStrings.Text04, true);
-        plugIn.Presets.Add(new EffectPreset("Warm"));
-        plugIn.Presets.Add(new EffectPreset("Cold"));
-        StartTests.Host.VideoFX.Add(plugIn);
+        // The host's plug-in comes from the project file.
+        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "media-fx.xml");
+        System.IO.File.WriteAllText(file, "<Project><VideoFX Name=\"Media FX\" UniqueID=\"" + ResourceStrings.Text04 + "\"><Preset Name=\"Warm\"/><Preset Name=\"Cold\"/></VideoFX></Project>");
+        StartTests.Host.OpenProject(file);
         ComboBoxEdit[] combos = null;
         try
         {
@@ -96,7 +96,7 @@ public class ToolDialogsTests
         }
         finally
         {
-            StartTests.Host.VideoFX.Remove(plugIn);
+            StartTests.Host.VideoFX.RemoveAll(plugIn => plugIn.Name == "Media FX");
         }
         Assert.Equal(new object[] { "Warm", "Cold" }, combos[0].Properties.Items.Cast<object>());
         Assert.Equal("Warm", combos[0].EditValue);

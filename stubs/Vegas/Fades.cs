@@ -1,7 +1,7 @@
 // Stand-in for the host API (ScriptPortal.Vegas): an event's fade-in and fade-out (length, curves,
-// transition), an audio event's channel remapping, a video event's resample mode, whether the
-// project is untitled, the host's multichannel mapping dialog (a plain OK/Cancel window), and a media
-// file's comment and tape name.
+// transition; a saved project lists them), an audio event's channel remapping, a video event's
+// resample mode, whether the project is untitled, the host's multichannel mapping dialog (a plain
+// OK/Cancel window), and a media file's comment and tape name.
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -13,6 +13,20 @@ namespace ScriptPortal.Vegas
         public CurveType Curve { get; set; } = CurveType.Smooth;
         public CurveType ReciprocalCurve { get; set; } = CurveType.Smooth;
         public Effect Transition { get; set; }
+
+        /// <summary>Writes a fade with a length or transition into the saved project:
+        /// &lt;FadeIn Length="" Transition="" Preset=""/&gt; (and FadeOut).</summary>
+        internal static void Write(TrackEvent trackEvent, System.Xml.XmlElement element)
+        {
+            foreach (Fade fade in new[] { trackEvent.FadeIn, trackEvent.FadeOut })
+            {
+                if (fade.Length.Nanos == 0 && fade.Transition == null) continue;
+                System.Xml.XmlElement e = element.OwnerDocument.CreateElement(fade == trackEvent.FadeIn ? "FadeIn" : "FadeOut");
+                e.SetAttribute("Length", fade.Length.ToMilliseconds().ToString(System.Globalization.CultureInfo.InvariantCulture));
+                if (fade.Transition != null) { e.SetAttribute("Transition", fade.Transition.PlugIn.Name); e.SetAttribute("Preset", fade.Transition.Preset ?? ""); }
+                element.AppendChild(e);
+            }
+        }
     }
 
     public abstract partial class TrackEvent

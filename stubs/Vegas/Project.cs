@@ -7,6 +7,7 @@
 //   <Marker Position="" Label=""/> <Region Position="" Length="" Label=""/>
 //   <CommandMarker Position="" Type="" Parameter=""/> <Bin Name=""> (see MediaBin.Items.cs)
 //   <Summary Title="" Artist="" Engineer="" Copyright="" Comments=""/>
+//   <VideoFX Name="" UniqueID=""><Preset Name=""/></VideoFX> <Transition .../> <Generator Name=""/> (the host's plug-ins)
 //   <Renderer Name="" Extension="" ClassID=""><Template Name="" Guid=""/></Renderer> (the host's renderers)</Project>
 // Times are in milliseconds. Media may give Width and Height of its video (see VideoMotion.cs).
 using System;
@@ -154,6 +155,7 @@ namespace ScriptPortal.Vegas
                     ee.SetAttribute("Name", ev.Name ?? "");
                     if (ev.ActiveTake != null && ev.ActiveTake.Media != null) { ee.SetAttribute("Media", ev.ActiveTake.Media.FilePath); ee.SetAttribute("Offset", Ms(ev.ActiveTake.Offset)); }
                     VideoMotion.Write(ev as VideoEvent, ee);
+                    Fade.Write(ev, ee);
                     e.AppendChild(ee);
                 }
                 root.AppendChild(e);

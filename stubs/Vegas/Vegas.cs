@@ -80,7 +80,7 @@ namespace ScriptPortal.Vegas
             if (ProjectOpening != null) ProjectOpening(this, new ProjectOpeningEventArgs());
             Project project = Project.Load(fileName);
             LoadRenderers(fileName);
-            LoadGenerators(fileName);
+            LoadPlugIns(fileName);
             if (ProjectClosed != null) ProjectClosed(this, EventArgs.Empty);
             Project = project;
             if (ProjectOpened != null) ProjectOpened(this, EventArgs.Empty);
