@@ -156,13 +156,14 @@ public class EventToolsTests
         }
     }
 
-    // A fixed transition is the chosen preset's plug-in; a random one is any of the host's.
+    // A fixed transition is the chosen preset's plug-in, also at a cut; a random one is any of the
+    // host's, which the project file names. The saved project lists them.
     [Fact]
     public void FadeTransitionsAreTheChosenPresetsOrRandomOnesOfTheHost()
     {
-        Project project = OpenProject();
-        PlugInNode dissolve = new PlugInNode("Dissolve", "{dissolve}", false), wipe = new PlugInNode("Wipe", "{wipe}", false);
-        StartTests.Host.Transitions.AddRange(new[] { dissolve, wipe });
+        Project project = OpenProject(@"<Transition Name=""Dissolve"" UniqueID=""{dissolve}""/><Transition Name=""Wipe"" UniqueID=""{wipe}""><Preset Name=""Soft""/></Transition>");
+        project.Tracks[0].Events[1].Start = Timecode.FromSeconds(3);
+        project.Tracks[0].Events[1].Selected = true;
         FadesTransitionsOptions options = ExtensionMain.GetOptions<FadesTransitionsOptions>();
         bool saving = ExtensionMain.SaveOptions;
         ExtensionMain.SaveOptions = false;
@@ -176,51 +177,21 @@ public class EventToolsTests
             editors[0].yiw = new VegasAPI.PlugInPreset("{wipe}", "Wipe", "Soft");
             editors[1].yix = true;
             Button(page, "Apply fades").PerformClick();
+            StartTests.Host.SaveProject();
 
             Fade fadeIn = project.Tracks[0].Events[0].FadeIn, fadeOut = project.Tracks[0].Events[0].FadeOut;
-            Assert.Same(wipe, fadeIn.Transition.PlugIn);
+            Assert.Equal("{wipe}", fadeIn.Transition.PlugIn.UniqueID);
             Assert.Equal("Soft", fadeIn.Transition.Preset);
-            Assert.Contains(fadeOut.Transition.PlugIn, new[] { dissolve, wipe });
+            Assert.Contains(fadeOut.Transition.PlugIn.Name, new[] { "Dissolve", "Wipe" });
+            Assert.Contains(@"<FadeIn Length=""1000"" Transition=""Wipe"" Preset=""Soft"" />", File.ReadAllText(project.FilePath));
         }
         finally
         {
             form.ParentForm.Close();
-            StartTests.Host.Transitions.Remove(dissolve);
-            StartTests.Host.Transitions.Remove(wipe);
+            StartTests.Host.Transitions.Clear();
             options.UseFadeInTransition = options.UseFadeOutTransition = CheckState.Indeterminate;
             options.FadeInTransition = options.FadeOutTransition = null;
             options.FadeOutRandomTransition = false;
-            ExtensionMain.SaveOptions = saving;
-        }
-    }
-
-    // The host's transitions come from the project file; the cut's cross-fade gets the chosen one.
-    [Fact]
-    public void EventToolsWindowGivesACutTheTransitionTheProjectFileNames()
-    {
-        Project project = OpenProject(@"<Transition Name=""Iris"" UniqueID=""{iris}""><Preset Name=""Soft""/></Transition>");
-        project.Tracks[0].Events[1].Start = Timecode.FromSeconds(4);
-        project.Tracks[0].Events[1].Selected = true;
-        FadesTransitionsOptions options = ExtensionMain.GetOptions<FadesTransitionsOptions>();
-        bool saving = ExtensionMain.SaveOptions;
-        ExtensionMain.SaveOptions = false;
-        FadeTransitionsForm form = OpenWindow();
-        try
-        {
-            Control page = Page(form, "Fades");
-            Combo(page, 1).EditValue = App.Extending.ExtendMode.ExtendEventsAnyway;
-            Edit(page, "Fade in transition").CheckState = CheckState.Checked;
-            page.Controls.OfType<aft.TransitionCurveEditor>().First().yiw = new VegasAPI.PlugInPreset("{iris}", "Iris", "Soft");
-            Button(page, "Apply fades").PerformClick();
-            StartTests.Host.SaveProject();
-            Assert.Contains(@"<FadeIn Length=""1000"" Transition=""Iris"" Preset=""Soft"" />", File.ReadAllText(project.FilePath));
-        }
-        finally
-        {
-            form.ParentForm.Close();
-            StartTests.Host.Transitions.RemoveAll(plugIn => plugIn.Name == "Iris");
-            options.UseFadeInTransition = CheckState.Indeterminate;
-            options.FadeInTransition = null;
             ExtensionMain.SaveOptions = saving;
         }
     }
