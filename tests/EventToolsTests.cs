@@ -156,13 +156,14 @@ public class EventToolsTests
         }
     }
 
-    // A fixed transition is the chosen preset's plug-in; a random one is any of the host's.
+    // A fixed transition is the chosen preset's plug-in, also at a cut; a random one is any of the
+    // host's, which the project file names. The saved project lists them.
     [Fact]
     public void FadeTransitionsAreTheChosenPresetsOrRandomOnesOfTheHost()
     {
-        Project project = OpenProject();
-        PlugInNode dissolve = new PlugInNode("Dissolve", "{dissolve}", false), wipe = new PlugInNode("Wipe", "{wipe}", false);
-        StartTests.Host.Transitions.AddRange(new[] { dissolve, wipe });
+        Project project = OpenProject(@"<Transition Name=""Dissolve"" UniqueID=""{dissolve}""/><Transition Name=""Wipe"" UniqueID=""{wipe}""><Preset Name=""Soft""/></Transition>");
+        project.Tracks[0].Events[1].Start = Timecode.FromSeconds(3);
+        project.Tracks[0].Events[1].Selected = true;
         FadesTransitionsOptions options = ExtensionMain.GetOptions<FadesTransitionsOptions>();
         bool saving = ExtensionMain.SaveOptions;
         ExtensionMain.SaveOptions = false;
@@ -176,17 +177,18 @@ public class EventToolsTests
             editors[0].yiw = new VegasAPI.PlugInPreset("{wipe}", "Wipe", "Soft");
             editors[1].yix = true;
             Button(page, "Apply fades").PerformClick();
+            StartTests.Host.SaveProject();
 
             Fade fadeIn = project.Tracks[0].Events[0].FadeIn, fadeOut = project.Tracks[0].Events[0].FadeOut;
-            Assert.Same(wipe, fadeIn.Transition.PlugIn);
+            Assert.Equal("{wipe}", fadeIn.Transition.PlugIn.UniqueID);
             Assert.Equal("Soft", fadeIn.Transition.Preset);
-            Assert.Contains(fadeOut.Transition.PlugIn, new[] { dissolve, wipe });
+            Assert.Contains(fadeOut.Transition.PlugIn.Name, new[] { "Dissolve", "Wipe" });
+            Assert.Contains(@"<FadeIn Length=""1000"" Transition=""Wipe"" Preset=""Soft"" />", File.ReadAllText(project.FilePath));
         }
         finally
         {
             form.ParentForm.Close();
-            StartTests.Host.Transitions.Remove(dissolve);
-            StartTests.Host.Transitions.Remove(wipe);
+            StartTests.Host.Transitions.Clear();
             options.UseFadeInTransition = options.UseFadeOutTransition = CheckState.Indeterminate;
             options.FadeInTransition = options.FadeOutTransition = null;
             options.FadeOutRandomTransition = false;
@@ -417,7 +419,7 @@ public class EventToolsTests
         }
     }
 
-    static Project OpenProject()
+    static Project OpenProject(string plugIns = "")
     {
         string folder = Path.Combine(Path.GetTempPath(), "EventToolsTests");
         Directory.CreateDirectory(folder);
@@ -427,7 +429,7 @@ public class EventToolsTests
   <Track Type=""Audio"" Name=""A1""><Event Start=""0"" Length=""4000"" Media=""clip1.mp4"" Name=""one"" Selected=""true""/></Track>
   <Track Type=""Audio"" Name=""A2""><Event Start=""0"" Length=""2000"" Media=""clip2.mp4"" Name=""a2""/></Track>
   <Marker Position=""5000"" Label=""m""/>
-</Project>");
+</Project>".Replace("</Project>", plugIns + "</Project>"));
         StartTests.Host.OpenProject(file);
         return StartTests.Host.Project;
     }
