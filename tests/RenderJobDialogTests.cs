@@ -90,9 +90,12 @@ public class RenderJobDialogTests
             RenderQueueTests.Item(dialog, "OK").PerformClick();
         });
         RenderQueueTests.Item(window, "Properties").PerformClick();
-        RenderJob edited = Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath)[1];
+        RenderJobs saved = Xml.XmlHelper.FromXmlFile<RenderJobs>(RenderJobsForm.jobsFilePath);
+        RenderJob edited = saved[1];
         Assert.Equal("second", edited.Description);
         Assert.Equal(VegasAPI.FlipMode.Horizontal, edited.DefaultSourceProperties.Flip);
+        // The other job of the same Add keeps its own source properties.
+        Assert.Equal(VegasAPI.FlipMode.None, saved[0].DefaultSourceProperties.Flip);
         Assert.Equal(VegasAPI.VideoCompositeMode.Add, edited.FirstSource.Properties.CompositeMode);
         window.Close();
     }

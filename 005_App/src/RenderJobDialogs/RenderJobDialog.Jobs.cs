@@ -365,7 +365,8 @@ namespace RenderJobDialogs {
             job.KeepOriginalAttributes = grSearchItemSourcePixelAspect.Checked;
             job.IgnoreDefaultVideoTrackFX = grSearchItemIgnoreProjVtfx.Checked;
             job.IgnoreDefaultAudioTrackFX = grSearchItemIgnoreProjAtfx.Checked;
-            job.DefaultSourceProperties = m_Properties;
+            // Each job keeps its own copy: the jobs of one Add are edited apart.
+            job.DefaultSourceProperties = Core.CoreLibrary.Clone(m_Properties);
             job.VideoTemplate = comboBoxEdit1.SelectedItem as Brivevia.Helpers.VideoTemplate;
             job.Overlay = grSearchItemInsertOvOverlay.Checked ? FillOverlay() : null;
             job.Background = grSearchItemSwitchBgr.Checked ? m_OverlaysImage : null;
