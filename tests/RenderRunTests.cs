@@ -26,22 +26,64 @@ public class RenderRunTests
         string folder = Folder();
         RenderJobs jobs = new RenderJobs { Job(folder, "a"), Job(folder, "b") };
         jobs[1].Status = RenderStatus.Complete;
-        Xml.XmlHelper.WriteToXmlFile(jobs, RenderJobsForm.jobsFilePath);
-        File.Delete(RenderJobsForm.configFilePath);
-
-        StartTests.Command<App.SettingsModule.SettingsModuleEntry>().InvokeCommand();
-        DockWindow window = Application.OpenForms.OfType<DockWindow>().Last();
+        DockWindow window = StartQueue(jobs);
         Assert.True(RenderQueueTests.Item(window, "Start").Enabled, "start");
         RenderQueueTests.Item(window, "Start").PerformClick();
         window.Close();
 
         // Only the waiting job is rendered; its state is saved in the queue or the history.
         Assert.Equal(new[] { Path.Combine(folder, "a.out") }, Directory.GetFiles(folder, "*.out"));
-        RenderJob saved = new[] { RenderJobsForm.jobsFilePath, RenderJobsForm.configFilePath }.Where(File.Exists)
-            .SelectMany(f => Xml.XmlHelper.FromXmlFile<RenderJobs>(f)).Single(j => j.ID == jobs[0].ID);
+        RenderJob saved = Saved(jobs[0]);
         Assert.Equal(RenderStatus.Complete, saved.Status);
         Assert.Equal(Path.Combine(folder, "a.out"), saved.OutputFile);
         Assert.Empty(Application.OpenForms.OfType<RenderProgressWindows.RenderProgressDialog>());
+    }
+
+    [Fact]
+    public void AfterAPauseTheNextRunRenamesOutputsThatAreThere()
+    {
+        string folder = Folder();
+        RenderJobs jobs = new RenderJobs { Job(folder, "a"), Job(folder, "a"), Job(folder, "a"), Job(folder, "a") };
+        int rendered = 0;
+        DockWindow window = StartQueue(jobs);
+        RenderStatusEventHandler pause = delegate
+        {
+            if (++rendered == 2)
+                RenderQueueTests.Item(window, "Pause").PerformClick();
+        };
+        StartTests.Host.RenderFinished += pause;
+        try
+        {
+            RenderQueueTests.Item(window, "Start").PerformClick();
+            Assert.Equal(2, Directory.GetFiles(folder, "*.out").Length);
+            RenderQueueTests.Item(window, "Start").PerformClick();
+        }
+        finally
+        {
+            StartTests.Host.RenderFinished -= pause;
+            window.Close();
+        }
+
+        // Under Rename, the default, each job of the second run takes a name still free.
+        Assert.Equal(4, Directory.GetFiles(folder, "*.out").Length);
+        Assert.All(jobs, j => Assert.Equal(RenderStatus.Complete, Saved(j).Status));
+    }
+
+    [Fact]
+    public void AMediaFileRendersItsWholeLengthAndAStitchItsSourcesOneAfterAnother()
+    {
+        string folder = RenderToolsTests.SmartTrimProject("<Media Path=\"{0}/m.avi\" Length=\"5000\"/><Track Type=\"Video\" Name=\"V\"><Event Start=\"0\" Length=\"8000\" Media=\"{0}/m.avi\"/></Track>");
+        RenderJob media = Job(folder, "a"), stitch = Job(folder, "b");
+        media.Sources[0] = new Source { Type = SourceType.Media, FilePath = Path.Combine(folder, "m.avi") };
+        stitch.Sources.Add(new Source { Type = SourceType.Region, FilePath = stitch.FirstSource.FilePath, RenderStart = Timecode.FromSeconds(4), RenderLength = Timecode.FromSeconds(2) });
+        DockWindow window = StartQueue(new RenderJobs { media, stitch });
+        RenderQueueTests.Item(window, "Start").PerformClick();
+        window.Close();
+
+        // Both are laid past the project's end (8 s) for their render and taken out after it.
+        Assert.Equal(new[] { "00:00:08.000", "00:00:05.000" }, Rendered(media));
+        Assert.Equal(new[] { "00:00:08.000", "00:00:03.000" }, Rendered(stitch));
+        Assert.Equal(Timecode.FromSeconds(8), StartTests.Host.Project.Tracks.Single().Events.Single().End);
     }
 
     [Theory]
@@ -196,6 +238,34 @@ public class RenderRunTests
     static Control Control(string text, Control root)
     {
         return BackupTests.All(root).First(c => c.Text == text);
+    }
+
+    /// <summary>
+    /// The render queue window of the View menu, opened on the jobs (no history).
+    /// </summary>
+    static DockWindow StartQueue(RenderJobs jobs)
+    {
+        Xml.XmlHelper.WriteToXmlFile(jobs, RenderJobsForm.jobsFilePath);
+        File.Delete(RenderJobsForm.configFilePath);
+        StartTests.Command<App.SettingsModule.SettingsModuleEntry>().InvokeCommand();
+        return Application.OpenForms.OfType<DockWindow>().Last();
+    }
+
+    /// <summary>
+    /// The job as the queue or the history saved it.
+    /// </summary>
+    static RenderJob Saved(RenderJob job)
+    {
+        return new[] { RenderJobsForm.jobsFilePath, RenderJobsForm.configFilePath }.Where(File.Exists)
+            .SelectMany(f => Xml.XmlHelper.FromXmlFile<RenderJobs>(f)).Single(j => j.ID == job.ID);
+    }
+
+    /// <summary>
+    /// The start and length that the host rendered into the job's output.
+    /// </summary>
+    static string[] Rendered(RenderJob job)
+    {
+        return File.ReadAllLines(Saved(job).OutputFile).Skip(1).ToArray();
     }
 
     static string Folder()

@@ -164,7 +164,7 @@ public class RenderToolsTests
         Assert.Empty(VegasState.Project.MediaPool.RootMediaBin.OfType<MediaBin>().Where(b => b.Name == "Smart Trim"));
     }
 
-    static string SmartTrimProject(string body)
+    internal static string SmartTrimProject(string body)
     {
         string folder = Path.Combine(Path.GetTempPath(), "st" + Path.GetRandomFileName());
         Directory.CreateDirectory(folder);

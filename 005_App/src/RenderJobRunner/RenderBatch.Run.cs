@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using ScriptPortal.Vegas;
 using Brivevia.Helpers;
@@ -112,16 +113,36 @@ namespace RenderJobRunner
 			else
 			{
 				job.OutputFile = Path.Combine(iai(job), Path.ChangeExtension(name, t.Renderer.FileExtension));
+				// A file already there, from this run or an earlier one, is replaced, kept (the job
+				// is skipped) or left alone for the next free name, as the job's overwrite mode says.
+				for (int n = 2; job.OverwriteMode == Helpers.OverwriteMode.Rename && File.Exists(job.OutputFile); n++)
+				{
+					job.OutputFile = Path.Combine(iai(job), Path.ChangeExtension(name + " (" + n + ")", t.Renderer.FileExtension));
+				}
+				if (job.OverwriteMode == Helpers.OverwriteMode.Skip && File.Exists(job.OutputFile))
+				{
+					job.Status = RenderStatus.Canceled;
+				}
 				this.progressDialog.igb(job, this.activeIndex, job.OutputFile);
-				this.renderStart = job.FirstSource.RenderStart;
-				this.renderEnd = this.renderStart + job.FirstSource.RenderLength;
 				// A job skipped from the progress window before its render starts is not rendered.
 				if (job.Status == RenderStatus.Rendering)
 				{
+					Project project = VegasHost.VegasState.Vegas.Project;
+					int tracks = project.Tracks.Count;
+					List<KeyValuePair<Track, TrackEvent>> laid = this.iaj(job, project);
 					using (RenderJobStates.RenderJobStatus s = new RenderJobStates.RenderJobStatus(job, this.renderStart, this.renderEnd))
 					{
 						s.Execute();
 						job.Status = s.Status;
+					}
+					// What was laid out for the render is taken out again.
+					foreach (KeyValuePair<Track, TrackEvent> pair in laid)
+					{
+						pair.Key.Events.Remove(pair.Value);
+					}
+					while (project.Tracks.Count > tracks)
+					{
+						project.Tracks.RemoveAt(tracks);
 					}
 				}
 				job.ErrorMsg = job.Status == RenderStatus.Complete ? null : job.Status.ToString();
@@ -131,6 +152,74 @@ namespace RenderJobRunner
 			this.progressDialog.igc(job.Status, job.Progress);
 			this.log.AppendLine(job.Name + " -> " + job.OutputFile + " : " + job.Status);
 			this.iah(job.Status.ToString(), job, false);
+		}
+
+		/// <summary>
+		/// Sets the range the job renders in the open project, laying out there what it needs. A
+		/// single range of the project renders where it is. Media files (each its whole length, as
+		/// the host gives a media file it opens) and the sources of a stitch go one after another
+		/// past the project's end: a range as the parts of its events, each on its event's track; a
+		/// media file as an event a stream on new tracks. The events laid on the project's own
+		/// tracks are returned.
+		/// </summary>
+		List<KeyValuePair<Track, TrackEvent>> iaj(RenderJob job, Project project)
+		{
+			List<KeyValuePair<Track, TrackEvent>> laid = new List<KeyValuePair<Track, TrackEvent>>();
+			List<Track> tracks = new List<Track>(project.Tracks);
+			this.renderStart = job.FirstSource.RenderStart;
+			this.renderEnd = this.renderStart + job.FirstSource.RenderLength;
+			if (!job.IsStitch && job.FirstSource.IsNonMedia())
+			{
+				return laid;
+			}
+			this.renderStart = this.renderEnd = project.Length;
+			foreach (Source source in job.Sources)
+			{
+				Timecode from = source.RenderStart, length = source.RenderLength;
+				if (source.IsNonMedia())
+				{
+					foreach (Track track in tracks)
+					{
+						foreach (TrackEvent e in track.Events.ToArray())
+						{
+							Timecode start = e.Start > from ? e.Start : from;
+							Timecode end = e.End < from + length ? e.End : from + length;
+							if (start < end && e.Start < this.renderStart)
+							{
+								laid.Add(new KeyValuePair<Track, TrackEvent>(track, iak(track, this.renderEnd + start - from, end - start, e.ActiveTake, start - e.Start)));
+							}
+						}
+					}
+				}
+				else
+				{
+					Media media = project.MediaPool.Find(source.FilePath) ?? new Media(source.FilePath);
+					length = media.Length;
+					foreach (MediaStream stream in media.Streams)
+					{
+						Track track = stream.MediaType == MediaType.Audio ? (Track)new AudioTrack(project.Tracks.Count, null) : new VideoTrack(project.Tracks.Count, null);
+						project.Tracks.Add(track);
+						iak(track, this.renderEnd, length, new Take(stream), new Timecode());
+					}
+				}
+				this.renderEnd = this.renderEnd + length;
+			}
+			return laid;
+		}
+
+		/// <summary>
+		/// A new event on the track at the start, with the length, playing the take's stream from
+		/// the take's offset plus the given one; without a take the event has none.
+		/// </summary>
+		static TrackEvent iak(Track track, Timecode start, Timecode length, Take take, Timecode offset)
+		{
+			TrackEvent e = track.IsAudio() ? (TrackEvent)new AudioEvent(start, length, null) : new VideoEvent(start, length, null);
+			if (take != null)
+			{
+				e.AddTake(take.MediaStream).Offset = take.Offset + offset;
+			}
+			track.Events.Add(e);
+			return e;
 		}
 
 		/// <summary>
