@@ -80,10 +80,11 @@ public class RenderRunTests
         RenderQueueTests.Item(window, "Start").PerformClick();
         window.Close();
 
-        // Both are laid past the project's end (8 s) for their render and taken out after it.
-        Assert.Equal(new[] { "00:00:08.000", "00:00:05.000" }, Rendered(media));
-        Assert.Equal(new[] { "00:00:08.000", "00:00:03.000" }, Rendered(stitch));
-        Assert.Equal(Timecode.FromSeconds(8), StartTests.Host.Project.Tracks.Single().Events.Single().End);
+        // The host renders each from a project of its own: the media's streams, its whole length;
+        // the stitch's ranges (1 s and 2 s of the media under them) one after another.
+        string file = Path.Combine(folder, "m.avi");
+        Assert.Equal(new[] { "00:00:00.000 00:00:05.000", file + " 00:00:00.000 00:00:05.000", file + " 00:00:00.000 00:00:05.000" }, Rendered(media));
+        Assert.Equal(new[] { "00:00:00.000 00:00:03.000", file + " 00:00:01.000 00:00:01.000", file + " 00:00:04.000 00:00:02.000" }, Rendered(stitch));
     }
 
     [Theory]
@@ -262,11 +263,13 @@ public class RenderRunTests
     }
 
     /// <summary>
-    /// The start and length that the host rendered into the job's output.
+    /// What the host rendered into the job's output: the range, then each media part in it.
     /// </summary>
     static string[] Rendered(RenderJob job)
     {
-        return File.ReadAllLines(Saved(job).OutputFile).Skip(1).ToArray();
+        string[] lines = File.ReadAllLines(Saved(job).OutputFile);
+        lines[0] = lines[0].Substring("Run test renderer/Run test template ".Length);
+        return lines;
     }
 
     static string Folder()

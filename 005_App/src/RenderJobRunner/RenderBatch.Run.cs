@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using ScriptPortal.Vegas;
 using Brivevia.Helpers;
@@ -127,22 +126,11 @@ namespace RenderJobRunner
 				// A job skipped from the progress window before its render starts is not rendered.
 				if (job.Status == RenderStatus.Rendering)
 				{
-					Project project = VegasHost.VegasState.Vegas.Project;
-					int tracks = project.Tracks.Count;
-					List<KeyValuePair<Track, TrackEvent>> laid = this.iaj(job, project);
+					this.iaj(job);
 					using (RenderJobStates.RenderJobStatus s = new RenderJobStates.RenderJobStatus(job, this.renderStart, this.renderEnd))
 					{
 						s.Execute();
 						job.Status = s.Status;
-					}
-					// What was laid out for the render is taken out again.
-					foreach (KeyValuePair<Track, TrackEvent> pair in laid)
-					{
-						pair.Key.Events.Remove(pair.Value);
-					}
-					while (project.Tracks.Count > tracks)
-					{
-						project.Tracks.RemoveAt(tracks);
 					}
 				}
 				job.ErrorMsg = job.Status == RenderStatus.Complete ? null : job.Status.ToString();
@@ -155,38 +143,38 @@ namespace RenderJobRunner
 		}
 
 		/// <summary>
-		/// Sets the range the job renders in the open project, laying out there what it needs. A
-		/// single range of the project renders where it is. Media files (each its whole length, as
-		/// the host gives a media file it opens) and the sources of a stitch go one after another
-		/// past the project's end: a range as the parts of its events, each on its event's track; a
-		/// media file as an event a stream on new tracks. The events laid on the project's own
-		/// tracks are returned.
+		/// Sets the range the job renders. A single range renders where it is in the open project.
+		/// Media files (each its whole length, as the host gives a media file it opens) and the
+		/// sources of a stitch go one after another into a project of the job's own, which the job
+		/// carries for its render: a range as the parts of the open project's events in it, a media
+		/// file as the whole of each of its streams.
 		/// </summary>
-		List<KeyValuePair<Track, TrackEvent>> iaj(RenderJob job, Project project)
+		void iaj(RenderJob job)
 		{
-			List<KeyValuePair<Track, TrackEvent>> laid = new List<KeyValuePair<Track, TrackEvent>>();
-			List<Track> tracks = new List<Track>(project.Tracks);
+			Project project = VegasHost.VegasState.Vegas.Project;
 			this.renderStart = job.FirstSource.RenderStart;
 			this.renderEnd = this.renderStart + job.FirstSource.RenderLength;
-			if (!job.IsStitch && job.FirstSource.IsNonMedia())
+			Project own = job.IsStitch || !job.FirstSource.IsNonMedia() ? new Project() : null;
+			job.NativeJob = own;
+			if (own == null)
 			{
-				return laid;
+				return;
 			}
-			this.renderStart = this.renderEnd = project.Length;
+			this.renderStart = this.renderEnd = new Timecode();
 			foreach (Source source in job.Sources)
 			{
 				Timecode from = source.RenderStart, length = source.RenderLength;
 				if (source.IsNonMedia())
 				{
-					foreach (Track track in tracks)
+					foreach (Track track in project.Tracks)
 					{
-						foreach (TrackEvent e in track.Events.ToArray())
+						foreach (TrackEvent e in track.Events)
 						{
 							Timecode start = e.Start > from ? e.Start : from;
 							Timecode end = e.End < from + length ? e.End : from + length;
-							if (start < end && e.Start < this.renderStart)
+							if (start < end && e.ActiveTake != null)
 							{
-								laid.Add(new KeyValuePair<Track, TrackEvent>(track, iak(track, this.renderEnd + start - from, end - start, e.ActiveTake, start - e.Start)));
+								VegasHost.VegasState.AddPart(own, e.ActiveTake.MediaStream, this.renderEnd + start - from, e.ActiveTake.Offset + start - e.Start, end - start);
 							}
 						}
 					}
@@ -197,29 +185,11 @@ namespace RenderJobRunner
 					length = media.Length;
 					foreach (MediaStream stream in media.Streams)
 					{
-						Track track = stream.MediaType == MediaType.Audio ? (Track)new AudioTrack(project.Tracks.Count, null) : new VideoTrack(project.Tracks.Count, null);
-						project.Tracks.Add(track);
-						iak(track, this.renderEnd, length, new Take(stream), new Timecode());
+						VegasHost.VegasState.AddPart(own, stream, this.renderEnd, new Timecode(), length);
 					}
 				}
 				this.renderEnd = this.renderEnd + length;
 			}
-			return laid;
-		}
-
-		/// <summary>
-		/// A new event on the track at the start, with the length, playing the take's stream from
-		/// the take's offset plus the given one; without a take the event has none.
-		/// </summary>
-		static TrackEvent iak(Track track, Timecode start, Timecode length, Take take, Timecode offset)
-		{
-			TrackEvent e = track.IsAudio() ? (TrackEvent)new AudioEvent(start, length, null) : new VideoEvent(start, length, null);
-			if (take != null)
-			{
-				e.AddTake(take.MediaStream).Offset = take.Offset + offset;
-			}
-			track.Events.Add(e);
-			return e;
 		}
 
 		/// <summary>

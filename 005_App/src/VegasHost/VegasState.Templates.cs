@@ -23,14 +23,23 @@ namespace VegasHost
             ScriptPortal.Vegas.Project project = new ScriptPortal.Vegas.Project();
             foreach (MediaStream stream in media.Streams)
             {
-                bool video = stream.MediaType == MediaType.Video;
-                Track track = video ? (Track)new VideoTrack(project.Tracks.Count, null) : new AudioTrack(project.Tracks.Count, null);
-                TrackEvent part = video ? (TrackEvent)new VideoEvent(new Timecode(), length, null) : new AudioEvent(new Timecode(), length, null);
-                project.Tracks.Add(track);
-                track.Events.Add(part);
-                part.AddTake(stream).Offset = start;
+                AddPart(project, stream, new Timecode(), start, length);
             }
             return Vegas.Render(new RenderArgs { Project = project, OutputFile = outputFile, RenderTemplate = template, Start = new Timecode(), Length = length });
+        }
+
+        /// <summary>
+        /// Puts a part of the stream, from its offset for its length, at the position of the
+        /// project, on a new track of its own.
+        /// </summary>
+        internal static void AddPart(ScriptPortal.Vegas.Project project, MediaStream stream, Timecode position, Timecode offset, Timecode length)
+        {
+            bool video = stream.MediaType == MediaType.Video;
+            Track track = video ? (Track)new VideoTrack(project.Tracks.Count, null) : new AudioTrack(project.Tracks.Count, null);
+            TrackEvent part = video ? (TrackEvent)new VideoEvent(position, length, null) : new AudioEvent(position, length, null);
+            project.Tracks.Add(track);
+            track.Events.Add(part);
+            part.AddTake(stream).Offset = offset;
         }
     }
 }
