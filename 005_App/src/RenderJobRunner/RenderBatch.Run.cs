@@ -112,12 +112,21 @@ namespace RenderJobRunner
 			else
 			{
 				job.OutputFile = Path.Combine(iai(job), Path.ChangeExtension(name, t.Renderer.FileExtension));
+				// A file already there, from this run or an earlier one, is replaced, kept (the job
+				// is skipped) or left alone for the next free name, as the job's overwrite mode says.
+				for (int n = 2; job.OverwriteMode == Helpers.OverwriteMode.Rename && File.Exists(job.OutputFile); n++)
+				{
+					job.OutputFile = Path.Combine(iai(job), Path.ChangeExtension(name + " (" + n + ")", t.Renderer.FileExtension));
+				}
+				if (job.OverwriteMode == Helpers.OverwriteMode.Skip && File.Exists(job.OutputFile))
+				{
+					job.Status = RenderStatus.Canceled;
+				}
 				this.progressDialog.igb(job, this.activeIndex, job.OutputFile);
-				this.renderStart = job.FirstSource.RenderStart;
-				this.renderEnd = this.renderStart + job.FirstSource.RenderLength;
 				// A job skipped from the progress window before its render starts is not rendered.
 				if (job.Status == RenderStatus.Rendering)
 				{
+					this.iaj(job);
 					using (RenderJobStates.RenderJobStatus s = new RenderJobStates.RenderJobStatus(job, this.renderStart, this.renderEnd))
 					{
 						s.Execute();
@@ -131,6 +140,56 @@ namespace RenderJobRunner
 			this.progressDialog.igc(job.Status, job.Progress);
 			this.log.AppendLine(job.Name + " -> " + job.OutputFile + " : " + job.Status);
 			this.iah(job.Status.ToString(), job, false);
+		}
+
+		/// <summary>
+		/// Sets the range the job renders. A single range renders where it is in the open project.
+		/// Media files (each its whole length, as the host gives a media file it opens) and the
+		/// sources of a stitch go one after another into a project of the job's own, which the job
+		/// carries for its render: a range as the parts of the open project's events in it, a media
+		/// file as the whole of each of its streams.
+		/// </summary>
+		void iaj(RenderJob job)
+		{
+			Project project = VegasHost.VegasState.Vegas.Project;
+			this.renderStart = job.FirstSource.RenderStart;
+			this.renderEnd = this.renderStart + job.FirstSource.RenderLength;
+			Project own = job.IsStitch || !job.FirstSource.IsNonMedia() ? new Project() : null;
+			job.NativeJob = own;
+			if (own == null)
+			{
+				return;
+			}
+			this.renderStart = this.renderEnd = new Timecode();
+			foreach (Source source in job.Sources)
+			{
+				Timecode from = source.RenderStart, length = source.RenderLength;
+				if (source.IsNonMedia())
+				{
+					foreach (Track track in project.Tracks)
+					{
+						foreach (TrackEvent e in track.Events)
+						{
+							Timecode start = e.Start > from ? e.Start : from;
+							Timecode end = e.End < from + length ? e.End : from + length;
+							if (start < end && e.ActiveTake != null)
+							{
+								VegasHost.VegasState.AddPart(own, e.ActiveTake.MediaStream, this.renderEnd + start - from, e.ActiveTake.Offset + start - e.Start, end - start);
+							}
+						}
+					}
+				}
+				else
+				{
+					Media media = project.MediaPool.Find(source.FilePath) ?? new Media(source.FilePath);
+					length = media.Length;
+					foreach (MediaStream stream in media.Streams)
+					{
+						VegasHost.VegasState.AddPart(own, stream, this.renderEnd, new Timecode(), length);
+					}
+				}
+				this.renderEnd = this.renderEnd + length;
+			}
 		}
 
 		/// <summary>
