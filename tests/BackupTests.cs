@@ -171,6 +171,7 @@ public class BackupTests
         ExtensionMain.SaveOptions = false;
         string variables = null, savedFolder = null;
         int both = 0, manualOnly = 0;
+        bool refused = false;
         Timer timer = new Timer { Interval = 200 };
         timer.Tick += delegate
         {
@@ -181,6 +182,9 @@ public class BackupTests
             both = tree.Nodes.Cast<TreeNode>().Single().Nodes.Count;
             All(form).OfType<CheckEdit>().Single(c => c.Text == "Automatic").Checked = false;
             manualOnly = tree.Nodes.Cast<TreeNode>().Single().Nodes.Count;
+            All(form).OfType<ButtonEdit>().Last().Text = "";
+            ClickButton(form, "Save");
+            refused = All(form).OfType<ToolStrip>().SelectMany(bar => Items(bar.Items)).Any(item => item.Text == "The folder cannot be written to.");
             All(form).OfType<ButtonEdit>().Last().Text = "$(ProjectDir)/$(ProjectName)-backups";
             ClickButton(form, "Save");
             savedFolder = options.BackupsRootFolder;
@@ -193,6 +197,7 @@ public class BackupTests
             Assert.EndsWith("$(PluginCommonDir) | $(ProjectDir) | $(ProjectName)", variables);
             Assert.Equal(2, both);
             Assert.Equal(1, manualOnly);
+            Assert.True(refused);
             Assert.Equal(Path.ChangeExtension(project, null) + "-backups", savedFolder);
         }
         finally
@@ -223,14 +228,24 @@ public class BackupTests
             Assert.Single(Directory.GetDirectories(folder));
             window.DockWindow.Close();
 
-            // A missing folder, in a session Mono reports as not interactive, opens and saves
-            // nothing.
-            string missing = Path.Combine(folder, "missing");
-            options.BackupsRootFolder = missing;
-            int windows = Application.OpenForms.Count;
+            // A missing folder offers the folder chooser; the folder chosen there is kept and the
+            // Backups window opens.
+            options.BackupsRootFolder = Path.Combine(folder, "missing");
+            ExtensionMain.SaveOptions = false;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form chooser = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Visible && form.Text == "Browse For Folder");
+                if (chooser == null) return;
+                timer.Dispose();
+                TreeView folders = All(chooser).OfType<TreeView>().Single();
+                folders.SelectedNode = folders.Nodes[0].Nodes.Cast<TreeNode>().Single(node => node.Text == "Personal");
+                chooser.Controls.OfType<Button>().Single(button => button.Text == "OK").PerformClick();
+            };
+            timer.Start();
             BackupCommand("ChooseBackupFolder").InvokeCommand();
-            Assert.Equal(missing, options.BackupsRootFolder);
-            Assert.Equal(windows, Application.OpenForms.Count);
+            Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.Personal), options.BackupsRootFolder);
+            ((HelpModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View).DockWindow.Close();
             options.BackupsRootFolder = folder;
 
             BackupCommand("ShowBackupPanel").InvokeCommand();
@@ -243,6 +258,7 @@ public class BackupTests
         {
             ExtensionMain.Messenger.Unsubscribe(listener, new[] { Resources.ResourceStrings.TemporaryBackups });
             options.BackupsRootFolder = null;
+            ExtensionMain.SaveOptions = true;
         }
     }
 

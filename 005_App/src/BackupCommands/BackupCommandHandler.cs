@@ -100,7 +100,7 @@ namespace BackupCommands
                 if (!VegasState.Vegas.FindDockView("BackupView"))
                 {
                     Host.UpdateView();
-                    VegasState.RunCommand(Codepage.BackupView, false);
+                    VegasState.SetCommandState(Codepage.BackupView, false);
                 }
 
                 ExtensionMain.Messenger.Publish(ResourceStrings.TemporaryBackups, (string)StringTable.OpenedEvent(), null);

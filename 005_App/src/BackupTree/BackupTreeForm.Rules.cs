@@ -99,7 +99,8 @@ namespace BackupTree
         private void btnSave_Click(object sender, EventArgs e)
         {
             string folder = ExpandVariables(beBackup.Text);
-            Directory.CreateDirectory(folder);
+            if (!string.IsNullOrWhiteSpace(folder))
+                Directory.CreateDirectory(folder);
             StorageRecord record = FileHelper.GetStorageRecord(folder);
             if ((record.Kind & DirectoryInfoFlags.IsWritable) != DirectoryInfoFlags.IsWritable)
             {

@@ -20,5 +20,16 @@ namespace VegasHost {
                 ay.NativeMethods.PostMessage(Vegas.MainWindow.Handle, WindowMessage.EndDialog, (IntPtr)(int)command, IntPtr.Zero);
             }
         }
+        
+        /// <summary>
+        /// Checks or clears a command in the menu of the host's main window by its id. Only
+        /// Windows gives that window a menu of its own.
+        /// </summary>
+        internal static void SetCommandState(Codepage command, bool isChecked) {
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT || Vegas.MainWindow == null) {
+                return;
+            }
+            ay.NativeMethods.CheckMenuItem(ay.NativeMethods.GetMenu(Vegas.MainWindow.Handle), (uint)command, isChecked ? 8u : 0u);
+        }
     }
 }
