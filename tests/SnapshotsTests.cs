@@ -107,6 +107,33 @@ public class SnapshotBrowserTests
         Assert.Equal(file, ((Snapshot)item.Tag).SnapshotFile);
         window.FindForm().Close();
     }
+
+    [Fact]
+    public void ClearAllDeletesEverySnapshotAndLeavesTheBrowserEmpty()
+    {
+        List<Snapshot> index = SnapshotBrowserForm.LoadIndex();
+        for (int i = 0; i < 5; i++)
+            index.Add(Snapshot.Create(System.IO.Path.Combine(SnapshotBrowserForm.Folder, "clear-" + i + ".png"), ImageFileFormat.PNG, null, Timecode.FromSeconds(i), "cleared"));
+        SnapshotBrowserForm.SaveIndex(index);
+        StartTests.Command<App.PluginModule.PluginModuleEntry>().InvokeCommand();
+        Control window = Application.OpenForms.OfType<DockWindow>().Last(w => w.View is App.PluginModule.PluginModuleEntry).View;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            Form question = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.Visible && form.Text == window.Text);
+            if (question == null) return;
+            timer.Stop();
+            SnapshotsTests.All(question).OfType<Button>().Single(button => button.Text == "Yes").PerformClick();
+        };
+        timer.Start();
+        BackupTests.Click(window, "Clear all");
+        timer.Dispose();
+
+        Assert.Empty(SnapshotsTests.All(window).OfType<ListView>().Single().Items);
+        Assert.Empty(SnapshotBrowserForm.LoadIndex());
+        Assert.All(index, snapshot => Assert.False(System.IO.File.Exists(snapshot.SnapshotFile)));
+        window.FindForm().Close();
+    }
 }
 
 /// <summary>

@@ -182,8 +182,10 @@ namespace SnapshotBrowserForms
 			if (FolderTree.Items.Count == 0 ||
 				(_confirmDelete && MessageBox.Show(this, btnClearAll.Caption + "?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes))
 				return;
-			foreach (Snapshot snapshot in LoadIndex())
-				hj.FileHelper.DeleteFile(snapshot.SnapshotFile);
+			// The listed snapshots are the ones whose files are there; loading the index again
+			// would start thumbnail loads of the files being deleted.
+			foreach (ListViewItem item in FolderTree.Items)
+				hj.FileHelper.DeleteFile(((Snapshot)item.Tag).SnapshotFile);
 			SaveIndex(new List<Snapshot>());
 			LoadAllSnapshots(VideoFile);
 		}
