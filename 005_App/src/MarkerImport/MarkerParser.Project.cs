@@ -103,7 +103,7 @@ namespace MarkerImport
         /// </summary>
         internal static void ShowHelp(string topic)
         {
-            Help.ShowHelp(null, App.Extension.ExtensionMain.HelpFile, HelpNavigator.Topic, topic);
+            Help.ShowHelp(null, App.Extension.ExtensionMain.HelpFile, topic);
         }
 
         /// <summary>
