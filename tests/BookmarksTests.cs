@@ -65,24 +65,18 @@ public class BookmarksTests
     }
 
     [Fact]
-    public void OptionsOkWritesTheOptionsButNotWithABlankName()
+    public void OptionsOkWritesTheOptionsWithTheShippedDefaultName()
     {
         BookmarksOptions options = new BookmarksOptions();
+        string shipped = options.DefaultName;
         using (BookmarkOptionsDialog dialog = new BookmarkOptionsDialog(options))
         {
             dialog.Show();
-            TextEdit name = dialog.Controls.OfType<TextEdit>().Single();
             dialog.Controls.OfType<ImageComboBoxEdit>().Single().EditValue = BookmarkColor.Blue;
-            name.Text = " ";
             dialog.DialogResult = DialogResult.OK;
             dialog.Close();
-            Assert.True(dialog.Visible);
-            Assert.Equal(BookmarkColor.Red, options.DefaultColor);
-
-            name.Text = "Scene";
-            dialog.DialogResult = DialogResult.OK;
-            dialog.Close();
-            Assert.Equal("Scene", options.DefaultName);
+            Assert.False(dialog.Visible);
+            Assert.Equal(shipped, options.DefaultName);
             Assert.Equal(BookmarkColor.Blue, options.DefaultColor);
         }
     }

@@ -8,19 +8,12 @@ namespace BookmarksDialog
 	internal partial class BookmarkOptionsDialog
 	{
 		/// <summary>
-		/// OK writes the controls back into the caller's options; a blank default name keeps the
-		/// dialog open and marks the name box.
+		/// OK writes the controls back into the caller's options.
 		/// </summary>
 		protected override void OnClosing(CancelEventArgs e)
 		{
 			if (DialogResult == DialogResult.OK)
 			{
-				if (string.IsNullOrEmpty(nameTextEdit.Text.Trim()))
-				{
-					dxErrorProvider1.SetError(nameTextEdit, labelControl1.Text);
-					e.Cancel = true;
-					return;
-				}
 				options.DefaultName = nameTextEdit.Text;
 				options.AutoRename = autoRenameCheckEdit.Checked;
 				options.DefaultColor = (BookmarkColor)colorImageComboBox.EditValue;
