@@ -92,9 +92,32 @@ namespace DevExpress.XtraBars
     {
         private BarManager manager;
 
+        /// <summary>
+        /// The overflow button lists the links that do not fit one under another, as a menu does,
+        /// with room at the right for the menu margin their captions are drawn after.
+        /// </summary>
+        public Bar()
+        {
+            ((FlowLayoutSettings)OverflowButton.DropDown.LayoutSettings).FlowDirection = FlowDirection.TopDown;
+            OverflowButton.DropDown.Padding = new Padding(0, 0, 10, 0);
+        }
+
         public BarManager Manager { get { return manager; } set { manager = value; manager.Attach(this); } }
 
-        public void AddItem(BarItem item) { Items.Add(item.CreateLink(this)); }
+        /// <summary>Adds the item's link; a link that does not fit in the bar goes to its overflow button.</summary>
+        public void AddItem(BarItem item)
+        {
+            ToolStripMenuItem link = item.CreateLink(this);
+            link.Overflow = ToolStripItemOverflow.AsNeeded;
+            Items.Add(link);
+        }
+
+        /// <summary>A bar ends at the edge of the place it sits in; the items past it go to the overflow button.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (Parent != null) width = Math.Min(width, Parent.DisplayRectangle.Right - x);
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
     }
 
     /// <summary>The edge of a form or panel where bars sit.</summary>
