@@ -131,11 +131,16 @@ public class SnapshotExportTests
             if (export == null || !export.Visible) return;
             timer.Stop();
             List<ComboBoxEdit> combos = SnapshotsTests.All(export).OfType<ComboBoxEdit>().ToList();
-            combos.Single(c => c.Items.Contains(Helpers.FileSystem.DestinationFolder.SameFolder)).EditValue = folder;
+            // The folder is typed over a chosen folder type.
+            ComboBoxEdit folderCombo = combos.Single(c => c.Items.Contains(Helpers.FileSystem.DestinationFolder.SameFolder));
+            folderCombo.SelectedIndex = 0;
+            folderCombo.Text = folder;
             combos.Single(c => c.Items.Contains(ExportFormat.BMP)).EditValue = ExportFormat.BMP;
             SnapshotsTests.All(export).OfType<TextEdit>().Single().Text = "shot";
             SnapshotsTests.All(export).OfType<SpinEdit>().Last().Value = 3;
             SnapshotsTests.All(export).OfType<SimpleButton>().Single(b => b.Text == "OK").PerformClick();
+            // A refused folder keeps the dialog open.
+            export.Close();
         };
         timer.Start();
 

@@ -86,6 +86,20 @@ namespace DevExpress.XtraEditors
                 if (SelectedIndex < 0) Text = Convert.ToString(value);
             }
         }
+
+        /// <summary>A text that is not the selected item's leaves no item selected.</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            if (SelectedIndex >= 0 && Text != GetItemText(SelectedItem))
+            {
+                // Unselecting clears the text; putting it back raises the change.
+                string text = Text;
+                SelectedIndex = -1;
+                Text = text;
+                return;
+            }
+            base.OnTextChanged(e);
+        }
     }
 
     /// <summary>A number editor; with MinValue equal to MaxValue (as at first) the value has no limits.</summary>
