@@ -296,6 +296,7 @@ namespace ScriptPortal.Vegas
         {
             FilePath = filePath;
             Streams = new List<MediaStream> { new VideoStream(this), new AudioStream(this) };
+            if (IsAudioFile(filePath)) Streams.RemoveAt(0);
         }
 
         public string FilePath { get; private set; }

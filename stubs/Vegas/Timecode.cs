@@ -10,7 +10,8 @@ namespace ScriptPortal.Vegas
     public partial class Timecode : IComparable<Timecode>, IComparable
     {
         public const long NanosPerSecond = 10000000L;
-        public static double FrameRate = 29.97;
+        /// <summary>Frames count at the frame rate of the project last made (the open one).</summary>
+        public static double FrameRate { get { return Project.Last != null ? Project.Last.Video.FrameRate : 29.97; } }
 
         public Timecode() { }
         public Timecode(long nanos) { Nanos = nanos; }

@@ -5,6 +5,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+// The API assembly carries the host's version, the one Vegas.Version reports.
+[assembly: System.Reflection.AssemblyVersion("22.0.0.1")]
+
 namespace ScriptPortal.Vegas
 {
     public partial class Vegas
