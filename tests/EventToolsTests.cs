@@ -34,11 +34,13 @@ public class EventToolsTests
         options.Effects = options.Velocity = true;
         bool saving = ExtensionMain.SaveOptions;
         ExtensionMain.SaveOptions = false;
+        bool fades = false;
         try
         {
             // The dialog is modal: a timer answers it as a user would.
-            AnswerDialog(form => { Edit(form, "Effects").Checked = false; Edit(form, "Velocity").Checked = false; Button(form, "OK").PerformClick(); });
+            AnswerDialog(form => { fades = Edit(form, "Fade in/out").Enabled; Edit(form, "Effects").Checked = false; Edit(form, "Velocity").Checked = false; Button(form, "OK").PerformClick(); });
             PasteCommand().InvokeCommand();
+            Assert.True(fades);
             Assert.False(options.Effects);
             Assert.False(options.Velocity);
             Assert.True(options.PanCrop);

@@ -63,6 +63,24 @@ public class MarkersTests
         File.Delete(file);
     }
 
+    [Fact]
+    public void DvdArchitectChaptersCountFramesAtTheProjectsFrameRate()
+    {
+        Vegas host = StartTests.Host;
+        host.NewProject();
+        host.Project.Video.FrameRate = 25;
+        foreach (double seconds in new[] { 1, 3.5, 7 })
+            host.Project.Markers.Add(new Marker(Timecode.FromSeconds(seconds), "m"));
+        string file = TempFile(".txt");
+        Control window = Open(host);
+        Named<ComboBoxEdit>(window, "comboBoxEdit3").EditValue = agk.SubtitleFormat.DvdArchitectChapters;
+        Named<ButtonEdit>(window, "buttonEdit1").Text = file;
+        Apply(window, "Export");
+
+        Assert.Equal(new[] { "25\tm", "87\tm", "175\tm" }, File.ReadAllLines(file));
+        File.Delete(file);
+    }
+
     static string TempFile(string extension)
     {
         return Path.Combine(Path.GetTempPath(), "markers-" + System.Guid.NewGuid() + extension);

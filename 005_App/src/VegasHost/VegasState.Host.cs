@@ -13,10 +13,10 @@ namespace VegasHost {
         internal static string VegasAssemblyPath;
 
         /// <summary>
-        /// The extension's own assembly.
+        /// The host's scripting API assembly; its version is the host's (VersionInfo.AssemblyVersion).
         /// </summary>
         internal static Assembly PluginAssembly {
-            get { return typeof(VegasState).Assembly; }
+            get { return typeof(ScriptPortal.Vegas.Vegas).Assembly; }
         }
 
         /// <summary>
