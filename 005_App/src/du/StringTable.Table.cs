@@ -59,7 +59,8 @@ namespace du
             (1027254, 16, 'n'), (1027270, 16, 'n'), (1027286, 16, 'n'), (1027302, 16, 'n'), (1027318, 16, 'n'), (1027334, 16, 'n'), (1027350, 16, 'n'), (1027366, 16, 'n'), // FX tools: curve tool setting names
             (1027398, 16, 'n'), (1027430, 16, 'n'), (1027462, 16, 'n'), (1027494, 16, 'n'), // FX tools: media FX, curve, stabilizer and timecode preset tool ids
             (1025446, 16, 'n'), (1025462, 16, 'n'), (1025478, 16, 'n'), (1025494, 16, 'n'), (1025510, 16, 'n'), (1025526, 16, 'n'), // FX tools: the stabilizer plug-ins' unique IDs (ResourceText09 to 14), which must differ
-            (1029194, 2, 'n'), // FX tools: the blur plug-in's unique ID (adqm, the one this build's version reads), which must differ from the other plug-ins'
+            (1029196, 2, 'n'), // FX tools: the blur plug-in's unique ID (adqn, the one the host's version reads), which must differ from the other plug-ins'
+            (1025270, 16, 'n'), (1025382, 16, 'n'), (1025414, 16, 'n'), // FX tools: the media FX, fixed feature and older stabilizer plug-ins' unique IDs (ResourceText04, 07 and 08 of the host's version), which must differ
             (1023590, 16, 'n'), // render assistant: the Render Assistant options command name
             (1028902, 72, 'g'), (1028974, 72, 'g'), (1029046, 72, 'g'), (1029118, 16, 'n'), (1029134, 16, 'n'), (1029150, 16, 'n'), (1029166, 16, 'n'), // FX tools: blur parameter and default preset GUIDs, tool panel ids
             (1035622, 72, 'g'), (1035694, 16, 'n'), // project tools: project properties id and storage file name
