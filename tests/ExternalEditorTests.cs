@@ -31,7 +31,7 @@ public class ExternalEditorTests
     public void PredefinedEditorIsAddedAndSavedOnOk()
     {
         var options = new ExternalEditorsOptions();
-        var predefined = new List<ExternalEditor> { new ExternalEditor("Sound editor t18", "/usr/bin/t18", ".wav;.mp3", false) };
+        var predefined = new List<ExternalEditor> { new ExternalEditor("Sound editor edt", "/usr/bin/edt", ".wav;.mp3", false) };
         using (var form = new ExternalEditorsForm(null, options, predefined))
         {
             Assert.False(Field<DevExpress.XtraEditors.SimpleButton>(form, "cmdOK").Enabled);
@@ -43,7 +43,7 @@ public class ExternalEditorTests
             Assert.Equal(DialogResult.OK, form.DialogResult);
         }
         var saved = Assert.Single(options.ExternalEditors);
-        Assert.Equal("/usr/bin/t18", saved.Path);
+        Assert.Equal("/usr/bin/edt", saved.Path);
         Assert.NotSame(predefined[0], saved);
         Assert.Equal(CopyOutput.MediaFolder, options.CopyOutput);
     }
@@ -52,7 +52,7 @@ public class ExternalEditorTests
     public void ChooserOffersEachEditorAndOpenWithAndKeepsTheClickedOne()
     {
         Assert.NotNull(StartTests.Host);
-        var editors = new List<ExternalEditor> { new ExternalEditor("Shell t18", "/bin/sh", "wav", false), new ExternalEditor("", "/bin/ls", "wav", true) };
+        var editors = new List<ExternalEditor> { new ExternalEditor("Shell edt", "/bin/sh", "wav", false), new ExternalEditor("", "/bin/ls", "wav", true) };
         using (var form = new App.EditorChooser.EditorListForm("/tmp/editors.wav", editors))
         {
             var buttons = new List<Button>();
@@ -91,10 +91,10 @@ public class ExternalEditorTests
 
     internal static string OpenProjectWithSelectedEvent(string extension)
     {
-        string folder = Path.Combine(Path.GetTempPath(), "t18" + Path.GetRandomFileName());
+        string folder = Path.Combine(Path.GetTempPath(), "edt" + Path.GetRandomFileName());
         Directory.CreateDirectory(folder);
         string media = Path.Combine(folder, "clip" + extension);
-        File.WriteAllText(media, "t18");
+        File.WriteAllText(media, "edt");
         File.WriteAllText(Path.Combine(folder, "p.xml"), "<Project><Track Type=\"Audio\" Name=\"A\"><Event Start=\"1000\" Length=\"2000\" Media=\"" + media + "\" Selected=\"true\"/></Track></Project>");
         StartTests.Host.OpenProject(Path.Combine(folder, "p.xml"));
         return media;
@@ -104,11 +104,11 @@ public class ExternalEditorTests
     public void EditCommandLaunchesTheOneEditorOfTheSelectedEventsFileType()
     {
         Assert.NotNull(StartTests.Host);
-        string media = OpenProjectWithSelectedEvent(".t18");
+        string media = OpenProjectWithSelectedEvent(".edt");
         var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
         options.ExternalEditors.Clear();
-        options.ExternalEditors.Add(new ExternalEditor("Other t18", "/bin/false", "wav", false));
-        options.ExternalEditors.Add(new ExternalEditor("True t18", "/bin/true", " .t18; mp3", false));
+        options.ExternalEditors.Add(new ExternalEditor("Other edt", "/bin/false", "wav", false));
+        options.ExternalEditors.Add(new ExternalEditor("True edt", "/bin/true", " .edt; mp3", false));
         List<CustomCommand> commands;
         var module = Module(out commands);
 
@@ -122,7 +122,7 @@ public class ExternalEditorTests
     public void MediaInfoTextGoesToAFileThatTheTextGeneratorTurnsIntoTextEvents()
     {
         Assert.NotNull(StartTests.Host);
-        OpenProjectWithSelectedEvent(".t18");
+        OpenProjectWithSelectedEvent(".edt");
         TextGeneratorTests.AddGenerators();
         List<CustomCommand> commands;
         Module(out commands);
@@ -145,9 +145,9 @@ public class ExternalEditorTests
 
         Click(form, "btnOk_Click");
 
-        Assert.Equal(new[] { "clip.t18|t18" }, File.ReadAllLines(file));
+        Assert.Equal(new[] { "clip.edt|edt" }, File.ReadAllLines(file));
         TrackEvent textEvent = StartTests.Host.Project.Tracks.Last().Events.Single();
-        Assert.Equal("clip.t18|t18", textEvent.Name);
+        Assert.Equal("clip.edt|edt", textEvent.Name);
         Assert.True(textEvent.ActiveTake.Media.IsGenerated());
     }
 
@@ -155,11 +155,11 @@ public class ExternalEditorTests
     public void SeveralMatchingEditorsOpenTheChooserAndNoneTheEditorsList()
     {
         Assert.NotNull(StartTests.Host);
-        OpenProjectWithSelectedEvent(".t18");
+        OpenProjectWithSelectedEvent(".edt");
         var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
         options.ExternalEditors.Clear();
-        options.ExternalEditors.Add(new ExternalEditor("One t18", "/bin/true", "t18", false));
-        options.ExternalEditors.Add(new ExternalEditor("Two t18", "/bin/true", "*;t18", false));
+        options.ExternalEditors.Add(new ExternalEditor("One edt", "/bin/true", "edt", false));
+        options.ExternalEditors.Add(new ExternalEditor("Two edt", "/bin/true", "*;edt", false));
         List<CustomCommand> commands;
         var module = Module(out commands);
         var shown = new List<Form>();
@@ -218,7 +218,7 @@ public class ExternalEditorTests
     public void MediaInfoDatesAreUtcWithTheSignedOffset()
     {
         Assert.NotNull(StartTests.Host);
-        string media = OpenProjectWithSelectedEvent(".t18");
+        string media = OpenProjectWithSelectedEvent(".edt");
         System.DateTime utc = File.GetLastWriteTimeUtc(media);
         using (var form = new App.ProjectSettings.ProjectSettingsForm())
         {
@@ -262,10 +262,10 @@ public class ExternalEditorTests
     public void BackInTheHostAfterEditingACopyTheChosenNewTrackGetsTheEditedFile()
     {
         Assert.NotNull(StartTests.Host);
-        OpenProjectWithSelectedEvent(".t18");
+        OpenProjectWithSelectedEvent(".edt");
         var options = ExtensionMain.GetOptions<ExternalEditorsOptions>();
         options.ExternalEditors.Clear();
-        options.ExternalEditors.Add(new ExternalEditor("Copy t18", "/bin/true", "t18", true));
+        options.ExternalEditors.Add(new ExternalEditor("Copy edt", "/bin/true", "edt", true));
         options.CopyOutput = CopyOutput.MediaFolder;
         ExtensionMain.Settings.Set(du.StringTable.abau(), false);
         List<CustomCommand> commands;
@@ -301,7 +301,7 @@ public class ExternalEditorTests
     public void BadTemplateShowsTheErrorAndWritesNoFileAndTheNextOkTakesTheCurrentOffset()
     {
         Assert.NotNull(StartTests.Host);
-        string media = OpenProjectWithSelectedEvent(".t18");
+        string media = OpenProjectWithSelectedEvent(".edt");
         Form error = null;
         var timer = new Timer { Interval = 100 };
         timer.Tick += delegate

@@ -26,7 +26,7 @@ public class RenderToolsTests
         string project = Path.Combine(folder, "p.xml");
         File.WriteAllText(project, "<Project><Track Type=\"Video\" Name=\"V\"><Event Start=\"0\" Length=\"2000\" Media=\"" + folder + "/a.avi\" Selected=\"true\"/>"
             + "<Event Start=\"3000\" Length=\"1000\" Media=\"" + folder + "/b.avi\"/></Track>"
-            + "<Renderer Name=\"R21\" Extension=\".mp4\" ClassID=\"00000000-0000-0000-0000-000001039894\"><Template Name=\"T\" Guid=\"00000000-0000-0000-0000-000001040398\"/></Renderer></Project>");
+            + "<Renderer Name=\"Trim renderer\" Extension=\".mp4\" ClassID=\"00000000-0000-0000-0000-000001039894\"><Template Name=\"T\" Guid=\"00000000-0000-0000-0000-000001040398\"/></Renderer></Project>");
         StartTests.Host.OpenProject(project);
         QuickRenderOptions options = ExtensionMain.GetOptions<QuickRenderOptions>();
         VegasAPI.PlugInPreset template = options.RenderTemplate;
@@ -120,7 +120,7 @@ public class RenderToolsTests
     {
         string folder = SmartTrimProject("<Media Path=\"{0}/a.avi\" Length=\"10000\"/><Media Path=\"{0}/b.avi\" Length=\"1000\"/><Media Path=\"{0}/c.avi\" Length=\"1000\"/>"
             + "<Track Type=\"Video\" Name=\"V\"><Event Start=\"0\" Length=\"2000\" Media=\"{0}/a.avi\"/><Event Start=\"2000\" Length=\"1000\" Media=\"{0}/b.avi\"/><Event Start=\"3000\" Length=\"900\" Media=\"{0}/c.avi\"/></Track>"
-            + "<Renderer Name=\"R21\" Extension=\".mp4\" ClassID=\"00000000-0000-0000-0000-000001039894\"><Template Name=\"T\" Guid=\"00000000-0000-0000-0000-000001040398\"/></Renderer>");
+            + "<Renderer Name=\"Trim renderer\" Extension=\".mp4\" ClassID=\"00000000-0000-0000-0000-000001039894\"><Template Name=\"T\" Guid=\"00000000-0000-0000-0000-000001040398\"/></Renderer>");
         RunSmartTrim(null, "Skip media used more than", "Add new tracks");
 
         Assert.Equal(new[] { Path.Combine(folder, "SmartTrim", "a.mp4") }, Directory.GetFiles(Path.Combine(folder, "SmartTrim")));
@@ -135,7 +135,7 @@ public class RenderToolsTests
     {
         string folder = SmartTrimProject("<Media Path=\"{0}/a.avi\" Length=\"3600\"/><Track Type=\"Video\" Name=\"V\"><Event Start=\"0\" Length=\"1000\" Offset=\"500\" Media=\"{0}/a.avi\"/>"
             + "<Event Start=\"1000\" Length=\"1000\" Offset=\"1200\" Media=\"{0}/a.avi\"/><Event Start=\"2000\" Length=\"500\" Offset=\"3000\" Media=\"{0}/a.avi\"/></Track>"
-            + "<Renderer Name=\"R21\" Extension=\".mp4\" ClassID=\"00000000-0000-0000-0000-000001039894\"><Template Name=\"T\" Guid=\"00000000-0000-0000-0000-000001040398\"/></Renderer>");
+            + "<Renderer Name=\"Trim renderer\" Extension=\".mp4\" ClassID=\"00000000-0000-0000-0000-000001039894\"><Template Name=\"T\" Guid=\"00000000-0000-0000-0000-000001040398\"/></Renderer>");
         SmartTrimOptions options = ExtensionMain.GetOptions<SmartTrimOptions>();
         int[] frames = { options.HeadFrames, options.TailFrames };
         options.HeadFrames = 1;

@@ -106,11 +106,11 @@ public class TextGeneratorTests
     {
         Assert.NotNull(StartTests.Host);
         AddGenerators();
-        var source = new Brivevia.Transcoder.Source { TextPlugin = VegasAPI.TextGeneratorPlugin.LegacyText, Name = "Clip t18" };
+        var source = new Brivevia.Transcoder.Source { TextPlugin = VegasAPI.TextGeneratorPlugin.LegacyText, Name = "Clip edt" };
         using (var dialog = new Brivevia.PlugIns.TextGeneratorDialog(source))
         {
             Assert.Equal(VegasAPI.TextGeneratorPlugin.LegacyText, dialog.TextPlugin);
-            Assert.Equal("Clip t18", dialog.ClipText);
+            Assert.Equal("Clip edt", dialog.ClipText);
         }
     }
 
@@ -119,7 +119,7 @@ public class TextGeneratorTests
     {
         Assert.NotNull(StartTests.Host);
         AddGenerators();
-        ExternalEditorTests.OpenProjectWithSelectedEvent(".t18");
+        ExternalEditorTests.OpenProjectWithSelectedEvent(".edt");
         using (var dialog = new TextGenerators.TextGeneratorDialog(null))
         {
             Field<CheckEdit>(dialog, "selectedEventsCheck").Checked = true;
@@ -127,7 +127,7 @@ public class TextGeneratorTests
             dialog.GetType().GetMethod("OnGenerate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, System.EventArgs.Empty });
         }
         TrackEvent textEvent = System.Linq.Enumerable.Last(StartTests.Host.Project.Tracks).Events[0];
-        Assert.Equal("clip.t18", textEvent.Name);
+        Assert.Equal("clip.edt", textEvent.Name);
         Assert.Equal(Timecode.FromSeconds(1), textEvent.Start);
         Assert.Equal(Timecode.FromSeconds(2), textEvent.Length);
     }

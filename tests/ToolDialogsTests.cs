@@ -86,7 +86,7 @@ public class ToolDialogsTests
     public void MediaFxToolListsThePresetsOfItsPlugInAndStartsOnEventFx()
     {
         // The host's plug-in comes from the project file.
-        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "media-fx.xml");
+        string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "media-fx-" + Guid.NewGuid().ToString("N") + ".xml");
         System.IO.File.WriteAllText(file, "<Project><VideoFX Name=\"Media FX\" UniqueID=\"" + ResourceStrings.Text04 + "\"><Preset Name=\"Warm\"/><Preset Name=\"Cold\"/></VideoFX></Project>");
         StartTests.Host.OpenProject(file);
         ComboBoxEdit[] combos = null;

@@ -96,6 +96,7 @@ namespace DevExpress.XtraEditors
                 string text = Text;
                 SelectedIndex = -1;
                 Text = text;
+                SelectionStart = text.Length;
                 return;
             }
             base.OnTextChanged(e);

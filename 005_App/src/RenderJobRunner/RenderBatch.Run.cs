@@ -116,7 +116,7 @@ namespace RenderJobRunner
 				// is skipped) or left alone for the next free name, as the job's overwrite mode says.
 				for (int n = 2; job.OverwriteMode == Helpers.OverwriteMode.Rename && File.Exists(job.OutputFile); n++)
 				{
-					job.OutputFile = Path.Combine(iai(job), Path.ChangeExtension(name + " (" + n + ")", t.Renderer.FileExtension));
+					job.OutputFile = Path.Combine(iai(job), Path.GetFileNameWithoutExtension(name) + " (" + n + ")" + t.Renderer.FileExtension);
 				}
 				if (job.OverwriteMode == Helpers.OverwriteMode.Skip && File.Exists(job.OutputFile))
 				{
