@@ -184,7 +184,7 @@ public class BackupTests
             manualOnly = tree.Nodes.Cast<TreeNode>().Single().Nodes.Count;
             All(form).OfType<ButtonEdit>().Last().Text = "";
             ClickButton(form, "Save");
-            refused = All(form).OfType<ToolStrip>().SelectMany(bar => Items(bar.Items)).Any(item => item.Text == "The folder cannot be written to.");
+            refused = All(form).OfType<ToolStrip>().SelectMany(bar => Items(bar.Items)).Any(item => item.Text == "The folder cannot be written to." && item.Placement == ToolStripItemPlacement.Main);
             All(form).OfType<ButtonEdit>().Last().Text = "$(ProjectDir)/$(ProjectName)-backups";
             ClickButton(form, "Save");
             savedFolder = options.BackupsRootFolder;

@@ -120,8 +120,24 @@ namespace DevExpress.XtraBars
         }
     }
 
-    /// <summary>The edge of a form or panel where bars sit.</summary>
-    public partial class BarDockControl : ToolStripPanel { }
+    /// <summary>The edge of a form or panel where bars sit; a bar at the bottom edge is a status bar and spans it.</summary>
+    public partial class BarDockControl : ToolStripPanel
+    {
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (Dock == DockStyle.Bottom && e.Control is Bar) ((Bar)e.Control).Stretch = true;
+        }
+
+        /// <summary>A top or bottom edge is as high as its rows together.</summary>
+        public override System.Drawing.Size GetPreferredSize(System.Drawing.Size proposedSize)
+        {
+            if (Orientation == Orientation.Vertical) return base.GetPreferredSize(proposedSize);
+            int height = 0;
+            foreach (ToolStripPanelRow row in Rows) height += row.Bounds.Height;
+            return new System.Drawing.Size(Width, height);
+        }
+    }
 
     public partial class PopupMenu : ContextMenuStrip, IBarLinksHolder
     {

@@ -2,5 +2,9 @@
 // called members only. A place for bars anywhere on a form.
 namespace DevExpress.XtraBars
 {
-    public partial class StandaloneBarDockControl : BarDockControl { }
+    /// <summary>Keeps its designed bounds; the items of its bar past them go to the bar's overflow button.</summary>
+    public partial class StandaloneBarDockControl : BarDockControl
+    {
+        public StandaloneBarDockControl() { AutoSize = false; }
+    }
 }
