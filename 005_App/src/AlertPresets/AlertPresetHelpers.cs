@@ -111,6 +111,8 @@ namespace AlertPresets
 			}
 			);
 
+			SelectItem(comboBox, found);
+
 		}
 
 		private static void SetRenderTemplate(ComboBoxEdit comboBox, RenderTemplate renderTemplate, Renderer renderer)
@@ -130,6 +132,8 @@ namespace AlertPresets
 				InsertMultilevelItem<VGS.RenderTemplate>(comboBox, e.Template.Name, e.Template);
 			}
 			);
+
+			SelectItem(comboBox, found);
 
 		}
 
