@@ -153,16 +153,11 @@ namespace Brivevia.Commands
                     // no new instance is made.
                     if (_dockableControl != null && VegasState.Vegas.FindDockView(_dockableControl.InstanceName, out dockView))
                     {
-                        // When the debug flag is off, an open dock view makes this call do nothing
-                        // at all.
-                        if (!ExtensionMain.DebugMode)
-                            return;
-
                         const Keys modifierDetect = Keys.Shift | Keys.Control;
                         // Ctrl+Shift with Caps Lock on closes the window without saving its dock
                         // state. The close is posted, not sent, so it runs after this handler
                         // returns.
-                        if ((Control.ModifierKeys & modifierDetect) == modifierDetect && Control.IsKeyLocked(Keys.CapsLock))
+                        if (ExtensionMain.DebugMode && (Control.ModifierKeys & modifierDetect) == modifierDetect && Control.IsKeyLocked(Keys.CapsLock))
                         {
                             //toggle dockable mode if ctrl-shift-caps-lock and in debug mode
                             _dockableControl.PersistDockWindowState = false;
