@@ -67,8 +67,13 @@ namespace Brivevia.Controls {
 
         protected override void OnLookAndFeel_StyleChanged(object sender, EventArgs e) {
             base.OnLookAndFeel_StyleChanged(sender, e);
-            // The old collection is replaced without being disposed.
+            // The old collection is disposed once the new one is in place.
+            ImageCollection oldImages = this.stateImages;
             this.stateImages = AlertPresets.AlertPresetHelpers.dgo(this.LookAndFeel);
+            if (this.showCheckBoxes) {
+                base.StateImageList = this.stateImages;
+            }
+            oldImages?.Dispose();
             base.Invalidate();
         }
 
