@@ -119,6 +119,10 @@ public class PanCropTests
 
         VideoEvent target = NewEvent(4, 1920, 1080);
         new PanCropCustomEffect(source, "Zoom", null).ApplyToEvent(target);
+        // Saving leaves the source's keyframe as it was, flip included.
+        Assert.Equal(90, last.Rotation / AngleConstants.DegreesToRadians, 1);
+        last.RotateBy(-last.Rotation);
+        Assert.Equal(FlipMode.Horizontal, AngleConstants.GetFlip(last));
         List<VideoMotionKeyframe> keyframes = target.VideoMotion.Keyframes;
         Assert.Equal(new[] { 0d, 4000d }, keyframes.Select(k => k.Position.ToMilliseconds()).ToArray());
         Assert.Equal(1920, AngleConstants.GetWidth(keyframes[0]), 1);

@@ -58,7 +58,7 @@ namespace Brivevia.Edit
         #region Internal Constructors
 
         /// <summary>
-        /// Captures the keyframe, temporarily mutating it; the finally block restores its rotation.
+        /// Captures the keyframe, temporarily mutating it; the finally block restores its flip and rotation.
         /// </summary>
         internal PanCropCustomKeyframe(VideoMotionKeyframe keyframe)
         {
@@ -90,7 +90,9 @@ namespace Brivevia.Edit
             }
             finally
             {
-                // Restores the rotation even if reading the flip or bounds throws.
+                // Restores the flip and rotation even if reading the flip or bounds throws.
+                if (FlipMode != FlipMode.None)
+                    AngleConstants.SetFlip(keyframe, FlipMode, false);
                 keyframe.RotateBy(rot);
             }
         }
