@@ -126,12 +126,25 @@ namespace Brivevia
 		void IXmlSerializable.ReadXml(XmlReader reader)
 		{
 			reader.MoveToContent();
+			int depth = reader.Depth;
+			if(reader.IsEmptyElement)
+			{
+				reader.Read();
+				return;
+			}
+			bool advanced = false;
 
 			// Each start element with attributes is one setting; elements without attributes are
 			// skipped.
-			while(reader.Read())
+			while(advanced || reader.Read())
 			{
-				if ((!reader.IsStartElement()))
+				advanced = false;
+				if(reader.Depth <= depth)
+				{
+					reader.Read();
+					break;
+				}
+				if (reader.NodeType != XmlNodeType.Element)
 				{
 					continue;
 				}
@@ -148,7 +161,7 @@ namespace Brivevia
 					{
 						case MiscellaneousParamType.Boolean:
 							// The ReadElementContentAs calls move the reader past the element, so
-							// the next Read may skip a sibling.
+							// the next Read is not needed.
 							data = reader.ReadElementContentAsBoolean();
 							break;
 						case MiscellaneousParamType.String:
@@ -174,6 +187,7 @@ namespace Brivevia
 							// Unknown type tags are skipped; continue goes to the next Read.
 							continue;
 					}
+					advanced = true;
 					// Add throws on a duplicate name; the catch logs it and the first value is
 					// kept.
 					_parameters.Add(name, new NamedPair<MiscellaneousParamType, object>(paramType, data));
