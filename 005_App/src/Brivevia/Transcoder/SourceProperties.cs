@@ -170,6 +170,8 @@ namespace Brivevia.Transcoder
 							ReduceInterlaceFlicker ||
 							MuteAudio || 
 							MuteVideo ||
+							ImportMultichannelAsStereo ||
+							UseChannelRemmaping ||
 							(!MaintainAspectRatio ||
 							!Loop ||
 							Opacity != 100 ||
