@@ -36,9 +36,9 @@ namespace Collections
 				if (value == null) {
 					throw new ArgumentNullException(StringTable.param_Value());
 				}
-				// This check runs before the old item is removed. Writing the same clip back into
-				// its own slot therefore throws.
-				if (ids.Contains(value.Id)) {
+				// This check runs before the old item is removed, so the id of the clip in this
+				// slot is allowed for the new value.
+				if (ids.Contains(value.Id) && items[index].Id != value.Id) {
 					throw new ArgumentException(StringTable.err_DuplicateItem(), StringTable.param_Value());
 				}
 
@@ -119,14 +119,19 @@ namespace Collections
 
 		public bool Remove(Clip item)
 		{
-			// List.Remove also matches by Equals. It may remove a different clip than the one
-			// passed in, while the handler and id of the argument are the ones dropped.
-			bool removed = items.Remove(item);
+			// Matches by Equals. The handler and id of the stored clip that is removed are the
+			// ones dropped.
+			int index = items.IndexOf(item);
+			bool removed = index >= 0;
+			Clip stored = removed ? items[index] : null;
+			if (removed) {
+				items.RemoveAt(index);
+			}
 			// The flag never goes back to false here; a failed remove keeps the earlier state.
 			IsModified = IsModified | removed;
 			if (removed) {
-				item.Changed -= OnItemChanged;
-				ids.Remove(item.Id);
+				stored.Changed -= OnItemChanged;
+				ids.Remove(stored.Id);
 			}
 
 			return removed;
