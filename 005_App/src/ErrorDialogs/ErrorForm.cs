@@ -37,7 +37,7 @@ namespace ErrorDialogs {
         }
 
         public ErrorForm(string title, string detail)
-            : this(null, title, detail) {
+            : this(title, detail, null) {
         }
 
         /// <summary>
