@@ -26,7 +26,7 @@ namespace Helpers.Windows
         [MethodImpl(MethodImplOptions.PreserveSig)]
         int CompareIDs(nint lParam, nint pidl1, nint pidl2);
         [MethodImpl(MethodImplOptions.PreserveSig)]
-        int CreateViewObject(nint hwndOwner, Guid riid, out nint ppv);
+        int CreateViewObject(nint hwndOwner, ref Guid riid, out nint ppv);
         /// <summary>
         /// cidl must equal the length of apidl; rgfInOut narrows to the attributes shared by all
         /// the items.
