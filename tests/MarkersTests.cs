@@ -107,7 +107,13 @@ public class MarkersTests
         Named<ButtonEdit>(window, "buttonEdit1").Text = file;
 
         Named<ComboBoxEdit>(window, "comboBoxEdit3").EditValue = agk.SubtitleFormat.Custom;
-        Named<MemoEdit>(window, "memoEdit1").Text = "{MarkerNumber}|{ChapterName}|{DvdAtChapters}|{Unknown}";
+        MemoEdit memo = Named<MemoEdit>(window, "memoEdit1");
+        memo.Text = "{MarkerNumber}|{ChapterName}||{Unknown}";
+        // The field picked in the lookup goes in at the caret.
+        memo.SelectionStart = memo.Text.IndexOf("||") + 1;
+        LookUpEdit fields = Named<LookUpEdit>(window, "lookUpEdit1");
+        fields.EditValue = System.Enum.Parse(fields.EditValue.GetType(), "DvdAtChapters");
+        Named<DropDownButton>(window, "dropDownButton1").PerformClick();
         Apply(window, "Export");
         Assert.Equal("1|Intro, part 1|00:00:05.000|{Unknown}", File.ReadAllText(file).Trim());
 

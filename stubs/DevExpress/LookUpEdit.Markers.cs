@@ -40,6 +40,7 @@ namespace DevExpress.XtraEditors.Repository
         internal RepositoryItemLookUpEdit(LookUpEdit owner)
         {
             this.owner = owner;
+            owner.FormattingEnabled = true;
             owner.Format += (sender, e) => e.Value = GetMember(e.ListItem, DisplayMember);
         }
 
@@ -58,13 +59,11 @@ namespace DevExpress.XtraEditors.Repository
             }
         }
 
-        /// <summary>The row's field or property of that name; the row itself when no name is set.</summary>
+        /// <summary>The row's property of that name (binding sees no fields); the row itself when no name is set.</summary>
         internal object GetMember(object row, string name)
         {
             if (row == null || string.IsNullOrEmpty(name)) return row;
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-            FieldInfo field = row.GetType().GetField(name, flags);
-            if (field != null) return field.GetValue(row);
             PropertyInfo property = row.GetType().GetProperty(name, flags);
             return property != null ? property.GetValue(row, null) : row;
         }

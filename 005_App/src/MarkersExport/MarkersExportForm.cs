@@ -336,10 +336,10 @@ namespace MarkersExport
 		{
 			#region "Implementation"
 
-			public readonly SubtitleFormat Pattern;
-			public readonly string DisplayName;
-			public readonly bool AllowMarkers;
-			public readonly bool AllowRegions;
+			public SubtitleFormat Pattern { get; private set; }
+			public string DisplayName { get; private set; }
+			public bool AllowMarkers { get; private set; }
+			public bool AllowRegions { get; private set; }
 
 			public ExportPatternItem(SubtitleFormat pattern, bool allowMarkers, bool allowRegions)
 			{
