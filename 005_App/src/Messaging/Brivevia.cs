@@ -535,10 +535,10 @@ namespace Helpers.Xml
         {
             if (this._value != null)
             {
-                // Values for which IsValidXmlString returns true are written as marker + base64 +
+                // Values for which IsValidXmlString returns false are written as marker + base64 +
                 // marker. All others are written as plain text. ReadXml reverses this by checking
                 // for the marker on both ends.
-                String valueString = global::Xml.XmlHelper.IsValidXmlString(this._value) ? XmlBase64Suffix + ado.StringHelper.ToBase64String(this._value) + XmlBase64Suffix : this._value;
+                String valueString = !global::Xml.XmlHelper.IsValidXmlString(this._value) ? XmlBase64Suffix + ado.StringHelper.ToBase64String(this._value) + XmlBase64Suffix : this._value;
                 writer.WriteString(valueString);
             }
             else writer.WriteString("");

@@ -72,7 +72,8 @@ namespace Xml
         }
 
         /// <summary>
-        /// True when the text matches the pattern of texts that are written base64-encoded.
+        /// True when the text matches the pattern of texts that XML holds as they are; others are
+        /// written base64-encoded.
         /// </summary>
         public static bool IsValidXmlString(string text)
         {
