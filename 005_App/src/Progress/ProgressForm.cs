@@ -57,11 +57,11 @@ namespace Progress
 			if (!LicenseState.IsCancelling && LicenseState.CanCancel)
 			{
 				btnCancel.Text = "&Cancel";
-				btnCancel.Click += new EventHandler(OnRetryClicked);
+				btnCancel.Click += new EventHandler(OnCancelClicked);
 			}
 			else
 			{
-				btnCancel.Click += OnCancelClicked;
+				btnCancel.Click += OnRetryClicked;
 			}
 		}
 
