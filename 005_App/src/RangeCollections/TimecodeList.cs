@@ -85,7 +85,7 @@ namespace RangeCollections
         }
         /// <summary>
         /// Replaces the list with the stretches between start and end that no range covers. It
-        /// walks the ranges in list order and moves the position to each range's End.
+        /// walks the ranges in list order and moves the position forward to each range's End.
         /// </summary>
         public void ClipTo(T start, T end)
         {
@@ -96,11 +96,12 @@ namespace RangeCollections
                 var position = start;
                 foreach (var range in this)
                 {
-                    if (global::Text.TextHelpers.rbg(position, range.Start))
+                    var gapEnd = global::Text.TextHelpers.rbe(range.Start, end);
+                    if (global::Text.TextHelpers.rbg(position, gapEnd))
                     {
-                        gaps.Append(position, range.Start);
+                        gaps.Append(position, gapEnd);
                     }
-                    position = range.End;
+                    position = global::Text.TextHelpers.rbf(position, range.End);
                 }
                 if (global::Text.TextHelpers.rbg(position, end))
                 {
