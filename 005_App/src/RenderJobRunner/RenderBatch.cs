@@ -76,9 +76,9 @@ namespace RenderJobRunner
 
 			this.counter = 1;
 			this.counterStep = 1;
-			// This fixed 4 takes the place of the counterWidth argument in the field; the argument
-			// itself is only passed on to the progress dialog below.
-			this.counterWidth = 4;
+			// The counterWidth argument is stored in the field and also passed on to the
+			// progress dialog below.
+			this.counterWidth = counterWidth;
 			this.shutdownMode = ShutdownMode.DoNothing;
 			this.activeIndex = -1;
 
