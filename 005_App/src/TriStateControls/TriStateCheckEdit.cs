@@ -48,17 +48,16 @@ namespace TriStateControls {
         public override void Toggle() {
             switch (base.CheckState) {
                 case CheckState.Indeterminate:
-                    // Sets the base property directly, so the caption refresh in the override does
-                    // not run here.
-                    base.CheckState = CheckState.Checked;
+                    // Sets the overridden property, so the caption refresh in the override runs here.
+                    this.CheckState = CheckState.Checked;
                     return;
 
                 case CheckState.Checked:
-                    base.CheckState = CheckState.Unchecked;
+                    this.CheckState = CheckState.Unchecked;
                     return;
 
                 case CheckState.Unchecked:
-                    base.CheckState = base.Properties.AllowGrayed ? CheckState.Indeterminate : CheckState.Checked;
+                    this.CheckState = base.Properties.AllowGrayed ? CheckState.Indeterminate : CheckState.Checked;
                     return;
             }
         }
