@@ -756,7 +756,7 @@ namespace FadesUi
 
             internal void UpdateLastTakeIndex(TrackEvent trackEvent)
             {
-                lastTakeIndex = TextHelpers.rbf<int>(lastTakeIndex, trackEvent.Takes.Count - 1);
+                lastTakeIndex = TextHelpers.Max<int>(lastTakeIndex, trackEvent.Takes.Count - 1);
             }
         }
 

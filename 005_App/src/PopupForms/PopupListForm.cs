@@ -39,7 +39,7 @@ namespace PopupForms {
         protected override Size CalcFormSizeCore() {
             // The popup takes whichever width the helper picks from the edit's width and the
             // form's own width; the height stays the same.
-            return new Size(global::Text.TextHelpers.rbf<int>(this.yhe.Width, base.Width), base.Height);
+            return new Size(global::Text.TextHelpers.Max<int>(this.yhe.Width, base.Width), base.Height);
         }
 
         public override void ShowPopupForm() {

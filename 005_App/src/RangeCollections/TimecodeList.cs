@@ -96,14 +96,14 @@ namespace RangeCollections
                 var position = start;
                 foreach (var range in this)
                 {
-                    var gapEnd = global::Text.TextHelpers.rbe(range.Start, end);
-                    if (global::Text.TextHelpers.rbg(position, gapEnd))
+                    var gapEnd = global::Text.TextHelpers.Min(range.Start, end);
+                    if (global::Text.TextHelpers.IsBefore(position, gapEnd))
                     {
                         gaps.Append(position, gapEnd);
                     }
-                    position = global::Text.TextHelpers.rbf(position, range.End);
+                    position = global::Text.TextHelpers.Max(position, range.End);
                 }
-                if (global::Text.TextHelpers.rbg(position, end))
+                if (global::Text.TextHelpers.IsBefore(position, end))
                 {
                     gaps.Append(position, end);
                 }

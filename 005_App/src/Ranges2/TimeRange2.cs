@@ -41,7 +41,7 @@ namespace Ranges2
                 return false;
             }
             // Only Start and End are compared; Tag takes no part in equality.
-            return global::Text.TextHelpers.rbk(Start, range.Start) && global::Text.TextHelpers.rbk(End, range.End);
+            return global::Text.TextHelpers.AreEqual(Start, range.Start) && global::Text.TextHelpers.AreEqual(End, range.End);
         }
         public bool Contains(T value, bool inclusive)
         {
@@ -62,8 +62,8 @@ namespace Ranges2
             {
                 return this;
             }
-            var low = global::Text.TextHelpers.rbf(Start, other.Start);
-            var high = global::Text.TextHelpers.rbe(End, other.End);
+            var low = global::Text.TextHelpers.Max(Start, other.Start);
+            var high = global::Text.TextHelpers.Min(End, other.End);
             // When inclusive, a zero-length result is kept. For 1..3 and 3..6 that gives 3..3, and
             // null when not inclusive.
             if (low.CompareTo(high) >= (inclusive ? 1 : 0))
@@ -97,7 +97,7 @@ namespace Ranges2
             {
                 return null;
             }
-            return new TimeRange2<T>(global::Text.TextHelpers.rbe(Start, other.Start), global::Text.TextHelpers.rbf(End, other.End));
+            return new TimeRange2<T>(global::Text.TextHelpers.Min(Start, other.Start), global::Text.TextHelpers.Max(End, other.End));
         }
         public TimeRange2<T> Union(TimeRange2<T> other)
         {
@@ -113,8 +113,8 @@ namespace Ranges2
             {
                 return new TimeRange2<T>[] {this};
             }
-            var startsBefore = global::Text.TextHelpers.rbg(Start, other.Start);
-            var endsAfter = global::Text.TextHelpers.rbi(End, other.End);
+            var startsBefore = global::Text.TextHelpers.IsBefore(Start, other.Start);
+            var endsAfter = global::Text.TextHelpers.IsAfter(End, other.End);
             if (startsBefore & endsAfter)
             {
                 // Other lies inside this range, so two pieces remain: Start to other.Start and
@@ -123,7 +123,7 @@ namespace Ranges2
             }
             var first = startsBefore ? Start : other.End;
             var last = endsAfter ? End : other.Start;
-            if (!global::Text.TextHelpers.rbh(first, last))
+            if (!global::Text.TextHelpers.IsBeforeOrEqual(first, last))
             {
                 return new TimeRange2<T>[0];
             }

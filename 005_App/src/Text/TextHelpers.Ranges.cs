@@ -7,7 +7,7 @@ namespace Text
         /// <summary>
         /// The smaller of the two values; the first when they are equal.
         /// </summary>
-        internal static T rbe<T>(T left, T right) where T : IComparable
+        internal static T Min<T>(T left, T right) where T : IComparable
         {
             return left.CompareTo(right) <= 0 ? left : right;
         }
@@ -15,7 +15,7 @@ namespace Text
         /// <summary>
         /// The larger of the two values; the first when they are equal.
         /// </summary>
-        internal static T rbf<T>(T left, T right) where T : IComparable
+        internal static T Max<T>(T left, T right) where T : IComparable
         {
             return left.CompareTo(right) >= 0 ? left : right;
         }
@@ -23,7 +23,7 @@ namespace Text
         /// <summary>
         /// Whether left comes before right.
         /// </summary>
-        internal static bool rbg<T>(T left, T right) where T : IComparable
+        internal static bool IsBefore<T>(T left, T right) where T : IComparable
         {
             return left.CompareTo(right) < 0;
         }
@@ -31,7 +31,7 @@ namespace Text
         /// <summary>
         /// Whether left comes before right or equals it.
         /// </summary>
-        internal static bool rbh<T>(T left, T right) where T : IComparable
+        internal static bool IsBeforeOrEqual<T>(T left, T right) where T : IComparable
         {
             return left.CompareTo(right) <= 0;
         }
@@ -39,7 +39,7 @@ namespace Text
         /// <summary>
         /// Whether left comes after right.
         /// </summary>
-        internal static bool rbi<T>(T left, T right) where T : IComparable
+        internal static bool IsAfter<T>(T left, T right) where T : IComparable
         {
             return left.CompareTo(right) > 0;
         }
@@ -47,7 +47,7 @@ namespace Text
         /// <summary>
         /// Whether the two values compare equal.
         /// </summary>
-        internal static bool rbk<T>(T left, T right) where T : IComparable
+        internal static bool AreEqual<T>(T left, T right) where T : IComparable
         {
             return left.CompareTo(right) == 0;
         }
