@@ -52,7 +52,7 @@ namespace AlertPresets
 		/// Check box images for tree state images: unchecked, checked and indeterminate, four
 		/// each (normal, hot, pressed, disabled), drawn the way the system draws check boxes.
 		/// </summary>
-		internal static ImageCollection dgo(UserLookAndFeel lookAndFeel)
+		internal static ImageCollection CreateCheckBoxImages(UserLookAndFeel lookAndFeel)
 		{
 			ImageCollection images = new ImageCollection();
 			images.ImageSize = new Size(16, 16);

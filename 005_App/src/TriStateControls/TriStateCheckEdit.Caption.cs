@@ -6,7 +6,7 @@ namespace TriStateControls {
         /// Shows the text of the current state, or the default text when that state has none;
         /// with neither the caption stays as it is.
         /// </summary>
-        private void edu() {
+        private void RefreshCaption() {
             string text;
             switch (base.CheckState) {
                 case CheckState.Checked: text = this.checkedText; break;

@@ -16,7 +16,7 @@ namespace TriStateControls {
             base.Properties.AutoWidth = true;
             // Starts in the indeterminate state and refreshes the caption to match.
             this.CheckState = CheckState.Indeterminate;
-            this.edu();
+            this.RefreshCaption();
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace TriStateControls {
             set {
                 // Every assignment refreshes the caption, including a change to the same state.
                 base.CheckState = value;
-                this.edu();
+                this.RefreshCaption();
             }
         }
 

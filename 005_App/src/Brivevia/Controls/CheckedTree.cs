@@ -26,7 +26,7 @@ namespace Brivevia.Controls {
 
         public CheckedTree() {
             // The check images depend on the skin and are rebuilt when the style changes.
-            this.stateImages = AlertPresets.AlertPresetHelpers.dgo(this.LookAndFeel);
+            this.stateImages = AlertPresets.AlertPresetHelpers.CreateCheckBoxImages(this.LookAndFeel);
             this.ShowCheckBoxes = true;
         }
 
@@ -69,7 +69,7 @@ namespace Brivevia.Controls {
             base.OnLookAndFeel_StyleChanged(sender, e);
             // The old collection is disposed once the new one is in place.
             ImageCollection oldImages = this.stateImages;
-            this.stateImages = AlertPresets.AlertPresetHelpers.dgo(this.LookAndFeel);
+            this.stateImages = AlertPresets.AlertPresetHelpers.CreateCheckBoxImages(this.LookAndFeel);
             if (this.showCheckBoxes) {
                 base.StateImageList = this.stateImages;
             }
