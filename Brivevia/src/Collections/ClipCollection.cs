@@ -119,22 +119,14 @@ namespace Collections
 
 		public bool Remove(Clip item)
 		{
-			// Matches by Equals. The handler and id of the stored clip that is removed are the
-			// ones dropped.
+			// Matches by Equals. RemoveAt drops the handler and id of the stored clip; a failed
+			// remove keeps the earlier modified state.
 			int index = items.IndexOf(item);
-			bool removed = index >= 0;
-			Clip stored = removed ? items[index] : null;
-			if (removed) {
-				items.RemoveAt(index);
+			if (index < 0) {
+				return false;
 			}
-			// The flag never goes back to false here; a failed remove keeps the earlier state.
-			IsModified = IsModified | removed;
-			if (removed) {
-				stored.Changed -= OnItemChanged;
-				ids.Remove(stored.Id);
-			}
-
-			return removed;
+			RemoveAt(index);
+			return true;
 		}
 
 		public void RemoveAt(int index)
