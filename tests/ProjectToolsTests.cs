@@ -108,12 +108,17 @@ public class ProjectToolsTests
         Vegas host = StartTests.Host;
         string first = SaveNewProject(host);
         SaveNewProject(host);
+        // An older second entry for the same file: the newest one is the one kept.
+        var options = ExtensionMain.GetOptions<Brivevia.Project.ProjectsHistoryOptions>();
+        options.Projects.Add(new Brivevia.Project.ProjectHistoryItem { FileName = first, LastUsed = System.DateTime.Now.AddDays(-1) });
+        System.DateTime kept = System.DateTime.MinValue;
         Timer timer = new Timer { Interval = 100 };
         timer.Tick += delegate
         {
             ProjectHistoryForm form = Application.OpenForms.OfType<ProjectHistoryForm>().FirstOrDefault();
             if (form == null || !form.Visible) return;
             timer.Stop();
+            kept = options.Projects.Single(item => item.FileName == first).LastUsed;
             Brivevia.Controls.WheelTree tree = Field<Brivevia.Controls.WheelTree>(form, "m_wtHistory");
             tree.FocusedNode = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(node => node.Text == first);
             form.DialogResult = DialogResult.OK;
@@ -124,6 +129,7 @@ public class ProjectToolsTests
         VegasHost.ExtensionLoader.LoadCommands(typeof(ExtensionMain).Assembly, host).Single(command => handler.GetValue(command) is MethodInvoker invoker && invoker.Target is ProjectHistoryManagement.ProjectHistoryManager).InvokeCommand();
 
         Assert.Equal(first, host.Project.FilePath);
+        Assert.True(kept > System.DateTime.Now.AddHours(-1));
     }
 
     [Fact]

@@ -98,8 +98,8 @@ namespace Brivevia.Project
 		public List<ProjectHistoryItem> Projects = new List<ProjectHistoryItem>();
 
 		/// <summary>
-		/// Sorts newest first, drops entries whose name is not a file path, and keeps one entry per
-		/// file name, saving only if the count changed.
+		/// Sorts newest first, drops entries whose name is not a file path, and keeps the newest
+		/// entry per file name, saving only if the count changed.
 		/// </summary>
 		internal void SortAndDeduplicate()
 		{
@@ -109,7 +109,7 @@ namespace Brivevia.Project
 			var existingProjects = new Dictionary<string, ProjectHistoryItem>(projectsCopy.Count);
 			foreach (ProjectHistoryItem currItem in projectsCopy)
 			{
-				if (FileHelper.IsValidPath(currItem.FileName))
+				if (FileHelper.IsValidPath(currItem.FileName) && !existingProjects.ContainsKey(currItem.FileName))
 					existingProjects[currItem.FileName] = currItem;
 			}
 			if (Projects.Count != existingProjects.Count)
