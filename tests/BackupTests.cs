@@ -109,6 +109,36 @@ public class BackupTests
     }
 
     [Fact]
+    public void ABackupThatFailsIsShownAndListsNothing()
+    {
+        SavedProject("five");
+        BackupOptions options = ExtensionMain.GetOptions<BackupOptions>();
+        // A file as the backups folder: no project folder can be made under it.
+        options.BackupsRootFolder = Path.GetTempFileName();
+        StartTests.Command<HelpModuleEntry>().InvokeCommand();
+        options.BackupsRootFolder = null;
+        HelpModuleEntry window = (HelpModuleEntry)Application.OpenForms.OfType<DockWindow>().Last().View;
+        Form error = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += delegate
+        {
+            error = Application.OpenForms.OfType<ErrorDialogs.ErrorForm>().FirstOrDefault(form => form.Visible);
+            if (error == null) return;
+            timer.Dispose();
+            error.Close();
+        };
+        timer.Start();
+
+        Click(window, "Back up now");
+        for (DateTime end = DateTime.Now.AddSeconds(5); error == null && DateTime.Now < end; )
+            Application.DoEvents();
+
+        Assert.NotNull(error);
+        Assert.Empty(Tree(window).Nodes);
+        window.DockWindow.Close();
+    }
+
+    [Fact]
     public void SettingsFromTheManagerAreSavedAndItsBackupButtonMakesABackup()
     {
         SavedProject("four");

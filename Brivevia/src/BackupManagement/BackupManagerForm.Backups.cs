@@ -112,7 +112,7 @@ namespace BackupManagement
                     folder = backupOptions.CustomDuplicatePlace;
                     break;
             }
-            // As with the backup itself, a copy that fails is ignored.
+            // A copy that fails is ignored; the backup itself stands.
             try
             {
                 Directory.CreateDirectory(folder);

@@ -134,7 +134,7 @@ namespace BackupManagement
                     lock (Owner.backupOptions)
                     {
                         // Count and size are updated only after CreateBackup returns. A throw
-                        // skips both updates and the delete, and the catch below swallows it.
+                        // skips both updates and the delete, and the catch below shows it.
                         Record.SizeBytes = Owner.backupFolder.CreateBackup(ProjectPath, Record);
 
                         Owner.backupCount++;
@@ -142,9 +142,10 @@ namespace BackupManagement
                         Owner.backupFolder.DeleteBackUp(ProjectPath, BackupPath);
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // Ignore errors
+                    // Shown on the window's thread, as an automatic backup runs on a pool thread.
+                    Owner.BeginInvoke(new MethodInvoker(delegate { global::Messaging.MessageBus.ShowError(Owner, "Backup failed", ex); }));
                 }
             }
         }
