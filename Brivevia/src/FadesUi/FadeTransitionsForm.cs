@@ -323,7 +323,7 @@ namespace FadesUi
             // subscribing to media pool changes.
             ndw();
             ndx();
-            // The handler stays attached to a host-wide event; Dispose does not detach it.
+            // The handler is attached to a host-wide event; Dispose detaches it.
             VegasState.Vegas.MediaPoolChanged += ndu;
         }
 
@@ -335,6 +335,7 @@ namespace FadesUi
                 // without being held by it.
                 globalPresets = null;
                 fadesOptions = null;
+                VegasState.Vegas.MediaPoolChanged -= ndu;
 
                 if (components != null)
                 {
