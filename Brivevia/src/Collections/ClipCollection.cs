@@ -97,9 +97,8 @@ namespace Collections
 				return -1;
 			}
 
-			// List.IndexOf uses Clip.Equals (name and start), so it may find another clip that
-			// only shares those values.
-			return items.IndexOf(item);
+			// Clip.Equals compares only name and start, so the stored clip is found by its id.
+			return items.FindIndex(c => c.Id == item.Id);
 		}
 
 		public void Insert(int index, Clip item)
@@ -119,9 +118,9 @@ namespace Collections
 
 		public bool Remove(Clip item)
 		{
-			// Matches by Equals. RemoveAt drops the handler and id of the stored clip; a failed
-			// remove keeps the earlier modified state.
-			int index = items.IndexOf(item);
+			// Matches by id, as IndexOf does. RemoveAt drops the handler and id of the stored clip;
+			// a failed remove keeps the earlier modified state.
+			int index = IndexOf(item);
 			if (index < 0) {
 				return false;
 			}
